@@ -1,0 +1,39 @@
+namespace TELROBEX.ALLEVIO.KVK_EGK {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://ws.gematik.de/fa/vsdm/vsd/v5.2")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://ws.gematik.de/fa/vsdm/vsd/v5.2", IsNullable=false)]
+    public class UC_PersoenlicheVersichertendatenXML {
+        
+        private UC_PersoenlicheVersichertendatenXMLVersicherter versicherterField;
+        
+        private string cDM_VERSIONField;
+        
+        /// <remarks/>
+        public UC_PersoenlicheVersichertendatenXMLVersicherter Versicherter {
+            get {
+                return this.versicherterField;
+            }
+            set {
+                this.versicherterField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string CDM_VERSION {
+            get {
+                return this.cDM_VERSIONField;
+            }
+            set {
+                this.cDM_VERSIONField = value;
+            }
+        }
+    }
+}
