@@ -1,0 +1,131 @@
+using System.Configuration;
+
+namespace TELROBEX.ALLEVIO.TELROBEXSystem.Properties
+{
+    /// <summary>
+    /// The program's settings. The defaults stand here and in the program's App.config; what the
+    /// user changes is saved per user by Save().
+    /// </summary>
+    public sealed class Settings : ApplicationSettingsBase
+    {
+        private static readonly Settings defaultInstance = (Settings)Synchronized(new Settings());
+
+        public static Settings Default
+        {
+            get { return defaultInstance; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("Host=127.0.0.1;Port=5432;Database=allevio;Username=allevio;Password=allevio;")]
+        public string ALLEVIOConnectionString
+        {
+            get { return (string)this["ALLEVIOConnectionString"]; }
+            set { this["ALLEVIOConnectionString"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string DokumentenPfad
+        {
+            get { return (string)this["DokumentenPfad"]; }
+            set { this["DokumentenPfad"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string Rezept_SpeisenplanPfad
+        {
+            get { return (string)this["Rezept_SpeisenplanPfad"]; }
+            set { this["Rezept_SpeisenplanPfad"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("200")]
+        public int SuchtrefferMax
+        {
+            get { return (int)this["SuchtrefferMax"]; }
+            set { this["SuchtrefferMax"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string SmtpServer
+        {
+            get { return (string)this["SmtpServer"]; }
+            set { this["SmtpServer"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("25")]
+        public int SmtpPort
+        {
+            get { return (int)this["SmtpPort"]; }
+            set { this["SmtpPort"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string SmtpUserName
+        {
+            get { return (string)this["SmtpUserName"]; }
+            set { this["SmtpUserName"] = value; }
+        }
+
+        /// <summary>Stored encrypted (TELROBEX.Secure.Access.Cryptography).</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string SmtpPasswort
+        {
+            get { return (string)this["SmtpPasswort"]; }
+            set { this["SmtpPasswort"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("True")]
+        public bool UseDefaultCredentials
+        {
+            get { return (bool)this["UseDefaultCredentials"]; }
+            set { this["UseDefaultCredentials"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("False")]
+        public bool EnableSsl
+        {
+            get { return (bool)this["EnableSsl"]; }
+            set { this["EnableSsl"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("blau")]
+        public string Layoutfarbe
+        {
+            get { return (string)this["Layoutfarbe"]; }
+            set { this["Layoutfarbe"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("")]
+        public string ProxyServer
+        {
+            get { return (string)this["ProxyServer"]; }
+            set { this["ProxyServer"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("8080")]
+        public int ProxyPort
+        {
+            get { return (int)this["ProxyPort"]; }
+            set { this["ProxyPort"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("True")]
+        public bool IEProxySettings
+        {
+            get { return (bool)this["IEProxySettings"]; }
+            set { this["IEProxySettings"] = value; }
+        }
+    }
+}
