@@ -88,6 +88,11 @@ namespace TELROBEX.ALLEVIO
         /// </summary>
         public void Stop_Timestamp_Refresh()
         {
+            if (timer != null)
+            {
+                timer.Dispose();
+                timer = null;
+            }
         }
 
         /// <summary>
