@@ -7,9 +7,9 @@ namespace TELROBEX.ALLEVIO.DB_Access
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="LM_Kategorie_Join")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="LM_Kategorie_Join")]
     [global::System.Serializable()]
-    public partial class LM_Kategorie_Join : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class LM_Kategorie_Join : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -33,7 +33,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 LM_Kategorie_Join_ID
         {
@@ -47,7 +47,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 {
                     OnLM_Kategorie_Join_IDChanging(value);
                     ReportPropertyChanging("LM_Kategorie_Join_ID");
-                    _LM_Kategorie_Join_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _LM_Kategorie_Join_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("LM_Kategorie_Join_ID");
                     OnLM_Kategorie_Join_IDChanged();
                 }
@@ -60,7 +60,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 LM_Kategorie_ID
         {
@@ -72,7 +72,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnLM_Kategorie_IDChanging(value);
                 ReportPropertyChanging("LM_Kategorie_ID");
-                _LM_Kategorie_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _LM_Kategorie_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("LM_Kategorie_ID");
                 OnLM_Kategorie_IDChanged();
             }
@@ -84,7 +84,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 LM_ID
         {
@@ -96,7 +96,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnLM_IDChanging(value);
                 ReportPropertyChanging("LM_ID");
-                _LM_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _LM_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("LM_ID");
                 OnLM_IDChanged();
             }
@@ -112,18 +112,18 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_LM_Kategorie_Join_BLS_LebensmittelMenge", "BLS_Lebensmittel")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_LM_Kategorie_Join_BLS_LebensmittelMenge", "BLS_Lebensmittel")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         public BLS_Lebensmittel BLS_LebensmittelMenge
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_LM_Kategorie_Join_BLS_LebensmittelMenge", "BLS_Lebensmittel").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_LM_Kategorie_Join_BLS_LebensmittelMenge", "BLS_Lebensmittel").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_LM_Kategorie_Join_BLS_LebensmittelMenge", "BLS_Lebensmittel").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_LM_Kategorie_Join_BLS_LebensmittelMenge", "BLS_Lebensmittel").Value = value;
             }
         }
         /// <summary>
@@ -131,17 +131,17 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<BLS_Lebensmittel> BLS_LebensmittelMengeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BLS_Lebensmittel> BLS_LebensmittelMengeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_LM_Kategorie_Join_BLS_LebensmittelMenge", "BLS_Lebensmittel");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_LM_Kategorie_Join_BLS_LebensmittelMenge", "BLS_Lebensmittel");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_LM_Kategorie_Join_BLS_LebensmittelMenge", "BLS_Lebensmittel", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_LM_Kategorie_Join_BLS_LebensmittelMenge", "BLS_Lebensmittel", value);
                 }
             }
         }
@@ -150,18 +150,18 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_LM_Kategorie_Join_LM_Kategorie_Join", "LM_Kategorie")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_LM_Kategorie_Join_LM_Kategorie_Join", "LM_Kategorie")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         public LM_Kategorie LM_Kategorie
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LM_Kategorie>("ALLEVIO_SQL_DatabaseModel.FK_LM_Kategorie_Join_LM_Kategorie_Join", "LM_Kategorie").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LM_Kategorie>("ALLEVIO_SQL_DatabaseModel.FK_LM_Kategorie_Join_LM_Kategorie_Join", "LM_Kategorie").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LM_Kategorie>("ALLEVIO_SQL_DatabaseModel.FK_LM_Kategorie_Join_LM_Kategorie_Join", "LM_Kategorie").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LM_Kategorie>("ALLEVIO_SQL_DatabaseModel.FK_LM_Kategorie_Join_LM_Kategorie_Join", "LM_Kategorie").Value = value;
             }
         }
         /// <summary>
@@ -169,17 +169,17 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<LM_Kategorie> LM_KategorieReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<LM_Kategorie> LM_KategorieReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LM_Kategorie>("ALLEVIO_SQL_DatabaseModel.FK_LM_Kategorie_Join_LM_Kategorie_Join", "LM_Kategorie");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LM_Kategorie>("ALLEVIO_SQL_DatabaseModel.FK_LM_Kategorie_Join_LM_Kategorie_Join", "LM_Kategorie");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<LM_Kategorie>("ALLEVIO_SQL_DatabaseModel.FK_LM_Kategorie_Join_LM_Kategorie_Join", "LM_Kategorie", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<LM_Kategorie>("ALLEVIO_SQL_DatabaseModel.FK_LM_Kategorie_Join_LM_Kategorie_Join", "LM_Kategorie", value);
                 }
             }
         }
@@ -191,9 +191,9 @@ namespace TELROBEX.ALLEVIO.DB_Access
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="LM_Sammlung")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="LM_Sammlung")]
     [global::System.Serializable()]
-    public partial class LM_Sammlung : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class LM_Sammlung : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -225,7 +225,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 LM_Sammlung_ID
         {
@@ -239,7 +239,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 {
                     OnLM_Sammlung_IDChanging(value);
                     ReportPropertyChanging("LM_Sammlung_ID");
-                    _LM_Sammlung_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _LM_Sammlung_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("LM_Sammlung_ID");
                     OnLM_Sammlung_IDChanged();
                 }
@@ -252,7 +252,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SammlungName
         {
@@ -264,7 +264,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnSammlungNameChanging(value);
                 ReportPropertyChanging("SammlungName");
-                _SammlungName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _SammlungName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("SammlungName");
                 OnSammlungNameChanged();
             }
@@ -276,7 +276,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Besitzer_ID
         {
@@ -288,7 +288,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnBesitzer_IDChanging(value);
                 ReportPropertyChanging("Besitzer_ID");
-                _Besitzer_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Besitzer_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Besitzer_ID");
                 OnBesitzer_IDChanged();
             }
@@ -300,7 +300,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Typ
         {
@@ -312,7 +312,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnTypChanging(value);
                 ReportPropertyChanging("Typ");
-                _Typ = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Typ = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Typ");
                 OnTypChanged();
             }
@@ -324,7 +324,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean Oeffentlich
         {
@@ -336,7 +336,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnOeffentlichChanging(value);
                 ReportPropertyChanging("Oeffentlich");
-                _Oeffentlich = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Oeffentlich = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Oeffentlich");
                 OnOeffentlichChanged();
             }
@@ -348,7 +348,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean Gesperrt
         {
@@ -360,7 +360,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnGesperrtChanging(value);
                 ReportPropertyChanging("Gesperrt");
-                _Gesperrt = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Gesperrt = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Gesperrt");
                 OnGesperrtChanged();
             }
@@ -372,7 +372,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime Zeitstempel
         {
@@ -384,7 +384,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnZeitstempelChanging(value);
                 ReportPropertyChanging("Zeitstempel");
-                _Zeitstempel = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Zeitstempel = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Zeitstempel");
                 OnZeitstempelChanged();
             }
@@ -396,7 +396,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Bemerkung
         {
@@ -408,7 +408,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnBemerkungChanging(value);
                 ReportPropertyChanging("Bemerkung");
-                _Bemerkung = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Bemerkung = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Bemerkung");
                 OnBemerkungChanged();
             }
@@ -424,20 +424,20 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_BLS_LebensmittelMenge_LM_Sammlung", "BLS_Lebensmittel")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_BLS_LebensmittelMenge_LM_Sammlung", "BLS_Lebensmittel")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<BLS_Lebensmittel> BLS_LebensmittelMenge
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<BLS_Lebensmittel> BLS_LebensmittelMenge
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelMenge_LM_Sammlung", "BLS_Lebensmittel");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelMenge_LM_Sammlung", "BLS_Lebensmittel");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelMenge_LM_Sammlung", "BLS_Lebensmittel", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelMenge_LM_Sammlung", "BLS_Lebensmittel", value);
                 }
             }
         }
@@ -446,20 +446,20 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_BLS_UntergruppeMenge_LM_Sammlung", "BLS_UntergruppeMenge")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_BLS_UntergruppeMenge_LM_Sammlung", "BLS_UntergruppeMenge")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<BLS_Untergruppe> BLS_UntergruppeMenge
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<BLS_Untergruppe> BLS_UntergruppeMenge
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BLS_Untergruppe>("ALLEVIO_SQL_DatabaseModel.FK_BLS_UntergruppeMenge_LM_Sammlung", "BLS_UntergruppeMenge");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BLS_Untergruppe>("ALLEVIO_SQL_DatabaseModel.FK_BLS_UntergruppeMenge_LM_Sammlung", "BLS_UntergruppeMenge");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<BLS_Untergruppe>("ALLEVIO_SQL_DatabaseModel.FK_BLS_UntergruppeMenge_LM_Sammlung", "BLS_UntergruppeMenge", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<BLS_Untergruppe>("ALLEVIO_SQL_DatabaseModel.FK_BLS_UntergruppeMenge_LM_Sammlung", "BLS_UntergruppeMenge", value);
                 }
             }
         }
@@ -468,20 +468,20 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Speisenplan_LM_Sammlung", "Speisenplan")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Speisenplan_LM_Sammlung", "Speisenplan")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Speisenplan> Speisenplan
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Speisenplan> Speisenplan
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Speisenplan>("ALLEVIO_SQL_DatabaseModel.FK_Speisenplan_LM_Sammlung", "Speisenplan");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Speisenplan>("ALLEVIO_SQL_DatabaseModel.FK_Speisenplan_LM_Sammlung", "Speisenplan");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Speisenplan>("ALLEVIO_SQL_DatabaseModel.FK_Speisenplan_LM_Sammlung", "Speisenplan", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Speisenplan>("ALLEVIO_SQL_DatabaseModel.FK_Speisenplan_LM_Sammlung", "Speisenplan", value);
                 }
             }
         }
@@ -490,20 +490,20 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen_LM_Sammlung", "Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen_LM_Sammlung", "Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen> Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen> Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen>("ALLEVIO_SQL_DatabaseModel.FK_Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen_LM_Sammlung", "Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen>("ALLEVIO_SQL_DatabaseModel.FK_Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen_LM_Sammlung", "Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen>("ALLEVIO_SQL_DatabaseModel.FK_Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen_LM_Sammlung", "Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen>("ALLEVIO_SQL_DatabaseModel.FK_Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen_LM_Sammlung", "Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen", value);
                 }
             }
         }
@@ -515,9 +515,9 @@ namespace TELROBEX.ALLEVIO.DB_Access
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="LM_Suchfilter")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="LM_Suchfilter")]
     [global::System.Serializable()]
-    public partial class LM_Suchfilter : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class LM_Suchfilter : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -543,7 +543,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Filter_ID
         {
@@ -557,7 +557,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 {
                     OnFilter_IDChanging(value);
                     ReportPropertyChanging("Filter_ID");
-                    _Filter_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _Filter_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("Filter_ID");
                     OnFilter_IDChanged();
                 }
@@ -570,7 +570,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Name
         {
@@ -582,7 +582,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnNameChanging(value);
                 ReportPropertyChanging("Name");
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Name");
                 OnNameChanged();
             }
@@ -594,7 +594,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> Besitzer_ID
         {
@@ -606,7 +606,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnBesitzer_IDChanging(value);
                 ReportPropertyChanging("Besitzer_ID");
-                _Besitzer_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Besitzer_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Besitzer_ID");
                 OnBesitzer_IDChanged();
             }
@@ -618,7 +618,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Konfiguration
         {
@@ -630,7 +630,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnKonfigurationChanging(value);
                 ReportPropertyChanging("Konfiguration");
-                _Konfiguration = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Konfiguration = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Konfiguration");
                 OnKonfigurationChanged();
             }
@@ -642,7 +642,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean Gesperrt
         {
@@ -654,7 +654,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnGesperrtChanging(value);
                 ReportPropertyChanging("Gesperrt");
-                _Gesperrt = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Gesperrt = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Gesperrt");
                 OnGesperrtChanged();
             }
@@ -670,18 +670,18 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_LM_Suchfilter_KontaktMenge_Benutzer", "Benutzer")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_LM_Suchfilter_KontaktMenge_Benutzer", "Benutzer")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         public Benutzer KontaktMenge_Benutzer
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_LM_Suchfilter_KontaktMenge_Benutzer", "Benutzer").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_LM_Suchfilter_KontaktMenge_Benutzer", "Benutzer").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_LM_Suchfilter_KontaktMenge_Benutzer", "Benutzer").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_LM_Suchfilter_KontaktMenge_Benutzer", "Benutzer").Value = value;
             }
         }
         /// <summary>
@@ -689,17 +689,17 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<Benutzer> KontaktMenge_BenutzerReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Benutzer> KontaktMenge_BenutzerReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_LM_Suchfilter_KontaktMenge_Benutzer", "Benutzer");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_LM_Suchfilter_KontaktMenge_Benutzer", "Benutzer");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_LM_Suchfilter_KontaktMenge_Benutzer", "Benutzer", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_LM_Suchfilter_KontaktMenge_Benutzer", "Benutzer", value);
                 }
             }
         }
@@ -711,9 +711,9 @@ namespace TELROBEX.ALLEVIO.DB_Access
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="LM_Vorauswahl")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="LM_Vorauswahl")]
     [global::System.Serializable()]
-    public partial class LM_Vorauswahl : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class LM_Vorauswahl : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -737,7 +737,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Vorauswahl_ID
         {
@@ -751,7 +751,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 {
                     OnVorauswahl_IDChanging(value);
                     ReportPropertyChanging("Vorauswahl_ID");
-                    _Vorauswahl_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _Vorauswahl_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("Vorauswahl_ID");
                     OnVorauswahl_IDChanged();
                 }
@@ -764,7 +764,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Name
         {
@@ -776,7 +776,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnNameChanging(value);
                 ReportPropertyChanging("Name");
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Name");
                 OnNameChanged();
             }
@@ -788,7 +788,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> Besitzer_ID
         {
@@ -800,7 +800,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnBesitzer_IDChanging(value);
                 ReportPropertyChanging("Besitzer_ID");
-                _Besitzer_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Besitzer_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Besitzer_ID");
                 OnBesitzer_IDChanged();
             }
@@ -812,7 +812,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean Gesperrt
         {
@@ -824,7 +824,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnGesperrtChanging(value);
                 ReportPropertyChanging("Gesperrt");
-                _Gesperrt = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Gesperrt = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Gesperrt");
                 OnGesperrtChanged();
             }
@@ -840,18 +840,18 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_LM_Vorauswahl_KontaktMenge_Benutzer", "Benutzer")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_LM_Vorauswahl_KontaktMenge_Benutzer", "Benutzer")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         public Benutzer KontaktMenge_Benutzer
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_LM_Vorauswahl_KontaktMenge_Benutzer", "Benutzer").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_LM_Vorauswahl_KontaktMenge_Benutzer", "Benutzer").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_LM_Vorauswahl_KontaktMenge_Benutzer", "Benutzer").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_LM_Vorauswahl_KontaktMenge_Benutzer", "Benutzer").Value = value;
             }
         }
         /// <summary>
@@ -859,17 +859,17 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<Benutzer> KontaktMenge_BenutzerReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Benutzer> KontaktMenge_BenutzerReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_LM_Vorauswahl_KontaktMenge_Benutzer", "Benutzer");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_LM_Vorauswahl_KontaktMenge_Benutzer", "Benutzer");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_LM_Vorauswahl_KontaktMenge_Benutzer", "Benutzer", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_LM_Vorauswahl_KontaktMenge_Benutzer", "Benutzer", value);
                 }
             }
         }
@@ -878,20 +878,20 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "LM_Vorauswahl_Eintrag", "BLS_Lebensmittel")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "LM_Vorauswahl_Eintrag", "BLS_Lebensmittel")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<BLS_Lebensmittel> BLS_LebensmittelMenge
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<BLS_Lebensmittel> BLS_LebensmittelMenge
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.LM_Vorauswahl_Eintrag", "BLS_Lebensmittel");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.LM_Vorauswahl_Eintrag", "BLS_Lebensmittel");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.LM_Vorauswahl_Eintrag", "BLS_Lebensmittel", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.LM_Vorauswahl_Eintrag", "BLS_Lebensmittel", value);
                 }
             }
         }

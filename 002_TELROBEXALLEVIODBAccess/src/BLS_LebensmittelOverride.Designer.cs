@@ -7,8 +7,8 @@ namespace TELROBEX.ALLEVIO.DB_Access
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="BLS_LebensmittelOverride")]
-    public class BLS_LebensmittelOverride : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="BLS_LebensmittelOverride")]
+    public class BLS_LebensmittelOverride : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -36,7 +36,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 LMO_ID
         {
@@ -49,7 +49,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 if (_LMO_ID != value)
                 {
                     ReportPropertyChanging("LMO_ID");
-                    _LMO_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _LMO_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("LMO_ID");
                 }
             }
@@ -59,7 +59,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 LM_ID
         {
@@ -70,7 +70,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 ReportPropertyChanging("LM_ID");
-                _LM_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _LM_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("LM_ID");
             }
         }
@@ -79,7 +79,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String LM_Name
         {
@@ -90,7 +90,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 ReportPropertyChanging("LM_Name");
-                _LM_Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _LM_Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("LM_Name");
             }
         }
@@ -99,7 +99,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 GP_Einheit_ID
         {
@@ -110,7 +110,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 ReportPropertyChanging("GP_Einheit_ID");
-                _GP_Einheit_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _GP_Einheit_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("GP_Einheit_ID");
             }
         }
@@ -119,7 +119,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Double GP
         {
@@ -130,7 +130,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 ReportPropertyChanging("GP");
-                _GP = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _GP = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("GP");
             }
         }
@@ -144,18 +144,18 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_BLS_LebensmittelOverride_BLS_LebensmittelMenge", "BLS_Lebensmittel")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_BLS_LebensmittelOverride_BLS_LebensmittelMenge", "BLS_Lebensmittel")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         public TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel BLS_LebensmittelMenge
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelOverride_BLS_LebensmittelMenge", "BLS_Lebensmittel").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelOverride_BLS_LebensmittelMenge", "BLS_Lebensmittel").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelOverride_BLS_LebensmittelMenge", "BLS_Lebensmittel").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelOverride_BLS_LebensmittelMenge", "BLS_Lebensmittel").Value = value;
             }
         }
         /// <summary>
@@ -163,17 +163,17 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel> BLS_LebensmittelMengeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel> BLS_LebensmittelMengeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelOverride_BLS_LebensmittelMenge", "BLS_Lebensmittel");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelOverride_BLS_LebensmittelMenge", "BLS_Lebensmittel");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelOverride_BLS_LebensmittelMenge", "BLS_Lebensmittel", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelOverride_BLS_LebensmittelMenge", "BLS_Lebensmittel", value);
                 }
             }
         }
@@ -181,18 +181,18 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_BLS_LebensmittelOverride_GP_Einheit", "GP_Einheit")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_BLS_LebensmittelOverride_GP_Einheit", "GP_Einheit")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         public TELROBEX.ALLEVIO.DB_Access.GP_Einheit GP_Einheit
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.GP_Einheit>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelOverride_GP_Einheit", "GP_Einheit").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.GP_Einheit>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelOverride_GP_Einheit", "GP_Einheit").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.GP_Einheit>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelOverride_GP_Einheit", "GP_Einheit").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.GP_Einheit>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelOverride_GP_Einheit", "GP_Einheit").Value = value;
             }
         }
         /// <summary>
@@ -200,17 +200,17 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<TELROBEX.ALLEVIO.DB_Access.GP_Einheit> GP_EinheitReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<TELROBEX.ALLEVIO.DB_Access.GP_Einheit> GP_EinheitReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.GP_Einheit>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelOverride_GP_Einheit", "GP_Einheit");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.GP_Einheit>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelOverride_GP_Einheit", "GP_Einheit");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<TELROBEX.ALLEVIO.DB_Access.GP_Einheit>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelOverride_GP_Einheit", "GP_Einheit", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<TELROBEX.ALLEVIO.DB_Access.GP_Einheit>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelOverride_GP_Einheit", "GP_Einheit", value);
                 }
             }
         }
@@ -218,20 +218,20 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_SP_Aufbau_LebensmittelOverride_BLS_LebensmittelOverride", "SP_Aufbau_LebensmittelOverride")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_SP_Aufbau_LebensmittelOverride_BLS_LebensmittelOverride", "SP_Aufbau_LebensmittelOverride")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<TELROBEX.ALLEVIO.DB_Access.SP_Aufbau_LebensmittelOverride> SP_Aufbau_LebensmittelOverride
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<TELROBEX.ALLEVIO.DB_Access.SP_Aufbau_LebensmittelOverride> SP_Aufbau_LebensmittelOverride
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<TELROBEX.ALLEVIO.DB_Access.SP_Aufbau_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_SP_Aufbau_LebensmittelOverride_BLS_LebensmittelOverride", "SP_Aufbau_LebensmittelOverride");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<TELROBEX.ALLEVIO.DB_Access.SP_Aufbau_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_SP_Aufbau_LebensmittelOverride_BLS_LebensmittelOverride", "SP_Aufbau_LebensmittelOverride");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<TELROBEX.ALLEVIO.DB_Access.SP_Aufbau_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_SP_Aufbau_LebensmittelOverride_BLS_LebensmittelOverride", "SP_Aufbau_LebensmittelOverride", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<TELROBEX.ALLEVIO.DB_Access.SP_Aufbau_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_SP_Aufbau_LebensmittelOverride_BLS_LebensmittelOverride", "SP_Aufbau_LebensmittelOverride", value);
                 }
             }
         }
@@ -239,20 +239,20 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_VP_AufbauOverride_BLS_LebensmittelOverride", "VP_AufbauOverride")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_VP_AufbauOverride_BLS_LebensmittelOverride", "VP_AufbauOverride")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<TELROBEX.ALLEVIO.DB_Access.VP_AufbauOverride> VP_AufbauOverride
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<TELROBEX.ALLEVIO.DB_Access.VP_AufbauOverride> VP_AufbauOverride
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<TELROBEX.ALLEVIO.DB_Access.VP_AufbauOverride>("ALLEVIO_SQL_DatabaseModel.FK_VP_AufbauOverride_BLS_LebensmittelOverride", "VP_AufbauOverride");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<TELROBEX.ALLEVIO.DB_Access.VP_AufbauOverride>("ALLEVIO_SQL_DatabaseModel.FK_VP_AufbauOverride_BLS_LebensmittelOverride", "VP_AufbauOverride");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<TELROBEX.ALLEVIO.DB_Access.VP_AufbauOverride>("ALLEVIO_SQL_DatabaseModel.FK_VP_AufbauOverride_BLS_LebensmittelOverride", "VP_AufbauOverride", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<TELROBEX.ALLEVIO.DB_Access.VP_AufbauOverride>("ALLEVIO_SQL_DatabaseModel.FK_VP_AufbauOverride_BLS_LebensmittelOverride", "VP_AufbauOverride", value);
                 }
             }
         }
@@ -260,20 +260,20 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_VP_Vorlage_LebensmittelOverride_BLS_LebensmittelOverride", "VP_Vorlage_LebensmittelOverride")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_VP_Vorlage_LebensmittelOverride_BLS_LebensmittelOverride", "VP_Vorlage_LebensmittelOverride")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<TELROBEX.ALLEVIO.DB_Access.VP_Vorlage_LebensmittelOverride> VP_Vorlage_LebensmittelOverride
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<TELROBEX.ALLEVIO.DB_Access.VP_Vorlage_LebensmittelOverride> VP_Vorlage_LebensmittelOverride
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<TELROBEX.ALLEVIO.DB_Access.VP_Vorlage_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_VP_Vorlage_LebensmittelOverride_BLS_LebensmittelOverride", "VP_Vorlage_LebensmittelOverride");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<TELROBEX.ALLEVIO.DB_Access.VP_Vorlage_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_VP_Vorlage_LebensmittelOverride_BLS_LebensmittelOverride", "VP_Vorlage_LebensmittelOverride");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<TELROBEX.ALLEVIO.DB_Access.VP_Vorlage_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_VP_Vorlage_LebensmittelOverride_BLS_LebensmittelOverride", "VP_Vorlage_LebensmittelOverride", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<TELROBEX.ALLEVIO.DB_Access.VP_Vorlage_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_VP_Vorlage_LebensmittelOverride_BLS_LebensmittelOverride", "VP_Vorlage_LebensmittelOverride", value);
                 }
             }
         }
@@ -281,20 +281,20 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "LMO_Zusatzstoffe", "Zusatzstoffe")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "LMO_Zusatzstoffe", "Zusatzstoffe")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<TELROBEX.ALLEVIO.DB_Access.Zusatzstoffe> Zusatzstoffe
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<TELROBEX.ALLEVIO.DB_Access.Zusatzstoffe> Zusatzstoffe
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<TELROBEX.ALLEVIO.DB_Access.Zusatzstoffe>("ALLEVIO_SQL_DatabaseModel.LMO_Zusatzstoffe", "Zusatzstoffe");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<TELROBEX.ALLEVIO.DB_Access.Zusatzstoffe>("ALLEVIO_SQL_DatabaseModel.LMO_Zusatzstoffe", "Zusatzstoffe");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<TELROBEX.ALLEVIO.DB_Access.Zusatzstoffe>("ALLEVIO_SQL_DatabaseModel.LMO_Zusatzstoffe", "Zusatzstoffe", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<TELROBEX.ALLEVIO.DB_Access.Zusatzstoffe>("ALLEVIO_SQL_DatabaseModel.LMO_Zusatzstoffe", "Zusatzstoffe", value);
                 }
             }
         }
@@ -302,20 +302,20 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_RZ_Aufbau_LebensmittelOverride_RZ_Aufbau_LebensmittelOverride", "RZ_Aufbau_LebensmittelOverride")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_RZ_Aufbau_LebensmittelOverride_RZ_Aufbau_LebensmittelOverride", "RZ_Aufbau_LebensmittelOverride")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<TELROBEX.ALLEVIO.DB_Access.RZ_Aufbau_LebensmittelOverride> RZ_Aufbau_LebensmittelOverride
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<TELROBEX.ALLEVIO.DB_Access.RZ_Aufbau_LebensmittelOverride> RZ_Aufbau_LebensmittelOverride
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<TELROBEX.ALLEVIO.DB_Access.RZ_Aufbau_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_RZ_Aufbau_LebensmittelOverride_RZ_Aufbau_LebensmittelOverride", "RZ_Aufbau_LebensmittelOverride");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<TELROBEX.ALLEVIO.DB_Access.RZ_Aufbau_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_RZ_Aufbau_LebensmittelOverride_RZ_Aufbau_LebensmittelOverride", "RZ_Aufbau_LebensmittelOverride");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<TELROBEX.ALLEVIO.DB_Access.RZ_Aufbau_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_RZ_Aufbau_LebensmittelOverride_RZ_Aufbau_LebensmittelOverride", "RZ_Aufbau_LebensmittelOverride", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<TELROBEX.ALLEVIO.DB_Access.RZ_Aufbau_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_RZ_Aufbau_LebensmittelOverride_RZ_Aufbau_LebensmittelOverride", "RZ_Aufbau_LebensmittelOverride", value);
                 }
             }
         }
@@ -328,8 +328,8 @@ namespace TELROBEX.ALLEVIO.DB_Access
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="BLS_MatchingTabelle")]
-    public class BLS_MatchingTabelle : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="BLS_MatchingTabelle")]
+    public class BLS_MatchingTabelle : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -355,7 +355,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 BLS_MatchingID
         {
@@ -368,7 +368,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 if (_BLS_MatchingID != value)
                 {
                     ReportPropertyChanging("BLS_MatchingID");
-                    _BLS_MatchingID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _BLS_MatchingID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("BLS_MatchingID");
                 }
             }
@@ -378,7 +378,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Neuer_BLS
         {
@@ -389,7 +389,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 ReportPropertyChanging("Neuer_BLS");
-                _Neuer_BLS = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Neuer_BLS = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Neuer_BLS");
             }
         }
@@ -398,7 +398,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Alter_BLS
         {
@@ -409,7 +409,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 ReportPropertyChanging("Alter_BLS");
-                _Alter_BLS = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Alter_BLS = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Alter_BLS");
             }
         }
@@ -424,8 +424,8 @@ namespace TELROBEX.ALLEVIO.DB_Access
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="BLS_SynonymMenge")]
-    public class BLS_SynonymMenge : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="BLS_SynonymMenge")]
+    public class BLS_SynonymMenge : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -451,7 +451,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Synonym_ID
         {
@@ -464,7 +464,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 if (_Synonym_ID != value)
                 {
                     ReportPropertyChanging("Synonym_ID");
-                    _Synonym_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _Synonym_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("Synonym_ID");
                 }
             }
@@ -474,7 +474,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Begriff
         {
@@ -485,7 +485,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 ReportPropertyChanging("Begriff");
-                _Begriff = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Begriff = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Begriff");
             }
         }
@@ -494,7 +494,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Synonym
         {
@@ -505,7 +505,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 ReportPropertyChanging("Synonym");
-                _Synonym = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Synonym = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Synonym");
             }
         }
@@ -520,8 +520,8 @@ namespace TELROBEX.ALLEVIO.DB_Access
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="BLS_Untergruppe")]
-    public class BLS_Untergruppe : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="BLS_Untergruppe")]
+    public class BLS_Untergruppe : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -547,7 +547,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 LM_Ugruppe_ID
         {
@@ -560,7 +560,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 if (_LM_Ugruppe_ID != value)
                 {
                     ReportPropertyChanging("LM_Ugruppe_ID");
-                    _LM_Ugruppe_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _LM_Ugruppe_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("LM_Ugruppe_ID");
                 }
             }
@@ -570,7 +570,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String LM_UGruppe_Bez
         {
@@ -581,7 +581,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 ReportPropertyChanging("LM_UGruppe_Bez");
-                _LM_UGruppe_Bez = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _LM_UGruppe_Bez = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("LM_UGruppe_Bez");
             }
         }
@@ -590,7 +590,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 LM_Hgruppe_ID
         {
@@ -601,7 +601,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 ReportPropertyChanging("LM_Hgruppe_ID");
-                _LM_Hgruppe_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _LM_Hgruppe_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("LM_Hgruppe_ID");
             }
         }
@@ -610,7 +610,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String LM_UgruppeName
         {
@@ -621,7 +621,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 ReportPropertyChanging("LM_UgruppeName");
-                _LM_UgruppeName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _LM_UgruppeName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("LM_UgruppeName");
             }
         }
@@ -630,7 +630,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 LM_Sammlung_ID
         {
@@ -641,7 +641,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 ReportPropertyChanging("LM_Sammlung_ID");
-                _LM_Sammlung_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _LM_Sammlung_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("LM_Sammlung_ID");
             }
         }
@@ -655,18 +655,18 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_BLS_UntergruppeMenge_BLS_HauptgruppeMenge", "BLS_Hauptgruppe")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_BLS_UntergruppeMenge_BLS_HauptgruppeMenge", "BLS_Hauptgruppe")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         public TELROBEX.ALLEVIO.DB_Access.BLS_Hauptgruppe BLS_HauptgruppeMenge
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.BLS_Hauptgruppe>("ALLEVIO_SQL_DatabaseModel.FK_BLS_UntergruppeMenge_BLS_HauptgruppeMenge", "BLS_Hauptgruppe").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.BLS_Hauptgruppe>("ALLEVIO_SQL_DatabaseModel.FK_BLS_UntergruppeMenge_BLS_HauptgruppeMenge", "BLS_Hauptgruppe").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.BLS_Hauptgruppe>("ALLEVIO_SQL_DatabaseModel.FK_BLS_UntergruppeMenge_BLS_HauptgruppeMenge", "BLS_Hauptgruppe").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.BLS_Hauptgruppe>("ALLEVIO_SQL_DatabaseModel.FK_BLS_UntergruppeMenge_BLS_HauptgruppeMenge", "BLS_Hauptgruppe").Value = value;
             }
         }
         /// <summary>
@@ -674,17 +674,17 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<TELROBEX.ALLEVIO.DB_Access.BLS_Hauptgruppe> BLS_HauptgruppeMengeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<TELROBEX.ALLEVIO.DB_Access.BLS_Hauptgruppe> BLS_HauptgruppeMengeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.BLS_Hauptgruppe>("ALLEVIO_SQL_DatabaseModel.FK_BLS_UntergruppeMenge_BLS_HauptgruppeMenge", "BLS_Hauptgruppe");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.BLS_Hauptgruppe>("ALLEVIO_SQL_DatabaseModel.FK_BLS_UntergruppeMenge_BLS_HauptgruppeMenge", "BLS_Hauptgruppe");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<TELROBEX.ALLEVIO.DB_Access.BLS_Hauptgruppe>("ALLEVIO_SQL_DatabaseModel.FK_BLS_UntergruppeMenge_BLS_HauptgruppeMenge", "BLS_Hauptgruppe", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<TELROBEX.ALLEVIO.DB_Access.BLS_Hauptgruppe>("ALLEVIO_SQL_DatabaseModel.FK_BLS_UntergruppeMenge_BLS_HauptgruppeMenge", "BLS_Hauptgruppe", value);
                 }
             }
         }
@@ -692,20 +692,20 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_BLS_LebensmittelMenge_BLS_UntergruppeMenge", "BLS_Lebensmittel")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_BLS_LebensmittelMenge_BLS_UntergruppeMenge", "BLS_Lebensmittel")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel> BLS_LebensmittelMenge
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel> BLS_LebensmittelMenge
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelMenge_BLS_UntergruppeMenge", "BLS_Lebensmittel");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelMenge_BLS_UntergruppeMenge", "BLS_Lebensmittel");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelMenge_BLS_UntergruppeMenge", "BLS_Lebensmittel", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelMenge_BLS_UntergruppeMenge", "BLS_Lebensmittel", value);
                 }
             }
         }
@@ -713,18 +713,18 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_BLS_UntergruppeMenge_LM_Sammlung", "LM_Sammlung")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_BLS_UntergruppeMenge_LM_Sammlung", "LM_Sammlung")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         public TELROBEX.ALLEVIO.DB_Access.LM_Sammlung LM_Sammlung
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.LM_Sammlung>("ALLEVIO_SQL_DatabaseModel.FK_BLS_UntergruppeMenge_LM_Sammlung", "LM_Sammlung").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.LM_Sammlung>("ALLEVIO_SQL_DatabaseModel.FK_BLS_UntergruppeMenge_LM_Sammlung", "LM_Sammlung").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.LM_Sammlung>("ALLEVIO_SQL_DatabaseModel.FK_BLS_UntergruppeMenge_LM_Sammlung", "LM_Sammlung").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.LM_Sammlung>("ALLEVIO_SQL_DatabaseModel.FK_BLS_UntergruppeMenge_LM_Sammlung", "LM_Sammlung").Value = value;
             }
         }
         /// <summary>
@@ -732,17 +732,17 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<TELROBEX.ALLEVIO.DB_Access.LM_Sammlung> LM_SammlungReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<TELROBEX.ALLEVIO.DB_Access.LM_Sammlung> LM_SammlungReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.LM_Sammlung>("ALLEVIO_SQL_DatabaseModel.FK_BLS_UntergruppeMenge_LM_Sammlung", "LM_Sammlung");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.LM_Sammlung>("ALLEVIO_SQL_DatabaseModel.FK_BLS_UntergruppeMenge_LM_Sammlung", "LM_Sammlung");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<TELROBEX.ALLEVIO.DB_Access.LM_Sammlung>("ALLEVIO_SQL_DatabaseModel.FK_BLS_UntergruppeMenge_LM_Sammlung", "LM_Sammlung", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<TELROBEX.ALLEVIO.DB_Access.LM_Sammlung>("ALLEVIO_SQL_DatabaseModel.FK_BLS_UntergruppeMenge_LM_Sammlung", "LM_Sammlung", value);
                 }
             }
         }

@@ -7,10 +7,10 @@ namespace TELROBEX.ALLEVIO.DB_Access
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="DACH_GruppeMenge")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="DACH_GruppeMenge")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class DACH_GruppeMenge : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class DACH_GruppeMenge : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -32,7 +32,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 DACH_Gruppe_ID
         {
@@ -46,7 +46,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 {
                     OnDACH_Gruppe_IDChanging(value);
                     ReportPropertyChanging("DACH_Gruppe_ID");
-                    _DACH_Gruppe_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _DACH_Gruppe_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("DACH_Gruppe_ID");
                     OnDACH_Gruppe_IDChanged();
                 }
@@ -59,7 +59,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String DACH_Kurzbezeichnung
         {
@@ -71,7 +71,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnDACH_KurzbezeichnungChanging(value);
                 ReportPropertyChanging("DACH_Kurzbezeichnung");
-                _DACH_Kurzbezeichnung = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _DACH_Kurzbezeichnung = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("DACH_Kurzbezeichnung");
                 OnDACH_KurzbezeichnungChanged();
             }
@@ -83,7 +83,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Bezeichnung
         {
@@ -95,7 +95,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnBezeichnungChanging(value);
                 ReportPropertyChanging("Bezeichnung");
-                _Bezeichnung = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Bezeichnung = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Bezeichnung");
                 OnBezeichnungChanged();
             }
@@ -107,7 +107,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> Jahr_Von
         {
@@ -119,7 +119,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnJahr_VonChanging(value);
                 ReportPropertyChanging("Jahr_Von");
-                _Jahr_Von = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Jahr_Von = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Jahr_Von");
                 OnJahr_VonChanged();
             }
@@ -131,7 +131,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> Jahr_Bis
         {
@@ -143,7 +143,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnJahr_BisChanging(value);
                 ReportPropertyChanging("Jahr_Bis");
-                _Jahr_Bis = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Jahr_Bis = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Jahr_Bis");
                 OnJahr_BisChanged();
             }
@@ -155,7 +155,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> Monat_Von
         {
@@ -167,7 +167,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnMonat_VonChanging(value);
                 ReportPropertyChanging("Monat_Von");
-                _Monat_Von = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Monat_Von = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Monat_Von");
                 OnMonat_VonChanged();
             }
@@ -179,7 +179,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> Monat_Bis
         {
@@ -191,7 +191,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnMonat_BisChanging(value);
                 ReportPropertyChanging("Monat_Bis");
-                _Monat_Bis = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Monat_Bis = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Monat_Bis");
                 OnMonat_BisChanged();
             }
@@ -203,7 +203,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Boolean> Stillend
         {
@@ -215,7 +215,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnStillendChanging(value);
                 ReportPropertyChanging("Stillend");
-                _Stillend = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Stillend = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Stillend");
                 OnStillendChanged();
             }
@@ -227,7 +227,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Boolean> Schwanger
         {
@@ -239,7 +239,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnSchwangerChanging(value);
                 ReportPropertyChanging("Schwanger");
-                _Schwanger = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Schwanger = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Schwanger");
                 OnSchwangerChanged();
             }
@@ -255,21 +255,21 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_DACH_GruppeMengeDACH_ReferenzMenge", "DACH_ReferenzMenge")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_DACH_GruppeMengeDACH_ReferenzMenge", "DACH_ReferenzMenge")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<DACH_ReferenzMenge> DACH_ReferenzMenge
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<DACH_ReferenzMenge> DACH_ReferenzMenge
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<DACH_ReferenzMenge>("ALLEVIO_SQL_DatabaseModel.FK_DACH_GruppeMengeDACH_ReferenzMenge", "DACH_ReferenzMenge");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<DACH_ReferenzMenge>("ALLEVIO_SQL_DatabaseModel.FK_DACH_GruppeMengeDACH_ReferenzMenge", "DACH_ReferenzMenge");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<DACH_ReferenzMenge>("ALLEVIO_SQL_DatabaseModel.FK_DACH_GruppeMengeDACH_ReferenzMenge", "DACH_ReferenzMenge", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<DACH_ReferenzMenge>("ALLEVIO_SQL_DatabaseModel.FK_DACH_GruppeMengeDACH_ReferenzMenge", "DACH_ReferenzMenge", value);
                 }
             }
         }
@@ -277,21 +277,21 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Energieschema_DACH_GruppeMenge", "Energieschema")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Energieschema_DACH_GruppeMenge", "Energieschema")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Energieschema> Energieschema
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Energieschema> Energieschema
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Energieschema>("ALLEVIO_SQL_DatabaseModel.FK_Energieschema_DACH_GruppeMenge", "Energieschema");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Energieschema>("ALLEVIO_SQL_DatabaseModel.FK_Energieschema_DACH_GruppeMenge", "Energieschema");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Energieschema>("ALLEVIO_SQL_DatabaseModel.FK_Energieschema_DACH_GruppeMenge", "Energieschema", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Energieschema>("ALLEVIO_SQL_DatabaseModel.FK_Energieschema_DACH_GruppeMenge", "Energieschema", value);
                 }
             }
         }
@@ -299,21 +299,21 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_DiaetVorgabe_DACH_GruppeMenge", "DiaetVorgabe")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_DiaetVorgabe_DACH_GruppeMenge", "DiaetVorgabe")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<DiaetVorgabe> DiaetVorgabe
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<DiaetVorgabe> DiaetVorgabe
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<DiaetVorgabe>("ALLEVIO_SQL_DatabaseModel.FK_DiaetVorgabe_DACH_GruppeMenge", "DiaetVorgabe");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<DiaetVorgabe>("ALLEVIO_SQL_DatabaseModel.FK_DiaetVorgabe_DACH_GruppeMenge", "DiaetVorgabe");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<DiaetVorgabe>("ALLEVIO_SQL_DatabaseModel.FK_DiaetVorgabe_DACH_GruppeMenge", "DiaetVorgabe", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<DiaetVorgabe>("ALLEVIO_SQL_DatabaseModel.FK_DiaetVorgabe_DACH_GruppeMenge", "DiaetVorgabe", value);
                 }
             }
         }

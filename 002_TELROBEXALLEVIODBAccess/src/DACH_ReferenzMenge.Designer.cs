@@ -7,10 +7,10 @@ namespace TELROBEX.ALLEVIO.DB_Access
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="DACH_ReferenzMenge")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="DACH_ReferenzMenge")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class DACH_ReferenzMenge : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class DACH_ReferenzMenge : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -34,7 +34,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 DACH_Referenz_ID
         {
@@ -48,7 +48,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 {
                     OnDACH_Referenz_IDChanging(value);
                     ReportPropertyChanging("DACH_Referenz_ID");
-                    _DACH_Referenz_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _DACH_Referenz_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("DACH_Referenz_ID");
                     OnDACH_Referenz_IDChanged();
                 }
@@ -61,7 +61,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 DACH_Gruppe_ID
         {
@@ -73,7 +73,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnDACH_Gruppe_IDChanging(value);
                 ReportPropertyChanging("DACH_Gruppe_ID");
-                _DACH_Gruppe_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DACH_Gruppe_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DACH_Gruppe_ID");
                 OnDACH_Gruppe_IDChanged();
             }
@@ -85,7 +85,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Inhaltstoff_ID
         {
@@ -97,7 +97,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnInhaltstoff_IDChanging(value);
                 ReportPropertyChanging("Inhaltstoff_ID");
-                _Inhaltstoff_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Inhaltstoff_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Inhaltstoff_ID");
                 OnInhaltstoff_IDChanged();
             }
@@ -109,7 +109,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Land
         {
@@ -121,7 +121,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnLandChanging(value);
                 ReportPropertyChanging("Land");
-                _Land = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Land = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Land");
                 OnLandChanged();
             }
@@ -133,7 +133,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Geschlecht
         {
@@ -145,7 +145,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnGeschlechtChanging(value);
                 ReportPropertyChanging("Geschlecht");
-                _Geschlecht = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Geschlecht = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Geschlecht");
                 OnGeschlechtChanged();
             }
@@ -157,7 +157,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Double> Menge
         {
@@ -169,7 +169,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnMengeChanging(value);
                 ReportPropertyChanging("Menge");
-                _Menge = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Menge = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Menge");
                 OnMengeChanged();
             }
@@ -181,7 +181,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Einheit
         {
@@ -193,7 +193,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnEinheitChanging(value);
                 ReportPropertyChanging("Einheit");
-                _Einheit = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Einheit = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Einheit");
                 OnEinheitChanged();
             }
@@ -205,7 +205,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Einheit_Bezug
         {
@@ -217,7 +217,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnEinheit_BezugChanging(value);
                 ReportPropertyChanging("Einheit_Bezug");
-                _Einheit_Bezug = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Einheit_Bezug = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Einheit_Bezug");
                 OnEinheit_BezugChanged();
             }
@@ -229,7 +229,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Bezug
         {
@@ -241,7 +241,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnBezugChanging(value);
                 ReportPropertyChanging("Bezug");
-                _Bezug = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Bezug = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Bezug");
                 OnBezugChanged();
             }
@@ -253,7 +253,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Qualitaet
         {
@@ -265,7 +265,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnQualitaetChanging(value);
                 ReportPropertyChanging("Qualitaet");
-                _Qualitaet = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Qualitaet = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Qualitaet");
                 OnQualitaetChanged();
             }
@@ -281,7 +281,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_DACH_GruppeMengeDACH_ReferenzMenge", "DACH_GruppeMenge")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_DACH_GruppeMengeDACH_ReferenzMenge", "DACH_GruppeMenge")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -289,11 +289,11 @@ namespace TELROBEX.ALLEVIO.DB_Access
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_DACH_GruppeMengeDACH_ReferenzMenge", "DACH_GruppeMenge").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_DACH_GruppeMengeDACH_ReferenzMenge", "DACH_GruppeMenge").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_DACH_GruppeMengeDACH_ReferenzMenge", "DACH_GruppeMenge").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_DACH_GruppeMengeDACH_ReferenzMenge", "DACH_GruppeMenge").Value = value;
             }
         }
         /// <summary>
@@ -301,17 +301,17 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<DACH_GruppeMenge> DACH_GruppeMengeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<DACH_GruppeMenge> DACH_GruppeMengeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_DACH_GruppeMengeDACH_ReferenzMenge", "DACH_GruppeMenge");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_DACH_GruppeMengeDACH_ReferenzMenge", "DACH_GruppeMenge");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_DACH_GruppeMengeDACH_ReferenzMenge", "DACH_GruppeMenge", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_DACH_GruppeMengeDACH_ReferenzMenge", "DACH_GruppeMenge", value);
                 }
             }
         }

@@ -2,8 +2,8 @@ namespace TELROBEX.ALLEVIO.DB_Access {
     
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="Energieschema")]
-    public class Energieschema : global::System.Data.Objects.DataClasses.EntityObject {
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="Energieschema")]
+    public class Energieschema : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         
         /// <summary>
         /// Erstellen Sie ein neues "Energieschema"-Objekt.
@@ -33,7 +33,7 @@ namespace TELROBEX.ALLEVIO.DB_Access {
             return energieschema;
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Int32 Schema_ID {
             get {
                 return _Schema_ID;
@@ -44,14 +44,14 @@ namespace TELROBEX.ALLEVIO.DB_Access {
                 // state manager, because an entity key cannot be altered once tracked.
                 if ((_Schema_ID != value)) {
                     ReportPropertyChanging("Schema_ID");
-                    _Schema_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _Schema_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("Schema_ID");
                 }
             }
         }
         private global::System.Int32 _Schema_ID;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Schema_Name {
             get {
@@ -64,27 +64,27 @@ namespace TELROBEX.ALLEVIO.DB_Access {
                 // The false argument marks the string as non-nullable; assigning null throws a
                 // ConstraintException before the field is written, matching IsNullable=false in
                 // the mapping.
-                _Schema_Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Schema_Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Schema_Name");
             }
         }
         private global::System.String _Schema_Name;
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Double Protein_Prozent {
             get {
                 return _Protein_Prozent;
             }
             set {
                 ReportPropertyChanging("Protein_Prozent");
-                _Protein_Prozent = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Protein_Prozent = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Protein_Prozent");
             }
         }
         private global::System.Double _Protein_Prozent;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Double Fett_Prozent {
             get {
@@ -92,13 +92,13 @@ namespace TELROBEX.ALLEVIO.DB_Access {
             }
             set {
                 ReportPropertyChanging("Fett_Prozent");
-                _Fett_Prozent = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Fett_Prozent = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Fett_Prozent");
             }
         }
         private global::System.Double _Fett_Prozent;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Double Protein_Gramm {
             get {
@@ -106,13 +106,13 @@ namespace TELROBEX.ALLEVIO.DB_Access {
             }
             set {
                 ReportPropertyChanging("Protein_Gramm");
-                _Protein_Gramm = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Protein_Gramm = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Protein_Gramm");
             }
         }
         private global::System.Double _Protein_Gramm;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Double Fett_Gramm {
             get {
@@ -120,7 +120,7 @@ namespace TELROBEX.ALLEVIO.DB_Access {
             }
             set {
                 ReportPropertyChanging("Fett_Gramm");
-                _Fett_Gramm = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Fett_Gramm = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Fett_Gramm");
             }
         }
@@ -130,7 +130,7 @@ namespace TELROBEX.ALLEVIO.DB_Access {
         /// Protein_in_Gramm is kept next to both the percentage and the gram fields, so each schema
         /// holds both representations and this flag selects between them.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean Protein_in_Gramm {
             get {
@@ -138,21 +138,21 @@ namespace TELROBEX.ALLEVIO.DB_Access {
             }
             set {
                 ReportPropertyChanging("Protein_in_Gramm");
-                _Protein_in_Gramm = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Protein_in_Gramm = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Protein_in_Gramm");
             }
         }
         private global::System.Boolean _Protein_in_Gramm;
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int32 DACH_Gruppe_ID {
             get {
                 return _DACH_Gruppe_ID;
             }
             set {
                 ReportPropertyChanging("DACH_Gruppe_ID");
-                _DACH_Gruppe_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DACH_Gruppe_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DACH_Gruppe_ID");
             }
         }
@@ -165,15 +165,15 @@ namespace TELROBEX.ALLEVIO.DB_Access {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Energieschema_DACH_GruppeMenge", "DACH_GruppeMenge")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Energieschema_DACH_GruppeMenge", "DACH_GruppeMenge")]
         public TELROBEX.ALLEVIO.DB_Access.DACH_GruppeMenge DACH_GruppeMenge {
             get {
                 // Reading this returns null when the related entity has not been loaded or
                 // attached; it does not query the database by itself.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_Energieschema_DACH_GruppeMenge", "DACH_GruppeMenge").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_Energieschema_DACH_GruppeMenge", "DACH_GruppeMenge").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_Energieschema_DACH_GruppeMenge", "DACH_GruppeMenge").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_Energieschema_DACH_GruppeMenge", "DACH_GruppeMenge").Value = value;
             }
         }
         /// <summary>
@@ -182,9 +182,9 @@ namespace TELROBEX.ALLEVIO.DB_Access {
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<TELROBEX.ALLEVIO.DB_Access.DACH_GruppeMenge> DACH_GruppeMengeReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<TELROBEX.ALLEVIO.DB_Access.DACH_GruppeMenge> DACH_GruppeMengeReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_Energieschema_DACH_GruppeMenge", "DACH_GruppeMenge");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_Energieschema_DACH_GruppeMenge", "DACH_GruppeMenge");
             }
             set {
                 // A null value is ignored rather than clearing the relationship, because
@@ -192,7 +192,7 @@ namespace TELROBEX.ALLEVIO.DB_Access {
                 // reattached; to detach the related entity, set the navigation property to null
                 // instead.
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<TELROBEX.ALLEVIO.DB_Access.DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_Energieschema_DACH_GruppeMenge", "DACH_GruppeMenge", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<TELROBEX.ALLEVIO.DB_Access.DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_Energieschema_DACH_GruppeMenge", "DACH_GruppeMenge", value);
                 }
             }
         }
@@ -204,8 +204,8 @@ namespace TELROBEX.ALLEVIO.DB_Access {
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.KnownTypeAttribute(typeof(TELROBEX.ALLEVIO.DB_Access.Klient_Erinnerung))]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="Erinnerung")]
-    public class Erinnerung : global::System.Data.Objects.DataClasses.EntityObject {
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="Erinnerung")]
+    public class Erinnerung : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Erstellen Sie ein neues "Erinnerung"-Objekt.
         /// </summary>
@@ -223,7 +223,7 @@ namespace TELROBEX.ALLEVIO.DB_Access {
             erinnerung.Benutzer_ID = benutzer_ID;
             return erinnerung;
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Erinnerung_ID {
             get {
@@ -232,14 +232,14 @@ namespace TELROBEX.ALLEVIO.DB_Access {
             set {
                 if ((_Erinnerung_ID != value)) {
                     ReportPropertyChanging("Erinnerung_ID");
-                    _Erinnerung_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _Erinnerung_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("Erinnerung_ID");
                 }
             }
         }
         private global::System.Int32 _Erinnerung_ID;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Text {
             get {
@@ -248,13 +248,13 @@ namespace TELROBEX.ALLEVIO.DB_Access {
             set {
                 ReportPropertyChanging("Text");
                 // Passing false makes null invalid here; an empty string is still accepted.
-                _Text = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Text = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Text");
             }
         }
         private global::System.String _Text;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime Datum {
             get {
@@ -264,21 +264,21 @@ namespace TELROBEX.ALLEVIO.DB_Access {
                 ReportPropertyChanging("Datum");
                 // DateTime values pass through unchanged; the Kind and the precision depend on how
                 // the database column stores them.
-                _Datum = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Datum = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Datum");
             }
         }
         private global::System.DateTime _Datum;
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int32 Benutzer_ID {
             get {
                 return _Benutzer_ID;
             }
             set {
                 ReportPropertyChanging("Benutzer_ID");
-                _Benutzer_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Benutzer_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Benutzer_ID");
             }
         }
@@ -289,7 +289,7 @@ namespace TELROBEX.ALLEVIO.DB_Access {
         /// or the lookup fails at runtime.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_BenutzerErinnerung", "KontaktMenge_Benutzer")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_BenutzerErinnerung", "KontaktMenge_Benutzer")]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         public TELROBEX.ALLEVIO.DB_Access.Benutzer KontaktMenge_Benutzer {
@@ -297,21 +297,21 @@ namespace TELROBEX.ALLEVIO.DB_Access {
                 // The relationship name is qualified with the model namespace here, while the
                 // attribute above gives the namespace and the name separately; both spellings must
                 // stay in step with the model.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_BenutzerErinnerung", "KontaktMenge_Benutzer").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_BenutzerErinnerung", "KontaktMenge_Benutzer").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_BenutzerErinnerung", "KontaktMenge_Benutzer").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_BenutzerErinnerung", "KontaktMenge_Benutzer").Value = value;
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<TELROBEX.ALLEVIO.DB_Access.Benutzer> KontaktMenge_BenutzerReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<TELROBEX.ALLEVIO.DB_Access.Benutzer> KontaktMenge_BenutzerReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_BenutzerErinnerung", "KontaktMenge_Benutzer");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_BenutzerErinnerung", "KontaktMenge_Benutzer");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<TELROBEX.ALLEVIO.DB_Access.Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_BenutzerErinnerung", "KontaktMenge_Benutzer", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<TELROBEX.ALLEVIO.DB_Access.Benutzer>("ALLEVIO_SQL_DatabaseModel.FK_BenutzerErinnerung", "KontaktMenge_Benutzer", value);
                 }
             }
         }
@@ -323,7 +323,7 @@ namespace TELROBEX.ALLEVIO.DB_Access {
     /// </summary>
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="Externe_Kontakte")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="Externe_Kontakte")]
     public class Externe_Kontakte : TELROBEX.ALLEVIO.DB_Access.Kontakt {
         /// <summary>
         /// Erstellen Sie ein neues "Externe_Kontakte"-Objekt.
@@ -348,7 +348,7 @@ namespace TELROBEX.ALLEVIO.DB_Access {
         /// The category is optional: a null ID means the contact has no Kategorie_ExterneKontakte,
         /// and the navigation property below then stays null.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> Ext_Kontakte_Kategorie_ID {
             get {
@@ -358,13 +358,13 @@ namespace TELROBEX.ALLEVIO.DB_Access {
                 ReportPropertyChanging("Ext_Kontakte_Kategorie_ID");
                 // The Nullable overload of SetValidValue accepts null without error, unlike the
                 // string setters that pass false.
-                _Ext_Kontakte_Kategorie_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Ext_Kontakte_Kategorie_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Ext_Kontakte_Kategorie_ID");
             }
         }
         private global::System.Nullable<global::System.Int32> _Ext_Kontakte_Kategorie_ID;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Firma {
             get {
@@ -372,7 +372,7 @@ namespace TELROBEX.ALLEVIO.DB_Access {
             }
             set {
                 ReportPropertyChanging("Firma");
-                _Firma = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Firma = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Firma");
             }
         }
@@ -380,26 +380,26 @@ namespace TELROBEX.ALLEVIO.DB_Access {
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_KontaktMenge_Externe_Kontakte_Kategorie_ExterneKontakte", "Kategorie_ExterneKontakte")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_KontaktMenge_Externe_Kontakte_Kategorie_ExterneKontakte", "Kategorie_ExterneKontakte")]
         public TELROBEX.ALLEVIO.DB_Access.Kategorie_ExterneKontakte Kategorie_ExterneKontakte {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.Kategorie_ExterneKontakte>("ALLEVIO_SQL_DatabaseModel.FK_KontaktMenge_Externe_Kontakte_Kategorie_ExterneKontakte", "Kategorie_ExterneKontakte").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.Kategorie_ExterneKontakte>("ALLEVIO_SQL_DatabaseModel.FK_KontaktMenge_Externe_Kontakte_Kategorie_ExterneKontakte", "Kategorie_ExterneKontakte").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.Kategorie_ExterneKontakte>("ALLEVIO_SQL_DatabaseModel.FK_KontaktMenge_Externe_Kontakte_Kategorie_ExterneKontakte", "Kategorie_ExterneKontakte").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.Kategorie_ExterneKontakte>("ALLEVIO_SQL_DatabaseModel.FK_KontaktMenge_Externe_Kontakte_Kategorie_ExterneKontakte", "Kategorie_ExterneKontakte").Value = value;
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<TELROBEX.ALLEVIO.DB_Access.Kategorie_ExterneKontakte> Kategorie_ExterneKontakteReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<TELROBEX.ALLEVIO.DB_Access.Kategorie_ExterneKontakte> Kategorie_ExterneKontakteReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.Kategorie_ExterneKontakte>("ALLEVIO_SQL_DatabaseModel.FK_KontaktMenge_Externe_Kontakte_Kategorie_ExterneKontakte", "Kategorie_ExterneKontakte");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TELROBEX.ALLEVIO.DB_Access.Kategorie_ExterneKontakte>("ALLEVIO_SQL_DatabaseModel.FK_KontaktMenge_Externe_Kontakte_Kategorie_ExterneKontakte", "Kategorie_ExterneKontakte");
             }
             set {
                 // As with the other references, a null assignment is ignored and leaves the
                 // current relationship in place.
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<TELROBEX.ALLEVIO.DB_Access.Kategorie_ExterneKontakte>("ALLEVIO_SQL_DatabaseModel.FK_KontaktMenge_Externe_Kontakte_Kategorie_ExterneKontakte", "Kategorie_ExterneKontakte", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<TELROBEX.ALLEVIO.DB_Access.Kategorie_ExterneKontakte>("ALLEVIO_SQL_DatabaseModel.FK_KontaktMenge_Externe_Kontakte_Kategorie_ExterneKontakte", "Kategorie_ExterneKontakte", value);
                 }
             }
         }
@@ -410,8 +410,8 @@ namespace TELROBEX.ALLEVIO.DB_Access {
     /// </summary>
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="GP_Einheit")]
-    public class GP_Einheit : global::System.Data.Objects.DataClasses.EntityObject {
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="GP_Einheit")]
+    public class GP_Einheit : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Erstellen Sie ein neues "GP_Einheit"-Objekt.
         /// </summary>
@@ -426,7 +426,7 @@ namespace TELROBEX.ALLEVIO.DB_Access {
             return gP_Einheit;
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Int32 GP_Einheit_ID {
             get {
                 return _GP_Einheit_ID;
@@ -434,14 +434,14 @@ namespace TELROBEX.ALLEVIO.DB_Access {
             set {
                 if ((_GP_Einheit_ID != value)) {
                     ReportPropertyChanging("GP_Einheit_ID");
-                    _GP_Einheit_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _GP_Einheit_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("GP_Einheit_ID");
                 }
             }
         }
         private global::System.Int32 _GP_Einheit_ID;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String EinheitEZ {
             get {
@@ -451,13 +451,13 @@ namespace TELROBEX.ALLEVIO.DB_Access {
                 ReportPropertyChanging("EinheitEZ");
                 // Both unit names reject null, so the factory must be given non-null values for
                 // each, even where they are the same.
-                _EinheitEZ = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _EinheitEZ = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("EinheitEZ");
             }
         }
         private global::System.String _EinheitEZ;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String EinheitMZ {
             get {
@@ -465,13 +465,13 @@ namespace TELROBEX.ALLEVIO.DB_Access {
             }
             set {
                 ReportPropertyChanging("EinheitMZ");
-                _EinheitMZ = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _EinheitMZ = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("EinheitMZ");
             }
         }
         private global::System.String _EinheitMZ;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Double> Volumen {
             get {
@@ -479,44 +479,44 @@ namespace TELROBEX.ALLEVIO.DB_Access {
             }
             set {
                 ReportPropertyChanging("Volumen");
-                _Volumen = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Volumen = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Volumen");
             }
         }
         private global::System.Nullable<global::System.Double> _Volumen;
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_BLS_LebensmittelMenge_GP_Einheit", "BLS_Lebensmittel")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_BLS_LebensmittelMenge_GP_Einheit", "BLS_Lebensmittel")]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel> BLS_LebensmittelMenge {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel> BLS_LebensmittelMenge {
             get {
                 // The collection is created on first access and is empty until it is loaded or
                 // filled; an empty result does not prove the unit has no foods in the database.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelMenge_GP_Einheit", "BLS_Lebensmittel");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelMenge_GP_Einheit", "BLS_Lebensmittel");
             }
             set {
                 // A null collection is ignored; a non-null one is only accepted when the
                 // relationship has not been initialized yet, so this setter serves
                 // deserialization, not replacement of the contents.
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelMenge_GP_Einheit", "BLS_Lebensmittel", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<TELROBEX.ALLEVIO.DB_Access.BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelMenge_GP_Einheit", "BLS_Lebensmittel", value);
                 }
             }
         }
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_BLS_LebensmittelOverride_GP_Einheit", "BLS_LebensmittelOverride")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<TELROBEX.ALLEVIO.DB_Access.BLS_LebensmittelOverride> BLS_LebensmittelOverride {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_BLS_LebensmittelOverride_GP_Einheit", "BLS_LebensmittelOverride")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<TELROBEX.ALLEVIO.DB_Access.BLS_LebensmittelOverride> BLS_LebensmittelOverride {
             get {
                 // Overrides point at the unit through their own foreign key, separate from the one
                 // used by BLS_LebensmittelMenge, so a unit can be referenced by either table
                 // alone.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<TELROBEX.ALLEVIO.DB_Access.BLS_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelOverride_GP_Einheit", "BLS_LebensmittelOverride");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<TELROBEX.ALLEVIO.DB_Access.BLS_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelOverride_GP_Einheit", "BLS_LebensmittelOverride");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<TELROBEX.ALLEVIO.DB_Access.BLS_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelOverride_GP_Einheit", "BLS_LebensmittelOverride", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<TELROBEX.ALLEVIO.DB_Access.BLS_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_BLS_LebensmittelOverride_GP_Einheit", "BLS_LebensmittelOverride", value);
                 }
             }
         }
@@ -526,8 +526,8 @@ namespace TELROBEX.ALLEVIO.DB_Access {
     /// </summary>
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="GV_BereichMenge")]
-    public class GV_BereichMenge : global::System.Data.Objects.DataClasses.EntityObject {
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="GV_BereichMenge")]
+    public class GV_BereichMenge : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Erstellen Sie ein neues "GV_BereichMenge"-Objekt.
         /// </summary>
@@ -538,7 +538,7 @@ namespace TELROBEX.ALLEVIO.DB_Access {
             return gV_BereichMenge;
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Int32 GV_Bereich_ID {
             get {
                 return _GV_Bereich_ID;
@@ -548,14 +548,14 @@ namespace TELROBEX.ALLEVIO.DB_Access {
                     ReportPropertyChanging("GV_Bereich_ID");
                     // The comparison before reporting keeps re-assigning the same key from raising
                     // change events.
-                    _GV_Bereich_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _GV_Bereich_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("GV_Bereich_ID");
                 }
             }
         }
         private global::System.Int32 _GV_Bereich_ID;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Name {
             get {
@@ -565,7 +565,7 @@ namespace TELROBEX.ALLEVIO.DB_Access {
                 ReportPropertyChanging("Name");
                 // Passing true allows null here, matching IsNullable=true on the attribute; unlike
                 // the other string properties, a nameless area is valid.
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Name");
             }
         }

@@ -5,10 +5,10 @@ namespace TELROBEX.ALLEVIO.DB_Access
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="DiaetVorgabe")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="DiaetVorgabe")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class DiaetVorgabe : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class DiaetVorgabe : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -40,7 +40,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Diaet_Vorgabe_ID
         {
@@ -54,7 +54,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 {
                     OnDiaet_Vorgabe_IDChanging(value);
                     ReportPropertyChanging("Diaet_Vorgabe_ID");
-                    _Diaet_Vorgabe_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _Diaet_Vorgabe_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("Diaet_Vorgabe_ID");
                     OnDiaet_Vorgabe_IDChanged();
                 }
@@ -67,7 +67,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 DACH_Gruppe_ID
         {
@@ -79,7 +79,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnDACH_Gruppe_IDChanging(value);
                 ReportPropertyChanging("DACH_Gruppe_ID");
-                _DACH_Gruppe_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DACH_Gruppe_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DACH_Gruppe_ID");
                 OnDACH_Gruppe_IDChanged();
             }
@@ -91,7 +91,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Inhaltsstoff_Kuerzel
         {
@@ -103,7 +103,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnInhaltsstoff_KuerzelChanging(value);
                 ReportPropertyChanging("Inhaltsstoff_Kuerzel");
-                _Inhaltsstoff_Kuerzel = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Inhaltsstoff_Kuerzel = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Inhaltsstoff_Kuerzel");
                 OnInhaltsstoff_KuerzelChanged();
             }
@@ -115,7 +115,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Bezug
         {
@@ -127,7 +127,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnBezugChanging(value);
                 ReportPropertyChanging("Bezug");
-                _Bezug = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Bezug = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Bezug");
                 OnBezugChanged();
             }
@@ -139,7 +139,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Double Vorgabewert
         {
@@ -151,7 +151,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnVorgabewertChanging(value);
                 ReportPropertyChanging("Vorgabewert");
-                _Vorgabewert = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Vorgabewert = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Vorgabewert");
                 OnVorgabewertChanged();
             }
@@ -163,7 +163,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Attribut_ID
         {
@@ -175,7 +175,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 OnAttribut_IDChanging(value);
                 ReportPropertyChanging("Attribut_ID");
-                _Attribut_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Attribut_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Attribut_ID");
                 OnAttribut_IDChanged();
             }
@@ -191,7 +191,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_DiaetVorgabe_DACH_GruppeMenge", "DACH_GruppeMenge")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_DiaetVorgabe_DACH_GruppeMenge", "DACH_GruppeMenge")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -199,11 +199,11 @@ namespace TELROBEX.ALLEVIO.DB_Access
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_DiaetVorgabe_DACH_GruppeMenge", "DACH_GruppeMenge").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_DiaetVorgabe_DACH_GruppeMenge", "DACH_GruppeMenge").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_DiaetVorgabe_DACH_GruppeMenge", "DACH_GruppeMenge").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_DiaetVorgabe_DACH_GruppeMenge", "DACH_GruppeMenge").Value = value;
             }
         }
         /// <summary>
@@ -211,24 +211,24 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<DACH_GruppeMenge> DACH_GruppeMengeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<DACH_GruppeMenge> DACH_GruppeMengeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_DiaetVorgabe_DACH_GruppeMenge", "DACH_GruppeMenge");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_DiaetVorgabe_DACH_GruppeMenge", "DACH_GruppeMenge");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_DiaetVorgabe_DACH_GruppeMenge", "DACH_GruppeMenge", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<DACH_GruppeMenge>("ALLEVIO_SQL_DatabaseModel.FK_DiaetVorgabe_DACH_GruppeMenge", "DACH_GruppeMenge", value);
                 }
             }
         }
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_DiaetVorgabe_AttributMenge", "Attribut")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_DiaetVorgabe_AttributMenge", "Attribut")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -236,11 +236,11 @@ namespace TELROBEX.ALLEVIO.DB_Access
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Attribut>("ALLEVIO_SQL_DatabaseModel.FK_DiaetVorgabe_AttributMenge", "Attribut").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Attribut>("ALLEVIO_SQL_DatabaseModel.FK_DiaetVorgabe_AttributMenge", "Attribut").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Attribut>("ALLEVIO_SQL_DatabaseModel.FK_DiaetVorgabe_AttributMenge", "Attribut").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Attribut>("ALLEVIO_SQL_DatabaseModel.FK_DiaetVorgabe_AttributMenge", "Attribut").Value = value;
             }
         }
         /// <summary>
@@ -248,17 +248,17 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.BrowsableAttribute(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<Attribut> AttributMengeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Attribut> AttributMengeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Attribut>("ALLEVIO_SQL_DatabaseModel.FK_DiaetVorgabe_AttributMenge", "Attribut");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Attribut>("ALLEVIO_SQL_DatabaseModel.FK_DiaetVorgabe_AttributMenge", "Attribut");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Attribut>("ALLEVIO_SQL_DatabaseModel.FK_DiaetVorgabe_AttributMenge", "Attribut", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Attribut>("ALLEVIO_SQL_DatabaseModel.FK_DiaetVorgabe_AttributMenge", "Attribut", value);
                 }
             }
         }

@@ -6,7 +6,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="Klient")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="Klient")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     public partial class Klient : Kontakt
     {
@@ -42,7 +42,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Boolean IstMaennlich
         {
             // Plain read of the backing field; no change tracking happens on get.
@@ -63,7 +63,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // Unlike the key setter in Klient_Attribut there is no equality check, so
                 // assigning the same value still raises change notifications and may mark the
                 // property modified.
-                _IstMaennlich = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IstMaennlich = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("IstMaennlich");
                 this.OnIstMaennlichChanged();
             }
@@ -76,7 +76,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime Geburtstag
         {
             get
@@ -92,7 +92,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.ReportPropertyChanging("Geburtstag");
                 // The value is stored as given, including its time part and Kind; Alter only reads
                 // Year, Month and Day, so a time of day never shifts the age.
-                _Geburtstag = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Geburtstag = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Geburtstag");
                 this.OnGeburtstagChanged();
             }
@@ -105,7 +105,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Beruf
         {
             get
@@ -118,7 +118,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.ReportPropertyChanging("Beruf");
                 // The second argument true allows null, matching IsNullable=true on this column; a
                 // null profession is a normal state.
-                _Beruf = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Beruf = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Beruf");
                 this.OnBerufChanged();
             }
@@ -131,7 +131,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Krankenkasse
         {
             get
@@ -144,7 +144,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.ReportPropertyChanging("Krankenkasse");
                 // Null allowed; this free-text insurer name is independent of Krankenkassen_Nr
                 // below, and nothing here keeps the two consistent.
-                _Krankenkasse = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Krankenkasse = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Krankenkasse");
                 this.OnKrankenkasseChanged();
             }
@@ -157,7 +157,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Freitext
         {
             get
@@ -170,7 +170,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.ReportPropertyChanging("Freitext");
                 // Null allowed; no length check is made here, so an over-long text only fails when
                 // the store rejects it on save.
-                _Freitext = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Freitext = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Freitext");
                 this.OnFreitextChanged();
             }
@@ -183,7 +183,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Geburtsname
         {
             get
@@ -196,7 +196,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.ReportPropertyChanging("Geburtsname");
                 // Null allowed; a birth name is optional and is kept apart from the surname
                 // inherited from Kontakt.
-                _Geburtsname = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Geburtsname = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Geburtsname");
                 this.OnGeburtsnameChanged();
             }
@@ -209,7 +209,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Versicherungs_Nr
         {
             get
@@ -222,7 +222,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.ReportPropertyChanging("Versicherungs_Nr");
                 // Stored as a string, so leading zeros and letters in the insurance number are
                 // kept as entered; null means not recorded.
-                _Versicherungs_Nr = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Versicherungs_Nr = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Versicherungs_Nr");
                 this.OnVersicherungs_NrChanged();
             }
@@ -235,7 +235,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public Nullable<global::System.Int32> Krankenkassen_Nr
         {
             get
@@ -247,7 +247,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.OnKrankenkassen_NrChanging(value);
                 this.ReportPropertyChanging("Krankenkassen_Nr");
                 // Nullable int: null means not recorded, which is distinct from 0.
-                _Krankenkassen_Nr = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Krankenkassen_Nr = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Krankenkassen_Nr");
                 this.OnKrankenkassen_NrChanged();
             }
@@ -260,7 +260,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public Nullable<global::System.Int32> Krankenkassen_Status
         {
             get
@@ -273,7 +273,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.ReportPropertyChanging("Krankenkassen_Status");
                 // Nullable int with no range check here; whatever codes it holds are not validated
                 // by this entity.
-                _Krankenkassen_Status = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Krankenkassen_Status = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Krankenkassen_Status");
                 this.OnKrankenkassen_StatusChanged();
             }
@@ -286,7 +286,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public Nullable<global::System.DateTime> Krankenkasse_GueltigBis
         {
             get
@@ -298,7 +298,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.OnKrankenkasse_GueltigBisChanging(value);
                 this.ReportPropertyChanging("Krankenkasse_GueltigBis");
                 // Null means no expiry date is recorded; nothing here compares it with today.
-                _Krankenkasse_GueltigBis = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Krankenkasse_GueltigBis = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Krankenkasse_GueltigBis");
                 this.OnKrankenkasse_GueltigBisChanged();
             }
@@ -311,7 +311,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public Nullable<global::System.Int32> SP_ID
         {
             get
@@ -324,7 +324,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.ReportPropertyChanging("SP_ID");
                 // Nullable and not tied to a navigation property in this class, so setting it does
                 // not load or link any related entity.
-                _SP_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _SP_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("SP_ID");
                 this.OnSP_IDChanged();
             }
@@ -337,7 +337,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Boolean Proteinvorgabe_Ueberwachen
         {
             get
@@ -349,7 +349,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.OnProteinvorgabe_UeberwachenChanging(value);
                 this.ReportPropertyChanging("Proteinvorgabe_Ueberwachen");
                 // Required column; false is a real stored choice, not a missing value.
-                _Proteinvorgabe_Ueberwachen = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Proteinvorgabe_Ueberwachen = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Proteinvorgabe_Ueberwachen");
                 this.OnProteinvorgabe_UeberwachenChanged();
             }
@@ -369,15 +369,15 @@ namespace TELROBEX.ALLEVIO.DB_Access
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Klient_Attribut_Klient", "Klient_Attribut")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Klient_Attribut> Klient_Attribut
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Klient_Attribut_Klient", "Klient_Attribut")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Klient_Attribut> Klient_Attribut
         {
             get
             {
                 // The collection is owned by the RelationshipManager and is the same tracked
                 // instance on each read; add or remove through it so both ends of the relation
                 // stay in sync.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Klient_Attribut>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Attribut_Klient", "Klient_Attribut");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Klient_Attribut>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Attribut_Klient", "Klient_Attribut");
             }
             set
             {
@@ -386,7 +386,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // works while the entity is not yet attached.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Klient_Attribut>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Attribut_Klient", "Klient_Attribut", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Klient_Attribut>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Attribut_Klient", "Klient_Attribut", value);
                 }
             }
         }
@@ -396,12 +396,12 @@ namespace TELROBEX.ALLEVIO.DB_Access
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Klient_Termin_Klient", "Klient_Termin")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Klient_Termin> Klient_Termin
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Klient_Termin_Klient", "Klient_Termin")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Klient_Termin> Klient_Termin
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Klient_Termin>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Termin_Klient", "Klient_Termin");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Klient_Termin>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Termin_Klient", "Klient_Termin");
             }
             set
             {
@@ -409,7 +409,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // only be initialised on a detached entity.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Klient_Termin>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Termin_Klient", "Klient_Termin", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Klient_Termin>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Termin_Klient", "Klient_Termin", value);
                 }
             }
         }
@@ -419,18 +419,18 @@ namespace TELROBEX.ALLEVIO.DB_Access
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Verzehrsprotokoll_Aufbau_KontaktMenge_Klient", "VP_Aufbau")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<VP_Aufbau> VP_Aufbau
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Verzehrsprotokoll_Aufbau_KontaktMenge_Klient", "VP_Aufbau")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<VP_Aufbau> VP_Aufbau
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<VP_Aufbau>("ALLEVIO_SQL_DatabaseModel.FK_Verzehrsprotokoll_Aufbau_KontaktMenge_Klient", "VP_Aufbau");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<VP_Aufbau>("ALLEVIO_SQL_DatabaseModel.FK_Verzehrsprotokoll_Aufbau_KontaktMenge_Klient", "VP_Aufbau");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<VP_Aufbau>("ALLEVIO_SQL_DatabaseModel.FK_Verzehrsprotokoll_Aufbau_KontaktMenge_Klient", "VP_Aufbau", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<VP_Aufbau>("ALLEVIO_SQL_DatabaseModel.FK_Verzehrsprotokoll_Aufbau_KontaktMenge_Klient", "VP_Aufbau", value);
                 }
             }
         }
@@ -440,18 +440,18 @@ namespace TELROBEX.ALLEVIO.DB_Access
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_VP_Vorlage_KontaktMenge_Klient", "VP_Vorlage")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<VP_Vorlage> VP_Vorlage
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_VP_Vorlage_KontaktMenge_Klient", "VP_Vorlage")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<VP_Vorlage> VP_Vorlage
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<VP_Vorlage>("ALLEVIO_SQL_DatabaseModel.FK_VP_Vorlage_KontaktMenge_Klient", "VP_Vorlage");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<VP_Vorlage>("ALLEVIO_SQL_DatabaseModel.FK_VP_Vorlage_KontaktMenge_Klient", "VP_Vorlage");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<VP_Vorlage>("ALLEVIO_SQL_DatabaseModel.FK_VP_Vorlage_KontaktMenge_Klient", "VP_Vorlage", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<VP_Vorlage>("ALLEVIO_SQL_DatabaseModel.FK_VP_Vorlage_KontaktMenge_Klient", "VP_Vorlage", value);
                 }
             }
         }
@@ -461,18 +461,18 @@ namespace TELROBEX.ALLEVIO.DB_Access
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Inhaltsstoff_Vorgaben_KontaktMenge_Klient", "Inhaltsstoff_Vorgaben")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Inhaltsstoff_Vorgaben> Inhaltsstoff_Vorgaben
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Inhaltsstoff_Vorgaben_KontaktMenge_Klient", "Inhaltsstoff_Vorgaben")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Inhaltsstoff_Vorgaben> Inhaltsstoff_Vorgaben
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Inhaltsstoff_Vorgaben>("ALLEVIO_SQL_DatabaseModel.FK_Inhaltsstoff_Vorgaben_KontaktMenge_Klient", "Inhaltsstoff_Vorgaben");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Inhaltsstoff_Vorgaben>("ALLEVIO_SQL_DatabaseModel.FK_Inhaltsstoff_Vorgaben_KontaktMenge_Klient", "Inhaltsstoff_Vorgaben");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Inhaltsstoff_Vorgaben>("ALLEVIO_SQL_DatabaseModel.FK_Inhaltsstoff_Vorgaben_KontaktMenge_Klient", "Inhaltsstoff_Vorgaben", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Inhaltsstoff_Vorgaben>("ALLEVIO_SQL_DatabaseModel.FK_Inhaltsstoff_Vorgaben_KontaktMenge_Klient", "Inhaltsstoff_Vorgaben", value);
                 }
             }
         }
@@ -482,20 +482,20 @@ namespace TELROBEX.ALLEVIO.DB_Access
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_KontaktMenge_Kind_KontaktMenge_Klient", "KontaktMenge_Kind")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_KontaktMenge_Kind_KontaktMenge_Klient", "KontaktMenge_Kind")]
         public KontaktMenge_Kind KontaktMenge_Kind
         {
             get
             {
                 // Returns null when no related record is loaded or none exists; reading this does
                 // not load lazily on its own unless the context does so.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<KontaktMenge_Kind>("ALLEVIO_SQL_DatabaseModel.FK_KontaktMenge_Kind_KontaktMenge_Klient", "KontaktMenge_Kind").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<KontaktMenge_Kind>("ALLEVIO_SQL_DatabaseModel.FK_KontaktMenge_Kind_KontaktMenge_Klient", "KontaktMenge_Kind").Value;
             }
             // Assigning null removes the link to the related record, unlike the collection
             // setters, which ignore null.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<KontaktMenge_Kind>("ALLEVIO_SQL_DatabaseModel.FK_KontaktMenge_Kind_KontaktMenge_Klient", "KontaktMenge_Kind").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<KontaktMenge_Kind>("ALLEVIO_SQL_DatabaseModel.FK_KontaktMenge_Kind_KontaktMenge_Klient", "KontaktMenge_Kind").Value = value;
             }
         }
         /// <summary>
@@ -503,11 +503,11 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<KontaktMenge_Kind> KontaktMenge_KindReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<KontaktMenge_Kind> KontaktMenge_KindReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<KontaktMenge_Kind>("ALLEVIO_SQL_DatabaseModel.FK_KontaktMenge_Kind_KontaktMenge_Klient", "KontaktMenge_Kind");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<KontaktMenge_Kind>("ALLEVIO_SQL_DatabaseModel.FK_KontaktMenge_Kind_KontaktMenge_Klient", "KontaktMenge_Kind");
             }
             set
             {
@@ -515,7 +515,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // deserialised entities only.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<KontaktMenge_Kind>("ALLEVIO_SQL_DatabaseModel.FK_KontaktMenge_Kind_KontaktMenge_Klient", "KontaktMenge_Kind", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<KontaktMenge_Kind>("ALLEVIO_SQL_DatabaseModel.FK_KontaktMenge_Kind_KontaktMenge_Klient", "KontaktMenge_Kind", value);
                 }
             }
         }
@@ -525,18 +525,18 @@ namespace TELROBEX.ALLEVIO.DB_Access
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Klient_Energievorgaben_KontaktMenge_Klient", "Klient_Energievorgaben")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Klient_Energievorgaben> Klient_Energievorgaben
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Klient_Energievorgaben_KontaktMenge_Klient", "Klient_Energievorgaben")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Klient_Energievorgaben> Klient_Energievorgaben
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Klient_Energievorgaben>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Energievorgaben_KontaktMenge_Klient", "Klient_Energievorgaben");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Klient_Energievorgaben>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Energievorgaben_KontaktMenge_Klient", "Klient_Energievorgaben");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Klient_Energievorgaben>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Energievorgaben_KontaktMenge_Klient", "Klient_Energievorgaben", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Klient_Energievorgaben>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Energievorgaben_KontaktMenge_Klient", "Klient_Energievorgaben", value);
                 }
             }
         }
@@ -546,18 +546,18 @@ namespace TELROBEX.ALLEVIO.DB_Access
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Benutzer_RollenMenge_Benutzer_Klienten_Rollen_KontaktMenge_Klient", "Benutzer_Klienten_Rollen")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Benutzer_Klienten_Rollen> Benutzer_RollenMenge_Benutzer_Klienten_Rollen
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Benutzer_RollenMenge_Benutzer_Klienten_Rollen_KontaktMenge_Klient", "Benutzer_Klienten_Rollen")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Benutzer_Klienten_Rollen> Benutzer_RollenMenge_Benutzer_Klienten_Rollen
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Benutzer_Klienten_Rollen>("ALLEVIO_SQL_DatabaseModel.FK_Benutzer_RollenMenge_Benutzer_Klienten_Rollen_KontaktMenge_Klient", "Benutzer_Klienten_Rollen");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Benutzer_Klienten_Rollen>("ALLEVIO_SQL_DatabaseModel.FK_Benutzer_RollenMenge_Benutzer_Klienten_Rollen_KontaktMenge_Klient", "Benutzer_Klienten_Rollen");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Benutzer_Klienten_Rollen>("ALLEVIO_SQL_DatabaseModel.FK_Benutzer_RollenMenge_Benutzer_Klienten_Rollen_KontaktMenge_Klient", "Benutzer_Klienten_Rollen", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Benutzer_Klienten_Rollen>("ALLEVIO_SQL_DatabaseModel.FK_Benutzer_RollenMenge_Benutzer_Klienten_Rollen_KontaktMenge_Klient", "Benutzer_Klienten_Rollen", value);
                 }
             }
         }
@@ -567,18 +567,18 @@ namespace TELROBEX.ALLEVIO.DB_Access
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Klient_Referenzwerte_KontaktMenge_Klient", "Klient_Referenzwerte")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Klient_Referenzwerte> Klient_Referenzwerte
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Klient_Referenzwerte_KontaktMenge_Klient", "Klient_Referenzwerte")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Klient_Referenzwerte> Klient_Referenzwerte
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Klient_Referenzwerte>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Referenzwerte_KontaktMenge_Klient", "Klient_Referenzwerte");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Klient_Referenzwerte>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Referenzwerte_KontaktMenge_Klient", "Klient_Referenzwerte");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Klient_Referenzwerte>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Referenzwerte_KontaktMenge_Klient", "Klient_Referenzwerte", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Klient_Referenzwerte>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Referenzwerte_KontaktMenge_Klient", "Klient_Referenzwerte", value);
                 }
             }
         }

@@ -7,8 +7,8 @@ namespace TELROBEX.ALLEVIO.DB_Access
     /// </summary>
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityType(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="Klient_Attribut")]
-    public partial class Klient_Attribut : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityType(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="Klient_Attribut")]
+    public partial class Klient_Attribut : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new Klient_Attribut object.
@@ -27,7 +27,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Int32 Klient_Attribut_ID
         {
             get
@@ -45,7 +45,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                     // Reporting order matters as for the other properties: changing, assign,
                     // changed, so the state manager sees the old and new key.
                     this.ReportPropertyChanging("Klient_Attribut_ID");
-                    _Klient_Attribut_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _Klient_Attribut_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("Klient_Attribut_ID");
                     this.OnKlient_Attribut_IDChanged();
                 }
@@ -59,7 +59,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public Nullable<global::System.Int32> Kontakt_ID
         {
             get
@@ -73,7 +73,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // This foreign-key scalar is set independently of the Klient navigation property
                 // below; the two are not synchronised by this code, so setting one does not update
                 // the other.
-                _Kontakt_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Kontakt_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Kontakt_ID");
                 this.OnKontakt_IDChanged();
             }
@@ -86,7 +86,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public Nullable<global::System.Int32> Attribut_ID
         {
             get
@@ -98,7 +98,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.OnAttribut_IDChanging(value);
                 this.ReportPropertyChanging("Attribut_ID");
                 // Likewise independent of AttributMenge; null means the row names no attribute.
-                _Attribut_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Attribut_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Attribut_ID");
                 this.OnAttribut_IDChanged();
             }
@@ -114,20 +114,20 @@ namespace TELROBEX.ALLEVIO.DB_Access
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Klient_Attribut_Klient", "Klient")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Klient_Attribut_Klient", "Klient")]
         public Klient Klient
         {
             get
             {
                 // Yields null if the client is not loaded or not linked; use
                 // KlientReference.Load() to fetch it explicitly.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Klient>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Attribut_Klient", "Klient").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Klient>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Attribut_Klient", "Klient").Value;
             }
             // Assigning a client also adds this row to that client's Klient_Attribut collection
             // through the RelationshipManager, and null unlinks it.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Klient>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Attribut_Klient", "Klient").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Klient>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Attribut_Klient", "Klient").Value = value;
             }
         }
         /// <summary>
@@ -135,11 +135,11 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Klient> KlientReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Klient> KlientReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Klient>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Attribut_Klient", "Klient");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Klient>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Attribut_Klient", "Klient");
             }
             set
             {
@@ -147,7 +147,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // way.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Klient>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Attribut_Klient", "Klient", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Klient>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Attribut_Klient", "Klient", value);
                 }
             }
         }
@@ -157,18 +157,18 @@ namespace TELROBEX.ALLEVIO.DB_Access
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Klient_Attribut_Attribut", "AttributMenge")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Klient_Attribut_Attribut", "AttributMenge")]
         public Attribut AttributMenge
         {
             get
             {
                 // The property is named AttributMenge but holds a single Attribut; null when
                 // unlinked or not loaded.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Attribut>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Attribut_Attribut", "AttributMenge").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Attribut>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Attribut_Attribut", "AttributMenge").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Attribut>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Attribut_Attribut", "AttributMenge").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Attribut>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Attribut_Attribut", "AttributMenge").Value = value;
             }
         }
         /// <summary>
@@ -176,11 +176,11 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Attribut> AttributMengeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Attribut> AttributMengeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Attribut>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Attribut_Attribut", "AttributMenge");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Attribut>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Attribut_Attribut", "AttributMenge");
             }
             set
             {
@@ -188,7 +188,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // entities.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Attribut>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Attribut_Attribut", "AttributMenge", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Attribut>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Attribut_Attribut", "AttributMenge", value);
                 }
             }
         }

@@ -1,9 +1,9 @@
 namespace TELROBEX.ALLEVIO.DB_Access
 {
     using System;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
-    using System.Data.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
     
     /// <summary>
     /// A comment row of a recipe. It inherits Rezeptaufbau_ID, LM_ID and Position from RZ_Aufbau,
@@ -53,7 +53,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 this.ReportPropertyChanging("Text");
                 // Passing true allows null, so a comment row may carry no text at all.
-                this._Text = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._Text = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Text");
             }
         }
@@ -75,7 +75,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // Unlike a key setter, this one raises both change events even when the value is
                 // unchanged.
                 this.ReportPropertyChanging("istUeberschrift");
-                this._istUeberschrift = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._istUeberschrift = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("istUeberschrift");
             }
         }

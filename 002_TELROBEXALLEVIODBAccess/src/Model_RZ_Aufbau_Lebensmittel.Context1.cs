@@ -1,9 +1,9 @@
 namespace TELROBEX.ALLEVIO.DB_Access
 {
     using System;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
-    using System.Data.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
 
     /// <summary>
     /// A food row of a recipe. The KnownType entry for RZ_Aufbau_LebensmittelOverride lets
@@ -57,7 +57,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 this.ReportPropertyChanging("Bestandteil_ID");
                 // The value is stored as given. Nothing here checks that it fits the linked food.
-                this._Bestandteil_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Bestandteil_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Bestandteil_ID");
             }
         }
@@ -79,7 +79,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // SetValidValue makes no range check on a double. Negative, zero, infinite or NaN
                 // amounts are accepted unchanged.
                 this.ReportPropertyChanging("Menge");
-                this._Menge = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Menge = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Menge");
             }
         }

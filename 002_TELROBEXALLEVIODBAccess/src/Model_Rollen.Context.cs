@@ -1,9 +1,9 @@
 namespace TELROBEX.ALLEVIO.DB_Access
 {
     using System;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
-    using System.Data.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
 
     /// <summary>
     /// A single role. The NamespaceName and Name in EdmEntityType must match the conceptual model
@@ -55,7 +55,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                     // ReportPropertyChanged after it, so the change tracker sees both the old and
                     // the new value. Dropping either call leaves the change unsaved.
                     this.ReportPropertyChanging("Rollen_ID");
-                    this._Rollen_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    this._Rollen_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("Rollen_ID");
                 }
             }
@@ -78,7 +78,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.ReportPropertyChanging("Name");
                 // Passing false makes a null name throw here, before it can reach a column that
                 // does not allow null.
-                this._Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                this._Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("Name");
             }
         }

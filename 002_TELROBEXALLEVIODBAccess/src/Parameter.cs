@@ -6,10 +6,10 @@ namespace TELROBEX.ALLEVIO.DB_Access
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityType(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="Parameter")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityType(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="Parameter")]
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class Parameter : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class Parameter : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -37,7 +37,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Parameter_ID
         {
@@ -58,7 +58,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                     // property modified and raises PropertyChanged. Swapping the two would record
                     // the new value as the original.
                     this.ReportPropertyChanging("Parameter_ID");
-                    _Parameter_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _Parameter_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("Parameter_ID");
                     this.Parameter_IDChanged();
                 }
@@ -75,7 +75,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Name
         {
@@ -90,7 +90,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.NameChanging(value);
                 this.ReportPropertyChanging("Name");
                 // Passing true allows null, which matches IsNullable=true on the column attribute.
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Name");
                 this.NameChanged();
             }
@@ -102,7 +102,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Einheit
         {
@@ -114,7 +114,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 this.EinheitChanging(value);
                 this.ReportPropertyChanging("Einheit");
-                _Einheit = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Einheit = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Einheit");
                 this.EinheitChanged();
             }
@@ -126,7 +126,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> Schluessel
         {
@@ -138,7 +138,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 this.SchluesselChanging(value);
                 this.ReportPropertyChanging("Schluessel");
-                _Schluessel = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Schluessel = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Schluessel");
                 this.SchluesselChanged();
             }
@@ -150,7 +150,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> Kategorie_ID
         {
@@ -162,7 +162,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 this.Kategorie_IDChanging(value);
                 this.ReportPropertyChanging("Kategorie_ID");
-                _Kategorie_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Kategorie_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Kategorie_ID");
                 this.Kategorie_IDChanged();
             }
@@ -174,7 +174,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int16> Nachkommastellen
         {
@@ -186,7 +186,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 this.NachkommastellenChanging(value);
                 this.ReportPropertyChanging("Nachkommastellen");
-                _Nachkommastellen = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Nachkommastellen = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Nachkommastellen");
                 this.NachkommastellenChanged();
             }
@@ -198,7 +198,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> Wert_berechnet
         {
@@ -210,7 +210,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 this.Wert_berechnetChanging(value);
                 this.ReportPropertyChanging("Wert_berechnet");
-                _Wert_berechnet = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Wert_berechnet = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Wert_berechnet");
                 this.Wert_berechnetChanged();
             }
@@ -222,7 +222,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Double> Minwert
         {
@@ -236,7 +236,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.ReportPropertyChanging("Minwert");
                 // Nothing here enforces an ordering between Minwert and Maxwert. Either one may be
                 // null on its own.
-                _Minwert = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Minwert = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Minwert");
                 this.MinwertChanged();
             }
@@ -248,7 +248,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Double> Maxwert
         {
@@ -260,7 +260,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 this.MaxwertChanging(value);
                 this.ReportPropertyChanging("Maxwert");
-                _Maxwert = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Maxwert = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Maxwert");
                 this.MaxwertChanged();
             }
@@ -272,7 +272,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Kennung
         {
@@ -286,7 +286,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.ReportPropertyChanging("Kennung");
                 // Passing false makes a null value throw, which matches IsNullable=false. The
                 // factory depends on this for its kennung argument.
-                _Kennung = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Kennung = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("Kennung");
                 this.KennungChanged();
             }
@@ -302,11 +302,11 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Klient_Parameter_Parameter", "Klient_Parameter")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Klient_Parameter_Parameter", "Klient_Parameter")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Klient_Parameter> Klient_Parameter
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Klient_Parameter> Klient_Parameter
         {
             // This is a DataMember but is ignored by the XML and SOAP serializers.
             // IsReference=true on the class lets the DataContractSerializer write back-references,
@@ -316,7 +316,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // The relationship and role names are plain strings that must match the model
                 // exactly; a mismatch only fails at run time. Add and remove items through the
                 // collection this returns.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Klient_Parameter>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Parameter_Parameter", "Klient_Parameter");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Klient_Parameter>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Parameter_Parameter", "Klient_Parameter");
             }
             set
             {
@@ -324,7 +324,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // InitializeRelatedCollection rather than replacing items one by one.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Klient_Parameter>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Parameter_Parameter", "Klient_Parameter", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Klient_Parameter>("ALLEVIO_SQL_DatabaseModel.FK_Klient_Parameter_Parameter", "Klient_Parameter", value);
                 }
             }
         }
@@ -332,7 +332,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "KategorieParameter", "Kategorie")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "KategorieParameter", "Kategorie")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -342,13 +342,13 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 // This returns null when no Kategorie is related, or when the reference has not
                 // been loaded and lazy loading is off.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Kategorie>("ALLEVIO_SQL_DatabaseModel.KategorieParameter", "Kategorie").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Kategorie>("ALLEVIO_SQL_DatabaseModel.KategorieParameter", "Kategorie").Value;
             }
             // Assigning null here removes the relationship. Null is not ignored here as it is in
             // the collection setters.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Kategorie>("ALLEVIO_SQL_DatabaseModel.KategorieParameter", "Kategorie").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Kategorie>("ALLEVIO_SQL_DatabaseModel.KategorieParameter", "Kategorie").Value = value;
             }
         }
         /// <summary>
@@ -356,20 +356,20 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Kategorie> KategorieReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Kategorie> KategorieReference
         {
             get
             {
                 // The reference object gives explicit control over loading the Kategorie.
                 // Browsable(false) hides it from property grids.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Kategorie>("ALLEVIO_SQL_DatabaseModel.KategorieParameter", "Kategorie");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Kategorie>("ALLEVIO_SQL_DatabaseModel.KategorieParameter", "Kategorie");
             }
             set
             {
                 // As with the collections, null leaves the current reference object in place.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Kategorie>("ALLEVIO_SQL_DatabaseModel.KategorieParameter", "Kategorie", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Kategorie>("ALLEVIO_SQL_DatabaseModel.KategorieParameter", "Kategorie", value);
                 }
             }
         }
@@ -377,24 +377,24 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Sport_EnergieverbrauchMenge_ParameterMenge", "Sport_EnergieverbrauchMenge")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Sport_EnergieverbrauchMenge_ParameterMenge", "Sport_EnergieverbrauchMenge")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Sport_Energieverbrauch> Sport_EnergieverbrauchMenge
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Sport_Energieverbrauch> Sport_EnergieverbrauchMenge
         {
             get
             {
                 // The navigation is named Sport_EnergieverbrauchMenge, while the element type is
                 // Sport_Energieverbrauch. Use the role string exactly as written.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Sport_Energieverbrauch>("ALLEVIO_SQL_DatabaseModel.FK_Sport_EnergieverbrauchMenge_ParameterMenge", "Sport_EnergieverbrauchMenge");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Sport_Energieverbrauch>("ALLEVIO_SQL_DatabaseModel.FK_Sport_EnergieverbrauchMenge_ParameterMenge", "Sport_EnergieverbrauchMenge");
             }
             set
             {
                 // Null is ignored here, as with the other collection.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Sport_Energieverbrauch>("ALLEVIO_SQL_DatabaseModel.FK_Sport_EnergieverbrauchMenge_ParameterMenge", "Sport_EnergieverbrauchMenge", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Sport_Energieverbrauch>("ALLEVIO_SQL_DatabaseModel.FK_Sport_EnergieverbrauchMenge_ParameterMenge", "Sport_EnergieverbrauchMenge", value);
                 }
             }
         }

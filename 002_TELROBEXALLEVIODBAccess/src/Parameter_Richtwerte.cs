@@ -6,10 +6,10 @@ namespace TELROBEX.ALLEVIO.DB_Access
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityType(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="Parameter_Richtwerte")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityType(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="Parameter_Richtwerte")]
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class Parameter_Richtwerte : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class Parameter_Richtwerte : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -41,7 +41,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ID
         {
@@ -57,7 +57,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 {
                     this.IDChanging(value);
                     this.ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("ID");
                     this.IDChanged();
                 }
@@ -70,7 +70,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Kennung
         {
@@ -83,7 +83,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.KennungChanging(value);
                 this.ReportPropertyChanging("Kennung");
                 // A null Kennung throws here. Any non-null string is accepted.
-                _Kennung = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Kennung = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("Kennung");
                 this.KennungChanged();
             }
@@ -95,7 +95,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean Zeigen
         {
@@ -107,7 +107,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 this.ZeigenChanging(value);
                 this.ReportPropertyChanging("Zeigen");
-                _Zeigen = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Zeigen = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Zeigen");
                 this.ZeigenChanged();
             }
@@ -119,7 +119,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Klasse
         {
@@ -132,7 +132,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.KlasseChanging(value);
                 this.ReportPropertyChanging("Klasse");
                 // Klasse is required like Kennung, so null throws.
-                _Klasse = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Klasse = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("Klasse");
                 this.KlasseChanged();
             }
@@ -144,7 +144,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> Alter_von
         {
@@ -158,7 +158,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // other.
                 this.Alter_vonChanging(value);
                 this.ReportPropertyChanging("Alter_von");
-                _Alter_von = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Alter_von = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Alter_von");
                 this.Alter_vonChanged();
             }
@@ -170,7 +170,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> Alter_bis
         {
@@ -182,7 +182,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 this.Alter_bisChanging(value);
                 this.ReportPropertyChanging("Alter_bis");
-                _Alter_bis = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Alter_bis = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Alter_bis");
                 this.Alter_bisChanged();
             }
@@ -194,7 +194,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Geschlecht
         {
@@ -206,7 +206,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 this.GeschlechtChanging(value);
                 this.ReportPropertyChanging("Geschlecht");
-                _Geschlecht = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Geschlecht = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Geschlecht");
                 this.GeschlechtChanged();
             }
@@ -218,7 +218,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Double> Richtwert_von
         {
@@ -233,7 +233,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // refreshed.
                 this.Richtwert_vonChanging(value);
                 this.ReportPropertyChanging("Richtwert_von");
-                _Richtwert_von = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Richtwert_von = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Richtwert_von");
                 this.Richtwert_vonChanged();
             }
@@ -245,7 +245,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Double> Richtwert_bis
         {
@@ -257,7 +257,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 this.Richtwert_bisChanging(value);
                 this.ReportPropertyChanging("Richtwert_bis");
-                _Richtwert_bis = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Richtwert_bis = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Richtwert_bis");
                 this.Richtwert_bisChanged();
             }
@@ -269,7 +269,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Einheit
         {
@@ -282,7 +282,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.EinheitChanging(value);
                 this.ReportPropertyChanging("Einheit");
                 // Einheit is required here, whereas Parameter.Einheit allows null.
-                _Einheit = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Einheit = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("Einheit");
                 this.EinheitChanged();
             }
@@ -294,7 +294,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Double> Groesse_von
         {
@@ -307,7 +307,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.Groesse_vonChanging(value);
                 this.ReportPropertyChanging("Groesse_von");
                 // The height bounds, like the age bounds, carry no ordering check.
-                _Groesse_von = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Groesse_von = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Groesse_von");
                 this.Groesse_vonChanged();
             }
@@ -319,7 +319,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Double> Groesse_bis
         {
@@ -331,7 +331,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 this.Groesse_bisChanging(value);
                 this.ReportPropertyChanging("Groesse_bis");
-                _Groesse_bis = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Groesse_bis = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Groesse_bis");
                 this.Groesse_bisChanged();
             }

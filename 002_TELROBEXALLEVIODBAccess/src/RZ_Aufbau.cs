@@ -2,9 +2,9 @@ namespace TELROBEX.ALLEVIO.DB_Access
 {
     using System;
     using System.ComponentModel;
-    using System.Data.EntityClient;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
 
@@ -60,7 +60,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 if (_Rezeptaufbau_ID != value)
                 {
                     this.ReportPropertyChanging("Rezeptaufbau_ID");
-                    this._Rezeptaufbau_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    this._Rezeptaufbau_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("Rezeptaufbau_ID");
                 }
             }
@@ -81,7 +81,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 this.ReportPropertyChanging("LM_ID");
-                this._LM_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._LM_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("LM_ID");
             }
         }
@@ -103,7 +103,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // No range or uniqueness check is made here. Duplicate or negative positions among
                 // the rows of one recipe are accepted as given.
                 this.ReportPropertyChanging("Position");
-                this._Position = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Position = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Position");
             }
         }

@@ -2,9 +2,9 @@ namespace TELROBEX.ALLEVIO.DB_Access
 {
     using System;
     using System.ComponentModel;
-    using System.Data.EntityClient;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
 
@@ -61,7 +61,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // No equality check is made, so setting the current value still raises both change
                 // events.
                 this.ReportPropertyChanging("LMO_ID");
-                this._LMO_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._LMO_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("LMO_ID");
             }
         }

@@ -6,10 +6,10 @@ namespace TELROBEX.ALLEVIO.DB_Access
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityType(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="Registrierungsinformation")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityType(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="Registrierungsinformation")]
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class Registrierungsinformation : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class Registrierungsinformation : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -44,7 +44,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Lizenz_ID
         {
@@ -60,7 +60,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 {
                     this.Lizenz_IDChanging(value);
                     this.ReportPropertyChanging("Lizenz_ID");
-                    _Lizenz_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _Lizenz_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("Lizenz_ID");
                     this.Lizenz_IDChanged();
                 }
@@ -73,7 +73,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Lizenz_Schluessel
         {
@@ -87,7 +87,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.ReportPropertyChanging("Lizenz_Schluessel");
                 // Lizenz_Schluessel, Computername and Windowsuser all reject null, because each
                 // setter passes false.
-                _Lizenz_Schluessel = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Lizenz_Schluessel = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("Lizenz_Schluessel");
                 this.Lizenz_SchluesselChanged();
             }
@@ -99,7 +99,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Computername
         {
@@ -113,7 +113,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // unchanged.
                 this.ComputernameChanging(value);
                 this.ReportPropertyChanging("Computername");
-                _Computername = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Computername = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("Computername");
                 this.ComputernameChanged();
             }
@@ -125,7 +125,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime Zeitstempel
         {
@@ -138,7 +138,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // Nothing here constrains Zeitstempel.
                 this.ZeitstempelChanging(value);
                 this.ReportPropertyChanging("Zeitstempel");
-                _Zeitstempel = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Zeitstempel = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Zeitstempel");
                 this.ZeitstempelChanged();
             }
@@ -150,7 +150,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Windowsuser
         {
@@ -162,7 +162,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 this.WindowsuserChanging(value);
                 this.ReportPropertyChanging("Windowsuser");
-                _Windowsuser = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Windowsuser = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("Windowsuser");
                 this.WindowsuserChanged();
             }
@@ -174,7 +174,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Benutzeranzahl
         {
@@ -187,7 +187,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // No range check is applied, so zero and negative counts are accepted.
                 this.BenutzeranzahlChanging(value);
                 this.ReportPropertyChanging("Benutzeranzahl");
-                _Benutzeranzahl = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Benutzeranzahl = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Benutzeranzahl");
                 this.BenutzeranzahlChanged();
             }

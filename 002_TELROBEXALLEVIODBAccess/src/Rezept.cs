@@ -6,10 +6,10 @@ namespace TELROBEX.ALLEVIO.DB_Access
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityType(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="Rezept")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityType(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="Rezept")]
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class Rezept : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class Rezept : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -34,7 +34,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 LM_ID
         {
@@ -49,7 +49,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 {
                     this.LM_IDChanging(value);
                     this.ReportPropertyChanging("LM_ID");
-                    _LM_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _LM_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("LM_ID");
                     this.LM_IDChanged();
                 }
@@ -62,7 +62,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 PersonenAnzahl
         {
@@ -75,7 +75,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // PersonenAnzahl is an int and is not range-checked, so zero is accepted.
                 this.PersonenAnzahlChanging(value);
                 this.ReportPropertyChanging("PersonenAnzahl");
-                _PersonenAnzahl = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _PersonenAnzahl = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("PersonenAnzahl");
                 this.PersonenAnzahlChanged();
             }
@@ -87,7 +87,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Double> Gesamtgewicht
         {
@@ -101,7 +101,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.ReportPropertyChanging("Gesamtgewicht");
                 // Gesamtgewicht is stored as given. It is not derived here from the RZ_Aufbau
                 // lines, so it must be set separately.
-                _Gesamtgewicht = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Gesamtgewicht = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Gesamtgewicht");
                 this.GesamtgewichtChanged();
             }
@@ -113,7 +113,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Beschreibung
         {
@@ -126,7 +126,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.BeschreibungChanging(value);
                 this.ReportPropertyChanging("Beschreibung");
                 // Beschreibung, Zubereitung and Anrichtinformation all pass true and accept null.
-                _Beschreibung = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Beschreibung = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Beschreibung");
                 this.BeschreibungChanged();
             }
@@ -138,7 +138,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Zubereitung
         {
@@ -150,7 +150,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 this.ZubereitungChanging(value);
                 this.ReportPropertyChanging("Zubereitung");
-                _Zubereitung = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Zubereitung = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Zubereitung");
                 this.ZubereitungChanged();
             }
@@ -162,7 +162,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte[] Bild
         {
@@ -171,14 +171,14 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // Only the byte-array properties read through GetValidValue. Change an image by
                 // assigning a new array. Editing bytes in place bypasses the setter, so no change
                 // is reported and the tracker will not save it.
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_Bild);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_Bild);
             }
             set
             {
                 this.BildChanging(value);
                 this.ReportPropertyChanging("Bild");
                 // Null is allowed, so a recipe may have no image.
-                _Bild = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Bild = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Bild");
                 this.BildChanged();
             }
@@ -190,7 +190,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte[] GVBild
         {
@@ -198,13 +198,13 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 // The same rule as Bild applies: assign a new array rather than editing the
                 // returned one.
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_GVBild);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_GVBild);
             }
             set
             {
                 this.GVBildChanging(value);
                 this.ReportPropertyChanging("GVBild");
-                _GVBild = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _GVBild = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("GVBild");
                 this.GVBildChanged();
             }
@@ -216,7 +216,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> Datum
         {
@@ -229,7 +229,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.DatumChanging(value);
                 this.ReportPropertyChanging("Datum");
                 // Datum is optional, and nothing here fills it in automatically.
-                _Datum = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Datum = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Datum");
                 this.DatumChanged();
             }
@@ -241,7 +241,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Anrichtinformation
         {
@@ -253,7 +253,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 this.AnrichtinformationChanging(value);
                 this.ReportPropertyChanging("Anrichtinformation");
-                _Anrichtinformation = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Anrichtinformation = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Anrichtinformation");
                 this.AnrichtinformationChanged();
             }
@@ -271,7 +271,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// </summary>
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_LM_Rezepte_BLS_LebensmittelMenge", "BLS_Lebensmittel")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_LM_Rezepte_BLS_LebensmittelMenge", "BLS_Lebensmittel")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         public BLS_Lebensmittel BLS_LebensmittelMenge
         {
@@ -279,12 +279,12 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 // This returns null when no BLS_Lebensmittel is related, or when the reference has
                 // not been loaded and lazy loading is off.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_LM_Rezepte_BLS_LebensmittelMenge", "BLS_Lebensmittel").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_LM_Rezepte_BLS_LebensmittelMenge", "BLS_Lebensmittel").Value;
             }
             // Assigning null removes the relationship.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_LM_Rezepte_BLS_LebensmittelMenge", "BLS_Lebensmittel").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_LM_Rezepte_BLS_LebensmittelMenge", "BLS_Lebensmittel").Value = value;
             }
         }
         /// <summary>
@@ -292,20 +292,20 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<BLS_Lebensmittel> BLS_LebensmittelMengeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BLS_Lebensmittel> BLS_LebensmittelMengeReference
         {
             get
             {
                 // The reference object allows the related BLS_Lebensmittel to be loaded
                 // explicitly.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_LM_Rezepte_BLS_LebensmittelMenge", "BLS_Lebensmittel");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_LM_Rezepte_BLS_LebensmittelMenge", "BLS_Lebensmittel");
             }
             set
             {
                 // Null is ignored, so the current reference object stays.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_LM_Rezepte_BLS_LebensmittelMenge", "BLS_Lebensmittel", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_LM_Rezepte_BLS_LebensmittelMenge", "BLS_Lebensmittel", value);
                 }
             }
         }
@@ -313,24 +313,24 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_LM_Rezeptaufbau_LM_RezepteMenge", "RZ_Aufbau")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_LM_Rezeptaufbau_LM_RezepteMenge", "RZ_Aufbau")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<RZ_Aufbau> RZ_Aufbau
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<RZ_Aufbau> RZ_Aufbau
         {
             get
             {
                 // These are the recipe's ingredient lines. Add and remove them through this
                 // collection, and use the role strings exactly as written.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<RZ_Aufbau>("ALLEVIO_SQL_DatabaseModel.FK_LM_Rezeptaufbau_LM_RezepteMenge", "RZ_Aufbau");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<RZ_Aufbau>("ALLEVIO_SQL_DatabaseModel.FK_LM_Rezeptaufbau_LM_RezepteMenge", "RZ_Aufbau");
             }
             set
             {
                 // Null is ignored, so the existing collection of lines stays.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<RZ_Aufbau>("ALLEVIO_SQL_DatabaseModel.FK_LM_Rezeptaufbau_LM_RezepteMenge", "RZ_Aufbau", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<RZ_Aufbau>("ALLEVIO_SQL_DatabaseModel.FK_LM_Rezeptaufbau_LM_RezepteMenge", "RZ_Aufbau", value);
                 }
             }
         }

@@ -2,9 +2,9 @@ namespace TELROBEX.ALLEVIO.DB_Access
 {
     using System;
     using System.ComponentModel;
-    using System.Data.EntityClient;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
 
@@ -65,7 +65,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                     // Changing must be reported before the write and Changed after it, so the
                     // change tracker records both values.
                     this.ReportPropertyChanging("SP_Aufbau_ID");
-                    this._SP_Aufbau_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    this._SP_Aufbau_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("SP_Aufbau_ID");
                 }
             }
@@ -86,7 +86,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 this.ReportPropertyChanging("SP_ID");
-                this._SP_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._SP_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("SP_ID");
             }
         }
@@ -108,7 +108,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // No range or uniqueness check is made here. Two rows of one plan may hold the
                 // same position.
                 this.ReportPropertyChanging("Position");
-                this._Position = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Position = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Position");
             }
         }
@@ -130,7 +130,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // The parent is a plain int, not a navigation property. Nothing here checks that
                 // the referenced row exists or that parents do not form a cycle.
                 this.ReportPropertyChanging("SP_Aufbau_Parent_ID");
-                this._SP_Aufbau_Parent_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._SP_Aufbau_Parent_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("SP_Aufbau_Parent_ID");
             }
         }

@@ -1,9 +1,9 @@
 namespace TELROBEX.ALLEVIO.DB_Access
 {
     using System;
-    using System.Data.EntityClient;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
 
@@ -77,7 +77,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 this.ReportPropertyChanging("Text");
                 // Passing true allows null, so a formatted row may have no text.
-                this._Text = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._Text = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Text");
             }
         }
@@ -99,7 +99,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // This is a separate property from the one on RZ_Aufbau_Kommentar. The two classes
                 // share no base beyond EntityObject, so changing one does not affect the other.
                 this.ReportPropertyChanging("istUeberschrift");
-                this._istUeberschrift = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._istUeberschrift = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("istUeberschrift");
             }
         }
@@ -121,7 +121,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.ReportPropertyChanging("Zeilentyp");
                 // Zeilentyp is stored as a plain int. Any value the setter receives is kept, with
                 // no range check.
-                this._Zeilentyp = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Zeilentyp = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Zeilentyp");
             }
         }
@@ -143,7 +143,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 this.ReportPropertyChanging("AnteilTageszufuhr");
                 // Nullable so a row can have no share at all. Null differs from 0: 0 is a stated
                 // share of nothing, while null means none was given. No range check is made.
-                this._AnteilTageszufuhr = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._AnteilTageszufuhr = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("AnteilTageszufuhr");
             }
         }
@@ -164,7 +164,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 // Bold and italic are independent flags. Both may be true at once.
                 this.ReportPropertyChanging("istFettSchrift");
-                this._istFettSchrift = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._istFettSchrift = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("istFettSchrift");
             }
         }
@@ -184,7 +184,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 this.ReportPropertyChanging("istKursivSchrift");
-                this._istKursivSchrift = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._istKursivSchrift = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("istKursivSchrift");
             }
         }
@@ -206,7 +206,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // The colour components are separate ints with no clamp. A value outside 0 to 255,
                 // such as 300 or -1, is kept as given.
                 this.ReportPropertyChanging("Hintergrund_R");
-                this._Hintergrund_R = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Hintergrund_R = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Hintergrund_R");
             }
         }
@@ -226,7 +226,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 this.ReportPropertyChanging("Hintergrund_G");
-                this._Hintergrund_G = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Hintergrund_G = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Hintergrund_G");
             }
         }
@@ -246,7 +246,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 this.ReportPropertyChanging("Hintergrund_B");
-                this._Hintergrund_B = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Hintergrund_B = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Hintergrund_B");
             }
         }
@@ -268,7 +268,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // The foreground components follow the same rule as the background: each is an
                 // unchecked int.
                 this.ReportPropertyChanging("Vordergrund_R");
-                this._Vordergrund_R = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Vordergrund_R = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Vordergrund_R");
             }
         }
@@ -288,7 +288,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 this.ReportPropertyChanging("Vordergrund_G");
-                this._Vordergrund_G = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Vordergrund_G = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Vordergrund_G");
             }
         }
@@ -308,7 +308,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 this.ReportPropertyChanging("Vordergrund_B");
-                this._Vordergrund_B = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Vordergrund_B = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Vordergrund_B");
             }
         }

@@ -2,7 +2,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
 {
     using System;
     using System.ComponentModel;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
     
@@ -13,7 +13,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
     [EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="VP_Aufbau")]
     [KnownTypeAttribute(typeof(VP_AufbauOverride))]
     [DataContractAttribute(IsReference=true)]
-    public class VP_Aufbau : global::System.Data.Objects.DataClasses.EntityObject
+    public class VP_Aufbau : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         /// <summary>
@@ -56,7 +56,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 if (this._VP_Aufbau_ID != value)
                 {
                     this.ReportPropertyChanging("VP_Aufbau_ID");
-                    this._VP_Aufbau_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    this._VP_Aufbau_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("VP_Aufbau_ID");
                 }
             }
@@ -83,7 +83,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // Reported as changed even when the value is the same, so the row is sent as
                 // modified.
                 this.ReportPropertyChanging("Klient_ID");
-                this._Klient_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Klient_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Klient_ID");
             }
         }
@@ -107,7 +107,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 this.ReportPropertyChanging("LM_ID");
-                this._LM_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._LM_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("LM_ID");
             }
         }
@@ -131,7 +131,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 this.ReportPropertyChanging("Menge");
-                this._Menge = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Menge = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Menge");
             }
         }
@@ -157,7 +157,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // The value is passed through unchanged, so the time part and Kind the caller
                 // supplies are what gets stored.
                 this.ReportPropertyChanging("Datum");
-                this._Datum = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Datum = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Datum");
             }
         }
@@ -178,13 +178,13 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 // Reading Value does not load anything by itself; if the related food is not yet
                 // in the context, this returns null unless it has been loaded first.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_Verzehrsprotokoll_Aufbau_BLS_LebensmittelMenge", "BLS_Lebensmittel").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_Verzehrsprotokoll_Aufbau_BLS_LebensmittelMenge", "BLS_Lebensmittel").Value;
             }
             // Assigning null here detaches the food link; assigning an entity replaces the current
             // one.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_Verzehrsprotokoll_Aufbau_BLS_LebensmittelMenge", "BLS_Lebensmittel").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_Verzehrsprotokoll_Aufbau_BLS_LebensmittelMenge", "BLS_Lebensmittel").Value = value;
             }
         }
         /// <summary>
@@ -192,13 +192,13 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// </summary>
         [BrowsableAttribute(false)]
         [DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<BLS_Lebensmittel> BLS_LebensmittelMengeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BLS_Lebensmittel> BLS_LebensmittelMengeReference
         {
             get
             {
                 // Exposes the reference object itself, so Load or EntityKey can be used without
                 // going through Value.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_Verzehrsprotokoll_Aufbau_BLS_LebensmittelMenge", "BLS_Lebensmittel");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_Verzehrsprotokoll_Aufbau_BLS_LebensmittelMenge", "BLS_Lebensmittel");
             }
             set
             {
@@ -206,7 +206,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // fails inside the Entity Framework.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_Verzehrsprotokoll_Aufbau_BLS_LebensmittelMenge", "BLS_Lebensmittel", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BLS_Lebensmittel>("ALLEVIO_SQL_DatabaseModel.FK_Verzehrsprotokoll_Aufbau_BLS_LebensmittelMenge", "BLS_Lebensmittel", value);
                 }
             }
         }
@@ -222,11 +222,11 @@ namespace TELROBEX.ALLEVIO.DB_Access
             get
             {
                 // Same as the food link: null until the client entity is present in the context.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Klient>("ALLEVIO_SQL_DatabaseModel.FK_Verzehrsprotokoll_Aufbau_KontaktMenge_Klient", "Klient").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Klient>("ALLEVIO_SQL_DatabaseModel.FK_Verzehrsprotokoll_Aufbau_KontaktMenge_Klient", "Klient").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Klient>("ALLEVIO_SQL_DatabaseModel.FK_Verzehrsprotokoll_Aufbau_KontaktMenge_Klient", "Klient").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Klient>("ALLEVIO_SQL_DatabaseModel.FK_Verzehrsprotokoll_Aufbau_KontaktMenge_Klient", "Klient").Value = value;
             }
         }
         /// <summary>
@@ -234,12 +234,12 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// </summary>
         [BrowsableAttribute(false)]
         [DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Klient> KontaktMenge_KlientReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Klient> KontaktMenge_KlientReference
         {
             get
             {
                 // The reference object is returned so the client can be loaded explicitly.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Klient>("ALLEVIO_SQL_DatabaseModel.FK_Verzehrsprotokoll_Aufbau_KontaktMenge_Klient", "Klient");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Klient>("ALLEVIO_SQL_DatabaseModel.FK_Verzehrsprotokoll_Aufbau_KontaktMenge_Klient", "Klient");
             }
             set
             {
@@ -247,7 +247,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // Value setter instead.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Klient>("ALLEVIO_SQL_DatabaseModel.FK_Verzehrsprotokoll_Aufbau_KontaktMenge_Klient", "Klient", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Klient>("ALLEVIO_SQL_DatabaseModel.FK_Verzehrsprotokoll_Aufbau_KontaktMenge_Klient", "Klient", value);
                 }
             }
         }

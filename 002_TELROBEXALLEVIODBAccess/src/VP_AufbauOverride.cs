@@ -2,7 +2,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
 {
     using System;
     using System.ComponentModel;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
     
@@ -56,7 +56,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 // No equality check, so even a same-value write marks the entry modified.
                 this.ReportPropertyChanging("LMO_ID");
-                this._LMO_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._LMO_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("LMO_ID");
             }
         }
@@ -76,11 +76,11 @@ namespace TELROBEX.ALLEVIO.DB_Access
             get
             {
                 // Returns null until the adjusted food is present in the context.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_VP_AufbauOverride_BLS_LebensmittelOverride", "BLS_LebensmittelOverride").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_VP_AufbauOverride_BLS_LebensmittelOverride", "BLS_LebensmittelOverride").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_VP_AufbauOverride_BLS_LebensmittelOverride", "BLS_LebensmittelOverride").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_VP_AufbauOverride_BLS_LebensmittelOverride", "BLS_LebensmittelOverride").Value = value;
             }
         }
         /// <summary>
@@ -88,19 +88,19 @@ namespace TELROBEX.ALLEVIO.DB_Access
         /// </summary>
         [BrowsableAttribute(false)]
         [DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<BLS_LebensmittelOverride> BLS_LebensmittelOverrideReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BLS_LebensmittelOverride> BLS_LebensmittelOverrideReference
         {
             get
             {
                 // The reference object is returned for explicit loading or for reading its key.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_VP_AufbauOverride_BLS_LebensmittelOverride", "BLS_LebensmittelOverride");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BLS_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_VP_AufbauOverride_BLS_LebensmittelOverride", "BLS_LebensmittelOverride");
             }
             set
             {
                 // A null assignment is ignored, as in the base entry's reference setters.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BLS_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_VP_AufbauOverride_BLS_LebensmittelOverride", "BLS_LebensmittelOverride", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BLS_LebensmittelOverride>("ALLEVIO_SQL_DatabaseModel.FK_VP_AufbauOverride_BLS_LebensmittelOverride", "BLS_LebensmittelOverride", value);
                 }
             }
         }

@@ -1,7 +1,7 @@
 namespace TELROBEX.ALLEVIO.DB_Access
 {
     using System;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
     
@@ -11,7 +11,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
     [Serializable()]
     [EdmEntityTypeAttribute(NamespaceName="ALLEVIO_SQL_DatabaseModel", Name="VorlagenMenge")]
     [DataContractAttribute(IsReference=true)]
-    public class VorlagenMenge : global::System.Data.Objects.DataClasses.EntityObject
+    public class VorlagenMenge : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         /// <summary>
@@ -54,7 +54,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 if (this._Vorlage_ID != value)
                 {
                     this.ReportPropertyChanging("Vorlage_ID");
-                    this._Vorlage_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    this._Vorlage_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("Vorlage_ID");
                 }
             }
@@ -81,7 +81,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // Changing and Changed must surround the assignment in this order, since the
                 // change tracker reads the old value between them.
                 this.ReportPropertyChanging("Dateiname");
-                this._Dateiname = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._Dateiname = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Dateiname");
             }
         }
@@ -101,14 +101,14 @@ namespace TELROBEX.ALLEVIO.DB_Access
             {
                 // The getter passes the array through GetValidValue instead of returning the field
                 // directly, so a caller should not rely on holding the very array that is stored.
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(this._Inhalt);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(this._Inhalt);
             }
             set
             {
                 this.ReportPropertyChanging("Inhalt");
                 // The true argument allows null here as well; unlike the key setter, every write,
                 // even an identical one, is reported as a change and marks the entity modified.
-                this._Inhalt = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._Inhalt = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Inhalt");
             }
         }
@@ -128,7 +128,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 this.ReportPropertyChanging("Kategorie");
-                this._Kategorie = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._Kategorie = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Kategorie");
             }
         }
@@ -151,7 +151,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 this.ReportPropertyChanging("ZeitStempel");
-                this._ZeitStempel = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._ZeitStempel = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("ZeitStempel");
             }
         }
@@ -177,7 +177,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // No equality check here, so setting the same owner still counts as a
                 // modification.
                 this.ReportPropertyChanging("Besitzer_ID");
-                this._Besitzer_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Besitzer_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Besitzer_ID");
             }
         }
@@ -201,7 +201,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 this.ReportPropertyChanging("Oeffentlich");
-                this._Oeffentlich = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Oeffentlich = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Oeffentlich");
             }
         }
@@ -225,7 +225,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             set
             {
                 this.ReportPropertyChanging("Gesperrt");
-                this._Gesperrt = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Gesperrt = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Gesperrt");
             }
         }
@@ -240,13 +240,13 @@ namespace TELROBEX.ALLEVIO.DB_Access
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
         [EdmRelationshipNavigationPropertyAttribute("ALLEVIO_SQL_DatabaseModel", "FK_Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen_VorlagenMenge", "Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen> Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen> Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen
         {
             get
             {
                 // The collection comes from the relationship manager on each get, so it reflects
                 // the context state rather than a field of this object.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen>("ALLEVIO_SQL_DatabaseModel.FK_Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen_VorlagenMenge", "Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen>("ALLEVIO_SQL_DatabaseModel.FK_Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen_VorlagenMenge", "Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen");
             }
             set
             {
@@ -255,7 +255,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // another owner, as during deserialization.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen>("ALLEVIO_SQL_DatabaseModel.FK_Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen_VorlagenMenge", "Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen>("ALLEVIO_SQL_DatabaseModel.FK_Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen_VorlagenMenge", "Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen", value);
                 }
             }
         }

@@ -54,7 +54,7 @@ namespace TELROBEX.ALLEVIO.DB_Access.Abfragen
         /// <param name="benutzer">Der Benutzer für den die Sammlungen gesucht werden</param>
         /// <param name="sammlungsTypen">Die Sammlungstypen die gesucht werden</param>
         /// <returns>Die gefilterte Abfrage</returns>
-        public static IQueryable<LM_Sammlung> mitZugriffsrecht(ALLEVIO_SQL_DatabaseEntities context, Benutzer benutzer, IList<string> sammlungsTypen)
+        public static IQueryable<LM_Sammlung> mitZugriffsrecht(ALLEVIO_SQL_DatabaseEntities context, DB_Access.Benutzer benutzer, IList<string> sammlungsTypen)
         {
             return mitZugriffsrecht(context, benutzer.Kontakt_ID, sammlungsTypen);
         }
@@ -85,7 +85,7 @@ namespace TELROBEX.ALLEVIO.DB_Access.Abfragen
         /// <param name="context">Der ALLEVIO_SQL_DatabaseEntities-Context</param>
         /// <param name="benutzer">Der Benutzer für den die Sammlungen gesucht werden</param>
         /// <returns>Die gefilterte Abfrage</returns>
-        public static IQueryable<int> idsMitZugriffsrechtLM(ALLEVIO_SQL_DatabaseEntities context, Benutzer benutzer)
+        public static IQueryable<int> idsMitZugriffsrechtLM(ALLEVIO_SQL_DatabaseEntities context, DB_Access.Benutzer benutzer)
         {
             return idsMitZugriffsrechtLM(context, benutzer.Kontakt_ID);
         }

@@ -83,7 +83,7 @@ namespace TELROBEX.ALLEVIO.DB_Access.Abfragen
         /// </summary>
         /// <param name="benutzer">Benutzer</param>
         /// <returns>IQueryable<Speisenplan></returns>
-        public static IQueryable<Speisenplan> mitZugriffsrecht(ALLEVIO_SQL_DatabaseEntities context, Benutzer benutzer)
+        public static IQueryable<Speisenplan> mitZugriffsrecht(ALLEVIO_SQL_DatabaseEntities context, DB_Access.Benutzer benutzer)
         {
             // The user is looked up by Kontakt_ID, which is passed on as the benutzerID.
             return mitZugriffsrecht(context, benutzer.Kontakt_ID);

@@ -18,7 +18,7 @@ namespace TELROBEX.ALLEVIO.DB_Access.Abfragen
             // Returns null from FirstOrDefault when no Benutzer has this ID; the overload below
             // then dereferences it, so an unknown ID ends in an exception rather than a null
             // filter.
-            Benutzer benutzer = context.KontaktMenge.OfType<Benutzer>().Where(b => b.Kontakt_ID == benutzerID).FirstOrDefault();
+            DB_Access.Benutzer benutzer = context.KontaktMenge.OfType<DB_Access.Benutzer>().Where(b => b.Kontakt_ID == benutzerID).FirstOrDefault();
             return standardFilter(context, benutzer);
         }
 
@@ -28,7 +28,7 @@ namespace TELROBEX.ALLEVIO.DB_Access.Abfragen
         /// <param name="context">Der ALLEVIO_SQL_DatabaseEntities-Context</param>
         /// <param name="benutzer">Der Benutzer höchstselbst</param>
         /// <returns>Der Suchfilter</returns>
-        public static LM_Suchfilter standardFilter(ALLEVIO_SQL_DatabaseEntities context, Benutzer benutzer)
+        public static LM_Suchfilter standardFilter(ALLEVIO_SQL_DatabaseEntities context, DB_Access.Benutzer benutzer)
         {
             // Yields null when the user has no default filter set or the referenced filter does
             // not exist.
@@ -54,7 +54,7 @@ namespace TELROBEX.ALLEVIO.DB_Access.Abfragen
         /// <param name="context">Der ALLEVIO_SQL_DatabaseEntities-Context</param>
         /// <param name="benutzer">Der Benutzer für den die Suchfilter gesucht werden</param>
         /// <returns>Die gefilterte Abfrage</returns>
-        public static IQueryable<LM_Suchfilter> mitZugriffsrecht(ALLEVIO_SQL_DatabaseEntities context, Benutzer benutzer)
+        public static IQueryable<LM_Suchfilter> mitZugriffsrecht(ALLEVIO_SQL_DatabaseEntities context, DB_Access.Benutzer benutzer)
         {
             return mitZugriffsrecht(context, benutzer.Kontakt_ID);
         }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TELROBEX.ALLEVIO.DB_Access;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq.Expressions;
 using TELROBEX.ALLEVIO.TELROBEXSystem;
 
@@ -322,6 +322,21 @@ namespace TELROBEX.ALLEVIO.Lib
                               where r.Benutzer_ID == benutzer_id && sm.Gesperrt == gesperrt && sm.Typ == sammlungstyp
                               select sm;
             return queryResult.OrderBy(o => o.SammlungName);
+        }
+
+        /// <summary>
+        /// Sucht die Untergruppen der Lebensmittelsammlungen eines Typs, auf deren Zugriff der Benutzer berechtigt ist
+        /// </summary>
+        /// <param name="benutzer_id">ID des Benutzers</param>
+        /// <param name="sammlungstyp">Typ der Sammlungen</param>
+        /// <returns>Liste der BLS_Untergruppen</returns>
+        public static IQueryable<BLS_Untergruppe> gibUntergruppen(this ALLEVIO_SQL_DatabaseEntities dbContext, int benutzer_id, string sammlungstyp)
+        {
+            var sammlungIDs = dbContext.sucheSammlungen(benutzer_id, sammlungstyp).Select(sm => sm.LM_Sammlung_ID);
+            return from ug in dbContext.BLS_UntergruppeMenge
+                   where sammlungIDs.Contains(ug.LM_Sammlung_ID)
+                   orderby ug.LM_UgruppeName
+                   select ug;
         }
 
         #endregion
