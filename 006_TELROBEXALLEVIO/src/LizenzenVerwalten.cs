@@ -3,7 +3,7 @@ using Microsoft.Win32;
 using System.Linq;
 using System.Windows.Forms;
 using TELROBEX.ALLEVIO.DB_Access;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Security.Cryptography;
 using System.Security.Principal;
 using TELROBEX.ALLEVIO.TELROBEXSystem;

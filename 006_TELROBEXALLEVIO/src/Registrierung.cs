@@ -5,7 +5,7 @@ using System.Linq;
 using System.Security.Principal;
 using System.Security.Permissions;
 using System.Windows.Forms;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 using QLM;
 
