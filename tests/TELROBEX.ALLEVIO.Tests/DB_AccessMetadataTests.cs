@@ -49,7 +49,19 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.Contains("KontaktMenge_Klient", ((ObjectQuery)context.KontaktMenge.OfType<Klient>().Where(k => k.IstMaennlich)).ToTraceString());
                 foreach (var menge in mengen)
                     Assert.NotEmpty(((ObjectQuery)menge.GetValue(context, null)).ToTraceString());
+                Assert.Equal(4000, context.GetMaxLength("LM_Suchfilter", "Konfiguration"));
+                Assert.Equal(50, context.GetMaxLength("LM_Suchfilter", "Name"));
             }
+        }
+
+        [Fact]
+        public void Vollschluessel_aus_Sammlungstyp_Untergruppe_und_kodierter_ID()
+        {
+            var lebensmittel = new BLS_Lebensmittel { LM_ID = 1, LM_Ugruppe_ID = 12, LM_Sammlung_ID = 1, LM_Sammlung = new LM_Sammlung { LM_Sammlung_ID = 1, Typ = "R" } };
+            Assert.Equal("RAE-12-AE", lebensmittel.LM_Vollschluessel);
+            lebensmittel.LM_ID = 1000;
+            lebensmittel.LM_Sammlung.Typ = "B";
+            Assert.Equal("BLS-12-5ABQ", lebensmittel.LM_Vollschluessel);
         }
     }
 }
