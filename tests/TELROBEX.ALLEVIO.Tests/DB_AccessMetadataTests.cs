@@ -55,6 +55,21 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
+        public void Compact_Speichermodell_passt_zu_Konzept_und_Mapping()
+        {
+            // The compact branch shares csdl and msl; SQL Server Compact itself cannot be had, so its
+            // store model is read under the SQL Server provider, which knows the same type names.
+            Assembly dbAccess = typeof(ALLEVIO_SQL_DatabaseEntities).Assembly;
+            var edm = new EdmItemCollection(new[] { XmlReader.Create(dbAccess.GetManifestResourceStream("ALLEVIO_Model.csdl")) });
+            string ce = new System.IO.StreamReader(dbAccess.GetManifestResourceStream("TELROBEX.ALLEVIO.DB_Access.ALLEVIO_ModelCE.ssdl")).ReadToEnd()
+                .Replace("Provider=\"System.Data.SqlServerCe.4.0\" ProviderManifestToken=\"4.0\"", "Provider=\"System.Data.SqlClient\" ProviderManifestToken=\"2008\"");
+            var store = new StoreItemCollection(new[] { XmlReader.Create(new System.IO.StringReader(ce)) });
+            var mapping = new StorageMappingItemCollection(edm, store, new[] { XmlReader.Create(dbAccess.GetManifestResourceStream("ALLEVIO_Model.msl")) });
+            Assert.Equal(77, store.GetItems<EntityType>().Count);
+            Assert.NotEmpty(mapping.GetItems<GlobalItem>());
+        }
+
+        [Fact]
         public void Vollschluessel_aus_Sammlungstyp_Untergruppe_und_kodierter_ID()
         {
             var lebensmittel = new BLS_Lebensmittel { LM_ID = 1, LM_Ugruppe_ID = 12, LM_Sammlung_ID = 1, LM_Sammlung = new LM_Sammlung { LM_Sammlung_ID = 1, Typ = "R" } };
