@@ -1,0 +1,131 @@
+using System;
+using System.Data.Common;
+using System.Data.Entity.Core.EntityClient;
+using System.Data.Entity.Core.Objects;
+using System.Linq;
+using TELROBEX.ALLEVIO.DB_Access;
+using TELROBEX.ALLEVIO.TELROBEXSystem.Properties;
+using Xunit;
+
+namespace TELROBEX.ALLEVIO.Tests
+{
+    /// <summary>The program's data access through ALLEVIO_SQL_DatabaseEntities on PostgreSQL (issue 5).</summary>
+    [Collection("Datenbank")]
+    public class EFPostgresTests
+    {
+        private static int AnlegenKlientUndRezept(out int rezeptId, out int zutatId)
+        {
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var admin = ctx.KontaktMenge.OfType<Benutzer>().First();
+                var klient = new Klient { Anrede = "Frau", Vorname = "Erika", Nachname = "O'Muster", Zeitstempel = DateTime.Now, Geburtstag = new DateTime(1980, 5, 1) };
+                ctx.KontaktMenge.AddObject(klient);
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, KontaktMenge_Klient = klient });
+                var sammlung = ctx.LM_Sammlung.First(s => s.Typ == "B");
+                var hg = new BLS_Hauptgruppe { LM_HgruppeName = "Brot", LM_HGruppe_Bez = "B", LM_Sammlung_ID = sammlung.LM_Sammlung_ID };
+                var ug = new BLS_Untergruppe { LM_UgruppeName = "Roggenbrot", LM_UGruppe_Bez = "B1", BLS_HauptgruppeMenge = hg, LM_Sammlung = sammlung };
+                var mehl = new BLS_LM_Inhaltstoffe { LM_Schluessel = "C100000", LM_Name = "Roggenmehl", LM_Sammlung = sammlung, BLS_UntergruppeMenge = ug, GP = 100, GCAL = 330, ZE = 8.9 };
+                var brot = new BLS_LM_Inhaltstoffe { LM_Schluessel = "R000001", LM_Name = "Hausbrot", IstRezept = true, LM_Sammlung = sammlung, BLS_UntergruppeMenge = ug, GP = 50, GCAL = 210 };
+                brot.Rezept = new Rezept { PersonenAnzahl = 4, Beschreibung = "Brot" };
+                brot.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_Lebensmittel { Position = 1, Menge = 500, BLS_LebensmittelMenge = mehl });
+                brot.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_Kommentar { Position = 2, Text = "Backen" });
+                ctx.BLS_LebensmittelMenge.AddObject(mehl);
+                ctx.BLS_LebensmittelMenge.AddObject(brot);
+                ctx.SaveChanges();
+                rezeptId = brot.LM_ID;
+                zutatId = mehl.LM_ID;
+                return klient.Kontakt_ID;
+            }
+        }
+
+        [Fact]
+        public void AnlegenUndLesenMitIncludeOfTypeUndNavigation()
+        {
+            int rezeptId, zutatId, klientId = AnlegenKlientUndRezept(out rezeptId, out zutatId);
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var klient = ctx.KontaktMenge.OfType<Klient>().Include("Benutzer_RollenMenge_Benutzer_Klienten_Rollen").Single(k => k.Kontakt_ID == klientId);
+                Assert.Equal("O'Muster", klient.Nachname);
+                Assert.Equal(2, klient.Benutzer_RollenMenge_Benutzer_Klienten_Rollen.Single().Rollen_ID);
+
+                var namen = ctx.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>().Where(l => l.LM_Name.StartsWith("ro") && l.LM_Sammlung.Typ == "B")
+                    .OrderByDescending(l => l.GCAL).Take(1).Select(l => l.LM_Name + ":" + l.ZE).ToList();
+                Assert.Equal(new[] { "Roggenmehl:8.9" }, namen);
+
+                // lazy loading inside the loop while the query's reader is open
+                var zeilen = ctx.RZ_Aufbau.Where(a => a.LM_ID == rezeptId).OrderBy(a => a.Position).AsEnumerable()
+                    .Select(a => a is RZ_Aufbau_Lebensmittel ? ((RZ_Aufbau_Lebensmittel)a).BLS_LebensmittelMenge.LM_Name + "/" + a.Rezept.BLS_LebensmittelMenge.LM_Name : ((RZ_Aufbau_Kommentar)a).Text).ToList();
+                Assert.Equal(new[] { "Roggenmehl/Hausbrot", "Backen" }, zeilen);
+                Assert.True(ctx.RZ_Aufbau.OfType<RZ_Aufbau_Lebensmittel>().Any(z => z.Bestandteil_ID == zutatId && new[] { rezeptId }.Contains(z.LM_ID)));
+                Assert.Equal(1, ctx.BLS_LebensmittelMenge.Where(l => l.LM_ID == rezeptId || l.LM_ID == zutatId).GroupBy(l => l.IstRezept).Count(g => g.Key));
+            }
+        }
+
+        [Fact]
+        public void EntitySqlDerSucheUndDatenbankzeit()
+        {
+            int rezeptId, zutatId;
+            AnlegenKlientUndRezept(out rezeptId, out zutatId);
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                DateTime jetzt = ctx.CreateQuery<DateTime>("CurrentDateTime()").AsEnumerable().First();
+                Assert.InRange(jetzt, DateTime.Now.AddMinutes(-5), DateTime.Now.AddMinutes(5));
+
+                // the base query, predicates, Top and SelectValue as LMSuche/Suche.cs builds them
+                var abfrage = ctx.CreateQuery<DbDataRecord>("SELECT LM, O.LM_Name AS Variations_Name FROM OFTYPE(BLS_LebensmittelMenge, TELROBEX.ALLEVIO.DB_Access.BLS_LM_Inhaltstoffe) AS LM LEFT OUTER JOIN BLS_LebensmittelOverride AS O ON lm.LM_ID = O.LM_ID")
+                    .Where("it.LM.IstRezept == @IR", new ObjectParameter("IR", false))
+                    .Where("(it.LM.LM_Name LIKE @S0 OR it.LM.LM_Schluessel LIKE @S1)", new ObjectParameter("S0", "%MEHL%"), new ObjectParameter("S1", "X%"))
+                    .Where("it.LM.LM_Sammlung.Oeffentlich AND NOT (@Z0 in (SELECT value ZL.Zusatzstoff_ID FROM it.LM.Zusatzstoffe as ZL))", new ObjectParameter("Z0", 5))
+                    .Top("@L", new ObjectParameter("L", 10));
+                var treffer = abfrage.SelectValue<BLS_LM_Inhaltstoffe>("it.LM").ToList();
+                Assert.Contains(treffer, l => l.LM_ID == zutatId);
+                Assert.DoesNotContain(treffer, l => l.LM_ID == rezeptId);
+            }
+        }
+
+        [Fact]
+        public void AendernUndLoeschen()
+        {
+            int rezeptId, zutatId, klientId = AnlegenKlientUndRezept(out rezeptId, out zutatId);
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var klient = ctx.KontaktMenge.OfType<Klient>().Single(k => k.Kontakt_ID == klientId);
+                klient.Ort = "Köln";
+                klient.Beruf = "Bäckerin";
+                ctx.SaveChanges();
+            }
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var klient = ctx.KontaktMenge.OfType<Klient>().Single(k => k.Kontakt_ID == klientId);
+                Assert.Equal("Köln/Bäckerin", klient.Ort + "/" + klient.Beruf);
+                foreach (var recht in klient.Benutzer_RollenMenge_Benutzer_Klienten_Rollen.ToList()) ctx.DeleteObject(recht);
+                ctx.DeleteObject(klient);
+                var rezept = ctx.Rezept.Single(r => r.LM_ID == rezeptId);
+                foreach (var zeile in rezept.RZ_Aufbau.ToList()) ctx.DeleteObject(zeile);
+                ctx.SaveChanges();
+                Assert.False(ctx.KontaktMenge.Any(k => k.Kontakt_ID == klientId));
+                Assert.Equal(0, ctx.RZ_Aufbau.Count(a => a.LM_ID == rezeptId));
+            }
+        }
+
+        [Fact]
+        public void SetConnectionBehaeltVerbindungUndSetztMultipleActiveResultSets()
+        {
+            string vorher = Settings.Default.ALLEVIOConnectionString;
+            try
+            {
+                ALLEVIO_SQL_DatabaseEntities.setConnection("Host=127.0.0.1;Port=5432;Database=allevio;Username=allevio;Password=allevio;");
+                var eb = new EntityConnectionStringBuilder(ALLEVIO_SQL_DatabaseEntities.GetDefaultConnectionString());
+                Assert.Equal("System.Data.SqlClient", eb.Provider);
+                Assert.Equal("Host=127.0.0.1;Port=5432;Database=allevio;Username=allevio;Password=allevio;MultipleActiveResultSets=True;", eb.ProviderConnectionString);
+                using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                    Assert.Equal("Administrator", ctx.RollenMenge.Single(r => r.Rollen_ID == 1).Name);
+            }
+            finally
+            {
+                Settings.Default.ALLEVIOConnectionString = vorher;
+                Settings.Default.Save();
+            }
+        }
+    }
+}
