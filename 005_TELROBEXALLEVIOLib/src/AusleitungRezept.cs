@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data;
 using TELROBEX.ALLEVIO.Lib;
 using TELROBEX.ALLEVIO.Lib.DocumentExport;
-using TELROBEX.ALLEVIO.Lib.Misc;
 
 namespace TELROBEX.ALLEVIO.Lib
 {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using TELROBEX.ALLEVIO.Common;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.UNO;
 using System.Runtime.Remoting;

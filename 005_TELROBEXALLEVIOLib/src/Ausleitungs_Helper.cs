@@ -1,5 +1,4 @@
 using TELROBEX.ALLEVIO.DB_Access;
-using log4net;
 using System;
 using System.Collections;
 using System.Collections.Generic;

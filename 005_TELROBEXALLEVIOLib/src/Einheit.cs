@@ -1,6 +1,5 @@
 using System;
 using TELROBEX.ALLEVIO.DB_Access;
-using TELROBEX.ALLEVIO.Common;
 
 namespace TELROBEX.ALLEVIO.Lib
 {

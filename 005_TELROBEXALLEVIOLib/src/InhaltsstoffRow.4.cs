@@ -7,7 +7,6 @@ using System.Data.Linq.SqlClient;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using TELROBEX.ALLEVIO.DB_Access;
-using TELROBEX.ALLEVIO.DB_Access.Validators;
 
 namespace TELROBEX.ALLEVIO.Lib
 {

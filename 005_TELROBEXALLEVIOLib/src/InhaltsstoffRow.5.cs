@@ -190,5 +190,31 @@ namespace TELROBEX.ALLEVIO.Lib
             // keeps its imported value.
             if (dict.ContainsKey("GMKOV") && dict["GMKOV"] != 0) { if (GMKOV != null) GMKOV /= dict["GMKOV"]; }
         }
+        /// <summary>
+        /// Writes each value from dict under the property of the same name (the keys of
+        /// NewInhaltstoffeDictionary); every key must be present.
+        /// </summary>
+        public void InhaltstoffeSetzen(Dictionary<string, double> dict)
+        {
+            foreach (string code in NewInhaltstoffeDictionary().Keys)
+            {
+                GetType().GetProperty(code).SetValue(this, (double?)dict[code]);
+            }
+        }
+
+        /// <summary>
+        /// Multiplies each property by the factor stored under its name, like InhaltstoffeVectorDividieren
+        /// divides: codes missing from the dictionary and absent values stay unchanged.
+        /// </summary>
+        public void InhaltstoffeVectorMultiplizieren(Dictionary<string, double> dict)
+        {
+            foreach (string code in NewInhaltstoffeDictionary().Keys)
+            {
+                System.Reflection.PropertyInfo property = GetType().GetProperty(code);
+                double? wert = (double?)property.GetValue(this);
+                if (dict.ContainsKey(code) && wert != null)
+                    property.SetValue(this, wert * dict[code]);
+            }
+        }
     }
 }

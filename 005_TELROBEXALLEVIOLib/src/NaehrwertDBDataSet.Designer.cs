@@ -3,11 +3,6 @@ using System.Xml.Serialization;
 
 
 namespace TELROBEX.ALLEVIO.Lib {
-    /// <summary>
-    ///Represents a strongly typed in-memory cache of data.
-    ///</summary>
-    public partial class NaehrwertDBDataSet : global::System.Data.DataSet
-    {
         public partial class InhaltsstoffRow : global::System.ComponentModel.INotifyPropertyChanged
         {
             public void multipliziereInhaltsstoffe(double faktor)
@@ -439,7 +434,6 @@ namespace TELROBEX.ALLEVIO.Lib {
                     GMKOV = GMKOV * faktor;
             }
         }
-    }
 
 }
 

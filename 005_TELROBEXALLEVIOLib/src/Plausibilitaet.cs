@@ -52,10 +52,10 @@ namespace TELROBEX.ALLEVIO.Lib {
 			String ret = String.Empty;
 			// Only child height and weight are checked; other parameters always pass.
 			switch (attr) {
-				case (Int32)ParEnum.P_KindGröße:
+				case (Int32)ParEnum.P_Allg_Körpergröße_cm:
 				ret = prüfenKindGröße(wert, p);
 				break;
-				case (Int32)ParEnum.P_KindGewicht:
+				case (Int32)ParEnum.P_Allg_Körpergewicht_kg:
 				ret = prüfenKindGewicht(wert, p);
 				break;
 				default:

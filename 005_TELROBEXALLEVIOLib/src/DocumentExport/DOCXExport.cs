@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using TELROBEX.ALLEVIO.Lib.DocumentExport.Processing;
 using System.IO;
 using DocumentFormat.OpenXml;
-using TELROBEX.ALLEVIO.Lib.DocumentExport.Processing.OpenXmlPowerTools;
 using DocumentFormat.OpenXml.Wordprocessing;
 using TELROBEX.ALLEVIO.DB_Access;
 using System.Data.SqlClient;
-using TELROBEX.ALLEVIO.Lib.DocumentExport.Processing.Export;
 
 namespace TELROBEX.ALLEVIO.Lib.DocumentExport
 {

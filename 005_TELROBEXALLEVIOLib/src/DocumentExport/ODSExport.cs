@@ -1,5 +1,4 @@
 using System;
-using log4net;
 using TELROBEX.ALLEVIO.DB_Access;
 
 namespace TELROBEX.ALLEVIO.Lib.DocumentExport

@@ -4,7 +4,6 @@ using System.Linq;
 using TELROBEX.ALLEVIO.Lib.DocumentExport;
 using TELROBEX.ALLEVIO.DB_Access;
 using System.Windows.Forms;
-using log4net;
 
 namespace TELROBEX.ALLEVIO.Lib.DocumentExport
 {

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using DocumentFormat.OpenXml.Packaging;
 using TELROBEX.ALLEVIO.DB_Access;
-using TELROBEX.ALLEVIO.Lib.APV;
 using TELROBEX.ALLEVIO.Lib.DocumentExport.Processing;
-using TELROBEX.ALLEVIO.Lib.DocumentExport.Processing.Containers;
 
 namespace TELROBEX.ALLEVIO.Lib.DocumentExport
 {

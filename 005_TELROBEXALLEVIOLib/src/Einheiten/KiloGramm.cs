@@ -1,4 +1,3 @@
-using TELROBEX.ALLEVIO.Lib.NaehrstoffRechner.Einheiten;
 
 namespace TELROBEX.ALLEVIO.Lib.Einheiten
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using TELROBEX.ALLEVIO.Lib.NaehrstoffRechner.Naehrstoffe;
 using TELROBEX.ALLEVIO.Lib.Einheiten;
 using TELROBEX.ALLEVIO.Lib.NaehrstoffRechner.NaehrstoffBehaelter;

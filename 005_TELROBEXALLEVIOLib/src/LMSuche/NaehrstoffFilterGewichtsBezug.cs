@@ -57,13 +57,13 @@ namespace TELROBEX.ALLEVIO.Lib.LMSuche
             return bau.ToString();
         }
 
-        public override System.Data.Objects.ObjectParameter[] gibParameter(double wert, int nummer)
+        public override System.Data.Entity.Core.Objects.ObjectParameter[] gibParameter(double wert, int nummer)
         {
             // V is the reference weight in grams, W is 100 × wert. Example: 50 g, wert 3 gives
             // column × 50 against 300, so the column is compared with 6.
-            return new System.Data.Objects.ObjectParameter[] { 
-                new System.Data.Objects.ObjectParameter("V" + nummer, Gramm.Instanz.aus(this.Einheit, this.Menge)),
-                new System.Data.Objects.ObjectParameter("W" + nummer, 100 * wert)
+            return new System.Data.Entity.Core.Objects.ObjectParameter[] { 
+                new System.Data.Entity.Core.Objects.ObjectParameter("V" + nummer, Gramm.Instanz.aus(this.Einheit, this.Menge)),
+                new System.Data.Entity.Core.Objects.ObjectParameter("W" + nummer, 100 * wert)
             };
         }
 

@@ -1,6 +1,6 @@
 using System.Linq;
 using System.Text;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data.Entity;
 
 namespace TELROBEX.ALLEVIO.Lib.LMSuche

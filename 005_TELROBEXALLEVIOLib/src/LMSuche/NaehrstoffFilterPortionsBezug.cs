@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data.Entity;
 using TELROBEX.ALLEVIO.TELROBEXSystem;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Data.Common;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using TELROBEX.ALLEVIO.Lib.Einheiten;
 
 namespace TELROBEX.ALLEVIO.Lib.LMSuche

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.Text;
 using TELROBEX.ALLEVIO.DB_Access;
@@ -323,9 +323,9 @@ namespace TELROBEX.ALLEVIO.Lib.LMSuche
 
             // The check is made only after zerlegeSuchbegriff(), so with synonyms on, the synonym
             // lookup already runs even for an empty term.
-            if (konfiguration.Suchbegriff == String.Empty || (konfiguration.Einstellungen & (EinstellungsFlags.SUCHE_BASISNAME |
-                                                          EinstellungsFlags.SUCHE_BEZEICHNUNG | EinstellungsFlags.SUCHE_REZEPT_BESCHREIBUNG |
-                                                          EinstellungsFlags.SUCHE_REZEPT_ZUBEREITUNG | EinstellungsFlags.SUCHE_REZEPT_ANRICHTINFORMATION)) == 0)
+            if (konfiguration.Suchbegriff == String.Empty || (konfiguration.Einstellungen & (EinstellungsFlags.SUCHBEGRIFF_IN_BLS_SCHLUESSEL |
+                                                          EinstellungsFlags.SUCHBEGRIFF_IN_NAMEN | EinstellungsFlags.SUCHBEGRIFF_IN_BESCHREIBUNG |
+                                                          EinstellungsFlags.SUCHBEGRIFF_IN_ZUBEREITUNG | EinstellungsFlags.SUCHBEGRIFF_IN_ANRICHTINFORMATION)) == 0)
             {
                 return lebensmittel;
             }
@@ -442,7 +442,7 @@ namespace TELROBEX.ALLEVIO.Lib.LMSuche
                 anInputInSpeisenplanGewaehlteSammlungen;            
             // A food qualifies when its collection is selected, or when it appears in a menu plan
             // of a selected collection.
-            if (konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.SAMMLUNG].Count > 0)
+            if (konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.Sammlung].Count > 0)
             {
                 // The query is only composed here; it runs as a subquery of the main query.
                 anInputInSpeisenplanGewaehlteSammlungen
@@ -451,7 +451,7 @@ namespace TELROBEX.ALLEVIO.Lib.LMSuche
                           .WhereIn(
                              ABFRAGE_SPEISENPLAN_AUS_SAMMLUNG,
                              BEZEICHNER_SPEISENPLAN_AUS_SAMMLUNG,
-                                 konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.SAMMLUNG])
+                                 konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.Sammlung])
                           .SelectValue<int>(SELECT_PFAD_SPEISENPLAN);
 
                 lebensmittel = lebensmittel
@@ -468,12 +468,12 @@ namespace TELROBEX.ALLEVIO.Lib.LMSuche
                                         },
                                         new object[]
                                         {
-                                            konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.SAMMLUNG],
+                                            konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.Sammlung],
                                             anInputInSpeisenplanGewaehlteSammlungen
                                         },
                                         new bool[] { false, false });
             }
-            if (konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.SAMMLUNG].Count > 0)
+            if (konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.Sammlung].Count > 0)
             {
                 // The exclusion uses separate names with the "N" prefix, so both parameter sets
                 // can live in the same query.
@@ -483,7 +483,7 @@ namespace TELROBEX.ALLEVIO.Lib.LMSuche
                             .WhereIn(
                                 ABFRAGE_SPEISENPLAN_AUS_SAMMLUNG,
                                 BEZEICHNER_NICHT + BEZEICHNER_SPEISENPLAN_AUS_SAMMLUNG,
-                                konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.SAMMLUNG])
+                                konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.Sammlung])
                             .SelectValue<int>(SELECT_PFAD_SPEISENPLAN);
 
                 lebensmittel = lebensmittel
@@ -500,7 +500,7 @@ namespace TELROBEX.ALLEVIO.Lib.LMSuche
                                         },
                                         new object[] 
                                         { 
-                                            konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.SAMMLUNG],
+                                            konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.Sammlung],
                                             anInputInSpeisenplanGewaehlteSammlungen
                                         },
                                         new bool[] { false, false });
@@ -519,10 +519,10 @@ namespace TELROBEX.ALLEVIO.Lib.LMSuche
             lebensmittel = lebensmittel
                             .WhereIn(
                                 ABFRAGE_UNTERGRUPPE, BEZEICHNER_UNTERGRUPPE,
-                                konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.UNTERGRUPPE])
+                                konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.Untergruppe])
                             .WhereNotIn(
                                 ABFRAGE_UNTERGRUPPE, "N" + BEZEICHNER_UNTERGRUPPE,
-                                konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.UNTERGRUPPE]);
+                                konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.Untergruppe]);
             return lebensmittel;
         }
 
@@ -535,10 +535,10 @@ namespace TELROBEX.ALLEVIO.Lib.LMSuche
             lebensmittel = lebensmittel
                             .WhereIn(
                                 ABFRAGE_HAUPTGRUPPE, BEZEICHNER_HAUPTGRUPPE,
-                                konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.HAUPTGRUPPE])
+                                konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.Hauptgruppe])
                             .WhereNotIn(
                                 ABFRAGE_HAUPTGRUPPE, "N" + BEZEICHNER_HAUPTGRUPPE,
-                                konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.HAUPTGRUPPE]);
+                                konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.Hauptgruppe]);
             return lebensmittel;
         }
 
@@ -550,14 +550,14 @@ namespace TELROBEX.ALLEVIO.Lib.LMSuche
             ObjectQuery<SP_Aufbau_Lebensmittel> speisenplaene 
                 = context.SP_AufbauMenge.OfType<SP_Aufbau_Lebensmittel>();
 
-            if (konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.SPEISENPLAN].Count > 0)
+            if (konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.Speisenplan].Count > 0)
             {
                 ObjectQuery<int> 
                     anInputInSpeisenplanGewaehlteLMS = speisenplaene
                                                         .WhereIn(
                                                            ABFRAGE_SPEISENPLAN,
                                                            BEZEICHNER_SPEISENPLAN,
-                                                           konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.SPEISENPLAN])
+                                                           konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.Speisenplan])
                                                         .SelectValue<int>(SELECT_PFAD_SPEISENPLAN);
 
                 // Only foods that occur in at least one selected menu plan remain.
@@ -565,14 +565,14 @@ namespace TELROBEX.ALLEVIO.Lib.LMSuche
                     ABFRAGE_LEBENSMITTEL_ID,
                     anInputInSpeisenplanGewaehlteLMS);
             }
-            if (konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.SPEISENPLAN].Count > 0)
+            if (konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.Speisenplan].Count > 0)
             {
                 ObjectQuery<int>
                     inputNichtErlaubteLMS = speisenplaene
                                             .WhereIn(
                                                 ABFRAGE_SPEISENPLAN,
                                                 "N" + BEZEICHNER_SPEISENPLAN,
-                                                konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.SPEISENPLAN])
+                                                konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.Speisenplan])
                                             .SelectValue<int>(SELECT_PFAD_SPEISENPLAN);
 
                 lebensmittel = lebensmittel
@@ -588,23 +588,23 @@ namespace TELROBEX.ALLEVIO.Lib.LMSuche
         {
             // Parameter names VP and NVP keep inclusion and exclusion apart in the same query.
             ObjectQuery<VP_Vorlage_Lebensmittel> vpAuswahlenAlle = context.VP_Vorlage.OfType<VP_Vorlage_Lebensmittel>();
-            if (konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.VERZEHRPROTOKOLL].Count > 0)
+            if (konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.Verzehrprotokoll].Count > 0)
             {
                 ObjectQuery<int>
                     inputInVpAufgenommeneLms = vpAuswahlenAlle.WhereIn(
                         ABFRAGE_VERZEHRPROTOKOLL, BEZEICHNER_VERZEHRPROTOKOLL,
-                        konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.VERZEHRPROTOKOLL])
+                        konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.Verzehrprotokoll])
                         .SelectValue<int>(SELECT_PFAD_VERZEHRPROTOKOLL);
 
                 lebensmittel = lebensmittel.WhereInQuery(ABFRAGE_LEBENSMITTEL_ID, inputInVpAufgenommeneLms); 
 
             }
-            if (konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.VERZEHRPROTOKOLL].Count > 0)
+            if (konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.Verzehrprotokoll].Count > 0)
             {
                 ObjectQuery<int>
                     inputNichtInVpAufgenommeneLms = vpAuswahlenAlle.WhereIn(
                        ABFRAGE_VERZEHRPROTOKOLL, "N" + BEZEICHNER_VERZEHRPROTOKOLL,
-                       konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.VERZEHRPROTOKOLL])
+                       konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.Verzehrprotokoll])
                        .SelectValue<int>(SELECT_PFAD_VERZEHRPROTOKOLL);
 
                 lebensmittel = lebensmittel.WhereNotInQuery(ABFRAGE_LEBENSMITTEL_ID, inputNichtInVpAufgenommeneLms);
@@ -617,24 +617,24 @@ namespace TELROBEX.ALLEVIO.Lib.LMSuche
             ObjectQuery<DbDataRecord> lebensmittel)
         {
             ObjectQuery<LM_Vorauswahl> vorausAuswahlAlle = context.LM_Vorauswahl;
-            if (konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.VORAUSWAHL].Count > 0)
+            if (konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.Vorauswahl].Count > 0)
             {
                 ObjectQuery<BLS_Lebensmittel>
                     inVorauwahlAufgenommeneLms = vorausAuswahlAlle.WhereIn(
                         ABFRAGE_VORAUSWAHL, BEZEICHNER_VORAUSWAHL,
-                        konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.VORAUSWAHL])
+                        konfiguration.SuchraumInklusion[SuchraumEingrenzungsTyp.Vorauswahl])
                         .SelectValue<BLS_Lebensmittel>(SELECT_PFAD_VORAUSWAHL);
 
                 // Unlike the other filters, this compares the whole food entity with the
                 // preselection entries rather than its ID.
                 lebensmittel = lebensmittel.WhereInQuery(ABFRAGE_LEBENSMITTEL, true, inVorauwahlAufgenommeneLms, true);
             }
-            if (konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.VORAUSWAHL].Count > 0)
+            if (konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.Vorauswahl].Count > 0)
             {
                 ObjectQuery<BLS_Lebensmittel>
                     inNichtVorauswahlAufgenommeneLms = vorausAuswahlAlle.WhereIn(
                         ABFRAGE_VORAUSWAHL, "N" + BEZEICHNER_VORAUSWAHL,
-                        konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.VORAUSWAHL]).SelectValue<BLS_Lebensmittel>(SELECT_PFAD_VORAUSWAHL);
+                        konfiguration.SuchraumExklusion[SuchraumEingrenzungsTyp.Vorauswahl]).SelectValue<BLS_Lebensmittel>(SELECT_PFAD_VORAUSWAHL);
 
                 // The same WhereInQuery call is used, with the second argument false, so the
                 // entries of the excluded preselections are taken out.
@@ -731,13 +731,13 @@ namespace TELROBEX.ALLEVIO.Lib.LMSuche
         private static readonly IDictionary<EinstellungsFlags, string[]>
             ABFRAGE_SUCHBEGRIFF = new Dictionary<EinstellungsFlags, string[]>
             {
-                { EinstellungsFlags.SUCHE_BASISNAME, new string[] { "it.LM.LM_Schluessel LIKE @",    "",     "%" } },
-                { EinstellungsFlags.SUCHE_BEZEICHNUNG, new string[] { "it.LM.LM_Name LIKE @",    "%",    "%" } },
-                { EinstellungsFlags.SUCHE_VARIATIONEN, new string[] { "it.Variations_Name LIKE @",   "%",    "%" } },
-                { EinstellungsFlags.SUCHE_ENG_BEZEICHNUNG, new string[] { "it.LM.LM_NameEngl LIKE @",     "%",    "%" } },
-                { EinstellungsFlags.SUCHE_REZEPT_BESCHREIBUNG, new string[] { "it.LM.Rezept.Beschreibung LIKE @",     "%",    "%" } },
-                { EinstellungsFlags.SUCHE_REZEPT_ZUBEREITUNG, new string[] { "it.LM.Rezept.Zubereitung LIKE @",     "%",    "%" } },
-                { EinstellungsFlags.SUCHE_REZEPT_ANRICHTINFORMATION, new string[] { "it.LM.Rezept.Anrichtinformation LIKE  @",     "%",    "%" } }
+                { EinstellungsFlags.SUCHBEGRIFF_IN_BLS_SCHLUESSEL, new string[] { "it.LM.LM_Schluessel LIKE @",    "",     "%" } },
+                { EinstellungsFlags.SUCHBEGRIFF_IN_NAMEN, new string[] { "it.LM.LM_Name LIKE @",    "%",    "%" } },
+                { EinstellungsFlags.VARIATIONEN_SUCHEN, new string[] { "it.Variations_Name LIKE @",   "%",    "%" } },
+                { EinstellungsFlags.SUCHBEGRIFF_IN_ENGLISCHEM_NAMEN, new string[] { "it.LM.LM_NameEngl LIKE @",     "%",    "%" } },
+                { EinstellungsFlags.SUCHBEGRIFF_IN_BESCHREIBUNG, new string[] { "it.LM.Rezept.Beschreibung LIKE @",     "%",    "%" } },
+                { EinstellungsFlags.SUCHBEGRIFF_IN_ZUBEREITUNG, new string[] { "it.LM.Rezept.Zubereitung LIKE @",     "%",    "%" } },
+                { EinstellungsFlags.SUCHBEGRIFF_IN_ANRICHTINFORMATION, new string[] { "it.LM.Rezept.Anrichtinformation LIKE  @",     "%",    "%" } }
             };
 
         #endregion

@@ -648,12 +648,12 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
             {
                 if (target.Fonts == null)
                 {
-                    target.Fonts = (Fonts)source.Fonts.CloneNode(true);
+                    target.Fonts = (DocumentFormat.OpenXml.Spreadsheet.Fonts)source.Fonts.CloneNode(true);
                 }
                 else
                 {
                     this.MergeFonts(target.Fonts, source.Fonts, out fontIndexAssociation);
-                    ((Fonts)target.Fonts).Count = (uint)(target.Fonts.ChildElements.Count);
+                    ((DocumentFormat.OpenXml.Spreadsheet.Fonts)target.Fonts).Count = (uint)(target.Fonts.ChildElements.Count);
                 }
             }
 
@@ -955,7 +955,7 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
         /// <param name="target">The target.</param>
         /// <param name="source">The source.</param>
         /// <param name="fontIndexAssociation">The font index association.</param>
-        private void MergeFonts(Fonts target, Fonts source, out IDictionary<uint, uint> fontIndexAssociation)
+        private void MergeFonts(DocumentFormat.OpenXml.Spreadsheet.Fonts target, DocumentFormat.OpenXml.Spreadsheet.Fonts source, out IDictionary<uint, uint> fontIndexAssociation)
         {
             // Filter out parameters
             fontIndexAssociation = new Dictionary<uint, uint>();
