@@ -87,7 +87,28 @@ namespace TELROBEX.ALLEVIO.Lib
         R_zielGewicht = 6000 + 1,
         R_anzahlTage = 6002,
         R_tagesReduzierKcal = 6003,
-        R_tagesReduzierKJoule = 6004
+        R_tagesReduzierKJoule = 6004,
+
+        // Werte der Vorgabenberechnung (Klientenvorgaben)
+        EnergieZuschlag = 7001,
+        EnergieZuschlagKj,
+        GewichtSollIstAenderung,
+        GrundumsatzProMinute,
+        Energiezufuhr,
+        EnergieRichtwertAdjustiert_kcal,
+        Energieverbrauch,
+        Tagesenergieumsatz_kcal,
+        Proteinbedarf_in_g_kg_pro_Tag,
+        extra_Kinder_Profilieren,
+        Ernährungsform_Mischkost_Vollwert_1_5,
+        Ernährungsform_semi_veg_Vollwert_1_5,
+        Ernährungsform_veg_Vollwert_1_5,
+        Ernährungsform_Vegan,
+        Einstellung_Stillen,
+        StillenSchluessel,
+        Stillen_ab_Woche_11,
+        Manuelle_BMIKategorie_Aenderung,
+        _AnzahlTagebuchtage
 
     };
 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace TELROBEX.ALLEVIO.Lib
@@ -18,5 +20,13 @@ namespace TELROBEX.ALLEVIO.Lib
             });
         }
 
+        /// <summary>
+        /// Sortiert die Liste nach der Eigenschaft mit dem angegebenen Namen, absteigend falls absteigend.
+        /// </summary>
+        public static IEnumerable<T> OrderBy<T>(this List<T> liste, string eigenschaft, bool absteigend)
+        {
+            System.Reflection.PropertyInfo property = typeof(T).GetProperty(eigenschaft);
+            return absteigend ? liste.OrderByDescending(element => property.GetValue(element)) : liste.OrderBy(element => property.GetValue(element));
+        }
     }
 }

@@ -246,5 +246,65 @@ namespace TELROBEX.ALLEVIO.Lib
             return true;
         }
 
+
+        /// <summary>
+        /// Berechnet die Vorgaben des Klienten neu: die D-A-CH-Referenzwerte seiner Gruppe (Land, Geschlecht,
+        /// Bezug auf das Körpergewicht), umgerechnet in die Einheit der Nährwertdatenbank (Faktor), danach die
+        /// zugeordneten Diäten. Eigene Vorgaben bleiben erhalten.
+        /// </summary>
+        public void KlientNeuberechnung(ALLEVIO_SQL_DatabaseEntities context, int dachgruppe_Id, int dachaltergruppe_Id, double gewicht_kg, double alter, string land, bool istMaennlich, List<string> diaetnamen)
+        {
+            this.context = context;
+            this.dachgruppe_Id = dachgruppe_Id;
+            this.dachaltergruppe_Id = dachaltergruppe_Id;
+            this.gewicht_kg = gewicht_kg;
+            this.land = land;
+            this.istMaennlich = istMaennlich;
+            string geschlecht = istMaennlich ? "m" : "w";
+            List<DACH_ReferenzMenge> referenzen = context.DACH_ReferenzMenge
+                .Where(r => r.DACH_Gruppe_ID == dachgruppe_Id && r.Land == land && (r.Geschlecht == null || r.Geschlecht == "" || r.Geschlecht == geschlecht))
+                .ToList();
+            foreach (DACH_ReferenzMenge referenz in referenzen)
+            {
+                BLS_Inhaltstoff inhaltsstoff = context.BLS_InhaltstoffMenge.FirstOrDefault(i => i.Inh_Buchstaben == referenz.Inhaltstoff_ID);
+                if (inhaltsstoff == null || referenz.Menge == null)
+                    continue;
+                Verzehrvorgabe item;
+                if (!this.TryGetValue(referenz.Inhaltstoff_ID, out item))
+                {
+                    item = new Verzehrvorgabe();
+                    this[referenz.Inhaltstoff_ID] = item;
+                }
+                Einheiten.Einheit dachEinheit = Einheiten.EinheitenFabrik.Instanz.getEinheit(referenz.Einheit);
+                Einheiten.Einheit blsEinheit = Einheiten.EinheitenFabrik.Instanz.getEinheit(inhaltsstoff.Inh_Einheit);
+                double wert = referenz.Menge.Value * (referenz.Einheit_Bezug == "kg" ? gewicht_kg : 1);
+                item.Inh_Name = inhaltsstoff.Inh_Name;
+                item.Einheit = inhaltsstoff.Inh_Einheit;
+                item.EinheitDach = referenz.Einheit;
+                item.Faktor = blsEinheit.istKompatibel(dachEinheit) ? blsEinheit.aus(dachEinheit, 1) : 1;
+                item.DachReferenzwert = wert;
+                item.DachVergleichsTyp = referenz.Bezug;
+                item.Dachreferenz_Text = referenz.Bezug + " " + wert + " " + referenz.Einheit;
+                item.Qualitaet = referenz.Qualitaet;
+                switch (referenz.Bezug)
+                {
+                    case "UR": item.UR = wert; break;
+                    case "OR": item.OR = wert; break;
+                    case "OG": item.OG = wert; break;
+                    default: item.MR = wert; break;
+                }
+                if (!item.EigeneVorgabe)
+                {
+                    item.VorgabenName = String.Empty;
+                    item.Referenzwert = wert;
+                    item.VergleichsTyp = referenz.Bezug;
+                }
+            }
+            this.diaetnamen = diaetnamen;
+            foreach (string diaetname in diaetnamen)
+            {
+                DiaetZuordnen(diaetname);
+            }
+        }
     }
 }

@@ -455,7 +455,7 @@ namespace TELROBEX.ALLEVIO.Lib.LMSuche
                           .SelectValue<int>(SELECT_PFAD_SPEISENPLAN);
 
                 lebensmittel = lebensmittel
-                                    .WhereInMultiple(
+                                    .WhereInMultiple<DbDataRecord, int>(
                                         new string[]
                                         {
                                             ABFRAGE_SAMMLUNG,
@@ -487,7 +487,7 @@ namespace TELROBEX.ALLEVIO.Lib.LMSuche
                             .SelectValue<int>(SELECT_PFAD_SPEISENPLAN);
 
                 lebensmittel = lebensmittel
-                                    .WhereNotInMultiple(
+                                    .WhereNotInMultiple<DbDataRecord, int>(
                                         new string[] 
                                         {
                                             ABFRAGE_SAMMLUNG,
