@@ -46,6 +46,8 @@ namespace TELROBEX.ALLEVIO.KVK_EGK
         {
             this.ctapi = new CT_API(ctapi_Pfad);
             this.ctn = ctn; this.pn = pn;
+            // Code page 20106 (used by Einlesen) comes from this provider where the runtime lacks it.
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 
         }
 

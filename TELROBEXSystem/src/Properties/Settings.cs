@@ -127,5 +127,32 @@ namespace TELROBEX.ALLEVIO.TELROBEXSystem.Properties
             get { return (bool)this["IEProxySettings"]; }
             set { this["IEProxySettings"] = value; }
         }
+
+        /// <summary>The card terminal's CT-API library (KVK); by default the stand-in beside the program.</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("libctapi_kartenterminal.so")]
+        public string CTAPI_Pfad
+        {
+            get { return (string)this["CTAPI_Pfad"]; }
+            set { this["CTAPI_Pfad"] = value; }
+        }
+
+        /// <summary>Card terminal number (ctn) for the CT-API.</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("1")]
+        public ushort CTAPI_Ctn
+        {
+            get { return (ushort)this["CTAPI_Ctn"]; }
+            set { this["CTAPI_Ctn"] = value; }
+        }
+
+        /// <summary>Port number (pn) of the card terminal.</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("1")]
+        public ushort CTAPI_Pn
+        {
+            get { return (ushort)this["CTAPI_Pn"]; }
+            set { this["CTAPI_Pn"] = value; }
+        }
     }
 }
