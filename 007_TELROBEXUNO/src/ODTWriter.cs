@@ -271,9 +271,6 @@ namespace TELROBEX.UNO
                         ((XStorable)xComponent).storeAsURL(sOutUrl.Replace("html", "odt"), loadProps);
                     else
                     {
-                        Type mpServiceManagerClass =
-                            Type.GetTypeFromProgID("com.sun.star.ServiceManager");
-
                         //Fortschritt Seriendruck
                         if (listDict.Count > 1)
                         {
@@ -524,6 +521,18 @@ namespace TELROBEX.UNO
                 if (oTextSect != null)
                     removeTextSection(oServMan, oDoc, oTextSect, gesuchterText);
             }
+        }
+
+        /// <summary>
+        /// Removes the section together with its content: the content is emptied through the
+        /// section's anchor, then the section itself is taken out of the text.
+        /// </summary>
+        private static void removeTextSection(XMultiServiceFactory oServMan,
+          XComponent oDoc, object oTextSect, string sectionName)
+        {
+            XTextContent xTextSection = (XTextContent)oTextSect;
+            xTextSection.getAnchor().setString("");
+            ((XTextDocument)oDoc).getText().removeTextContent(xTextSection);
         }
 
         /**
