@@ -655,7 +655,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
                 }
                 catch (Exception e)
                 {
-                    ImportExport.BrivoFen.TelrobexLogger.showMessage(e.Message , "Fehler beim Speichern der Allergenliste",  e);
+                    BrivoFen.TelrobexLogger.showMessage(e.Message , "Fehler beim Speichern der Allergenliste",  e);
                     // The exception is rethrown after logging, so the caller's import stops.
                     throw e; 
                 }
@@ -743,7 +743,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
                     sammlung.Zeitstempel = DateTime.Now;
                     // A failed save is only logged, and progress still reports 100 %.
                     try { db.SaveChanges(); } catch (Exception e) {
-                        ImportExport.BrivoFen.TelrobexLogger.showMessage(e.Message , "Fehler beim neu Berechnen" ,  e);
+                        BrivoFen.TelrobexLogger.showMessage(e.Message , "Fehler beim neu Berechnen" ,  e);
                     }
 
                     reportProgress(

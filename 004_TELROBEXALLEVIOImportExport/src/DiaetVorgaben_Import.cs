@@ -6,7 +6,6 @@ using LumenWorks.Framework.IO.Csv;
 using System.Linq;
 using TELROBEX.ALLEVIO.DB_Access;
 using System.Data.Entity;
-using System.Data.EntityClient;
 using System.Data.Common;
 using System.Globalization;
 using TELROBEX.ALLEVIO.Lib;

@@ -6,7 +6,6 @@ using System.IO;
 using TELROBEX.ALLEVIO.TELROBEXSystem;
 using TELROBEX.ALLEVIO.TELROBEXSystem.Properties;
 using System.Diagnostics;
-using TELROBEX.ALLEVIO.Lib.LogikModule;
 
 namespace TELROBEX.ALLEVIO.ImportExport
 {

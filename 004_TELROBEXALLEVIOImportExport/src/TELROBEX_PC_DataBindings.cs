@@ -153,4 +153,34 @@ namespace TELROBEX.ALLEVIO.ImportExport
             set { einheit_MZ = value; }
         }
     }
+
+    /// <summary>
+    /// One client of the older program version with its sessions, as the import reads it.
+    /// </summary>
+    public class TELROBEX_PC_Klient
+    {
+        public String KlientID { get; set; }
+        public String Anrede { get; set; }
+        public String Nachname { get; set; }
+        public String Vorname { get; set; }
+        public String Strasse { get; set; }
+        public String Plz { get; set; }
+        public String Ort { get; set; }
+        public String Telefon { get; set; }
+        public String Freitext { get; set; }
+        public DateTime Geburtstag { get; set; }
+        public String Geschlecht { get; set; }
+        public String Email { get; set; }
+        public String Beruf { get; set; }
+        public String Krankenkasse { get; set; }
+        public String Versicherungs_Nr { get; set; }
+
+        private List<TELROBEX_PC_Sitzungsprotokoll> sitzungsProtokolle = new List<TELROBEX_PC_Sitzungsprotokoll>();
+
+        public List<TELROBEX_PC_Sitzungsprotokoll> SitzungsProtokolle
+        {
+            get { return sitzungsProtokolle; }
+            set { sitzungsProtokolle = value; }
+        }
+    }
 }

@@ -1,8 +1,5 @@
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.TELROBEXSystem;
-using TELROBEX.ALLEVIO.Lib.Database;
-using TELROBEX.ALLEVIO.Lib.Model;
-using TELROBEX.ALLEVIO.Lib.Systemdatenbank;
 using Ionic.Zip;
 using System;
 using System.Collections.Generic;
@@ -1554,7 +1551,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
             }
             else
             {
-                TELROBEX.ALLEVIO.TELROBEXSystem.BrivoFen.TelrobexLogger.getInstance().logWarning(
+                BrivoFen.TelrobexLogger.getInstance().logWarning(
                     String.Format("Konvertierungsfehler bei {0}: double.TryParse({1}, {2}, out retDouble)",
                     kontext,
                     telrobexWertUndEinheit[0],

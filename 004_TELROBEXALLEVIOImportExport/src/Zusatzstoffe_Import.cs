@@ -7,7 +7,6 @@ using System.Globalization;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.TELROBEXSystem;
 using LumenWorks.Framework.IO.Csv;
-using TELROBEX.ALLEVIO.Lib.LogikModule;
 using System.Linq;
 
 namespace TELROBEX.ALLEVIO.ImportExport
