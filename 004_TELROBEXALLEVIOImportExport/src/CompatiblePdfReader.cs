@@ -63,7 +63,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
                 //Somit handelt es sich nun immer noch um einen kaputten PDF-Stream,
                 //allerdings ist der jetzt für die PDFShar vorbereitet. Was für unser Arschloch iTextSharp kinderleicht ist.
                 iTextSharp.text.pdf.PdfStamper stamper = new iTextSharp.text.pdf.PdfStamper(itextReader, outStream);
-                stamper.Writer.SetPdfVersion(iTextSharp.text.pdf.PdfWriter.PDF_VERSION_1_4);
+                stamper.Writer.SetPdfVersion(iTextSharp.text.pdf.PdfWriter.PdfVersion14);
                 // Keeps outStream open after the stamper closes, so PDFsharp can still read it
                 // below.
                 stamper.Writer.CloseStream = false;
