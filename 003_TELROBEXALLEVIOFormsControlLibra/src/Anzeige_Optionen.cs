@@ -48,6 +48,44 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         int op1 = 0;
         int op2 = 0;
         int op3 = 0;
+        /// <summary>
+        /// Füllt die Auswahllisten mit den Parametern und zeigt die gespeicherten Optionen des Benutzers.
+        /// </summary>
+        private void Anzeige_Optionen_Load(object sender, EventArgs e)
+        {
+            ComboBox[] auswahlen = { cb_Messwert1, cb_Messwert2, cb_Messwert3,
+                cb_Protokoll_Messwert1, cb_Protokoll_Messwert2, cb_Protokoll_Messwert3, cb_Protokoll_Messwert4, cb_Protokoll_Messwert5, cb_Protokoll_Messwert6,
+                cb_Opt_Parameter1, cb_Opt_Parameter2, cb_Opt_Parameter3 };
+            CheckBox[] anzeigen = { ck_Uebersicht_Messwert1, ck_Uebersicht_Messwert2, ck_Uebersicht_Messwert3,
+                ck_Sitzungsprotokoll_Messwert1, ck_Sitzungsprotokoll_Messwert2, ck_Sitzungsprotokoll_Messwert3, ck_Sitzungsprotokoll_Messwert4, ck_Sitzungsprotokoll_Messwert5, ck_Sitzungsprotokoll_Messwert6,
+                ck_Parameter1, ck_Parameter2, ck_Parameter3 };
+
+            // Each combo box gets its own list: sharing parameterBindingSource would move all of them together.
+            List<Parameter> parameter = contextOptionen.ParameterMenge.OrderBy(param => param.Name).ToList();
+            foreach (ComboBox auswahl in auswahlen)
+            {
+                auswahl.DataSource = new List<Parameter>(parameter);
+            }
+
+            List<Anzeige_Option> optionen = contextOptionen.Anzeige_OptionMenge.Where(anzOptionen => anzOptionen.Benutzer_ID == klientcontext.Benutzer_ID).ToList();
+            Anzeigen_OptionenBindingSource.DataSource = optionen;
+            if (optionen.Count == 0)
+            {
+                return;
+            }
+
+            // A slot holding 0 (or nothing) is not shown, as btn_Speichern_Click stores it.
+            Anzeige_Option option = optionen[0];
+            int?[] werte = { option.Klient_Uebersicht_Messwert1, option.Klient_Uebersicht_Messwert2, option.Klient_Uebersicht_Messwert3,
+                option.Klient_Sitzungsprotokoll_Messwert1, option.Klient_Sitzungsprotokoll_Messwert2, option.Klient_Sitzungsprotokoll_Messwert3,
+                option.Klient_Sitzungsprotokoll_Messwert4, option.Klient_Sitzungsprotokoll_Messwert5, option.Klient_Sitzungsprotokoll_Messwert6,
+                option.Standardparameter1, option.Standardparameter2, option.Standardparameter3 };
+            for (int i = 0; i < anzeigen.Length; i++)
+            {
+                anzeigen[i].Checked = (werte[i] ?? 0) != 0;
+            }
+        }
+
         private void btn_Speichern_Click(object sender, EventArgs e)
         {
             // Deferred query: it runs only when the loop below enumerates it, after every slot

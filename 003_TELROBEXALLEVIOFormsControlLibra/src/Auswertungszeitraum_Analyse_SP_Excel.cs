@@ -1,8 +1,6 @@
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.DB_Access.Abfragen;
 using TELROBEX.ALLEVIO.Lib;
-using TELROBEX.ALLEVIO.Lib.Enum;
-using TELROBEX.ALLEVIO.Lib.Fehlerbehandlung;
 using System;
 using System.Data;
 using System.Linq;

@@ -410,7 +410,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 var param = (from p in this.contextParameter.ParameterMenge where p.Schluessel == (int)parameterSchluessel select p).FirstOrDefault();
                 if (param == null)
                 {
-                    TELROBEX.ALLEVIO.Lib.BrivoFen.TelrobexLogger.showMessage("Beim Anlegen des Parameters trat ein Fehler auf. Parameter existiert nicht.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Information, null);
+                    BrivoFen.TelrobexLogger.showMessage("Beim Anlegen des Parameters trat ein Fehler auf. Parameter existiert nicht.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Information, null);
                     return;
                 }
 
@@ -445,7 +445,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             {
                 // Errors are shown but not passed on, so btn_Speichern_Click carries on with the
                 // next value.
-                TELROBEX.ALLEVIO.Lib.BrivoFen.TelrobexLogger.showMessage("Beim Anlegen des Parameters trat ein Fehler auf.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Information, error);
+                BrivoFen.TelrobexLogger.showMessage("Beim Anlegen des Parameters trat ein Fehler auf.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Information, error);
             }
         }
 

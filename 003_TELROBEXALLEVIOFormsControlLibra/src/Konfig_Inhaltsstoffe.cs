@@ -5,8 +5,9 @@ using TELROBEX.ALLEVIO.DB_Access;
 using System.Linq;
 using TELROBEX.ALLEVIO.Lib;
 using System.ComponentModel;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data;
+using System.Data.Entity;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary {
     public partial class Konfig_Inhaltsstoffe : Form {

@@ -3,18 +3,12 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
-using System.Linq.Dynamic;
 using System.Windows.Forms;
 using TELROBEX.ALLEVIO.DB_Access;
-using TELROBEX.ALLEVIO.TelrobexSystem;
 using TELROBEX.ALLEVIO.Lib;
 using TELROBEX.UNO;
-using TELROBEX.UNO.Lib;
-using TELROBEX.UNO.Lib.DataClasses;
-using TELROBEX.UNO.Lib.DataClasses.Data;
-using TELROBEX.UNO.Lib.Resources;
 
 #endregion
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.Lib;
-using Microsoft.Reporting.WinForms;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {

@@ -1,4 +1,3 @@
-using TELROBEX.ALLEVIO.Lib.DataClassess;
 using System;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary

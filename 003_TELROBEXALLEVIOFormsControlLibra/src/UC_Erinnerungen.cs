@@ -8,9 +8,10 @@ using TELROBEX.ALLEVIO.Lib;
 using TELROBEX.ALLEVIO.TELROBEXSystem;
 
 
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 using System.Data;
+using System.Data.Entity;
 using System.Windows.Forms;
 using System.Reflection;
 

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing;
-using System.Data.EntityClient;
+using System.Data.Entity.Core.EntityClient;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.Lib;
 

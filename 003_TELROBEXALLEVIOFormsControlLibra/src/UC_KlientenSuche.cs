@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -12,7 +12,6 @@ using TELROBEX.ALLEVIO.FormsControlLibrary;
 using TELROBEX.ALLEVIO.ImportExport;
 using TELROBEX.ALLEVIO.Lib;
 using FormSerialisation;
-using System.Linq.Dynamic;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {

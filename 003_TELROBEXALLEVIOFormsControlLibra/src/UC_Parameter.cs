@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.Linq;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using TELROBEX.ALLEVIO.Lib;
 using TELROBEX.ALLEVIO.DB_Access;
 

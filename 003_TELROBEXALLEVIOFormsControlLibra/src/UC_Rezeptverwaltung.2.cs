@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Xml.Serialization;
 using System.Linq.Expressions;
 
@@ -11,7 +11,6 @@ using TELROBEX.ALLEVIO.Lib;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.TELROBEXSystem;
 using TELROBEX.ALLEVIO.ImportExport;
-using TELROBEX.ALLEVIO.ImportExport.XsdExport;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {

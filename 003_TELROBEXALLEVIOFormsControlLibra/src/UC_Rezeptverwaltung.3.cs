@@ -5,14 +5,13 @@ using System.Drawing.Printing;
 using TELROBEX.ALLEVIO.Lib;
 using System.Collections.Generic;
 using System.Data;
-using Microsoft.Reporting.WinForms;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using TELROBEX.ALLEVIO.Lib.CopyPasteObjects;
 using TELROBEX.ALLEVIO.TELROBEXSystem;
 using TELROBEX.ALLEVIO.CTAPI;
 using TELROBEX.ALLEVIO.DB_Access;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary

@@ -6,11 +6,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using TELROBEX.ALLEVIO.DB_Access;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using TELROBEX.ALLEVIO.Lib;
 using System.Windows.Forms.DataVisualization.Charting;
-using KLIB = TELROBEX.ALLEVIO.Lib.Klientlib;
-using INI = TELROBEX.ALLEVIO.Lib.Inilib;
 using BrivoFen;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary

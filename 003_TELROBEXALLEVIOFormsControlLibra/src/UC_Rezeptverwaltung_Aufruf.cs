@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using TELROBEX.ALLEVIO.FormsControlLibrary;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.Lib;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Drawing;
 using TELROBEX.ALLEVIO.ImportExport;
 using TELROBEX.ALLEVIO.TELROBEXSystem;
@@ -248,35 +248,35 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     try
                     {
                         // BLS_Lebensmittel-Ebene
-                        contextRezeptverwaltung.Refresh(System.Data.Objects.RefreshMode.StoreWins, bls_rezept);
+                        contextRezeptverwaltung.Refresh(System.Data.Entity.Core.Objects.RefreshMode.StoreWins, bls_rezept);
                         // BLS_Lebensmittel - Rezept-Ebene
-                        contextRezeptverwaltung.Refresh(System.Data.Objects.RefreshMode.StoreWins, bls_rezept.Rezept);
+                        contextRezeptverwaltung.Refresh(System.Data.Entity.Core.Objects.RefreshMode.StoreWins, bls_rezept.Rezept);
                         // BLS_Lebensmittel - BLS_Lebensmittel_Zusatzstoffe-Ebene
-                        contextRezeptverwaltung.Refresh(System.Data.Objects.RefreshMode.StoreWins, bls_rezept.Zusatzstoffe);
+                        contextRezeptverwaltung.Refresh(System.Data.Entity.Core.Objects.RefreshMode.StoreWins, bls_rezept.Zusatzstoffe);
                         foreach (var lmo in bls_rezept.BLS_LebensmittelOverride)
                         {
                             // BLS_Lebensmittel - BLS_LebensmittelOverride-Ebene
-                            contextRezeptverwaltung.Refresh(System.Data.Objects.RefreshMode.StoreWins, lmo);
+                            contextRezeptverwaltung.Refresh(System.Data.Entity.Core.Objects.RefreshMode.StoreWins, lmo);
                             // BLS_Lebensmittel - BLS_LebensmittelOverride - BLS_LebensmittelOverride_Zusatzstoffe-Ebene
-                            contextRezeptverwaltung.Refresh(System.Data.Objects.RefreshMode.StoreWins, lmo.Zusatzstoffe);
+                            contextRezeptverwaltung.Refresh(System.Data.Entity.Core.Objects.RefreshMode.StoreWins, lmo.Zusatzstoffe);
                         }
                         foreach (var i in bls_rezept.Rezept.RZ_Aufbau)
                         {
                             // BLS_Lebensmittel - Rezept - RZ_Aufbau-Ebene
-                            contextRezeptverwaltung.Refresh(System.Data.Objects.RefreshMode.StoreWins, i);
+                            contextRezeptverwaltung.Refresh(System.Data.Entity.Core.Objects.RefreshMode.StoreWins, i);
                             if (i is RZ_Aufbau_Lebensmittel)
                             {
                                 // BLS_Lebensmittel - Rezept - RZ_Aufbau-Ebene - BLS_Lebensmittel
-                                contextRezeptverwaltung.Refresh(System.Data.Objects.RefreshMode.StoreWins, (i as RZ_Aufbau_Lebensmittel).BLS_LebensmittelMenge);
+                                contextRezeptverwaltung.Refresh(System.Data.Entity.Core.Objects.RefreshMode.StoreWins, (i as RZ_Aufbau_Lebensmittel).BLS_LebensmittelMenge);
                                 // BLS_Lebensmittel - Rezept - RZ_Aufbau-Ebene - BLS_Lebensmittel - BLS_Lebensmittel_Zustazstoffe
-                                contextRezeptverwaltung.Refresh(System.Data.Objects.RefreshMode.StoreWins, (i as RZ_Aufbau_Lebensmittel).BLS_LebensmittelMenge.Zusatzstoffe);
+                                contextRezeptverwaltung.Refresh(System.Data.Entity.Core.Objects.RefreshMode.StoreWins, (i as RZ_Aufbau_Lebensmittel).BLS_LebensmittelMenge.Zusatzstoffe);
                             }
                             else if (i is RZ_Aufbau_LebensmittelOverride)
                             {
                                 // BLS_Lebensmittel - Rezept - RZ_Aufbau-Ebene - BLS_LebensmittelOverride
-                                contextRezeptverwaltung.Refresh(System.Data.Objects.RefreshMode.StoreWins, (i as RZ_Aufbau_LebensmittelOverride).BLS_LebensmittelOverride);
+                                contextRezeptverwaltung.Refresh(System.Data.Entity.Core.Objects.RefreshMode.StoreWins, (i as RZ_Aufbau_LebensmittelOverride).BLS_LebensmittelOverride);
                                 // BLS_Lebensmittel - Rezept - RZ_Aufbau-Ebene - BLS_LebensmittelOverride - BLS_Lebensmitteloverride_Zustazstoffe
-                                contextRezeptverwaltung.Refresh(System.Data.Objects.RefreshMode.StoreWins, (i as RZ_Aufbau_LebensmittelOverride).BLS_LebensmittelOverride.Zusatzstoffe);
+                                contextRezeptverwaltung.Refresh(System.Data.Entity.Core.Objects.RefreshMode.StoreWins, (i as RZ_Aufbau_LebensmittelOverride).BLS_LebensmittelOverride.Zusatzstoffe);
                             }
                         }
                         bls_rezept.berechneNeu();

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Linq.Dynamic;
 using System.Text;
 using System.Windows.Forms;
 using TELROBEX.ALLEVIO.Lib;
@@ -696,6 +695,22 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
         private void btn_reset_standard_Click()
         {
+        }
+
+        /// <summary>
+        /// Beim Laden werden die Auswahllisten der Kategoriensuche (Sammlung, GV-Bereich, DACH-Gruppe) gefüllt.
+        /// </summary>
+        private void UC_SpeisenplanSuche_Load(object sender, EventArgs e)
+        {
+            bindingSourceSammlung.DataSource = TELROBEX.ALLEVIO.DB_Access.Abfragen.Sammlungen.mitZugriffsrecht(contextSpeisenplanSuche, SystemVariablen.Benutzer_ID, new List<string> { "S", "V" })
+                .Where(sammlung => sammlung.Typ == "S" || sammlung.Typ == "V").OrderBy(sammlung => sammlung.SammlungName).ToList();
+            bindingSource_Bereich.DataSource = contextSpeisenplanSuche.GV_BereichMenge;
+            bindingSource_DACH.DataSource = contextSpeisenplanSuche.DACH_GruppeMenge;
+            // No choice means no filter, so the lists start without a selection.
+            cbSammlung.SelectedIndex = -1;
+            cb_Bereich.SelectedIndex = -1;
+            cb_DACH.SelectedIndex = -1;
+            loaded = true;
         }
 
         private void cmbKategorie_SelectedIndexChanged(object sender, EventArgs e)

@@ -4,14 +4,12 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using TELROBEX.ALLEVIO.DB_Access;
-using System.Data.Entity.Validation;
 using TELROBEX.ALLEVIO.ImportExport;
 using System.Collections.Generic;
 using TELROBEX.ALLEVIO.Lib;
 using System.Drawing.Printing;
 using System.Diagnostics;
 using TELROBEX.ALLEVIO.Lib.CopyPasteObjects;
-using TELROBEX.ALLEVIO.Lib.Enums;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {

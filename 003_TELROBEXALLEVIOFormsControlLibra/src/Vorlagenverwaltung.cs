@@ -10,6 +10,8 @@ using TELROBEX.ALLEVIO.DB_Access.Abfragen;
 using TELROBEX.ALLEVIO.TELROBEXSystem;
 using TELROBEX.ALLEVIO.Lib;
 
+using Benutzer = TELROBEX.ALLEVIO.DB_Access.Benutzer;
+
 #endregion
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary

@@ -8,6 +8,9 @@ using TELROBEX.ALLEVIO.DB_Access.Abfragen;
 using TELROBEX.ALLEVIO.Lib;
 using TELROBEX.ALLEVIO.Lib.LMSuche;
 
+using Zusatzstoffe = TELROBEX.ALLEVIO.DB_Access.Zusatzstoffe;
+using BenutzerAbfragen = TELROBEX.ALLEVIO.DB_Access.Abfragen.Benutzer;
+
 namespace TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche
 {
     /// <summary>
@@ -72,7 +75,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche
             // This context serves the lists and templates; the search below gets its own context
             // until aktualisiereAnzeige swaps in a shared one.
             this.context = ALLEVIO_SQL_DatabaseEntities.New();
-            this.benutzer = Benutzer.mitIDOderNeu(this.context, benutzerID);
+            this.benutzer = BenutzerAbfragen.mitIDOderNeu(this.context, benutzerID);
             this.Modus = modus;
             this.aktuelleAnsicht = this.gridAnsicht;
 
@@ -212,7 +215,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche
                 flags.Contains(Aktualisieren.Zusatzstoffe) || flags.Contains(Aktualisieren.InhKonfig))
             {
                 this.context = ALLEVIO_SQL_DatabaseEntities.New();
-                this.benutzer = Benutzer.mitIDOderNeu(this.context, this.benutzer.Kontakt_ID);
+                this.benutzer = BenutzerAbfragen.mitIDOderNeu(this.context, this.benutzer.Kontakt_ID);
                 this.suche.Context = this.context;
             }
             if (flags.Contains(Aktualisieren.Suchvorlagen))

@@ -6,15 +6,10 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Data.ConnectionUI;
 using TELROBEX.ALLEVIO.Lib.LMSuche;
-using TELROBEX.ALLEVIO.FormsLib;
 using TELROBEX.ALLEVIO.Lib;
-using TELROBEX.ALLEVIO.Lib.Settings;
 using TELROBEX.ALLEVIO.ImportExport;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.Lib.Einheiten;
-using TELROBEX.ALLEVIO.FormsControlLibrary.Hilfe;
-using TELROBEX.ALLEVIO.FormsControlLibrary.Naehrstoffe;
-using TELROBEX.ALLEVIO.FormsLib.Auswahl;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche
 {
@@ -109,16 +104,16 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche
             // alle Melgen muessen nach Namen Sortiert sein, da  ich "C" Fehler beim einleseen von Lebensmitteln bekomme.
 
             // Liste mit Sammlungen
-            sammlungen = Enumerable.ToList(Queryable.OrderBy(Abfragen.Sammlungen.mitZugriffsrecht(context, benutzer, SAMMLUNGS_TYPEN), sammlung => sammlung.SammlungName));
+            sammlungen = Enumerable.ToList(Queryable.OrderBy(DB_Access.Abfragen.Sammlungen.mitZugriffsrecht(context, benutzer, SAMMLUNGS_TYPEN), sammlung => sammlung.SammlungName));
             hauptgruppen = Enumerable.ToList(Queryable.OrderBy(context.BLS_HauptgruppeMenge, hauptgruppe => hauptgruppe.LM_HgruppeName));
             untergruppenHauptgruppen = Enumerable.ToList(Queryable.OrderBy(context.BLS_HauptgruppeMenge, hauptgruppe => hauptgruppe.LM_HgruppeName));
             // Subgroups stay empty until a main group is picked in lstUntergruppenHauptgruppen.
             untergruppen = null;
-            speisenplaene = Enumerable.ToList(Queryable.OrderBy(Abfragen.Speisenplaene.mitZugriffsrecht(context, benutzer), speisenplan => speisenplan.Name));
+            speisenplaene = Enumerable.ToList(Queryable.OrderBy(DB_Access.Abfragen.Speisenplaene.mitZugriffsrecht(context, benutzer), speisenplan => speisenplan.Name));
             // Clients are sorted in memory after AsEnumerable, so the sort key VollstaendigerName
             // is evaluated on loaded objects rather than in the query.
-            klienten = Enumerable.ToList(Enumerable.OrderBy(Abfragen.Klienten.mitZugriffsrecht(context, benutzer).AsEnumerable(), klient => klient.VollstaendigerName));
-            vorauswahlen = Enumerable.ToList(Queryable.OrderBy(Abfragen.Vorauswahlen.mitZugriffsrecht(context, benutzer), vorauswahl => vorauswahl.Name));
+            klienten = Enumerable.ToList(Enumerable.OrderBy(DB_Access.Abfragen.Klienten.mitZugriffsrecht(context, benutzer).AsEnumerable(), klient => klient.VollstaendigerName));
+            vorauswahlen = Enumerable.ToList(Queryable.OrderBy(DB_Access.Abfragen.Vorauswahlen.mitZugriffsrecht(context, benutzer), vorauswahl => vorauswahl.Name));
 
             lstSammlungen.DataSource = sammlungen;
             // An empty ValueMember makes each list item the bound object itself.

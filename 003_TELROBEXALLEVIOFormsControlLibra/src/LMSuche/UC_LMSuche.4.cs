@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
@@ -9,11 +9,12 @@ using TELROBEX.ALLEVIO.DB_Access.Abfragen;
 using TELROBEX.ALLEVIO.Lib;
 using System.Linq;
 using TELROBEX.ALLEVIO.DB_Access;
-using TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche.Spalten;
 using TELROBEX.ALLEVIO.Lib.LMSuche;
 using TELROBEX.ALLEVIO.Lib.Einheiten;
-using System.Data.EntityClient;
+using System.Data.Entity.Core.EntityClient;
 using System.Data.Common;
+
+using Zusatzstoffe = TELROBEX.ALLEVIO.DB_Access.Zusatzstoffe;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche
 {

@@ -1383,7 +1383,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche {
             this.gridAnsicht.Size = new System.Drawing.Size(486, 305);
             this.gridAnsicht.TabIndex = 8;
             this.gridAnsicht.ZusatzstoffSpaltenKonfiguration = ((System.Collections.Generic.ISet<TELROBEX.ALLEVIO.DB_Access.Zusatzstoffe>)(resources.GetObject("gridAnsicht.ZusatzstoffSpaltenKonfiguration")));
-            this.gridAnsicht.Loeschen += new TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche.LebensmittelEventHandler(this.gridUndBaumAnsicht_Loeschen);
+            this.gridAnsicht.Loeschen += new TELROBEX.ALLEVIO.FormsControlLibrary.LebensmittelEventHandler(this.gridUndBaumAnsicht_Loeschen);
             // 
             // baumAnsicht
             // 
@@ -1394,7 +1394,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche {
             this.baumAnsicht.Name = "baumAnsicht";
             this.baumAnsicht.Size = new System.Drawing.Size(486, 305);
             this.baumAnsicht.TabIndex = 7;
-            this.baumAnsicht.Loeschen += new TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche.LebensmittelEventHandler(this.gridUndBaumAnsicht_Loeschen);
+            this.baumAnsicht.Loeschen += new TELROBEX.ALLEVIO.FormsControlLibrary.LebensmittelEventHandler(this.gridUndBaumAnsicht_Loeschen);
             // 
             // pnlAktionen
             // 

@@ -58,7 +58,6 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche {
 		#endregion
 
 		#region Felder
-		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.TextBox txbSuche;
 		private System.Windows.Forms.Label lblSuche;
 		private System.Windows.Forms.ComboBox cmbVorlage;
