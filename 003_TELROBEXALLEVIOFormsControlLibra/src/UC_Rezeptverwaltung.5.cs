@@ -192,7 +192,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             if (e.Data.GetDataPresent(typeof(UniversalCopyPasteObjects).ToString(), false) ||
                 e.Data.GetDataPresent(typeof(UniversalCopyPasteObject).ToString(), false) ||
                 e.Data.GetDataPresent(typeof(Sonderzeile).ToString(), false) ||
-                e.Data.GetDataPresent(typeof(CopyPasteObjects.Lebensmittel).ToString(), false) ||
+                e.Data.GetDataPresent(typeof(TELROBEX.ALLEVIO.Lib.CopyPasteObjects.Lebensmittel).ToString(), false) ||
                 e.Data.GetDataPresent(typeof(DataGridViewRow).ToString(), false)
             )
             {
@@ -254,9 +254,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
             // The branches are tested in this order, so a drag carrying several formats is handled
             // as the first one that matches.
-            if (e.Data.GetDataPresent(typeof(CopyPasteObjects.Lebensmittel).ToString(), false))
+            if (e.Data.GetDataPresent(typeof(TELROBEX.ALLEVIO.Lib.CopyPasteObjects.Lebensmittel).ToString(), false))
             {
-                List<int> lebensmittelliste = (TELROBEX.ALLEVIO.Lib.CopyPasteObjects.Lebensmittel)(e.Data.GetData(typeof(CopyPasteObjects.Lebensmittel)));
+                List<int> lebensmittelliste = (TELROBEX.ALLEVIO.Lib.CopyPasteObjects.Lebensmittel)(e.Data.GetData(typeof(TELROBEX.ALLEVIO.Lib.CopyPasteObjects.Lebensmittel)));
                 foreach (int lm_id in lebensmittelliste)
                 {
                     einfuegenLebensmittel(lm_id, null);
