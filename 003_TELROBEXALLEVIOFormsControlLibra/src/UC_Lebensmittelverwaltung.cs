@@ -709,7 +709,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 // recalculation from the block above.
                 contextLMverwaltung.SaveChanges();
 
-                uC_Override_Zusatzstoffe.zeigeDaten(lm_ID, Anzeige_rbOriginal, contextLMverwaltung);
+                uC_Override_Zusatzstoffe.zeigeDaten(lm_ID, Anzeige_rbOriginal, contextLMverwaltung, txt_name.Text);
 
                 txt_name.ReadOnly = true;
                 txt_nameEngl.ReadOnly = true;
@@ -991,7 +991,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             {
                 // Anzeige_rbOriginal is true only on the first display after uebertragenDatensatz.
                 // Later tab switches pass false.
-                uC_Override_Zusatzstoffe.zeigeDaten(lm_ID, Anzeige_rbOriginal, contextLMverwaltung);
+                uC_Override_Zusatzstoffe.zeigeDaten(lm_ID, Anzeige_rbOriginal, contextLMverwaltung, txt_name.Text);
                 Anzeige_rbOriginal = false;
             }
             else if (tabControl1.SelectedTab == tabPageVerwendetVon)

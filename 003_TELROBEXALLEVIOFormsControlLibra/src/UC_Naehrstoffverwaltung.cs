@@ -736,11 +736,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
 			if ( chbProportionalRechnung.Checked )
 				((SummenNaehrstoff)(LebensmittelNaehrstoffe)dgvNaehrstoffe.
 					Rows[ 0 ].Cells[ 1 ].Value).BerechnungsModus =
-					BerechnungsModus.PROPORTIONAL;
+					BerechnungsModus.MENGE_PROPORTIONAL;
 			else
 				((SummenNaehrstoff)(LebensmittelNaehrstoffe)dgvNaehrstoffe.
 					Rows[ 0 ].Cells[ 1 ].Value).BerechnungsModus =
-					BerechnungsModus.RELATIV;
+					BerechnungsModus.ABSOLUT;
 		}
 
 		/// <summary>

@@ -99,7 +99,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             }
 
             // The new row starts with one portion of the food's own portion weight.
-            this.activeRezeptGrid.addActiveRezeptGridRow(lebensmittel_ID, lmo_ID, lm.LM_Schluessel, bezeichnung, portionsMenge, 1, portions_Einheit);
+            this.activeRezeptGrid.addActiveRezeptGridRow(lebensmittel_ID, lmo_ID, lm.LM_Schluessel, bezeichnung, portionsMenge, 1, portions_Einheit, false);
 
 
             // The quantities are recalculated for the current number of persons before the
@@ -432,7 +432,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             else if (this.tabControl1.SelectedTab.Name == tabPageVariation.Name)
             {
                 Boolean istRezept = true;
-                uC_Override_Zusatzstoffe.zeigeDaten(rezept_id, istRezept, contextRezeptverwaltung);
+                uC_Override_Zusatzstoffe.zeigeDaten(rezept_id, istRezept, contextRezeptverwaltung, this.txt_Rezeptname.Text);
             }
             else if (this.tabControl1.SelectedTab == tabPageVerwendetVon)
             {

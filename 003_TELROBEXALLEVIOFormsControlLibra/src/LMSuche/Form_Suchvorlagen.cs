@@ -113,9 +113,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche
                         if (tmp.NaehrstoffeGroesser)
                             flags |= KombinationsFlags.NaehrstoffeGroesser;
                         if (tmp.SuchraeumeInklusion)
-                            flags |= KombinationsFlags.SuchraeumeInklusion;
+                            flags |= KombinationsFlags.SuchraumInklusion;
                         if (tmp.SuchraeumeExklusion)
-                            flags |= KombinationsFlags.SuchraeumeExklusion;
+                            flags |= KombinationsFlags.SuchraumExklusion;
 
                         kombi.kombiniere(tmp.Konfiguration, flags);
                     }
