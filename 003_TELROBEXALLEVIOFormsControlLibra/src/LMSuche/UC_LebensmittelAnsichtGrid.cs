@@ -870,7 +870,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche
             }
             if (ausgewaehltesSchema != null)
             {
-                foreach (Inhaltsstoff_Anzeige inhaltsstoff_anzeige in ausgewaehltesSchema.Inhaltsstoff_Anzeige.OrderBy(inhaltsstoff => inhaltsstoff.Position))
+                foreach (Inhaltsstoff_Anzeige inhaltsstoff_anzeige in ausgewaehltesSchema.Inhaltsstoff_Anzeige.OrderBy(anzeige => anzeige.Position))
                 {
                     // Each Inh_Kuerzel of the schema must be a key returned by
                     // getAlleInhaltsstoffe, otherwise KeyNotFoundException.
