@@ -6,11 +6,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using TELROBEX.ALLEVIO.DB_Access;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using TELROBEX.ALLEVIO.Lib;
 using System.Windows.Forms.DataVisualization.Charting;
-using KLIB = TELROBEX.ALLEVIO.Lib.Klientlib;
-using INI = TELROBEX.ALLEVIO.Lib.Inilib;
 using BrivoFen;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
@@ -101,7 +99,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             }
 
             // The new row starts with one portion of the food's own portion weight.
-            this.activeRezeptGrid.addActiveRezeptGridRow(lebensmittel_ID, lmo_ID, lm.LM_Schluessel, bezeichnung, portionsMenge, 1, portions_Einheit);
+            this.activeRezeptGrid.addActiveRezeptGridRow(lebensmittel_ID, lmo_ID, lm.LM_Schluessel, bezeichnung, portionsMenge, 1, portions_Einheit, false);
 
 
             // The quantities are recalculated for the current number of persons before the
@@ -194,7 +192,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             if (e.Data.GetDataPresent(typeof(UniversalCopyPasteObjects).ToString(), false) ||
                 e.Data.GetDataPresent(typeof(UniversalCopyPasteObject).ToString(), false) ||
                 e.Data.GetDataPresent(typeof(Sonderzeile).ToString(), false) ||
-                e.Data.GetDataPresent(typeof(CopyPasteObjects.Lebensmittel).ToString(), false) ||
+                e.Data.GetDataPresent(typeof(TELROBEX.ALLEVIO.Lib.CopyPasteObjects.Lebensmittel).ToString(), false) ||
                 e.Data.GetDataPresent(typeof(DataGridViewRow).ToString(), false)
             )
             {
@@ -256,9 +254,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
             // The branches are tested in this order, so a drag carrying several formats is handled
             // as the first one that matches.
-            if (e.Data.GetDataPresent(typeof(CopyPasteObjects.Lebensmittel).ToString(), false))
+            if (e.Data.GetDataPresent(typeof(TELROBEX.ALLEVIO.Lib.CopyPasteObjects.Lebensmittel).ToString(), false))
             {
-                List<int> lebensmittelliste = (TELROBEX.ALLEVIO.Lib.CopyPasteObjects.Lebensmittel)(e.Data.GetData(typeof(CopyPasteObjects.Lebensmittel)));
+                List<int> lebensmittelliste = (TELROBEX.ALLEVIO.Lib.CopyPasteObjects.Lebensmittel)(e.Data.GetData(typeof(TELROBEX.ALLEVIO.Lib.CopyPasteObjects.Lebensmittel)));
                 foreach (int lm_id in lebensmittelliste)
                 {
                     einfuegenLebensmittel(lm_id, null);
@@ -434,7 +432,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             else if (this.tabControl1.SelectedTab.Name == tabPageVariation.Name)
             {
                 Boolean istRezept = true;
-                uC_Override_Zusatzstoffe.zeigeDaten(rezept_id, istRezept, contextRezeptverwaltung);
+                uC_Override_Zusatzstoffe.zeigeDaten(rezept_id, istRezept, contextRezeptverwaltung, this.txt_Rezeptname.Text);
             }
             else if (this.tabControl1.SelectedTab == tabPageVerwendetVon)
             {
