@@ -53,6 +53,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             DialogResult result = eschema.ShowDialog();
             if (result == DialogResult.OK)
             {
+                schema_name = eschema.Name;
                 if (schema_name != string.Empty)
                 {
                     string dachgruppe = parametertab[ParEnum.VorgabenDach].ToString();

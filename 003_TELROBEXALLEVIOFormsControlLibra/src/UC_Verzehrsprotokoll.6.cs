@@ -50,7 +50,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     // Anything other than OK aborts before anything has been added to the context.
                     // A null objLipid with OK falls through and replaces the temp row with the
                     // plain food instead.
-                    System.Windows.Forms.DialogResult ret_auswahlForm = aForm.ShowDialog(lmID, out objLipid);
+                    System.Windows.Forms.DialogResult ret_auswahlForm = aForm.ShowDialog(lmID, ref objLipid);
                     if (ret_auswahlForm != System.Windows.Forms.DialogResult.OK)
                     {
                        return false;
