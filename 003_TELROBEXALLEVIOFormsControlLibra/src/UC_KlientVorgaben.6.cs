@@ -19,7 +19,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.Lib;
-using BrivoFen = TELROBEX.ALLEVIO.Lib.Global;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {
