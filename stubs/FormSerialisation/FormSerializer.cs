@@ -128,7 +128,7 @@ namespace FormSerialisation
                 ((NumericUpDown)ctl).Value = decimal.Parse(e.GetAttribute("Value"), CultureInfo.InvariantCulture);
             else if (ctl is TextBoxBase)
                 ctl.Text = e.GetAttribute("Text");
-            else if (ctl is DataGridView)
+            else if (ctl is DataGridView && ((DataGridView)ctl).DataSource == null)
             {
                 DataGridView grid = (DataGridView)ctl;
                 grid.Rows.Clear();
