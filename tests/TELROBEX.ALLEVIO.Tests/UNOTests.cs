@@ -31,18 +31,19 @@ namespace TELROBEX.ALLEVIO.Tests
             Directory.Delete(ordner, true);
         }
 
-        private string SchreibeVorlage()
+        private const string Brief = "<text:p>{<[Anrede]>}</text:p><text:p>{<[Name Klient]>}, {<[Strasse mit Zusatz Klient]>}</text:p>" +
+            "<text:section text:name=\"ZF\"><text:p>Fett: {<[ZF]>}</text:p></text:section>" +
+            "<table:table table:name=\"Zutaten\"><table:table-column table:number-columns-repeated=\"2\"/>" +
+            "<table:table-row><table:table-cell><text:p>Lebensmittel</text:p></table:table-cell><table:table-cell><text:p>Menge</text:p></table:table-cell></table:table-row>" +
+            "<table:table-row><table:table-cell><text:p/></table:table-cell><table:table-cell><text:p/></table:table-cell></table:table-row></table:table>" +
+            "<text:p>{<[Betreff]>}</text:p>";
+
+        private string SchreibeVorlage(string name, string koerper)
         {
             string inhalt = "<office:document-content xmlns:office=\"urn:oasis:names:tc:opendocument:xmlns:office:1.0\" xmlns:text=\"" + text +
                 "\" xmlns:table=\"" + table + "\" office:version=\"1.2\"><office:automatic-styles/><office:body><office:text>" +
-                "<text:p>{<[Anrede]>}</text:p><text:p>{<[Name Klient]>}, {<[Strasse mit Zusatz Klient]>}</text:p>" +
-                "<text:section text:name=\"ZF\"><text:p>Fett: {<[ZF]>}</text:p></text:section>" +
-                "<table:table table:name=\"Zutaten\"><table:table-column table:number-columns-repeated=\"2\"/>" +
-                "<table:table-row><table:table-cell><text:p>Lebensmittel</text:p></table:table-cell><table:table-cell><text:p>Menge</text:p></table:table-cell></table:table-row>" +
-                "<table:table-row><table:table-cell><text:p/></table:table-cell><table:table-cell><text:p/></table:table-cell></table:table-row></table:table>" +
-                "<text:p>{<[Betreff]>}</text:p></office:text></office:body></office:document-content>";
-            inhalt = inhalt.Replace("{<[", "{&lt;[").Replace("]>}", "]&gt;}");
-            string pfad = Path.Combine(ordner, "Vorlage.odt");
+                koerper.Replace("{<[", "{&lt;[").Replace("]>}", "]&gt;}") + "</office:text></office:body></office:document-content>";
+            string pfad = Path.Combine(ordner, name);
             using (ZipArchive zip = new ZipArchive(File.Create(pfad), ZipArchiveMode.Create))
             {
                 foreach (var datei in new[] { new[] { "mimetype", "application/vnd.oasis.opendocument.text" }, new[] { "content.xml", inhalt } })
@@ -52,10 +53,22 @@ namespace TELROBEX.ALLEVIO.Tests
             return pfad;
         }
 
+        private static XDocument Lesen(string pfad)
+        {
+            using (ZipArchive zip = ZipFile.OpenRead(pfad))
+                return XDocument.Load(zip.GetEntry("content.xml").Open());
+        }
+
+        /// <summary>The paragraphs' texts, line breaks as "|".</summary>
+        private static string[] Absaetze(XDocument dokument)
+        {
+            return dokument.Descendants(text + "p").Select(p => string.Concat(p.Nodes().Select(n => n is XText ? ((XText)n).Value : "|"))).ToArray();
+        }
+
         [Fact]
         public void ODTWriter_fuellt_die_Vorlage_und_speichert_ODT_und_PDF()
         {
-            string vorlage = SchreibeVorlage();
+            string vorlage = SchreibeVorlage("Vorlage.odt", Brief);
             Assert.Equal(new[] { "ZF" }, ODTWriter.getDokumentSections(vorlage));
 
             DataTable zutaten = new DataTable("Zutaten");
@@ -77,15 +90,29 @@ namespace TELROBEX.ALLEVIO.Tests
             string url = ODTWriter.exportODT_AusVorlage(null, vorlage, ausgabe, null, new List<Dictionary<string, object>> { felder }, null);
 
             Assert.Equal("file:///" + ausgabe, url);
-            Assert.True(File.ReadAllText(Path.Combine(ordner, "Brief.pdf"), Encoding.GetEncoding(28591)).Contains("(Erika Mustermann, c/o Muster) Tj"));
-            XDocument dokument;
-            using (ZipArchive zip = ZipFile.OpenRead(ausgabe))
-                dokument = XDocument.Load(zip.GetEntry("content.xml").Open());
-            string[] absaetze = dokument.Descendants(text + "p").Select(p => string.Concat(p.Nodes().Select(n => n is XText ? ((XText)n).Value : "|"))).ToArray();
+            Assert.Contains("(Erika Mustermann, c/o Muster) Tj", File.ReadAllText(Path.Combine(ordner, "Brief.pdf"), Encoding.GetEncoding(28591)));
+            XDocument dokument = Lesen(ausgabe);
             Assert.Equal(new[] { "Sehr geehrte Frau Mustermann,", "Erika Mustermann, c/o Muster|Musterweg 1", "",
-                "Lebensmittel", "Menge", "Äpfel", "200 g", "Brot", "1 Stück", "", "", "" }, absaetze);
+                "Lebensmittel", "Menge", "Äpfel", "200 g", "Brot", "1 Stück", "", "", "" }, Absaetze(dokument));
             Assert.Empty(dokument.Descendants(text + "section"));
             Assert.Equal("Zutaten1", (string)dokument.Descendants(table + "table").Single().Attribute(table + "name"));
+        }
+
+        [Fact]
+        public void ODTWriter_haengt_mit_Inhaltsvorlage_je_Datensatz_eine_Kopie_der_Vorlage_an()
+        {
+            string vorlage = SchreibeVorlage("Rezept.odt", Brief);
+            string inhaltVorlage = SchreibeVorlage("Inhalt.odt", "<text:p>Inhaltsverzeichnis</text:p>");
+            var rezepte = new List<Dictionary<string, object>>();
+            foreach (string rezept in new[] { "Apfelkuchen", "Brotsalat" })
+                rezepte.Add(new Dictionary<string, object> { { "Name Klient", rezept } });
+
+            string ausgabe = Path.Combine(ordner, "Rezepte.odt");
+            ODTWriter.exportODT_AusVorlage(inhaltVorlage, vorlage, ausgabe, null, rezepte, null);
+
+            string[] absaetze = Absaetze(Lesen(ausgabe));
+            Assert.Equal("Inhaltsverzeichnis", absaetze[0]);
+            Assert.Equal(new[] { "Apfelkuchen", "Brotsalat" }, absaetze.Where(a => a.Contains(", {<[")).Select(a => a.Split(',')[0]));
         }
     }
 }
