@@ -272,7 +272,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         {
             /* Parameter aus dem ExportObject -> in Datenbank speichern! */
             var export_paramter = deserializeObject.Parameter;
-            var kp = deserializeObject.Klient_Parameter.Where(k => k.Klient_ID == klient_AusExport.Kontakt_ID);
+            var kp = deserializeObject.Klient_Parameter.Where(k => k.Kontakt_ID == klient_AusExport.Kontakt_ID);
             
             foreach (var param in kp)
             {

@@ -175,7 +175,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             {
                 // Sorting by Position keeps the order of the template entries as it was in the
                 // export.
-                var v_vorlage_lebensmittel = deserializeObject.Klient_VP_Lebensmittel.Where(v => v.Kontakt_ID == klientAusExport.Kontakt_ID).OrderBy(v => v.Position);
+                var v_vorlage_lebensmittel = deserializeObject.Klient_VP_Lebensmittel.Where(v => v.Klient_ID == klientAusExport.Kontakt_ID).OrderBy(v => v.Position);
                 foreach (VP_Vorlage_Lebensmittel vp_VorlageLebensmittelAusExport in v_vorlage_lebensmittel)
                 {
                     // Entries with a replacement food are checked first, because
@@ -183,9 +183,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     if (vp_VorlageLebensmittelAusExport is VP_Vorlage_LebensmittelOverride)
                     {
                         BLS_LebensmittelOverride ersatzlebensmittel_AusExport = deserializeObject.LebensmittelOverrideInVerzehrprotokoll.Where(
-                            l => l.LM_Schluessel == ((VP_Vorlage_LebensmittelOverride)vp_VorlageLebensmittelAusExport).LebensmittelOverride.LM_Schluessel).FirstOrDefault();
+                            l => l.LMO_ID == ((VP_Vorlage_LebensmittelOverride)vp_VorlageLebensmittelAusExport).LMO_ID).FirstOrDefault();
                         BLS_LM_Inhaltstoffe lebensmittel_AusExport = deserializeObject.LebensmittelInVerzehrprotokoll.Where(
-                            l => l.LM_Schluessel == ((VP_Vorlage_LebensmittelOverride)vp_VorlageLebensmittelAusExport).LebensmittelOverride.Lebensmittel.LM_Schluessel).FirstOrDefault();
+                            l => l.LM_ID == vp_VorlageLebensmittelAusExport.LM_ID).FirstOrDefault();
                         BLS_LM_Inhaltstoffe lebensmittel = null;
                         if (lebensmittel_AusExport != null)
                         {
@@ -221,7 +221,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         // Only build-up entries of the override type that belong to this template
                         // entry are copied.
                         var v_aafbau = deserializeObject.Klient_VP_Aufbau.OfType<VP_AufbauOverride>().Where(a => 
-                            a.Klient_Vorlage_Lebensmittel_ID == vp_VorlageLebensmittelAusExport.Klient_Vorlage_Lebensmittel_ID);
+                            a.Klient_ID == vp_VorlageLebensmittelAusExport.Klient_ID && a.LMO_ID == ((VP_Vorlage_LebensmittelOverride)vp_VorlageLebensmittelAusExport).LMO_ID);
                         foreach (VP_AufbauOverride vp_aufbau in v_aafbau)
                         {
                             if (vp_aufbau != null)
@@ -249,12 +249,12 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         if (deserializeObject.LebensmittelInVerzehrprotokoll.Count > 0)
                         {
                             lebensmittel_AusExport = deserializeObject.LebensmittelInVerzehrprotokoll.Where(
-                            l => l.LM_Schluessel == ((VP_Vorlage_Lebensmittel)vp_VorlageLebensmittelAusExport).Lebensmittel.LM_Schluessel).FirstOrDefault();
+                            l => l.LM_ID == vp_VorlageLebensmittelAusExport.LM_ID).FirstOrDefault();
                         }
                         else
                         {
                             lebensmittel_AusExport = deserializeObject.Klient_LebensmittelInVerzehrprotokoll.Where(
-                            l => l.LM_Schluessel == ((VP_Vorlage_Lebensmittel)vp_VorlageLebensmittelAusExport).Lebensmittel.LM_Schluessel).FirstOrDefault();
+                            l => l.LM_ID == vp_VorlageLebensmittelAusExport.LM_ID).FirstOrDefault();
 
                         }
                         if (lebensmittel_AusExport != null)
@@ -291,10 +291,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                                 KontaktMenge_Klient = klient
                             };
 
-                            // Build-up entries are matched by the template entry ID from the file,
-                            // before the new entry has an ID of its own.
+                            // Build-up entries are matched by the client and the food of the template
+                            // entry from the file.
                             var v_aafbau = deserializeObject.Klient_VP_Aufbau.Where(a => 
-                                a.Klient_Vorlage_Lebensmittel_ID == vp_VorlageLebensmittelAusExport.Klient_Vorlage_Lebensmittel_ID);
+                                a.Klient_ID == vp_VorlageLebensmittelAusExport.Klient_ID && a.LM_ID == vp_VorlageLebensmittelAusExport.LM_ID && !(a is VP_AufbauOverride));
                             foreach (var vp_aufbau in v_aafbau)
                             {
                                 if (vp_aufbau != null)
@@ -314,7 +314,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
                 // Comments and headings are copied in Position order, separately from the food
                 // entries, and keep their Position and parent ID.
-                var v_vorlage_kommentar = deserializeObject.Klient_VP_Kommentar.Where(v => v.Kontakt_ID == klientAusExport.Kontakt_ID).OrderBy(v => v.Position);
+                var v_vorlage_kommentar = deserializeObject.Klient_VP_Kommentar.Where(v => v.Klient_ID == klientAusExport.Kontakt_ID).OrderBy(v => v.Position);
                 foreach (VP_Vorlage_Kommentar vp in v_vorlage_kommentar)
                 {
                     if (vp != null)

@@ -16,7 +16,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             try
             {
                 var vpVorlagenExternerKlient = from v in deserializeObject.Klient_VP_Vorlage
-                                       where v.Klient_ID == klientAusExport.Klient_ID
+                                       where v.Klient_ID == klientAusExport.Kontakt_ID
                                        orderby v.Position
                                        select v;
 
@@ -87,12 +87,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         vpVorlageLM.Klient_Vorlage_Parent_ID = vp_VorlageAusExport.Klient_Vorlage_Parent_ID;
                         vpVorlageLM.KontaktMenge_Klient = klient;
 
-                        // Daily amounts are matched to their template row through
-                        // VP_Vorlage_Verzehrprotokoll_ID compared with the template's Position,
-                        // not with an ID. Renumbering positions on either side breaks this link.
+                        // Daily amounts are matched to their template row through the client, the
+                        // food and the variation of the template entry.
                         IEnumerable<VP_AufbauOverride> lmOverrideVPAufbau = from v in deserializeObject.Klient_VP_Aufbau.OfType<VP_AufbauOverride>()
-                                                                            where v.VP_Vorlage_Verzehrprotokoll_ID == vp_VorlageAusExport.Position &&
-                                                                            v.Klient_ID == klientAusExport.Klient_ID
+                                                                            where v.LM_ID == ((VP_Vorlage_LebensmittelOverride)vp_VorlageAusExport).LM_ID && v.LMO_ID == ((VP_Vorlage_LebensmittelOverride)vp_VorlageAusExport).LMO_ID &&
+                                                                            v.Klient_ID == klientAusExport.Kontakt_ID
                                                                             select v;
 
                         foreach (VP_AufbauOverride vp_AufbauAusExport in lmOverrideVPAufbau)
@@ -156,12 +155,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         vpVorlage_Lm.Klient_Vorlage_Parent_ID = vp_VorlageAusExport.Klient_Vorlage_Parent_ID;
                         vpVorlage_Lm.KontaktMenge_Klient = klient;
 
-                        // As with overrides, daily amounts are found by the template's Position
-                        // and the exported client ID. Only OfType filtering is missing here, so
-                        // this query returns every VP_Aufbau row at that position.
+                        // Daily amounts are found by the food of the template entry and the exported
+                        // client ID; override rows are left out here, they belong to the branch above.
                         IEnumerable<VP_Aufbau> lm_VPAufbaue = from v in deserializeObject.Klient_VP_Aufbau
-                                                              where v.VP_Vorlage_Verzehrprotokoll_ID == vp_VorlageAusExport.Position
-                                                              && v.Klient_ID == klientAusExport.Klient_ID
+                                                              where v.LM_ID == ((VP_Vorlage_Lebensmittel)vp_VorlageAusExport).LM_ID && !(v is VP_AufbauOverride)
+                                                              && v.Klient_ID == klientAusExport.Kontakt_ID
                                                               select v;
 
                         foreach (VP_Aufbau vp_AufbauAusExport in lm_VPAufbaue)

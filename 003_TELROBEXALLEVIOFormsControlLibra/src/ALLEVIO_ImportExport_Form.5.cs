@@ -84,7 +84,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         }
 
 
-                        Rezept rezept = deserializeObject.Rezepte.Where(r => r.Name == lmRezept_AusExport.LM_Name).FirstOrDefault();
+                        Rezept rezept = deserializeObject.Rezepte.Where(r => r.LM_ID == lmRezept_AusExport.LM_ID).FirstOrDefault();
                         // Rows are grouped by their structure ID so each row is taken only once,
                         // then sorted by Position. This keeps the order of ingredients and
                         // comments in the copy.
@@ -153,9 +153,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                                     {
                                         neuerAufbau = contextExport.CopyEntity<RZ_Aufbau_LebensmittelOverride>((RZ_Aufbau_LebensmittelOverride)rzAufbau, false);
                                         //bestimmt das Overridden-Lebensmittel
-                                        lmOverride = deserializeObject.LebensmittelOverrideInRezept.Where(l => l.BLS_LM_OverrideID == ((RZ_Aufbau_LebensmittelOverride)rzAufbau).BLS_LebensmittelOverride_ID).FirstOrDefault();
+                                        lmOverride = deserializeObject.LebensmittelOverrideInRezept.Where(l => l.LMO_ID == ((RZ_Aufbau_LebensmittelOverride)rzAufbau).LMO_ID).FirstOrDefault();
                                         //bestimmt das parent-Lebensmittel
-                                        lmInAufbau = deserializeObject.LebensmittelInRezept.Where(l => l.LM_ID == lmOverride.BLS_LM_Inhaltstoffe.LM_ID).FirstOrDefault(); //Lebensmittelmenge
+                                        lmInAufbau = deserializeObject.LebensmittelInRezept.Where(l => l.LM_ID == lmOverride.LM_ID).FirstOrDefault(); //Lebensmittelmenge
                                         
                                         if (lmInAufbau.Rezept != null)
                                         {

@@ -255,7 +255,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         private TELROBEX.ALLEVIO.DB_Access.BLS_Untergruppe getUntergruppeAusLebensmittel(BLS_LM_Inhaltstoffe lebensmittelAusExport, int sammlung_id)
         {
             TELROBEX.ALLEVIO.DB_Access.BLS_Untergruppe uGruppe = null;
-            TELROBEX.ALLEVIO.DB_Access.BLS_Untergruppe uGruppeAusExport = this.deserializeObject.Untergruppe.Where(asp => asp.LM_UGruppe_ID == lebensmittelAusExport.LM_UGruppe_ID).FirstOrDefault();
+            TELROBEX.ALLEVIO.DB_Access.BLS_Untergruppe uGruppeAusExport = this.deserializeObject.Untergruppe.Where(asp => asp.LM_Ugruppe_ID == lebensmittelAusExport.LM_Ugruppe_ID).FirstOrDefault();
             LM_Sammlung sammlung = this.deserializeObject.Sammlungen.Where(asq => asq.LM_Sammlung_ID == lebensmittelAusExport.LM_Sammlung_ID).FirstOrDefault();
             // Subgroups of type "B" collections must already exist in the target and are matched
             // by designation. A missing one throws, which aborts this item.

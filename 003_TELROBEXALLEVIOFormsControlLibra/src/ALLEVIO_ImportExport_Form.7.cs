@@ -125,12 +125,12 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 BLS_LebensmittelOverride LMO_AusExport = null;
 
                 // The exact type is compared, so an override row never takes the plain food
-                // branch. Here the lookup goes by BLSCode, and for overrides by LMO_ID and then
-                // the BLSCode of the base food.
+                // branch. Here the lookup goes by LM_Schluessel, and for overrides by LMO_ID and then
+                // the LM_Schluessel of the base food.
                 if(SP_Aufbau_LM_AusExport.GetType() == typeof(SP_Aufbau_Lebensmittel))
                 {
                     lebensmittel_AusExport = deserializeObject.LebensmittelInSpeisenplan
-                                    .Where(a => a.BLSCode == SP_Aufbau_LM_AusExport.BLS_LebensmittelMenge.BLSCode)
+                                    .Where(a => a.LM_Schluessel == SP_Aufbau_LM_AusExport.BLS_LebensmittelMenge.LM_Schluessel)
                                     .FirstOrDefault();
                 }
                 else if(SP_Aufbau_LM_AusExport.GetType() == typeof(SP_Aufbau_LebensmittelOverride))
@@ -139,7 +139,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                                     .Where(a => a.LMO_ID == ((SP_Aufbau_LebensmittelOverride)SP_Aufbau_LM_AusExport).BLS_LebensmittelOverride.LMO_ID)
                                     .FirstOrDefault();
                     lebensmittel_AusExport = deserializeObject.LebensmittelInSpeisenplan
-                                    .Where(a => a.BLSCode == LMO_AusExport.BLS_LebensmittelMenge.BLSCode)
+                                    .Where(a => a.LM_Schluessel == LMO_AusExport.BLS_LebensmittelMenge.LM_Schluessel)
                                     .FirstOrDefault();
                 }   
                 
@@ -334,8 +334,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
                 // The owner role is read from the roles in the export, and its Rollen_ID is used
                 // for the local assignment.
-                Rollen rolle = deserializeObject.BenutzerRollen
-                                                .Where(r => r.RollenName == "Besitzer")
+                TELROBEX.ALLEVIO.Lib.Rollen rolle = deserializeObject.BenutzerRollen
+                                                .Where(r => r.Rollen_ID == 2)
                                                 .FirstOrDefault();
 
                 // Referencing neueSammlung attaches this role row, so the single SaveChanges below

@@ -65,8 +65,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 // This needs a role entry with RolleID 1 or 2 for the current Benutzer_ID in the
                 // export. The filter pins BenutzerID, so the value taken is always
                 // klientContext.Benutzer_ID itself.
-                int benutzerIDAusExport = deserializeObject.BenutzerRollen.Where(r => (r.BenutzerID == klientContext.Benutzer_ID && r.RolleID == 1) || (r.BenutzerID == klientContext.Benutzer_ID && r.RolleID == 2)).FirstOrDefault().BenutzerID; 
-                Benutzer benutzerAusExport = deserializeObject.Benutzer.Where(b => b.Benutzer_ID == benutzerIDAusExport).FirstOrDefault();
+                int benutzerIDAusExport = deserializeObject.BenutzerRollen.Where(r => (r.BenutzerID == klientContext.Benutzer_ID && r.Rollen_ID == 1) || (r.BenutzerID == klientContext.Benutzer_ID && r.Rollen_ID == 2)).FirstOrDefault().BenutzerID; 
+                Benutzer benutzerAusExport = deserializeObject.Benutzer.Where(b => b.Kontakt_ID == benutzerIDAusExport).FirstOrDefault();
 
                 Benutzer benutzer = null;
                 // For Kontakt_ID 1, the exported display options, ingredient configuration and

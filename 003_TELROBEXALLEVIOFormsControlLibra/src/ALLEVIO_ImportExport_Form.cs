@@ -17,7 +17,6 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
     public partial class ALLEVIO_ImportExport_Form : Form
     {
         private Delegate aktualisiereSeiteFunctionPointer;
-        public Delegate AktualisiereSeiteFunctionPointer { get; set; }
         private ObjectToSerialize deserializeObject = new ObjectToSerialize();
         List<TreeNode> nodeListKlienten = new List<TreeNode> { };
         List<TreeNode> nodeListLebensmittel = new List<TreeNode> { };
