@@ -20,27 +20,6 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
     /// </summary>
     public partial class UC_Speisenplanverwaltung : UC_Vorlage
     {
-        private ALLEVIO_SQL_DatabaseEntities contextSpeisenplan;
-        private KlientContext klientcontext;
-        private Boolean readOnly = false;
-
-        #region Properties
-
-        /// <summary>
-        /// Setzt/gibt den ReadOnly-Modus der ActiveGrid zurück
-        /// </summary>
-        public bool ReadOnly
-        {
-            set { readOnly = value; }
-            get { return readOnly; }
-        }
-
-        /// <summary>
-        /// Gibt den gerade geöffneten Speisenplan zurück.
-        /// </summary>
-        public Speisenplan Speisenplan { get { return (Speisenplan)cb_Sammlung.SelectedItem; } }
-        public String Bezeichnung { get { return cb_Sammlung.Text; } }
-        #endregion
 
         #region Ereigniss
         /// <summary>
@@ -123,7 +102,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 {
                     ucpoList.Add(new UniversalCopyPasteObject(Convert.ToInt32(row.Cells[this.lMIDDataGridViewTextBoxColumn.Index].Value),
                         Convert.ToInt32(row.Cells[this.lMOIDDataGridViewTextBoxColumn.Index].Value),
-                        row.Cells[this.bezeichnungDataGridViewTextBoxColumn.Index].Value.ToString()));
+                        row.Cells[this.bezeichnungDataGridViewTextBoxColumn.Index].Value.ToString(), null));
                     
                     speisenplanZusammenstellungRelationObjects.Add(Convert.ToInt32(row.Cells[this.lMIDDataGridViewTextBoxColumn.Index].Value));
                 }
@@ -295,7 +274,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             //Ziel wird ausgewählt
                             gv_Speisenplan.selectRow(hitTest.RowIndex);
                             //Mindestens eine Zeile muss ausgewählt sein, da die verschobenen Zeilen eingesetzt werden sollen.
-                            if (gv_Speisenplan.moveActiveGridRow(source.Index, hitTest.RowIndex)) return;
+                            gv_Speisenplan.moveActiveGridRow(source.Index, hitTest.RowIndex);
+                            return;
                         }
 
                     }

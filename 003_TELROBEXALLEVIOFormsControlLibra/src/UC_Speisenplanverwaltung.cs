@@ -263,8 +263,6 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
         // DRAG AND DROP
 
-        // to see if we are in a dragging operation
-        bool Dragging = false;
 
         private System.ComponentModel.IContainer components;
         private ActiveGrid gv_Speisenplan;

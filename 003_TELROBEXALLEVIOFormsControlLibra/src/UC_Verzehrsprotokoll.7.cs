@@ -398,7 +398,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             var lms = new Lebensmittel();
             foreach (DataGridViewRow item in selectedRows_list)
             {
-                uco.Add(new UniversalCopyPasteObject(Convert.ToInt32(item.Cells[LM_ID.Index].Value), Convert.ToInt32(item.Cells[LMO_ID.Index].Value), item.Cells[Lebensmittel.Index].Value + String.Empty));
+                uco.Add(new UniversalCopyPasteObject(Convert.ToInt32(item.Cells[LM_ID.Index].Value), Convert.ToInt32(item.Cells[LMO_ID.Index].Value), item.Cells[Lebensmittel.Index].Value + String.Empty, null));
                 lms.Add(Convert.ToInt32(item.Cells[LM_ID.Index].Value));
             }
             // The list is never empty here because an empty selection returned above.
