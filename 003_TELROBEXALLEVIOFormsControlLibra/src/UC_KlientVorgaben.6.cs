@@ -19,7 +19,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.Lib;
-using BrivoFen = TELROBEX.ALLEVIO.Lib.Global;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {
@@ -53,6 +52,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             DialogResult result = eschema.ShowDialog();
             if (result == DialogResult.OK)
             {
+                schema_name = eschema.Name;
                 if (schema_name != string.Empty)
                 {
                     string dachgruppe = parametertab[ParEnum.VorgabenDach].ToString();
