@@ -119,7 +119,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             // This assumes a temporary row with the same Klient_Vorlage_ID exists
                             // in vp_eigene_lm_List. If it does not, vorlage_LM_Temp is null and
                             // the access throws.
-                            IEnumerable<VP_Vorlage_LM_Temp_Werte> temp_werte = vp_eigene_lm_werte_List.Where(v => v.Klient_Vorlage_LM_Temp_ID == vorlage_LM_Temp.Klient_Vorlage_LM_Temp_ID);
+                            IEnumerable<VP_Vorlage_LM_Temp_Werte> temp_werte = vp_eigene_lm_werte_List.Where(v => v.Klient_Vorlage_ID == vorlage_LM_Temp.Klient_Vorlage_ID);
 
                             foreach(VP_Vorlage_LM_Temp_Werte temp_werte_ in temp_werte)
                             {
