@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Linq;
 using System.Windows.Forms;
-using TELROBEX.ALLEVIO.DB_Access.LM_Verarbeitung;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.TELROBEXSystem;
 using TELROBEX.ALLEVIO.Lib;
@@ -710,7 +709,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 // recalculation from the block above.
                 contextLMverwaltung.SaveChanges();
 
-                uC_Override_Zusatzstoffe.zeigeDaten(lm_ID, Anzeige_rbOriginal, contextLMverwaltung);
+                uC_Override_Zusatzstoffe.zeigeDaten(lm_ID, Anzeige_rbOriginal, contextLMverwaltung, txt_name.Text);
 
                 txt_name.ReadOnly = true;
                 txt_nameEngl.ReadOnly = true;
@@ -992,7 +991,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             {
                 // Anzeige_rbOriginal is true only on the first display after uebertragenDatensatz.
                 // Later tab switches pass false.
-                uC_Override_Zusatzstoffe.zeigeDaten(lm_ID, Anzeige_rbOriginal, contextLMverwaltung);
+                uC_Override_Zusatzstoffe.zeigeDaten(lm_ID, Anzeige_rbOriginal, contextLMverwaltung, txt_name.Text);
                 Anzeige_rbOriginal = false;
             }
             else if (tabControl1.SelectedTab == tabPageVerwendetVon)
