@@ -15,6 +15,19 @@ namespace TELROBEX.ALLEVIO.TELROBEXSystem.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono's settings provider saves every setting that was not assigned in this run as
+        /// empty; assigning each its own value first keeps the values that were not changed.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty eigenschaft in Properties)
+            {
+                this[eigenschaft.Name] = this[eigenschaft.Name];
+            }
+            base.Save();
+        }
+
         [UserScopedSetting]
         [DefaultSettingValue("Host=127.0.0.1;Port=5432;Database=allevio;Username=allevio;Password=allevio;")]
         public string ALLEVIOConnectionString
