@@ -1,8 +1,11 @@
 using System;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using BrivoFen;
 using TELROBEX.ALLEVIO.DB_Access;
+using TELROBEX.ALLEVIO.Lib;
+using TELROBEX.ALLEVIO.TELROBEXSystem;
 using TELROBEX.ALLEVIO.TELROBEXSystem.Properties;
 
 namespace TELROBEX.ALLEVIO
@@ -18,7 +21,7 @@ namespace TELROBEX.ALLEVIO
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             AufrufParameter.Lesen(args);
-            System.Data.Entity.DbConfiguration.SetConfiguration(new EFPostgres.PostgresConfiguration());
+            EFPostgres.PgConfiguration.Setzen();
 
             Thread splash = new Thread(Settings.Default.Layoutfarbe == "gruen"
                 ? new ThreadStart(SplashScreenThread.ShowGVSplashScreen)
@@ -50,8 +53,28 @@ namespace TELROBEX.ALLEVIO
                 return;
             }
 
+            SplashScreenThread.UdpateStatus(80, "Benutzer anmelden");
+            ALLEVIO_SQL_DatabaseEntities context = ALLEVIO_SQL_DatabaseEntities.New();
+            SystemVariablen.Benutzer_ID = gibBenutzer_ID(context);
+            KlientContext klientContext = new KlientContext(new ParameterTabelle()) { Benutzer_ID = SystemVariablen.Benutzer_ID };
+
             SplashScreenThread.CloseSplashScreen();
+            Application.Run(new Hauptfenster(context, klientContext));
             LicenseManager.Instance.Stop_Timestamp_Refresh();
+        }
+
+        /// <summary>
+        /// No login exists: the user is the Benutzer with Windows_Auth whose Benutzername is the
+        /// Windows user, else the first administrator (general role 1).
+        /// </summary>
+        internal static int gibBenutzer_ID(ALLEVIO_SQL_DatabaseEntities context)
+        {
+            string windowsUser = Environment.UserName;
+            Benutzer benutzer = context.KontaktMenge.OfType<Benutzer>().FirstOrDefault(b => b.Windows_Auth && b.Benutzername == windowsUser);
+            if (benutzer != null)
+                return benutzer.Kontakt_ID;
+            return context.Benutzer_RollenMenge.OfType<Benutzer_Allgemein_Rollen>().Where(r => r.Rollen_ID == 1)
+                .OrderBy(r => r.Benutzer_ID).Select(r => r.Benutzer_ID).First();
         }
     }
 }

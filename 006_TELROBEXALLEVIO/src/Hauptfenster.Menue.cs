@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using TELROBEX.ALLEVIO.DB_Access;
+using TELROBEX.ALLEVIO.DB_Access.Abfragen;
+using TELROBEX.ALLEVIO.FormsControlLibrary;
+using TELROBEX.ALLEVIO.ImportExport;
+using TELROBEX.ALLEVIO.KVK_EGK;
+using TELROBEX.ALLEVIO.TELROBEXSystem.Properties;
+
+namespace TELROBEX.ALLEVIO
+{
+    /// <summary>
+    /// Die Menüs: Neu, Import/Export der ALLEVIO-Dateien, Karte einlesen, die Dialoge ohne
+    /// anderen Aufrufer, Optionen, Lizenzen und die Stammdaten-Importe.
+    /// </summary>
+    public partial class Hauptfenster
+    {
+        private int geoeffnetesRezept_ID;
+
+        private void erzeugeMenue()
+        {
+            eintrag(menueDatei, "Neuer Klient", () => { if (zeigeSeite(Kontaktdaten)) kontaktdaten.neuer_Klient(); });
+            eintrag(menueDatei, "Neues Lebensmittel", () => { if (zeigeSeite(Lebensmittelverwaltung)) lebensmittelverwaltung.anlegen_LMneu(); });
+            eintrag(menueDatei, "Neues Rezept", () => { if (zeigeSeite(Rezeptverwaltung)) rezeptverwaltung.neuesRezept(); });
+            eintrag(menueDatei, "Neuer Speisenplan", () => { if (zeigeSeite(Speisenplanverwaltung)) speisenplanverwaltung.neuer_Speisenplan(); });
+            eintrag(menueDatei, "Neue Erinnerung", () => { if (zeigeSeite(Erinnerungen)) erinnerungen.neue_Erinnerung(); });
+            eintrag(menueDatei, "Neuer externer Kontakt", () => { if (zeigeSeite(ExterneKontakte)) externeKontakte.neuer_extKontakt(); });
+            eintrag(menueDatei, "Karte einlesen", karteEinlesen);
+            ToolStripMenuItem import = eintrag(menueDatei, "Import", null);
+            foreach (string typ in new[] { "Sicherung", "Klient", "Lebensmittel", "Rezept", "Speisenplan" })
+            {
+                string sicherungstyp = typ;
+                eintrag(import, typ, () => new ALLEVIO_ImportExport_Form(context, klientContext) { AktualisiereSeiteFunctionPointer = aktualisierePointer }
+                    .zeigeDateienAusALLEVIO(sicherungstyp, klientContext.isBenutzerAdmin()));
+            }
+            ToolStripMenuItem export = eintrag(menueDatei, "Export", null);
+            eintrag(export, "Sicherung", () => exportiere("Sicherung", string.Empty));
+            eintrag(export, "Klienten der Suche", () => exportiere("Klient", KlientenSuche.klientenAusSuche()));
+            eintrag(export, "Lebensmittel der Suche", () => exportiere("Lebensmittel", LMSuche.erzeugeWhereStringFuerExport()));
+            eintrag(export, "Rezepte der Suche", () => exportiere("Rezept", LMSuche.erzeugeWhereStringFuerExport()));
+            eintrag(export, "Speisenpläne der Suche", () => exportiere("Speisenplan", SpeisenplanSuche.speisenplaeneAusSuche()));
+            eintrag(menueDatei, "Beenden", Close);
+
+            eintrag(menueAuswertung, "Referenzwerte zum Datum", () =>
+            {
+                Dictionary<string, double> referenzwerte = null;
+                DateTime bezugsdatum = DateTime.Today;
+                if (new Referenzdatum_Analyse(context, klientContext).ShowDialog(ref referenzwerte, ref bezugsdatum) == DialogResult.OK)
+                {
+                    klientContext.DictReferenzen = referenzwerte;
+                    zeigeSeite(Analyse);
+                }
+            });
+            eintrag(menueAuswertung, "Analyse Speisenplan nach Excel", () =>
+            {
+                string ausgabe = Path.Combine(Settings.Default.DokumentenPfad, "Analyse.xlsx");
+                new Auswertungszeitraum_Analyse_SP_Excel(klientContext.Kontakt_ID).ShowDialog(DateTime.Today, ref ausgabe, Speisenplanverwaltung.Sp_id, Analyse.SchemaID, analyse.Gesamtsumme);
+            });
+            eintrag(menueAuswertung, "Analyse Klienten-Speisenplan nach Excel", () =>
+            {
+                DateTime referenzDatum = DateTime.Today;
+                string ausgabe = Path.Combine(Settings.Default.DokumentenPfad, "Analyse.xlsx");
+                new Auswertungszeitraum_Analyse_SP_Klient_Excel(context, klientContext).ShowDialog(ref referenzDatum, ref ausgabe, Analyse.SchemaID, analyse.Gesamtsumme);
+            });
+            eintrag(menueAuswertung, "Sitzungsprotokoll", () =>
+                new Auswertungszeitraum_Sitzungsprotokoll(context, klientContext,
+                    context.KontaktMenge.OfType<Benutzer>().First(b => b.Kontakt_ID == klientContext.Benutzer_ID),
+                    context.KontaktMenge.OfType<Klient>().FirstOrDefault(k => k.Kontakt_ID == klientContext.Kontakt_ID)).ShowDialog(this));
+            eintrag(menueAuswertung, "Auswertung Speisenplan", () => new Auswertung_Speisenplan(context, klientContext, "W", Speisenplanverwaltung.Sp_id).ShowDialog(this));
+            eintrag(menueAuswertung, "Menüplan (Kantine)", () => new Kantinenplan_Auswahl(context, klientContext).ShowDialog(this));
+            eintrag(menueAuswertung, "Einkaufsliste", () =>
+            {
+                VorlagenMenge vorlage = context.VorlagenMenge.MitLeseRecht(klientContext.Benutzer_ID).FirstOrDefault(v => v.Kategorie == "E");
+                Dokumenten_Export.einkaufslisteAusleiten("it.SP_ID = " + Speisenplanverwaltung.Sp_id, string.Empty, vorlage == null ? 0 : vorlage.Vorlage_ID);
+            });
+            eintrag(menueAuswertung, "Rezeptdokument", rezeptdokument);
+
+            eintrag(menueExtras, "Optionen", () => new Optionen().ShowDialog(this));
+            eintrag(menueExtras, "Lizenzen verwalten", () => new Registrierung(LicenseCheck.IsAdmin()).ShowDialog(this));
+            eintrag(menueExtras, "Vorlagen", () => new Vorlagenverwaltung(context, klientContext, null, aktualisierePointer).ShowDialog(this));
+            eintrag(menueExtras, "Rezeptvorlagen", () => new Rezeptvorlagen_Verwaltung(context).ShowDialog(this));
+            eintrag(menueExtras, "Inhaltsstoff-Schemata", () => new Konfig_Inhaltsstoffe(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer }.ShowDialog(this));
+            eintrag(menueExtras, "Anzeige-Optionen", () => new Anzeige_Optionen(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer }.ShowDialog(this));
+            eintrag(menueExtras, "Merkmale", () => new Merkmalverwaltung(context) { AktualisiereSeiteFunctionPointer = aktualisierePointer }.ShowDialog(this));
+            eintrag(menueExtras, "Sammlungen", () => new Sammlungsverwaltung(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer }.ShowDialog(this));
+            eintrag(menueExtras, "Gruppen", () => new Untergruppenverwaltung(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer }.ShowDialog(this));
+            eintrag(menueExtras, "Zusatzstoffe", () =>
+            {
+                Zusatzstoffeverwaltung zusatzstoffe = new Zusatzstoffeverwaltung(context);
+                zusatzstoffe.ShowDialog(this);
+                if (zusatzstoffe.ZusatzstoffeGeaendert)
+                    aktualisiereSeiten(this, new List<Aktualisieren> { Aktualisieren.Zusatzstoffe });
+            });
+            eintrag(menueExtras, "Kategorien externer Kontakte", () => new KategorienverwaltungExterneKontakte(context) { aktualisiereSeiteFunctionPointer = aktualisierePointer }.ShowDialog(this));
+
+            ToolStripMenuItem stammdaten = eintrag(menueExtras, "Stammdaten importieren", null);
+            BLS_Import.reportProgressDelegate fortschritt = (prozent, status) => Text = "ALLEVIO - " + status + " " + prozent + "%";
+            importEintrag(stammdaten, "BLS", datei => BLS_Import.importBLS(datei, fortschritt, 100));
+            importEintrag(stammdaten, "BLS-Inhaltsstoffe", BLS_Import.importInhaltstoff);
+            importEintrag(stammdaten, "Allergenliste", datei => BLS_Import.allergenZuordnungImport(datei, fortschritt, 100));
+            importEintrag(stammdaten, "Mengenangaben", BLS_Import.importMengenangabenTELROBEX);
+            importEintrag(stammdaten, "Vorauswahl", datei => BLS_Import.importVorauswahl(datei, Path.GetFileNameWithoutExtension(datei)));
+            eintrag(stammdaten, "Rezepte neu berechnen", () => BLS_Import.rezepteNeuberechnen(fortschritt, 100));
+            importEintrag(stammdaten, "GV-Referenzwerte", GV_ReferenzWerte_Import.import);
+            importEintrag(stammdaten, "Diätvorgaben", DiaetVorgaben_Import.import);
+            importEintrag(stammdaten, "Sport-Energieverbrauch", Sport_Energieverbrauch_Import.import);
+            importEintrag(stammdaten, "Zusatzstoffe", Zusatzstoffe_Import.import);
+            importEintrag(stammdaten, "Verzehrprotokoll-Vorlagen", VerzehrsprotokollVorlagen_Import.import);
+            importEintrag(stammdaten, "Matching-Tabelle", MatchingTabelle_Import.import);
+            eintrag(stammdaten, "Dokumentvorlage", () =>
+            {
+                // die Kategorie ist die Auswahl im Filter des Dialogs
+                string[] kuerzel = { "A", "M", "W", "K", "R", "C", "S", "V", "P", "E", "N", "Z" };
+                string[] namen = { "Auswertung Verzehr", "Auswertung Parameter", "Auswertung Speisenplan", "Kurzbrief", "Rezept", "Rezept Excel Export",
+                    "Serienbrief/E-Mail", "Verzehrsprotokoll", "Menüplan", "Einkaufsliste", "AnalyseDiagramm", "Sitzungsprotokoll" };
+                using (OpenFileDialog dialog = new OpenFileDialog { Title = "Dokumentvorlage", Filter = string.Join("|", namen.Select(n => n + "|*.odt;*.ods;*.docx;*.xlsx")) })
+                {
+                    if (dialog.ShowDialog(this) == DialogResult.OK)
+                        DokumentVorlagen_Import.import(Path.GetFileName(dialog.FileName), dialog.FileName, kuerzel[dialog.FilterIndex - 1], true, false, klientContext.Benutzer_ID);
+                }
+            });
+            importEintrag(stammdaten, "TELROBEX PC", datei =>
+            {
+                TELROBEX_PC_Import pcImport = new TELROBEX_PC_Import();
+                if (pcImport.isImportVersionValid(datei))
+                    pcImport.import(datei);
+            });
+        }
+
+        private ToolStripMenuItem eintrag(ToolStripMenuItem menue, string text, Action aktion)
+        {
+            ToolStripMenuItem neu = new ToolStripMenuItem(text);
+            if (aktion != null)
+                neu.Click += (s, e) => aktion();
+            menue.DropDownItems.Add(neu);
+            return neu;
+        }
+
+        private void importEintrag(ToolStripMenuItem menue, string text, Action<string> import)
+        {
+            eintrag(menue, text, () =>
+            {
+                using (OpenFileDialog dialog = new OpenFileDialog { Title = text })
+                {
+                    if (dialog.ShowDialog(this) == DialogResult.OK)
+                    {
+                        import(dialog.FileName);
+                        aktualisiereSeiten(this, Enum.GetValues(typeof(Aktualisieren)).Cast<Aktualisieren>().ToList());
+                    }
+                }
+            });
+        }
+
+        /// <summary>
+        /// Liest die Versichertenkarte im Terminal der CT-API-Einstellungen und zeigt den Klienten
+        /// der Karte: gefunden, mit den Kartendaten abgeglichen, sonst neu angelegt.
+        /// </summary>
+        internal void karteEinlesen()
+        {
+            KVK kvk = new KVK(Settings.Default.CTAPI_Pfad, Settings.Default.CTAPI_Ctn, Settings.Default.CTAPI_Pn);
+            kvk.Einlesen();
+            if (!zeigeSeite(Kontaktdaten))
+                return;
+            int anzahl;
+            bool istGleich;
+            if (kontaktdaten.sucheKlient(kvk, out anzahl, out istGleich))
+                kontaktdaten.kartendaten_einlesen(kvk);
+            else
+                kontaktdaten.neuer_Klient_von_Karte(kvk);
+        }
+
+        /// <summary>Das Dokument des zuletzt geöffneten Rezepts nach einer Rezeptvorlage ("R").</summary>
+        private void rezeptdokument()
+        {
+            VorlagenMenge vorlage = context.VorlagenMenge.MitLeseRecht(klientContext.Benutzer_ID).FirstOrDefault(v => v.Kategorie == "R");
+            if (vorlage == null || geoeffnetesRezept_ID == 0)
+                return;
+            using (SaveFileDialog dialog = new SaveFileDialog { FileName = "Rezept" + Path.GetExtension(vorlage.Dateiname) })
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                    return;
+                string vorlagePfad = Path.Combine(Path.GetTempPath(), vorlage.Dateiname);
+                File.WriteAllBytes(vorlagePfad, vorlage.Inhalt);
+                int schema = context.KontaktMenge.OfType<Benutzer>().Where(b => b.Kontakt_ID == klientContext.Benutzer_ID).Select(b => b.Rezept_Schema).First();
+                ODT_Export.rezeptExport(new List<int> { geoeffnetesRezept_ID }, vorlagePfad, dialog.FileName, klientContext, schema, 0);
+            }
+        }
+    }
+}
