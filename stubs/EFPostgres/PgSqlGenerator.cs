@@ -158,7 +158,10 @@ namespace EFPostgres
                         foreach (var k in keys)
                         {
                             string c = Column();
-                            items.Add(Scalar(k.Expression).Sql + " AS " + Q(c));
+                            string key = Scalar(k.Expression).Sql;
+                            // SQL Server's German collation sorts text regardless of case, umlauts next to their vowels
+                            if (KindOf(k.Expression.ResultType) == PrimitiveTypeKind.String) key = "(" + key + ") COLLATE \"de-x-icu\"";
+                            items.Add(key + " AS " + Q(c));
                             order.Add(new KeyValuePair<string, bool>(c, !k.Ascending));
                         }
                         string tail = " ORDER BY " + string.Join(", ", order.Select(o => Q(o.Key) + Direction(o.Value)));
