@@ -4,6 +4,7 @@ using System.Data.Entity.Core.EntityClient;
 using System.Data.Entity.Core.Objects;
 using System.Linq;
 using TELROBEX.ALLEVIO.DB_Access;
+using TELROBEX.ALLEVIO.Lib.LMSuche;
 using TELROBEX.ALLEVIO.TELROBEXSystem.Properties;
 using Xunit;
 
@@ -71,13 +72,12 @@ namespace TELROBEX.ALLEVIO.Tests
                 DateTime jetzt = ctx.CreateQuery<DateTime>("CurrentDateTime()").AsEnumerable().First();
                 Assert.InRange(jetzt, DateTime.Now.AddMinutes(-5), DateTime.Now.AddMinutes(5));
 
-                // the base query, predicates, Top and SelectValue as LMSuche/Suche.cs builds them
-                var abfrage = ctx.CreateQuery<DbDataRecord>("SELECT LM, O.LM_Name AS Variations_Name FROM OFTYPE(BLS_LebensmittelMenge, TELROBEX.ALLEVIO.DB_Access.BLS_LM_Inhaltstoffe) AS LM LEFT OUTER JOIN BLS_LebensmittelOverride AS O ON lm.LM_ID = O.LM_ID")
-                    .Where("it.LM.IstRezept == @IR", new ObjectParameter("IR", false))
-                    .Where("(it.LM.LM_Name LIKE @S0 OR it.LM.LM_Schluessel LIKE @S1)", new ObjectParameter("S0", "%MEHL%"), new ObjectParameter("S1", "X%"))
-                    .Where("it.LM.LM_Sammlung.Oeffentlich AND NOT (@Z0 in (SELECT value ZL.Zusatzstoff_ID FROM it.LM.Zusatzstoffe as ZL))", new ObjectParameter("Z0", 5))
-                    .Top("@L", new ObjectParameter("L", 10));
-                var treffer = abfrage.SelectValue<BLS_LM_Inhaltstoffe>("it.LM").ToList();
+                // the Entity SQL of the food search: OFTYPE with LEFT OUTER JOIN, predicates, Top and SelectValue
+                var suche = new Suche(ctx) { Benutzer = ctx.KontaktMenge.OfType<Benutzer>().First() };
+                suche.Konfiguration.Einstellungen = EinstellungsFlags.STANDARD & ~EinstellungsFlags.REZEPTE_SUCHEN;
+                suche.Konfiguration.Suchbegriff = "ROGGEN";
+                suche.starten();
+                var treffer = suche.Ergebnis;
                 Assert.Contains(treffer, l => l.LM_ID == zutatId);
                 Assert.DoesNotContain(treffer, l => l.LM_ID == rezeptId);
             }
