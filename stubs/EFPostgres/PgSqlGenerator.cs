@@ -370,9 +370,7 @@ namespace EFPostgres
                 case DbExpressionKind.Case:
                     {
                         var c = (DbCaseExpression)e;
-                        var sb = new StringBuilder("CASE");
-                        for (int i = 0; i < c.When.Count; i++) sb.Append(" WHEN ").Append(Scalar(c.When[i]).Sql).Append(" THEN ").Append(Scalar(c.Then[i]).Sql);
-                        return N.Leaf(sb.Append(" ELSE ").Append(Scalar(c.Else).Sql).Append(" END").ToString());
+                        return Case(c.When.Select(w => Scalar(w).Sql).ToList(), c.Then.Select(Scalar).ToList(), Scalar(c.Else));
                     }
                 case DbExpressionKind.Cast:
                     return N.Leaf("CAST(" + Scalar(((DbCastExpression)e).Argument).Sql + " AS " + PgType(e.ResultType) + ")");
@@ -405,6 +403,20 @@ namespace EFPostgres
                 default:
                     throw new NotSupportedException("PostgreSQL provider: expression " + e.ExpressionKind);
             }
+        }
+
+        /// <summary>A CASE per column where the branches are rows.</summary>
+        private static N Case(List<string> when, List<N> then, N otherwise)
+        {
+            if (otherwise.Kids != null)
+            {
+                var row = N.Row();
+                foreach (var k in otherwise.Kids) row.Add(k.Key, Case(when, then.Select(t => t.Get(k.Key)).ToList(), k.Value));
+                return row;
+            }
+            var sb = new StringBuilder("CASE");
+            for (int i = 0; i < when.Count; i++) sb.Append(" WHEN ").Append(when[i]).Append(" THEN ").Append(then[i].Sql);
+            return N.Leaf(sb.Append(" ELSE ").Append(otherwise.Sql).Append(" END").ToString());
         }
 
         private N Binary(DbExpression e, string op)
@@ -488,7 +500,7 @@ namespace EFPostgres
 
         private string Parameter(object value, TypeUsage type)
         {
-            string name = "v" + (++names).ToString(CultureInfo.InvariantCulture);
+            string name = "v__" + (++names).ToString(CultureInfo.InvariantCulture);
             command.Parameters.Add(new NpgsqlParameter(name, DbTypeOf(type)) { Value = value ?? DBNull.Value });
             return "@" + name;
         }
