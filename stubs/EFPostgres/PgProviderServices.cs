@@ -102,12 +102,12 @@ namespace EFPostgres
     }
 
     /// <summary>Registers the provider under "System.Data.SqlClient"; Setzen() is called once where the program starts.</summary>
-    public class PgConfiguration : DbConfiguration
+    public class PostgresConfiguration : DbConfiguration
     {
         private static readonly object sperre = new object();
         private static bool gesetzt;
 
-        public PgConfiguration()
+        public PostgresConfiguration()
         {
             SetProviderServices("System.Data.SqlClient", PgProviderServices.Instance);
             SetProviderFactory("System.Data.SqlClient", PgProviderFactory.Instance);
@@ -118,7 +118,7 @@ namespace EFPostgres
             lock (sperre)
             {
                 if (gesetzt) return;
-                SetConfiguration(new PgConfiguration());
+                SetConfiguration(new PostgresConfiguration());
                 gesetzt = true;
             }
         }

@@ -15,7 +15,7 @@ namespace TELROBEX.ALLEVIO.Tests
     {
         public DatenbankTestFramework(IMessageSink messageSink) : base(messageSink)
         {
-            PgConfiguration.Setzen();
+            PostgresConfiguration.Setzen();
         }
     }
 
@@ -23,7 +23,7 @@ namespace TELROBEX.ALLEVIO.Tests
     {
         public DatenbankFixture()
         {
-            PgConfiguration.Setzen();
+            PostgresConfiguration.Setzen();
             string verzeichnis = AppDomain.CurrentDomain.BaseDirectory, skript;
             while (!File.Exists(skript = Path.Combine(verzeichnis, "002_TELROBEXALLEVIODBAccess", "sql", "ALLEVIO_Schema.sql")))
                 verzeichnis = Path.GetDirectoryName(verzeichnis.TrimEnd(Path.DirectorySeparatorChar));
