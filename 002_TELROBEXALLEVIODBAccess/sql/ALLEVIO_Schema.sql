@@ -1,7 +1,8 @@
 -- PostgreSQL schema of the ALLEVIO database (stand-in for SQL Server): every table, key, identity column
 -- and foreign key of the store model ALLEVIO_Model.ssdl, then the fixed reference rows the program expects.
--- Load as postgres into the database allevio (see the README); it drops and recreates the schema public.
+-- Load it into the database allevio (see the README); in one transaction it drops and recreates the schema public.
 SET client_min_messages = warning;
+BEGIN;
 DROP SCHEMA IF EXISTS public CASCADE;
 CREATE SCHEMA public AUTHORIZATION allevio;
 SET search_path = public;
@@ -1230,23 +1231,27 @@ INSERT INTO "AttributMenge" ("Attribut_ID", "Attributschluessel", "Attributname"
 INSERT INTO "LM_Sammlung" ("SammlungName", "Besitzer_ID", "Typ", "Oeffentlich", "Gesperrt", "Zeitstempel") VALUES ('BLS 3.01', 1, 'B', true, true, LOCALTIMESTAMP);
 INSERT INTO "GP_Einheit" ("EinheitEZ", "EinheitMZ", "Volumen") VALUES ('Portion', 'Portionen', NULL), ('Stück', 'Stück', NULL), ('Scheibe', 'Scheiben', NULL), ('Esslöffel', 'Esslöffel', 15), ('Teelöffel', 'Teelöffel', 5), ('Tasse', 'Tassen', 150), ('Glas', 'Gläser', 200);
 INSERT INTO "DACH_GruppeMenge" ("DACH_Kurzbezeichnung", "Bezeichnung", "Jahr_Von", "Jahr_Bis", "Monat_Von", "Monat_Bis", "Stillend", "Schwanger") VALUES
-('S1', 'Säuglinge 0 bis unter 4 Monate', 0, 0, 0, 4, false, false),
-('S2', 'Säuglinge 4 bis unter 12 Monate', 0, 1, 4, 0, false, false),
-('K1', 'Kinder 1 bis unter 4 Jahre', 1, 4, NULL, NULL, false, false),
-('K2', 'Kinder 4 bis unter 7 Jahre', 4, 7, NULL, NULL, false, false),
-('K3', 'Kinder 7 bis unter 10 Jahre', 7, 10, NULL, NULL, false, false),
-('K4', 'Kinder 10 bis unter 13 Jahre', 10, 13, NULL, NULL, false, false),
-('K5', 'Kinder 13 bis unter 15 Jahre', 13, 15, NULL, NULL, false, false),
-('J1', 'Jugendliche 15 bis unter 19 Jahre', 15, 19, NULL, NULL, false, false),
-('E1', 'Erwachsene 19 bis unter 25 Jahre', 19, 25, NULL, NULL, false, false),
-('E2', 'Erwachsene 25 bis unter 51 Jahre', 25, 51, NULL, NULL, false, false),
-('E3', 'Erwachsene 51 bis unter 65 Jahre', 51, 65, NULL, NULL, false, false),
-('E4', 'Erwachsene 65 Jahre und älter', 65, 150, NULL, NULL, false, false),
-('SW', 'Schwangere', 15, 51, NULL, NULL, false, true),
-('ST', 'Stillende', 15, 51, NULL, NULL, true, false);
+('S1', '0 bis unter 1 Monate', 0, 0, 0, 1, false, false),
+('S2', '1 bis unter 2 Monate', 0, 0, 1, 2, false, false),
+('S3', '2 bis unter 4 Monate', 0, 0, 2, 4, false, false),
+('S4', '4 bis unter 6 Monate', 0, 0, 4, 6, false, false),
+('S5', '6 bis unter 12 Monate', 0, 0, 6, 12, false, false),
+('K1', '1 bis unter 4 Jahren', 1, 4, NULL, NULL, false, false),
+('K2', '4 bis unter 7 Jahren', 4, 7, NULL, NULL, false, false),
+('K3', '7 bis unter 10 Jahren', 7, 10, NULL, NULL, false, false),
+('K4', '10 bis unter 13 Jahren', 10, 13, NULL, NULL, false, false),
+('K5', '13 bis unter 15 Jahren', 13, 15, NULL, NULL, false, false),
+('J1', '15 bis unter 19 Jahren', 15, 19, NULL, NULL, false, false),
+('E1', '19 bis unter 25 Jahren', 19, 25, NULL, NULL, false, false),
+('E2', '25 bis unter 51 Jahren', 25, 51, NULL, NULL, false, false),
+('E3', '51 bis unter 65 Jahren', 51, 65, NULL, NULL, false, false),
+('E4', '65 Jahre und älter', 65, 150, NULL, NULL, false, false),
+('SW1', 'Schwangere vor 4. Monat', NULL, NULL, 0, 4, false, true),
+('SW4', 'Schwangere ab 4. Monat', NULL, NULL, 4, 7, false, true),
+('SW7', 'Schwangere ab 7. Monat', NULL, NULL, 7, 10, false, true),
+('ST', 'Stillende', NULL, NULL, NULL, NULL, true, false);
 INSERT INTO "GV_BereichMenge" ("GV_Bereich_ID", "Name") VALUES (1, 'Betriebsverpflegung'), (2, 'Schulverpflegung'), (3, 'Keine Gemeinschaftsverpflegung');
 INSERT INTO "VerpflegungMenge" ("Bezeichnung", "AnteilTageszufuhr") VALUES ('Frühstück', 0.25), ('Mittagessen', 0.33), ('Abendessen', 0.25), ('Zwischenmahlzeit', 0.17), ('Ganztagsverpflegung', 1);
-INSERT INTO "Kategorie_ExterneKontakte" ("Kategoriename") VALUES ('Arzt'), ('Krankenkasse'), ('Sonstige');
 
 DO $$ BEGIN
   PERFORM setval(pg_get_serial_sequence('"KontaktMenge"', 'Kontakt_ID'), COALESCE((SELECT max("Kontakt_ID") FROM "KontaktMenge"), 0) + 1, false);
@@ -1297,3 +1302,4 @@ DO $$ BEGIN
 END $$;
 GRANT ALL ON ALL TABLES IN SCHEMA public TO allevio;
 GRANT ALL ON ALL SEQUENCES IN SCHEMA public TO allevio;
+COMMIT;
