@@ -15,6 +15,19 @@ namespace TELROBEX.ALLEVIO.TELROBEXSystem.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono's settings provider saves every setting that was not assigned in this run as
+        /// empty; assigning each its own value first keeps the values that were not changed.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty eigenschaft in Properties)
+            {
+                this[eigenschaft.Name] = this[eigenschaft.Name];
+            }
+            base.Save();
+        }
+
         [UserScopedSetting]
         [DefaultSettingValue("Host=127.0.0.1;Port=5432;Database=allevio;Username=allevio;Password=allevio;")]
         public string ALLEVIOConnectionString
@@ -126,6 +139,33 @@ namespace TELROBEX.ALLEVIO.TELROBEXSystem.Properties
         {
             get { return (bool)this["IEProxySettings"]; }
             set { this["IEProxySettings"] = value; }
+        }
+
+        /// <summary>The card terminal's CT-API library (KVK); by default the stand-in beside the program.</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("libctapi_kartenterminal.so")]
+        public string CTAPI_Pfad
+        {
+            get { return (string)this["CTAPI_Pfad"]; }
+            set { this["CTAPI_Pfad"] = value; }
+        }
+
+        /// <summary>Card terminal number (ctn) for the CT-API.</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("1")]
+        public ushort CTAPI_Ctn
+        {
+            get { return (ushort)this["CTAPI_Ctn"]; }
+            set { this["CTAPI_Ctn"] = value; }
+        }
+
+        /// <summary>Port number (pn) of the card terminal.</summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("1")]
+        public ushort CTAPI_Pn
+        {
+            get { return (ushort)this["CTAPI_Pn"]; }
+            set { this["CTAPI_Pn"] = value; }
         }
     }
 }
