@@ -18,8 +18,12 @@ namespace TELROBEX.ALLEVIO.DB_Access {
 
 		public static T Clone(T entity) {
 			T klon = new T();
-			foreach (PropertyInfo p in _skalare)
-				p.SetValue(klon, p.GetValue(entity, null), null);
+			// Leere Werte bleiben wie im neuen Objekt (Pflichtfelder nehmen kein null an).
+			foreach (PropertyInfo p in _skalare) {
+				object wert = p.GetValue(entity, null);
+				if (wert != null)
+					p.SetValue(klon, wert, null);
+			}
 			return klon;
 		}
 
@@ -38,7 +42,10 @@ namespace TELROBEX.ALLEVIO.DB_Access {
 				if (angehaengt && !ende.IsLoaded)
 					continue;
 				IRelatedEnd klonEnde = ((IEntityWithRelationships)klon).RelationshipManager.GetRelatedEnd(ende.RelationshipName, ende.TargetRoleName);
-				foreach (EntityObject verwandt in ((IEnumerable)ende).Cast<EntityObject>().ToList()) {
+				var verwandte = new List<EntityObject>();
+				for (IEnumerator e = ende.GetEnumerator(); e.MoveNext(); )
+					verwandte.Add((EntityObject)e.Current);
+				foreach (EntityObject verwandt in verwandte) {
 					int index = entitiesAlreadyCloned.IndexOf(verwandt);
 					klonEnde.Add(index >= 0 && index % 2 == 0 ? entitiesAlreadyCloned[index + 1] : Cloner.CloneEntity(verwandt, entitiesAlreadyCloned));
 				}
