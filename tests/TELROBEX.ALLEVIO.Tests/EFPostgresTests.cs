@@ -2,7 +2,6 @@ using System;
 using System.Data.Common;
 using System.Data.Entity.Core.EntityClient;
 using System.Data.Entity.Core.Objects;
-using System.Configuration;
 using System.Linq;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.Lib.LMSuche;
@@ -113,8 +112,6 @@ namespace TELROBEX.ALLEVIO.Tests
         public void SetConnectionBehaeltVerbindungUndSetztMultipleActiveResultSets()
         {
             string vorher = Settings.Default.ALLEVIOConnectionString;
-            // Mono's settings store saves settings still at their default as empty values: set them all before setConnection saves
-            foreach (SettingsProperty einstellung in Settings.Default.Properties) Settings.Default[einstellung.Name] = Settings.Default[einstellung.Name];
             try
             {
                 ALLEVIO_SQL_DatabaseEntities.setConnection("Host=127.0.0.1;Port=5432;Database=allevio;Username=allevio;Password=allevio;");
