@@ -1,0 +1,213 @@
+// Tests of part 005 (TELROBEX.ALLEVIO.Lib): units, nutrient calculator, food search filter, XLSX helper, batch export.
+using System;
+using System.Data.Common;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DocumentFormat.OpenXml.Packaging;
+using TELROBEX.ALLEVIO.DB_Access;
+using TELROBEX.ALLEVIO.Lib;
+using TELROBEX.ALLEVIO.Lib.DocumentExport.Batch;
+using TELROBEX.ALLEVIO.Lib.Einheiten;
+using TELROBEX.ALLEVIO.Lib.LMSuche;
+using TELROBEX.ALLEVIO.Lib.NaehrstoffRechner;
+using TELROBEX.ALLEVIO.Lib.NaehrstoffRechner.NaehrstoffBehaelter;
+using Xunit;
+using S = DocumentFormat.OpenXml.Spreadsheet;
+using W = DocumentFormat.OpenXml.Wordprocessing;
+
+namespace TELROBEX.ALLEVIO.Tests
+{
+    public class LibEinheitenTests
+    {
+        [Fact]
+        public void KilokalorienUndKilojouleRechnenMit4Komma1868Um()
+        {
+            Assert.Equal(4.1868, KiloJoule.Instanz.aus(KiloKalorien.Instanz, 1), 6);
+            Assert.Equal(100, KiloKalorien.Instanz.aus(KiloJoule.Instanz, 418.68), 3);
+            Assert.Equal(2.5, MegaJoule.Instanz.aus(KiloJoule.Instanz, 2500), 9);
+        }
+
+        [Fact]
+        public void GrammMilligrammUndMikrogrammRechnenInTausenderschrittenUm()
+        {
+            Assert.Equal(1500, MilliGramm.Instanz.aus(Gramm.Instanz, 1.5), 9);
+            Assert.Equal(250, MikroGramm.Instanz.aus(MilliGramm.Instanz, 0.25), 9);
+            Assert.Equal(0.002, KiloGramm.Instanz.aus(Gramm.Instanz, 2), 12);
+            Assert.Throws<NotSupportedException>(() => Gramm.Instanz.aus(KiloJoule.Instanz, 1));
+        }
+
+        [Fact]
+        public void BroteinheitenLassenSichNichtInGewichteUmrechnen()
+        {
+            Assert.Same(Broteinheiten.Instanz, EinheitenFabrik.Instanz.getEinheit("BE"));
+            Assert.Equal(3, Broteinheiten.Instanz.aus(Broteinheiten.Instanz, 3));
+            Assert.Throws<NotSupportedException>(() => Broteinheiten.Instanz.aus(Gramm.Instanz, 12));
+        }
+    }
+
+    public class LibExcelHelperTests
+    {
+        [Fact]
+        public void TabelleEinesGridsSteht_NachDemSchreibenInIhrenZellen()
+        {
+            string datei = Path.Combine(Path.GetTempPath(), "LibTests-" + Guid.NewGuid() + ".xlsx");
+            using (DataGridView grid = new DataGridView { AllowUserToAddRows = false })
+            {
+                grid.Columns.Add("Name", "Lebensmittel");
+                grid.Columns.Add("Menge", "Menge (g)");
+                grid.Rows.Add("Apfel", 150.5);
+                grid.Rows.Add("Brot", 60.0);
+                new ExcelHelper().Create(datei, "Verzehr", grid, false);
+            }
+            try
+            {
+                using (SpreadsheetDocument dokument = SpreadsheetDocument.Open(datei, false))
+                {
+                    S.Sheet blatt = dokument.WorkbookPart.Workbook.Descendants<S.Sheet>().Single();
+                    Assert.Equal("Verzehr", blatt.Name.Value);
+                    WorksheetPart teil = (WorksheetPart)dokument.WorkbookPart.GetPartById(blatt.Id);
+                    Assert.Equal("Lebensmittel", Zellwert(teil, "A1"));
+                    Assert.Equal("Menge (g)", Zellwert(teil, "B1"));
+                    Assert.Equal("Apfel", Zellwert(teil, "A2"));
+                    Assert.Equal("150.5", Zellwert(teil, "B2"));
+                    Assert.Equal("Brot", Zellwert(teil, "A3"));
+                    Assert.Equal("60", Zellwert(teil, "B3"));
+                }
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+
+        internal static string Zellwert(WorksheetPart teil, string referenz)
+        {
+            S.Cell zelle = teil.Worksheet.Descendants<S.Cell>().Single(c => c.CellReference.Value == referenz);
+            return zelle.InlineString != null ? zelle.InlineString.InnerText : zelle.CellValue.Text;
+        }
+    }
+
+    [Collection("Datenbank")]
+    public class LibDatenbankTests
+    {
+        public LibDatenbankTests(DatenbankFixture fixture)
+        {
+        }
+
+        [Fact]
+        public void NaehrstoffgruppeSummiertMengeEnergieUndBroteinheitenIhrerTeile()
+        {
+            LebensmittelNaehrstoffe rezept = new LebensmittelNaehrstoffe(200);
+            rezept["KMG"].Menge = 6000;
+            rezept["KMF"].Menge = 4000;
+            rezept["KDS"].Menge = 14000;
+            ((SummenNaehrstoff)rezept["KM"]).UnspezifizierteMenge = 0;
+            ((SummenNaehrstoff)rezept["KD"]).UnspezifizierteMenge = 0;
+            ((SummenNaehrstoff)rezept["KMD"]).UnspezifizierteMenge = 0;
+
+            Assert.Equal(10000, rezept["KM"].Menge, 6);
+            Assert.Equal(24000, rezept["KMD"].Menge, 6);
+            // Kohlenhydrate: 17 kJ und 1/12 BE je Gramm; ZK (in g) sieht die 24 g als seinen spezifizierten Teil.
+            Assert.Equal(24 * 17, KiloJoule.Instanz.aus(rezept["KMD"].EnergieEinheit, rezept["KMD"].Energie), 6);
+            Assert.Equal(2, rezept["KMD"].Broteinheiten, 9);
+            Assert.Equal(-24, ((SummenNaehrstoff)rezept["ZK"]).UnspezifizierteMenge, 6);
+        }
+
+        [Fact]
+        public void NaehrstofffilterGrenzeWirdAufDieBezugsmengeUmgerechnet()
+        {
+            NaehrstoffDaten eiweiss = new NaehrstoffDaten(false, "ZE", "Protein", Gramm.Instanz);
+            NaehrstoffSuchFilter filter = new NaehrstoffSuchFilter(eiweiss, NaehrstoffSuchFilter.GROESSER, new NaehrstoffFilterGewichtsBezug(250, Gramm.Instanz));
+            filter.Einheit = MilliGramm.Instanz;
+            filter.Menge = 500;
+            Assert.Throws<ArgumentOutOfRangeException>(() => filter.Menge = -1);
+            Assert.Throws<ArgumentException>(() => filter.Vergleich = "=>");
+
+            using (ALLEVIO_SQL_DatabaseEntities context = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var lebensmittel = context.CreateQuery<DbDataRecord>(
+                    "SELECT LM FROM OFTYPE(BLS_LebensmittelMenge, TELROBEX.ALLEVIO.DB_Access.BLS_LM_Inhaltstoffe) AS LM");
+                var gefiltert = filter.anwenden(lebensmittel, 3);
+                // 500 mg in 250 g: ZE (je 100 g) * 250 > 100 * 0,5 g
+                Assert.Contains("it.LM.ZE * @V3> @W3", gefiltert.CommandText);
+                Assert.Equal(250.0, (double)gefiltert.Parameters["V3"].Value, 9);
+                Assert.Equal(50.0, (double)gefiltert.Parameters["W3"].Value, 9);
+                Assert.Empty(gefiltert.ToList());
+            }
+        }
+
+        [Fact]
+        public void StapelverarbeitungErzeugtDocxUndXlsxAusDenVorlagenDerSteuerdatei()
+        {
+            string verzeichnis = Path.Combine(Path.GetTempPath(), "LibTests-" + Guid.NewGuid());
+            Directory.CreateDirectory(verzeichnis);
+            try
+            {
+                string brief1 = Docx(Path.Combine(verzeichnis, "woche1.docx"), "Menüplan Woche 1");
+                string brief2 = Docx(Path.Combine(verzeichnis, "woche2.docx"), "Menüplan Woche 2");
+                string liste = Xlsx(Path.Combine(verzeichnis, "obst.xlsx"), "Obst", "Apfel");
+                int speisenplan;
+                using (ALLEVIO_SQL_DatabaseEntities context = ALLEVIO_SQL_DatabaseEntities.New())
+                {
+                    Speisenplan plan = Speisenplan.CreateSpeisenplan(0, 1, DateTime.Now, 1, 1, 1, 0, "Testplan");
+                    context.AddToSpeisenplan(plan);
+                    context.SaveChanges();
+                    speisenplan = plan.SP_ID;
+                }
+                string steuerdatei =
+                    "<SolriNix_Ausleitung><Pfad>" + verzeichnis + "</Pfad>" +
+                    "<DOCX_Datei><Pfad>Menue</Pfad>" +
+                    "<Menue_Plan><Vorlage>" + brief1 + "</Vorlage><Speisenplan><ID>" + speisenplan + "</ID></Speisenplan></Menue_Plan>" +
+                    "<Menue_Plan><Vorlage>" + brief2 + "</Vorlage><Speisenplan><ID>" + speisenplan + "</ID></Speisenplan></Menue_Plan></DOCX_Datei>" +
+                    "<XLSX_Datei><Pfad>Liste</Pfad>" +
+                    "<Lebensmittel_Liste><Vorlage>" + liste + "</Vorlage><Schema><ID>1</ID></Schema></Lebensmittel_Liste></XLSX_Datei>" +
+                    "</SolriNix_Ausleitung>";
+
+                SolriNixBatchExportInterpreter interpreter = new SolriNixBatchExportInterpreter(new StringReader(steuerdatei));
+                interpreter.ProcessDocument();
+
+                Assert.Empty(interpreter.ErrorMessages);
+                using (WordprocessingDocument docx = WordprocessingDocument.Open(verzeichnis + "\\Menue.docx", false))
+                {
+                    string[] absaetze = docx.MainDocumentPart.Document.Body.Descendants<W.Paragraph>().Select(p => p.InnerText).Where(t => t != "").ToArray();
+                    Assert.Equal(new[] { "Menüplan Woche 1", "Menüplan Woche 2" }, absaetze);
+                }
+                using (SpreadsheetDocument xlsx = SpreadsheetDocument.Open(verzeichnis + "\\Liste.xlsx", false))
+                {
+                    S.Sheet blatt = xlsx.WorkbookPart.Workbook.Descendants<S.Sheet>().Single();
+                    Assert.Equal("Obst", blatt.Name.Value);
+                    Assert.Equal("Apfel", LibExcelHelperTests.Zellwert((WorksheetPart)xlsx.WorkbookPart.GetPartById(blatt.Id), "A1"));
+                }
+            }
+            finally
+            {
+                foreach (string datei in Directory.GetFiles(Path.GetTempPath(), Path.GetFileName(verzeichnis) + "*"))
+                    File.Delete(datei);
+                Directory.Delete(verzeichnis, true);
+            }
+        }
+
+        private static string Docx(string datei, string text)
+        {
+            using (WordprocessingDocument dokument = WordprocessingDocument.Create(datei, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+            {
+                dokument.AddMainDocumentPart().Document = new W.Document(new W.Body(new W.Paragraph(new W.Run(new W.Text(text)))));
+            }
+            return datei;
+        }
+
+        private static string Xlsx(string datei, string blattName, string text)
+        {
+            using (SpreadsheetDocument dokument = SpreadsheetDocument.Create(datei, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
+            {
+                WorkbookPart mappe = dokument.AddWorkbookPart();
+                WorksheetPart blatt = mappe.AddNewPart<WorksheetPart>();
+                blatt.Worksheet = new S.Worksheet(new S.SheetData(new S.Row(new S.Cell(new S.InlineString(new S.Text(text)))
+                    { CellReference = "A1", DataType = S.CellValues.InlineString }) { RowIndex = 1 }));
+                mappe.Workbook = new S.Workbook(new S.Sheets(new S.Sheet { Name = blattName, SheetId = 1, Id = mappe.GetIdOfPart(blatt) }));
+            }
+            return datei;
+        }
+    }
+}
