@@ -133,7 +133,9 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.Contains("it.LM.ZE * @V3> @W3", gefiltert.CommandText);
                 Assert.Equal(250.0, (double)gefiltert.Parameters["V3"].Value, 9);
                 Assert.Equal(50.0, (double)gefiltert.Parameters["W3"].Value, 9);
-                Assert.Empty(gefiltert.ToList());
+                double[] alle = lebensmittel.ToList().Select(r => ((BLS_LM_Inhaltstoffe)r["LM"]).ZE).ToArray();
+                double[] treffer = gefiltert.ToList().Select(r => ((BLS_LM_Inhaltstoffe)r["LM"]).ZE).ToArray();
+                Assert.Equal(alle.Where(ze => ze > 0.2).OrderBy(ze => ze), treffer.OrderBy(ze => ze));
             }
         }
 
