@@ -91,7 +91,7 @@ namespace TELROBEX.ALLEVIO.Lib
         /// <returns></returns>
 
         public static string export_AusVorlage(string inhaltVorlagenPfad, string vorlagenPfad, string docAusgabePfad, string serienbriefePfad,
-            List<Dictionary<string, object>> listDict, string filterName, string kategorie)
+            List<Dictionary<string, object>> listDict, string filterName, string kategorie = null)
         {
             if (inhaltVorlagenPfad == null)
             {

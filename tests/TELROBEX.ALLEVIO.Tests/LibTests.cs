@@ -1,5 +1,6 @@
 // Tests of part 005 (TELROBEX.ALLEVIO.Lib): units, nutrient calculator, food search filter, XLSX helper, batch export.
 using System;
+using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
@@ -88,6 +89,35 @@ namespace TELROBEX.ALLEVIO.Tests
         }
     }
 
+    public class LibWordHelperTests
+    {
+        [Fact]
+        public void BriefAusVorlageErsetztPlatzhalterAuchUeberMehrereTextlaeufe()
+        {
+            string vorlage = Path.Combine(Path.GetTempPath(), "LibTests-" + Guid.NewGuid() + ".docx");
+            string brief = Path.ChangeExtension(vorlage, ".brief.docx");
+            using (WordprocessingDocument dokument = WordprocessingDocument.Create(vorlage, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+            {
+                dokument.AddMainDocumentPart().Document = new W.Document(new W.Body(
+                    new W.Paragraph(new W.Run(new W.Text("Hallo {<[Na")), new W.Run(new W.Text("me]>}, Ihr Termin: {<[Datum]>}")))));
+            }
+            try
+            {
+                var werte = new Dictionary<string, object> { { "Name", "Erika Muster" }, { "Datum", "3.3.2026" } };
+                WordHelper.export_AusVorlage(null, vorlage, brief, null, new List<Dictionary<string, object>> { werte }, null);
+                using (WordprocessingDocument dokument = WordprocessingDocument.Open(brief, false))
+                {
+                    Assert.Equal("Hallo Erika Muster, Ihr Termin: 3.3.2026", dokument.MainDocumentPart.Document.Body.InnerText);
+                }
+            }
+            finally
+            {
+                File.Delete(vorlage);
+                File.Delete(brief);
+            }
+        }
+    }
+
     [Collection("Datenbank")]
     public class LibDatenbankTests
     {
@@ -137,6 +167,42 @@ namespace TELROBEX.ALLEVIO.Tests
                 double[] treffer = gefiltert.ToList().Select(r => ((BLS_LM_Inhaltstoffe)r["LM"]).ZE).ToArray();
                 Assert.Equal(alle.Where(ze => ze > 0.2).OrderBy(ze => ze), treffer.OrderBy(ze => ze));
             }
+        }
+
+        [Fact]
+        public void VerzehrprotokollAnalyseMitteltDieMengenDesZeitraumsUeberDieTage()
+        {
+            int klientId;
+            using (ALLEVIO_SQL_DatabaseEntities context = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                LM_Sammlung sammlung = context.LM_Sammlung.First(s => s.Typ == "B");
+                BLS_Hauptgruppe hauptgruppe = new BLS_Hauptgruppe { LM_HgruppeName = "Milch", LM_HGruppe_Bez = "M", LM_Sammlung_ID = sammlung.LM_Sammlung_ID };
+                BLS_Untergruppe untergruppe = new BLS_Untergruppe { LM_UgruppeName = "Quark", LM_UGruppe_Bez = "M1", BLS_HauptgruppeMenge = hauptgruppe, LM_Sammlung = sammlung };
+                BLS_LM_Inhaltstoffe quark = new BLS_LM_Inhaltstoffe { LM_Schluessel = "M100000", LM_Name = "Quark", LM_Sammlung = sammlung, BLS_UntergruppeMenge = untergruppe, GP = 100, ZE = 12 };
+                Klient klient = new Klient { Anrede = "Herr", Vorname = "Max", Nachname = "Muster", Zeitstempel = DateTime.Now, Geburtstag = new DateTime(1970, 1, 1), IstMaennlich = true };
+                context.KontaktMenge.AddObject(klient);
+                context.BLS_LebensmittelMenge.AddObject(quark);
+                foreach (var verzehr in new[] { Tuple.Create(2, 250.0), Tuple.Create(3, 150.0), Tuple.Create(10, 1000.0) })
+                    context.VP_Aufbau.AddObject(new VP_Aufbau { KontaktMenge_Klient = klient, BLS_LebensmittelMenge = quark, Menge = verzehr.Item2, Datum = new DateTime(2026, 3, verzehr.Item1) });
+                context.SaveChanges();
+                klientId = klient.Kontakt_ID;
+            }
+            List<AnalyseEintrag> eintraege;
+            Dictionary<string, double> summen;
+            string referenz, objekt;
+
+            AnalyseEintrag.AusVerzehrprotokoll(1, klientId, new DateTime(2026, 3, 2), new DateTime(2026, 3, 3), 2, new DateTime(2026, 3, 3), false,
+                out eintraege, out summen, out referenz, out objekt);
+            AnalyseEintrag protein = eintraege.Single(e => e.Name == "ZE");
+            Assert.Equal("Protein", protein.Inhaltsstoff);
+            Assert.Equal(48, summen["ZE"], 6);
+            Assert.Equal(24, protein.RohMenge, 6);
+            Assert.EndsWith("(Durchschnitt)", objekt);
+
+            AnalyseEintrag.AusVerzehrprotokoll(1, klientId, new DateTime(2026, 3, 2), new DateTime(2026, 3, 3), 2, new DateTime(2026, 3, 3), true,
+                out eintraege, out summen, out referenz, out objekt);
+            Assert.Equal(48, eintraege.Single(e => e.Name == "ZE").RohMenge, 6);
+            Assert.EndsWith("(Gesamtsumme)", objekt);
         }
 
         [Fact]
