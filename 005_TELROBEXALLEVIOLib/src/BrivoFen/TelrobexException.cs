@@ -18,6 +18,10 @@ namespace BrivoFen
 
         #region Constructors
 
+        public TelrobexException(string message) : base(message)
+        {
+        }
+
         public TelrobexException(Exception ex, ERRORCODES error) : base()
         {
             // FATAL goes to the fatal log level, every other code to the error level.
