@@ -230,7 +230,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
                 list_benutzer_Klienten_Rollen = contextALLEVIO_ImportExport.Benutzer_RollenMenge.OfType<Benutzer_Klienten_Rollen>().Where(whereString.Replace("Kontakt_ID", "Klient_ID")).ToList();
                 list_KlientEnergievorgaben = contextALLEVIO_ImportExport.Klient_Energievorgaben.Where(whereString.Replace("Kontakt_ID", "Klient_ID")).ToList();
                 list_KlientReferenzwerte = contextALLEVIO_ImportExport.Klient_Referenzwerte.Where(whereString.Replace("Kontakt_ID", "Klient_ID")).ToList();
-                list_KlientErinnerungen = contextALLEVIO_ImportExport.ErinnerungMenge.Where(whereString).ToList();
+                list_KlientErinnerungen = contextALLEVIO_ImportExport.ErinnerungMenge.OfType<Klient_Erinnerung>().Where(whereString.Replace("Kontakt_ID", "Klient_ID")).ToList<Erinnerung>();
                 list_KlientInhaltsstoffVorgaben = contextALLEVIO_ImportExport.Inhaltsstoff_Vorgaben.Where(whereString.Replace("Kontakt_ID", "Klienten_ID")).ToList();
                 list_KlientVP_Vorlage = contextALLEVIO_ImportExport.VP_Vorlage.Where(whereString.Replace("Kontakt_ID", "Klient_ID")).ToList();
                 list_KlientVP_Aufbau = contextALLEVIO_ImportExport.VP_Aufbau.Where(whereString.Replace("Kontakt_ID", "Klient_ID")).ToList();

@@ -1,0 +1,146 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Ionic.Zip;
+using TELROBEX.ALLEVIO.DB_Access;
+using TELROBEX.ALLEVIO.ImportExport;
+using TELROBEX.ALLEVIO.Lib;
+using Xunit;
+
+namespace TELROBEX.ALLEVIO.Tests
+{
+    /// <summary>Part 004: reference data import, the older version's import and the backup export (issue 8).</summary>
+    [Collection("Datenbank")]
+    public class ImportExportTests : IDisposable
+    {
+        private readonly string verzeichnis = Path.Combine(Path.GetTempPath(), "ImportExportTests-" + Guid.NewGuid());
+
+        public ImportExportTests(DatenbankFixture fixture)
+        {
+            Directory.CreateDirectory(verzeichnis);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(verzeichnis, true);
+        }
+
+        /// <summary>The BLS archive as importBLS reads it: one tab-separated Windows-1252 text in an AES zip, nutrient keys as headers.</summary>
+        private string BlsArchiv(params string[] zeilen)
+        {
+            var kopf = new[] { "SBLS", "ST", "STE", "GP" }.Concat(new BLS_LM_Inhaltstoffe().NewInhaltstoffeDictionary().Keys);
+            string pfad = Path.Combine(verzeichnis, "BLS.zip");
+            using (ZipFile zip = new ZipFile())
+            {
+                zip.Password = "ZIP_PASSWORD_PLACEHOLDER";
+                zip.Encryption = EncryptionAlgorithm.WinZipAes256;
+                zip.AddEntry("BLS_3.02.txt", Encoding.GetEncoding(1252).GetBytes(string.Join("\t", kopf) + "\r\n" + string.Join("\r\n", zeilen)));
+                zip.Save(pfad);
+            }
+            return pfad;
+        }
+
+        /// <summary>One food row: every nutrient 0 except the given ones.</summary>
+        private static string BlsZeile(string schluessel, string name, double gp, Dictionary<string, string> werte)
+        {
+            var felder = new BLS_LM_Inhaltstoffe().NewInhaltstoffeDictionary().Keys.Select(k => werte.ContainsKey(k) ? werte[k] : "0");
+            return schluessel + "\t" + name + "\t" + name + " (engl.)\t" + gp.ToString(CultureInfo.InvariantCulture) + "\t" + string.Join("\t", felder);
+        }
+
+        [Fact]
+        public void BlsImportLegtZweiLebensmittelMitIhrenNaehrstoffenAn()
+        {
+            string archiv = BlsArchiv(
+                BlsZeile("X910000", "Gemüsebrühe", 250, new Dictionary<string, string> { { "ZK", "1.5" }, { "FS", "2" }, { "FU", "1.5" }, { "FP", "0.5" }, { "MNA", "400" } }),
+                BlsZeile("X920000", "Linsensuppe", 0, new Dictionary<string, string> { { "ZF", "6.25" }, { "ZK", "0.5" }, { "ZB", "1" }, { "KPON", "0.25" } }));
+
+            BLS_Import.importBLS(archiv, null, 0);
+
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var lm = ctx.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>().Where(l => l.LM_Schluessel == "X910000" || l.LM_Schluessel == "X920000").OrderBy(l => l.LM_Schluessel).ToList();
+                Assert.Equal(new[] { "Gemüsebrühe", "Linsensuppe" }, lm.Select(l => l.LM_Name));
+                Assert.All(lm, l => Assert.Equal("B", l.LM_Sammlung.Typ));
+                Assert.Equal("X9", lm[0].BLS_UntergruppeMenge.LM_UGruppe_Bez);
+                Assert.Equal("X", lm[0].BLS_UntergruppeMenge.BLS_HauptgruppeMenge.LM_HGruppe_Bez);
+                Assert.Equal(1.5, lm[0].ZK);
+                Assert.Equal(4.0, lm[0].FSUP);
+                Assert.Equal(1000.0, lm[0].GMKOV);
+                Assert.Equal(250.0, lm[0].GP);
+                Assert.Equal(6.25, lm[1].ZF);
+                Assert.Equal(1.75, lm[1].ZKZB);
+                // GP 0 becomes one gram
+                Assert.Equal(1.0, lm[1].GP);
+                Assert.Equal(2, lm[1].GP_Einheit_ID);
+            }
+        }
+
+        [Fact]
+        public void BlsImportMeldetEineFehlerhafteZeileUndSpeichertDieDateiNicht()
+        {
+            string archiv = BlsArchiv(
+                BlsZeile("X930000", "Erbsensuppe", 250, new Dictionary<string, string> { { "ZK", "1" } }),
+                BlsZeile("X940000", "Bohnensuppe", 250, new Dictionary<string, string> { { "ZK", "k.A." } }));
+
+            Assert.Throws<FormatException>(() => BLS_Import.importBLS(archiv, null, 0));
+
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                Assert.False(ctx.BLS_LebensmittelMenge.Any(l => l.LM_Schluessel == "X930000" || l.LM_Schluessel == "X940000"));
+            }
+        }
+
+        [Fact]
+        public void KlientExportLiestSichMitDenGleichenWertenZurueck()
+        {
+            int klientId;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var admin = ctx.KontaktMenge.OfType<Benutzer>().First();
+                var klient = new Klient { Anrede = "Herr", Vorname = "Jörg", Nachname = "Export", Strasse = "Am Hang 3", PLZ = "12345", Ort = "Bergen", Zeitstempel = DateTime.Now, Geburtstag = new DateTime(1975, 3, 14), IstMaennlich = true };
+                ctx.KontaktMenge.AddObject(klient);
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, KontaktMenge_Klient = klient });
+                ctx.SaveChanges();
+                klientId = klient.Kontakt_ID;
+            }
+            string datei = Path.Combine(verzeichnis, "klient.alv");
+
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                new ALLEVIO_Export(ctx, null).allevioExportieren(datei, "Klient", "Test", null, "it.Kontakt_ID = " + klientId);
+            }
+            var sicherung = (ObjectToSerialize)new Serializer().DeSerializeObject(datei, delegate { });
+
+            Assert.Equal("Klient", sicherung.Sicherungstyp);
+            Klient gelesen = Assert.Single(sicherung.Klient);
+            Assert.Equal(klientId, gelesen.Kontakt_ID);
+            Assert.Equal(new object[] { "Herr", "Jörg", "Export", "Am Hang 3", "12345", "Bergen", new DateTime(1975, 3, 14), true },
+                new object[] { gelesen.Anrede, gelesen.Vorname, gelesen.Nachname, gelesen.Strasse, gelesen.PLZ, gelesen.Ort, gelesen.Geburtstag, gelesen.IstMaennlich });
+            Assert.Equal(klientId, Assert.Single(sicherung.Benutzer_Klienten_Rollen).Klient_ID);
+        }
+
+        [Fact]
+        public void ImportDerAelterenVersionLiestKlientMitSitzungUndVerzehr()
+        {
+            string datei = Path.Combine(verzeichnis, "alt.txt");
+            File.WriteAllText(datei, string.Join("\r\n",
+                "Version=4", "PR K", "bz Kunden", "KD 12", "an Frau", "na Muster", "vn Erika", "pz 54321", "ge W",
+                "SZ 3", "dt 2010-02-01", "fa 28", "vz B LS B100000 1,5 150 80", "m x 10 x 200", "S@", "@"), Encoding.UTF7);
+
+            var import = new TELROBEX_PC_Import();
+            Assert.True(import.isImportVersionValid(datei));
+            import.import(datei);
+
+            TELROBEX_PC_Klient klient = Assert.Single(import.klientenList);
+            Assert.Equal(new[] { "K12", "Frau", "Muster", "Erika", "54321", "W" }, new[] { klient.KlientID, klient.Anrede, klient.Nachname, klient.Vorname, klient.Plz, klient.Geschlecht });
+            TELROBEX_PC_Sitzungsprotokoll sitzung = Assert.Single(klient.SitzungsProtokolle);
+            Assert.Equal(new DateTime(2010, 2, 1), sitzung.Termin);
+            Assert.Equal("28", sitzung.klient_Parameter["Körperfett"]);
+            TELROBEX_PC_LM_In_Verzehrsprotokoll lm = Assert.Single(sitzung.Lebensmittel_In_VZ);
+            Assert.Equal(new object[] { "BLS", "B100000", 1.5, 150.0, 80, 10.0, 200.0 }, new object[] { lm.Kategorie, lm.Lm_Schluessel, lm.Portion, lm.Menge, lm.Beliebtheit, lm.Min, lm.Max });
+        }
+    }
+}
