@@ -134,7 +134,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
 						var valuesToInsert = new List<Dictionary<string, object>>();
 						valuesToInsert.Add(felderFromUser);
 
-						return WordHelper.export_AusVorlage(null, vorlagenPfad_TMP, docAusgabePfad_TMP, serienbriefePfad_TMP, valuesToInsert, filterName, null);
+						return WordHelper.export_AusVorlage(null, vorlagenPfad_TMP, docAusgabePfad_TMP, serienbriefePfad_TMP, valuesToInsert, filterName);
 					}
 					else
 					{
@@ -281,7 +281,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
 						valuesToInsert.Add(parameterWerte);
 
 						if (vorlagenPfad.EndsWith(".docx"))
-							return WordHelper.export_AusVorlage(null, vorlagenPfad, docAusgabePfad, null, valuesToInsert, null, null);
+							return WordHelper.export_AusVorlage(null, vorlagenPfad, docAusgabePfad, null, valuesToInsert, null);
 						else
 							return ODTWriter.exportODT_AusVorlage(null, vorlagenPfad, docAusgabePfad, null, valuesToInsert, null);
 					}
@@ -291,7 +291,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
 						valuesToInsert.Add(felderFromUser);
 
 						if (vorlagenPfad.EndsWith(".docx"))
-							return WordHelper.export_AusVorlage(null, vorlagenPfad, docAusgabePfad, null, valuesToInsert, null, null);
+							return WordHelper.export_AusVorlage(null, vorlagenPfad, docAusgabePfad, null, valuesToInsert, null);
 						else
 							return ODTWriter.exportODT_AusVorlage(null, vorlagenPfad, docAusgabePfad, null, valuesToInsert, null);
 					}
@@ -604,7 +604,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
 				{
 					if (vorlagenPfad.EndsWith(".docx"))
 					{
-						zielDokument = WordHelper.export_AusVorlage(inhaltVorlagePfad, vorlagenPfad, docAusgabePfad, null, valuesToInsert, null, null);
+						zielDokument = WordHelper.export_AusVorlage(inhaltVorlagePfad, vorlagenPfad, docAusgabePfad, null, valuesToInsert, null);
 					}
 					else
 					{
@@ -699,7 +699,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
 						var dic = new List<Dictionary<string, object>>();
 						dic.Add(valuesToInsert);
 
-						zielDokument = WordHelper.export_AusVorlage(null, vorlagenPfad, docAusgabePfad, null, dic, null, null);
+						zielDokument = WordHelper.export_AusVorlage(null, vorlagenPfad, docAusgabePfad, null, dic, null);
 					}
 					else
 					{
