@@ -94,6 +94,23 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
+        public void ZusatzstoffImportLegtNeueAnUndAktualisiertVorhandene()
+        {
+            string datei = Path.Combine(verzeichnis, "zusatzstoffe.csv");
+            File.WriteAllText(datei, "Kennziffer;Bezeichnung;Kurz;Allergen\r\n901;\"Farbstoff; gelb\";F9;0\r\n902;Sellerie;Sel;1\r\n", Encoding.UTF7);
+            Zusatzstoffe_Import.import(datei);
+            File.WriteAllText(datei, "Kennziffer;Bezeichnung;Kurz;Allergen\r\n902;Knollensellerie;Sel;1\r\n", Encoding.UTF7);
+            Zusatzstoffe_Import.import(datei);
+
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var stoffe = ctx.Zusatzstoffe.Where(z => z.Kennziffer == 901 || z.Kennziffer == 902).OrderBy(z => z.Kennziffer).ToList();
+                Assert.Equal(new[] { "901 Farbstoff; gelb F9 False", "902 Knollensellerie Sel True" },
+                    stoffe.Select(z => z.Kennziffer + " " + z.Zusatzstoff_Bez + " " + z.Kurzbezeichnung + " " + z.Ist_Allergen));
+            }
+        }
+
+        [Fact]
         public void KlientExportLiestSichMitDenGleichenWertenZurueck()
         {
             int klientId;
