@@ -111,6 +111,34 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
+        public void VerzehrprotokollVorlageFindetLebensmittelUeberDieMatchingTabelle()
+        {
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var sammlung = ctx.LM_Sammlung.First(s => s.Typ == "B");
+                var hg = new BLS_Hauptgruppe { LM_HgruppeName = "Obst", LM_HGruppe_Bez = "F", LM_Sammlung_ID = sammlung.LM_Sammlung_ID };
+                var ug = new BLS_Untergruppe { LM_UgruppeName = "Kernobst", LM_UGruppe_Bez = "F9", BLS_HauptgruppeMenge = hg, LM_Sammlung = sammlung };
+                ctx.BLS_LebensmittelMenge.AddObject(new BLS_LM_Inhaltstoffe { LM_Schluessel = "F950000", LM_Name = "Apfel", LM_Sammlung = sammlung, BLS_UntergruppeMenge = ug, GP = 100 });
+                ctx.SaveChanges();
+            }
+            string matching = Path.Combine(verzeichnis, "matching.csv"), vorlage = Path.Combine(verzeichnis, "Obsttag.csv");
+            File.WriteAllText(matching, "Neu;Name;Alt\r\nF950000;Apfel;F9A1,F9A2\r\n", Encoding.UTF7);
+            File.WriteAllText(vorlage, "Name;Einheit;Menge;BLS\r\nObst;;;\r\nApfel klein;Stück;2;F9A2\r\nBirne;Stück;1;F9ZZ\r\n", Encoding.UTF7);
+
+            MatchingTabelle_Import.import(matching);
+            VerzehrsprotokollVorlagen_Import.import(vorlage);
+
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var zeilen = ctx.SP_AufbauMenge.Where(a => a.Speisenplan.Name == "Obsttag").OrderBy(a => a.Position).ToList();
+                Assert.Equal(new[] { "Gesamtsumme", "Obst" }, zeilen.OfType<SP_Aufbau_Kommentar>().Select(k => k.Text));
+                var apfel = Assert.Single(zeilen.OfType<SP_Aufbau_LebensmittelOverride>());
+                Assert.Equal(new object[] { 3, 1, 2.0, "Apfel klein", "F950000", "Stück" }, new object[] { apfel.Position, apfel.SP_Aufbau_Parent_ID, apfel.Menge,
+                    apfel.BLS_LebensmittelOverride.LM_Name, apfel.BLS_LebensmittelMenge.LM_Schluessel, apfel.BLS_LebensmittelOverride.GP_Einheit.EinheitEZ });
+            }
+        }
+
+        [Fact]
         public void KlientExportLiestSichMitDenGleichenWertenZurueck()
         {
             int klientId;
