@@ -150,6 +150,8 @@ namespace TELROBEX.ALLEVIO.Tests
                 ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, KontaktMenge_Klient = klient });
                 ctx.SaveChanges();
                 klientId = klient.Kontakt_ID;
+                ctx.ErinnerungMenge.AddObject(new Klient_Erinnerung { Text = "Termin", Datum = DateTime.Today, Benutzer_ID = admin.Kontakt_ID, Klient_ID = klientId, Usercontrol = "UC" });
+                ctx.SaveChanges();
             }
             string datei = Path.Combine(verzeichnis, "klient.alv");
 
@@ -165,6 +167,7 @@ namespace TELROBEX.ALLEVIO.Tests
             Assert.Equal(new object[] { "Herr", "Jörg", "Export", "Am Hang 3", "12345", "Bergen", new DateTime(1975, 3, 14), true },
                 new object[] { gelesen.Anrede, gelesen.Vorname, gelesen.Nachname, gelesen.Strasse, gelesen.PLZ, gelesen.Ort, gelesen.Geburtstag, gelesen.IstMaennlich });
             Assert.Equal(klientId, Assert.Single(sicherung.Benutzer_Klienten_Rollen).Klient_ID);
+            Assert.Equal("Termin", Assert.Single(sicherung.Erinnerungen).Text);
         }
 
         [Fact]
