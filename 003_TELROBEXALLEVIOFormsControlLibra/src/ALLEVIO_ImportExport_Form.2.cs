@@ -1,12 +1,11 @@
 using System;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.Lib;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using TELROBEX.ALLEVIO.ImportExport;
-using TELROBEX.ALLEVIO.Lib.Config;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {

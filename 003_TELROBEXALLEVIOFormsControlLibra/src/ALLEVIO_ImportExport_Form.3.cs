@@ -9,13 +9,10 @@ using TELROBEX.ALLEVIO.Lib;
 using System.Linq.Expressions;
 using System.Linq;
 using System.Collections;
-using System.Data.Objects.DataClasses;
-using System.Data.Objects;
-using TELROBEX.ALLEVIO.Lib.QS;
+using System.Data.Entity.Core.Objects.DataClasses;
+using System.Data.Entity.Core.Objects;
 using TELROBEX.ALLEVIO.KVK_EGK;
-using TELROBEX.ALLEVIO.KVK_EGK.RechenzentrumSchnittstelle.Import;
 using TELROBEX.ALLEVIO.CTAPI;
-using TELROBEX.ALLEVIO.Backup;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.Lib;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.Lib;
 using TELROBEX.ALLEVIO.TELROBEXSystem;

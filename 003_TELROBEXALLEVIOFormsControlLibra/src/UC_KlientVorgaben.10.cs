@@ -27,7 +27,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
                 // cells to be free of validation errors. Otherwise the grid is left untouched.
                 if (double.TryParse(zieldaten, out Zielenergierichtwert_kcal) && parametertab.ContainsKey(KlientVorgabenEnum._AnzahlTagebuchtage) && string.IsNullOrWhiteSpace(gridRow[VorgabenEnum.Protein].Cells[Energie_Prozent.Index].ErrorText) && string.IsNullOrWhiteSpace(gridRow[VorgabenEnum.Fett].Cells[Energie_Prozent.Index].ErrorText) && string.IsNullOrWhiteSpace(gridRow[VorgabenEnum.Kohlenhydrat].Cells[Energie_Prozent.Index].ErrorText)) {
                     Formeln.bestimmenDACHGruppe(this.parametertab, ref parametertab);
-                    string dachgruppe_bez = parametertab[KlientVorgabenEnum.DACH_Gruppe_Bezeichnung].ToString();
+                    string dachgruppe_bez = parametertab[KlientVorgabenEnum.Enum_DACHKategorie].ToString();
                     int dachgruppe_id = 0;
                     DACH_GruppeMenge gruppenentnahme = contextVorgaben.DACH_GruppeMenge.Where(g => g.Bezeichnung == dachgruppe_bez).FirstOrDefault();
                     if (gruppenentnahme != null)

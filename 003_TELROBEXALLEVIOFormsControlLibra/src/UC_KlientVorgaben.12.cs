@@ -52,7 +52,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                                         // hold the same value.
                                         valueDouble = Math.Round(valueDouble, 1);
                                         cellWert.Value = valueDouble;
-                                        parametertab[ParEnum.Körpergröße] = valueDouble;
+                                        parametertab[ParEnum.P_Allg_Körpergröße_cm] = valueDouble;
                                         gridRow[VorgabenEnum.Körpergröße].Cells[ES_Wert.Index].Value = valueDouble;
                                     }
                                     // The recalculation runs even when parsing fails. The values
@@ -77,7 +77,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                                         // and every "Zielgewicht_dbl > 0" test in the condition
                                         // below is false.
                                         double.TryParse(gridRow[VorgabenEnum.Zielgewicht].Cells[ES_Wert.Index].Value.ToString(), out Zielgewicht_dbl);
-                                        parametertab[ParEnum.Gewicht] = valueDouble;
+                                        parametertab[ParEnum.P_Allg_Körpergewicht_kg] = valueDouble;
 
                                         // Weight is mirrored into Zielgewicht in three cases. The
                                         // first is when no surplus or reduction row is visible.
@@ -135,7 +135,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             case VorgabenEnum.PAL:
                                 if (string.IsNullOrWhiteSpace(cellWert.ErrorText))
                                 {
-                                    parametertab[ParEnum.PAL] = Convert.ToDouble(cellWert.Value);
+                                    parametertab[ParEnum.P_Allg_PAL] = Convert.ToDouble(cellWert.Value);
                                     berechnenAlles(RechenStartpunkt.Energierichtwert);
                                 }
                                 break;
@@ -156,7 +156,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                                     // 4.184 is the kcal-to-kJ factor. For example, 2000 kcal *
                                     // 4.184 = 8368 kJ after rounding.
                                     gridRow[VorgabenEnum.Energierichtwert_kJ].Cells[ES_Wert.Index].Value = Math.Round(Convert.ToDouble(cellWert.Value) * 4.184, 0);
-                                    if ((int)parametertab[ParEnum.geschlecht] >= 1 && string.IsNullOrWhiteSpace(gridRow[VorgabenEnum.PAL].Cells[ES_Wert.Index].ErrorText))
+                                    if ((int)parametertab[ParEnum.P_Allg_Alter_Jahr] >= 1 && string.IsNullOrWhiteSpace(gridRow[VorgabenEnum.PAL].Cells[ES_Wert.Index].ErrorText))
                                     {
                                         pal = 1.4;
                                         // TryParse always overwrites pal, so the 1.4 set above is
@@ -164,10 +164,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                                         // cell holds a number.
                                         if (double.TryParse(gridRow[VorgabenEnum.PAL].Cells[ES_Wert.Index].Value.ToString(), out pal))
                                         {
-                                            // parametertab[ParEnum.geschlecht] is cast to int and
+                                            // parametertab[ParEnum.P_Allg_Alter_Jahr] is cast to int and
                                             // compared against 1 and 18. When it is below 18, pal
                                             // is multiplied by 1.01 before dividing.
-                                            if ((int)parametertab[ParEnum.geschlecht] < 18)
+                                            if ((int)parametertab[ParEnum.P_Allg_Alter_Jahr] < 18)
                                             {
                                                 pal *= 1.01;
                                             }
@@ -188,12 +188,12 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                                 {
                                     gridRow[VorgabenEnum.Energierichtwert_kcal].Cells[ES_Wert.Index].Value = Math.Round(Convert.ToDouble(gridRow[VorgabenEnum.Energierichtwert_kJ].Cells[ES_Wert.Index].Value) / 4.184, 0);
 
-                                    if ((int)parametertab[ParEnum.geschlecht] >= 1 && string.IsNullOrWhiteSpace(gridRow[VorgabenEnum.PAL].Cells[ES_Wert.Index].ErrorText))
+                                    if ((int)parametertab[ParEnum.P_Allg_Alter_Jahr] >= 1 && string.IsNullOrWhiteSpace(gridRow[VorgabenEnum.PAL].Cells[ES_Wert.Index].ErrorText))
                                     {
                                         pal = 1.4;
                                         if (double.TryParse(gridRow[VorgabenEnum.PAL].Cells[ES_Wert.Index].Value.ToString(), out pal))
                                         {
-                                            if ((int)parametertab[ParEnum.geschlecht] < 18)
+                                            if ((int)parametertab[ParEnum.P_Allg_Alter_Jahr] < 18)
                                             {
                                                 pal *= 1.01;
                                             }

@@ -424,7 +424,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
                 // If the weight is missing or zero, or the adjusted energy target is missing, no
                 // limit can be computed. Input is then refused outright rather than accepted
                 // unchecked.
-                if (parametertab.ContainsKey(ParEnum.EnergieRichtwertAdjustiert_kcal) == true && parametertab.ContainsKey(ParEnum.Gewicht) == true && (double)parametertab[ParEnum.Gewicht] > 0)
+                if (parametertab.ContainsKey(ParEnum.EnergieRichtwertAdjustiert_kcal) == true && parametertab.ContainsKey(ParEnum.P_Allg_Körpergewicht_kg) == true && (double)parametertab[ParEnum.P_Allg_Körpergewicht_kg] > 0)
                 {
                     // The upper limit is the adjusted energy in kJ divided by 17 kJ per gram of
                     // protein, divided by body weight, giving g/kg. For example, 8400 kJ / 17 ≈
@@ -432,7 +432,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
                     // than the whole energy target to come from protein.
                     double proteinmaximum = (double)Formeln.berech_Kcal_zuKj((double)parametertab[ParEnum.EnergieRichtwertAdjustiert_kcal])
                                             / 17.0
-                                            / (double)parametertab[ParEnum.Gewicht];
+                                            / (double)parametertab[ParEnum.P_Allg_Körpergewicht_kg];
                     if (prozent > proteinmaximum)
                     {
                         this.errorProviderEnergie.SetError(txt, string.Format("der eingegebene Wert {0} ist zu groß, der größte zulässige Wert beträgt: {1:f2} g/kg KG",

@@ -41,11 +41,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
                 gridRow[VorgabenEnum.Geschlecht].Cells[ES_Wert.Index].Value = klient.IstMaennlich ? "männlich" : "weiblich";
                 gridRow[VorgabenEnum.Geburtsdatum].Cells[ES_Wert.Index].Value = klient.Geburtstag.ToShortDateString();
-                gridRow[VorgabenEnum.Alter_Jahre].Cells[ES_Wert.Index].Value = parametertab.ContainsKey(ParEnum.Alter) ? Convert.ToInt32(parametertab[ParEnum.Alter]) : 0;
-                gridRow[VorgabenEnum.Alter_Monate].Cells[ES_Wert.Index].Value = parametertab.ContainsKey(ParEnum.Alter_Monate) ? Convert.ToInt32(parametertab[ParEnum.Alter_Monate]) : 0;
-                gridRow[VorgabenEnum.Körpergröße].Cells[ES_Wert.Index].Value = parametertab.ContainsKey(ParEnum.Körpergröße) ? parametertab[ParEnum.Körpergröße] : string.Empty;
-                gridRow[VorgabenEnum.Gewicht].Cells[ES_Wert.Index].Value = parametertab.ContainsKey(ParEnum.Gewicht) ? parametertab[ParEnum.Gewicht] : string.Empty;
-                gridRow[VorgabenEnum.PAL].Cells[ES_Wert.Index].Value = parametertab.ContainsKey(ParEnum.PAL) ? parametertab[ParEnum.PAL] : string.Empty;
+                gridRow[VorgabenEnum.Alter_Jahre].Cells[ES_Wert.Index].Value = parametertab.ContainsKey(ParEnum.P_Allg_Alter_Jahr) ? Convert.ToInt32(parametertab[ParEnum.P_Allg_Alter_Jahr]) : 0;
+                gridRow[VorgabenEnum.Alter_Monate].Cells[ES_Wert.Index].Value = parametertab.ContainsKey(ParEnum.P_Allg_Alter_Monat) ? Convert.ToInt32(parametertab[ParEnum.P_Allg_Alter_Monat]) : 0;
+                gridRow[VorgabenEnum.Körpergröße].Cells[ES_Wert.Index].Value = parametertab.ContainsKey(ParEnum.P_Allg_Körpergröße_cm) ? parametertab[ParEnum.P_Allg_Körpergröße_cm] : string.Empty;
+                gridRow[VorgabenEnum.Gewicht].Cells[ES_Wert.Index].Value = parametertab.ContainsKey(ParEnum.P_Allg_Körpergewicht_kg) ? parametertab[ParEnum.P_Allg_Körpergewicht_kg] : string.Empty;
+                gridRow[VorgabenEnum.PAL].Cells[ES_Wert.Index].Value = parametertab.ContainsKey(ParEnum.P_Allg_PAL) ? parametertab[ParEnum.P_Allg_PAL] : string.Empty;
 
                 if (vorgaben != null)
                 {

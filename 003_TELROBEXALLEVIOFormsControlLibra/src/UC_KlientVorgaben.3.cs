@@ -7,7 +7,7 @@ using TELROBEX.ALLEVIO.Lib;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.TELROBEXSystem;
 using System.Runtime.Serialization.Json;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary {
     public partial class UC_KlientVorgaben : UC_Vorlage {
@@ -16,7 +16,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
             dictReferenzwerte.Clear();
             // Without both weight and age nothing is recalculated and the grid and context keep
             // their previous rows, although dictReferenzwerte has already been emptied.
-            if (parametertab.ContainsKey(ParEnum.Gewicht) && parametertab.ContainsKey(ParEnum.Alter)) { 
+            if (parametertab.ContainsKey(ParEnum.P_Allg_Körpergewicht_kg) && parametertab.ContainsKey(ParEnum.P_Allg_Alter_Jahr)) { 
                 // Clearing only when own values are reloaded; a plain refresh keeps diets and own
                 // values already held in verzehrvorgaben.
                 if (EigeneVorgabenLaden) {
@@ -26,7 +26,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
 
                 // Any country other than "Schweiz" is calculated as "D"; any sex other than "m"
                 // counts as not male.
-                verzehrvorgaben.KlientNeuberechnung(contextVorgaben, dachgruppe_id, dachaltergruppe_id, (double)parametertab[ParEnum.Gewicht], (double)parametertab[ParEnum.Alter], (klient.Land == "Schweiz") ? "CH" : "D", (this.geschlecht == "m"), uC_AuswahlListeDiaet.Items.Cast<string>().ToList() );
+                verzehrvorgaben.KlientNeuberechnung(contextVorgaben, dachgruppe_id, dachaltergruppe_id, (double)parametertab[ParEnum.P_Allg_Körpergewicht_kg], (double)parametertab[ParEnum.P_Allg_Alter_Jahr], (klient.Land == "Schweiz") ? "CH" : "D", (this.geschlecht == "m"), uC_AuswahlListeDiaet.Items.Cast<string>().ToList() );
 
             if (EigeneVorgabenLaden) {
                 // Cuts the time of day so saved values from the whole selected day count.

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using TELROBEX.ALLEVIO.DB_Access;
 using System.Windows.Forms.DataVisualization.Charting;
-using Microsoft.Reporting.WinForms;
 using TELROBEX.ALLEVIO.Lib;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
@@ -50,24 +49,24 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
             // Each value is attempted even after an earlier one fails; success only records that
             // something was not saved.
-            if (!wertEintragen(ParEnum.Körpergröße,
+            if (!wertEintragen(ParEnum.P_Allg_Körpergröße_cm,
                     dtp_Value,
                     Convert.ToDouble(gridRow[VorgabenEnum.Körpergröße].Cells[ES_Wert.Index].Value)))
                 success = false;
 
-            if (!wertEintragen(ParEnum.Gewicht,
+            if (!wertEintragen(ParEnum.P_Allg_Körpergewicht_kg,
                    dtp_Value,
                    Convert.ToDouble(gridRow[VorgabenEnum.Gewicht].Cells[ES_Wert.Index].Value)))
                 success = false;
 
             // BMI is stored only when the date is on or after the 18th birthday.
-            if (warSenior && !wertEintragen(ParEnum.BMI,
+            if (warSenior && !wertEintragen(ParEnum.P_Allg_BMI,
                    dtp_Value,
                    Convert.ToDouble(gridRow[VorgabenEnum.BMI].Cells[ES_Wert.Index].Value)))
                 success = false;
 
             // PAL is skipped while the date falls inside the first year of life.
-            if (!warSaug && !wertEintragen(ParEnum.PAL,
+            if (!warSaug && !wertEintragen(ParEnum.P_Allg_PAL,
                    dtp_Value,
                    Convert.ToDouble(gridRow[VorgabenEnum.PAL].Cells[ES_Wert.Index].Value)))
                 success = false;
@@ -77,7 +76,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                    Convert.ToDouble(gridRow[VorgabenEnum.Energierichtwert_kcal].Cells[ES_Wert.Index].Value)))
                 success = false;
 
-            if (!wertEintragen(ParEnum.Zielenergierichtwert_kcal,
+            if (!wertEintragen(ParEnum.P_Allg_Ziel_Energierichtwert_kcal,
                    dtp_Value,
                    Convert.ToDouble(gridRow[VorgabenEnum.Zielenergierichtwert_kcal].Cells[ES_Wert.Index].Value)))
                 success = false;

@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data.SqlClient;
 using System.Drawing.Drawing2D;
-using Microsoft.Reporting.WinForms;
 using System.Xml.Serialization;
 
-using ZedGraph;
 
 
 using PdfSharp.Pdf;
@@ -43,7 +41,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             eschema.Kohlenhydrate = Convert.ToDouble(gridRow[VorgabenEnum.Kohlenhydrat].Cells[Energie_Prozent.Index].Value);
             eschema.Name = "Schema " + klient.Nachname + " " + klient.Vorname;
 
-            string dachaltergruppe_bez = parametertab[ParEnum.VorgabenDachAltersgruppe].ToString();
+            string dachaltergruppe_bez = parametertab[ParEnum.Enum_DACHAlterKategorie].ToString();
 
             // The age group is looked up by its name. If nothing matches, the dialog gets null.
             DACH_GruppeMenge dachGruppe = contextVorgaben.DACH_GruppeMenge.Where(dach => dach.Bezeichnung == dachaltergruppe_bez).FirstOrDefault();
@@ -55,7 +53,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 schema_name = eschema.Name;
                 if (schema_name != string.Empty)
                 {
-                    string dachgruppe = parametertab[ParEnum.VorgabenDach].ToString();
+                    string dachgruppe = parametertab[ParEnum.Enum_DACHKategorie].ToString();
 
                     // Schema names are used as unique keys, so an existing name leads to the
                     // overwrite question instead of a second row.

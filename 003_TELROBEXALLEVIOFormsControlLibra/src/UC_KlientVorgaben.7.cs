@@ -86,8 +86,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             {
                 // The age in months decides the branches: under 1 month counts as baby, 18 months
                 // or more counts as erwachsen.
-                bool baby = (int)parametertab[ParEnum.Alter_Monate] < 1;
-                bool erwachsen = (int)parametertab[ParEnum.Alter_Monate] >= 18;
+                bool baby = (int)parametertab[ParEnum.P_Allg_Alter_Monat] < 1;
+                bool erwachsen = (int)parametertab[ParEnum.P_Allg_Alter_Monat] >= 18;
 
                 eigeneEnergievorgaben = (gridRow[VorgabenEnum.Individueller_Energierichtwert].Cells[ES_Wert.Index].Value.ToString() == "ja");
 
@@ -110,7 +110,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 // tmp stays empty when weight or height is missing. In that case the grid rows
                 // below are set to null instead of keeping stale values.
                 ParameterTabelle tmp = new ParameterTabelle();
-                if (parametertab.ContainsKey(ParEnum.Gewicht) && parametertab.ContainsKey(ParEnum.Größe))
+                if (parametertab.ContainsKey(ParEnum.P_Allg_Körpergewicht_kg) && parametertab.ContainsKey(ParEnum.P_Allg_Körpergröße_cm))
                 {
                     // A manual weight-class change is honoured only for adults. Otherwise the flag
                     // is cleared so the formula uses the BMI category it works out itself.
@@ -126,10 +126,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     // The weight class is taken from the computed BMI category only when a manual
                     // change applies. In every other case it is set back to "normal". A category
                     // without a matching case leaves an empty string.
-                    if (erwachsen && (gridRow[VorgabenEnum.Gewichtsklasse_geaendert].Cells[ES_Wert.Index].Value.ToString() == "ja") && (tmp.ContainsKey(ParEnum.BMIKategorie)))
+                    if (erwachsen && (gridRow[VorgabenEnum.Gewichtsklasse_geaendert].Cells[ES_Wert.Index].Value.ToString() == "ja") && (tmp.ContainsKey(ParEnum.Enum_BMIKategorie)))
                     {
                         string gewicht = String.Empty;
-                        switch ((Formeln.BMIkategorie)tmp[ParEnum.BMIKategorie])
+                        switch ((Formeln.BMIkategorie)tmp[ParEnum.Enum_BMIKategorie])
                         {
                             case Formeln.BMIkategorie.untergewichtig:
                                 gewicht = "untergewichtig";
@@ -151,11 +151,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         gridRow[VorgabenEnum.Gewichtsklasse].Cells[ES_Wert.Index].Value = "normal";
                     }
                 }
-                gridRow[VorgabenEnum.BMI].Cells[ES_Wert.Index].Value = tmp.ContainsKey(ParEnum.BMI) ? tmp[ParEnum.BMI] : null;
-                gridRow[VorgabenEnum.GrundumsatzTELROBEX_kcal].Cells[ES_Wert.Index].Value = tmp.ContainsKey(ParEnum.Grundumsatz_kcal) ? tmp[ParEnum.Grundumsatz_kcal] : null;
-                gridRow[VorgabenEnum.GrundumsatzTELROBEX_kJ].Cells[ES_Wert.Index].Value = tmp.ContainsKey(ParEnum.Grundumsatz_kJ) ? tmp[ParEnum.Grundumsatz_kJ] : null;
-                gridRow[VorgabenEnum.EnergierichtwertTELROBEX_kcal].Cells[ES_Wert.Index].Value = tmp.ContainsKey(ParEnum.Energierichtwert_kcal) ? tmp[ParEnum.Energierichtwert_kcal] : null;
-                gridRow[VorgabenEnum.EnergierichtwertTELROBEX_kJ].Cells[ES_Wert.Index].Value = tmp.ContainsKey(ParEnum.Energierichtwert_kJ) ? tmp[ParEnum.Energierichtwert_kJ] : null;
+                gridRow[VorgabenEnum.BMI].Cells[ES_Wert.Index].Value = tmp.ContainsKey(ParEnum.P_Allg_BMI) ? tmp[ParEnum.P_Allg_BMI] : null;
+                gridRow[VorgabenEnum.GrundumsatzTELROBEX_kcal].Cells[ES_Wert.Index].Value = tmp.ContainsKey(ParEnum.P_Allg_Grundumsatz_kcal) ? tmp[ParEnum.P_Allg_Grundumsatz_kcal] : null;
+                gridRow[VorgabenEnum.GrundumsatzTELROBEX_kJ].Cells[ES_Wert.Index].Value = tmp.ContainsKey(ParEnum.P_Allg_Grundumsatz_kJ) ? tmp[ParEnum.P_Allg_Grundumsatz_kJ] : null;
+                gridRow[VorgabenEnum.EnergierichtwertTELROBEX_kcal].Cells[ES_Wert.Index].Value = tmp.ContainsKey(ParEnum.P_Allg_Energierichtwert_kcal) ? tmp[ParEnum.P_Allg_Energierichtwert_kcal] : null;
+                gridRow[VorgabenEnum.EnergierichtwertTELROBEX_kJ].Cells[ES_Wert.Index].Value = tmp.ContainsKey(ParEnum.P_Allg_Energierichtwert_kJ) ? tmp[ParEnum.P_Allg_Energierichtwert_kJ] : null;
 
                 if (eigeneEnergievorgaben)
                 {
@@ -177,8 +177,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         // and kJ entries stay in step.
                         if ((gridRow[VorgabenEnum.Energierichtwert_kcal].Cells[ES_Wert.Index].Value != null) && (gridRow[VorgabenEnum.Energierichtwert_kJ].Cells[ES_Wert.Index].Value != null))
                         {
-                            parametertab[ParEnum.Energierichtwert_kcal] = (double)gridRow[VorgabenEnum.Energierichtwert_kcal].Cells[ES_Wert.Index].Value;
-                            parametertab[ParEnum.Energierichtwert_kJ] = (double)gridRow[VorgabenEnum.Energierichtwert_kJ].Cells[ES_Wert.Index].Value;
+                            parametertab[ParEnum.P_Allg_Energierichtwert_kcal] = (double)gridRow[VorgabenEnum.Energierichtwert_kcal].Cells[ES_Wert.Index].Value;
+                            parametertab[ParEnum.P_Allg_Energierichtwert_kJ] = (double)gridRow[VorgabenEnum.Energierichtwert_kJ].Cells[ES_Wert.Index].Value;
                         }
                     }
                 }
@@ -191,8 +191,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
                     if ((gridRow[VorgabenEnum.Energierichtwert_kcal].Cells[ES_Wert.Index].Value != null) && (gridRow[VorgabenEnum.Energierichtwert_kJ].Cells[ES_Wert.Index].Value != null))
                     {
-                        parametertab[ParEnum.Energierichtwert_kcal] = (double)gridRow[VorgabenEnum.Energierichtwert_kcal].Cells[ES_Wert.Index].Value;
-                        parametertab[ParEnum.Energierichtwert_kJ] = (double)gridRow[VorgabenEnum.Energierichtwert_kJ].Cells[ES_Wert.Index].Value;
+                        parametertab[ParEnum.P_Allg_Energierichtwert_kcal] = (double)gridRow[VorgabenEnum.Energierichtwert_kcal].Cells[ES_Wert.Index].Value;
+                        parametertab[ParEnum.P_Allg_Energierichtwert_kJ] = (double)gridRow[VorgabenEnum.Energierichtwert_kJ].Cells[ES_Wert.Index].Value;
                     }
                 }
             }
@@ -280,8 +280,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             // The allowance is based on the calculated basal rate in parametertab,
                             // not on a custom value. If that entry is missing the result is 0. For
                             // example, 1500 kcal × 0.2 gives 300 kcal.
-                            double grundumsatzTELROBEX_kcal = parametertab.ContainsKey(ParEnum.Grundumsatz_kcal) ? (double)parametertab[ParEnum.Grundumsatz_kcal] : 0d;
-                            double grundumsatzTELROBEX_kJ = parametertab.ContainsKey(ParEnum.Grundumsatz_kJ) ? (double)parametertab[ParEnum.Grundumsatz_kJ] : 0d;
+                            double grundumsatzTELROBEX_kcal = parametertab.ContainsKey(ParEnum.P_Allg_Grundumsatz_kcal) ? (double)parametertab[ParEnum.P_Allg_Grundumsatz_kcal] : 0d;
+                            double grundumsatzTELROBEX_kJ = parametertab.ContainsKey(ParEnum.P_Allg_Grundumsatz_kJ) ? (double)parametertab[ParEnum.P_Allg_Grundumsatz_kJ] : 0d;
                             gridRow[VorgabenEnum.Sportzuschlag_kcal].Cells[ES_Wert.Index].Value = Math.Round(grundumsatzTELROBEX_kcal * PALAufschlag);
                             gridRow[VorgabenEnum.Sportzuschlag_kJ].Cells[ES_Wert.Index].Value = Math.Round(grundumsatzTELROBEX_kJ * PALAufschlag);
                         }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using TELROBEX.ALLEVIO.Lib;
 using TELROBEX.ALLEVIO.DB_Access;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {
@@ -115,13 +115,13 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             {
                                 kcal1 = 500;
                                 mz1 = "Schwanger ab 7. Monat";
-                                par1 = ParEnum.SchwangerAb7MonatZulageID;
+                                par1 = ParEnum.A_SchwangerAb7;
                             }
                             else if (Kind1_Geburtsdatum.AddMonths(-5) <= stichtag)
                             {
                                 kcal1 = 250;
                                 mz1 = "Schwanger ab 4. Monat";
-                                par1 = ParEnum.SchwangerAb4MonatZulageID;
+                                par1 = ParEnum.A_SchwangerAb4;
                             }
                             else
                             {
@@ -130,7 +130,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                                 // the flag.
                                 kcal1 = 0;
                                 mz1 = "Schwanger vor 4. Monat";
-                                par1 = ParEnum.SchwangerVor4MonatZulageID;
+                                par1 = ParEnum.A_Schwanger;
                             }
                         }
                         else  //Kind ist am Leben
@@ -142,7 +142,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             {
                                 kcal1 = 500;
                                 mz1 = "Vollstillen";
-                                par1 = ParEnum.StillzulageID;
+                                par1 = ParEnum.A_StillenVor4;
                             }
                             else
                                 if ((Kind1_Geburtsdatum.AddMonths(Convert.ToInt32(gridRow[VorgabenEnum.Kind_1_Vollstillen_bis_Monat].Cells[ES_Wert_Kind.Index].Value)) <= stichtag) && (gridRow[VorgabenEnum.Kind_1_Teilstillen_ab_Monat4].Cells[ES_Wert_Kind.Index].Value.ToString() == "ja"))
@@ -152,7 +152,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                                     // was synced above instead of a fixed amount.
                                     kcal1 = Convert.ToDouble(gridRow[VorgabenEnum.Kind_1_Individuelle_EnZulage_kcal].Cells[ES_Wert_Kind.Index].Value.ToString());
                                     mz1 = "Partielles Stillen";
-                                    par1 = ParEnum.TeilstillenID;
+                                    par1 = ParEnum.A_StillenNach4teilw;
                                 }
                         }
                     }
@@ -171,19 +171,19 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             {
                                 kcal2 = 500;
                                 mz2 = "Schwanger ab 7. Monat";
-                                par2 = ParEnum.SchwangerAb7MonatZulageID;
+                                par2 = ParEnum.A_SchwangerAb7;
                             }
                             else if (Kind2_Geburtsdatum.AddMonths(-5) <= stichtag)
                             {
                                 kcal2 = 250;
                                 mz2 = "Schwanger ab 4. Monat";
-                                par2 = ParEnum.SchwangerAb4MonatZulageID;
+                                par2 = ParEnum.A_SchwangerAb4;
                             }
                             else
                             {
                                 kcal2 = 0;
                                 mz2 = "Schwanger vor 4. Monat";
-                                par2 = ParEnum.SchwangerVor4MonatZulageID;
+                                par2 = ParEnum.A_Schwanger;
                             }
                         }
                         else  //Kind ist am Leben
@@ -192,14 +192,14 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             {
                                 kcal2 = 500;
                                 mz2 = "Vollstillen";
-                                par2 = ParEnum.StillzulageID;
+                                par2 = ParEnum.A_StillenVor4;
                             }
                             else
                                 if ((Kind2_Geburtsdatum.AddMonths(Convert.ToInt32(gridRow[VorgabenEnum.Kind_2_Vollstillen_bis_Monat].Cells[ES_Wert_Kind.Index].Value)) <= stichtag) && (gridRow[VorgabenEnum.Kind_2_Teilstillen_ab_Monat4].Cells[ES_Wert_Kind.Index].Value.ToString() == "ja"))
                                 {
                                     kcal2 = Convert.ToDouble(gridRow[VorgabenEnum.Kind_2_Individuelle_EnZulage_kcal].Cells[ES_Wert_Kind.Index].Value.ToString());
                                     mz2 = "Partielles Stillen";
-                                    par2 = ParEnum.TeilstillenID;
+                                    par2 = ParEnum.A_StillenNach4teilw;
                                 }
                         }
                     }
@@ -250,12 +250,12 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
                 // Clear every phase flag before adding the new one, so at most one phase is ever
                 // present, including after the date changes.
-                parametertab.Remove(ParEnum.SchwangerVor4MonatZulageID);
-                parametertab.Remove(ParEnum.SchwangerAb4MonatZulageID);
-                parametertab.Remove(ParEnum.SchwangerAb7MonatZulageID);
-                parametertab.Remove(ParEnum.StillzulageID);
+                parametertab.Remove(ParEnum.A_Schwanger);
+                parametertab.Remove(ParEnum.A_SchwangerAb4);
+                parametertab.Remove(ParEnum.A_SchwangerAb7);
+                parametertab.Remove(ParEnum.A_StillenVor4);
                 parametertab.Remove(ParEnum.Stillen_ab_Woche_11);
-                parametertab.Remove(ParEnum.TeilstillenID);
+                parametertab.Remove(ParEnum.A_StillenNach4teilw);
 
                 if (mz != string.Empty)
                 {
@@ -288,7 +288,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 // after the flags are updated.
                 Formeln.bestimmenDACHGruppe(parametertab, ref parametertab);
 
-                dachgruppe_bez = parametertab[ParEnum.DACH_Gruppe].ToString();
+                dachgruppe_bez = parametertab[ParEnum.Enum_DACHKategorie].ToString();
 
                 // If no group has that name, dachgruppe_id keeps its previous value.
                 var dachgruppe = contextVorgaben.DACH_GruppeMenge.Where(g => g.Bezeichnung == dachgruppe_bez).FirstOrDefault();
@@ -304,12 +304,12 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 {
 
 
-                    klientContext.ParaTab.Remove(ParEnum.SchwangerVor4MonatZulageID);
-                    klientContext.ParaTab.Remove(ParEnum.SchwangerAb4MonatZulageID);
-                    klientContext.ParaTab.Remove(ParEnum.SchwangerAb7MonatZulageID);
-                    klientContext.ParaTab.Remove(ParEnum.StillzulageID);
+                    klientContext.ParaTab.Remove(ParEnum.A_Schwanger);
+                    klientContext.ParaTab.Remove(ParEnum.A_SchwangerAb4);
+                    klientContext.ParaTab.Remove(ParEnum.A_SchwangerAb7);
+                    klientContext.ParaTab.Remove(ParEnum.A_StillenVor4);
                     klientContext.ParaTab.Remove(ParEnum.Stillen_ab_Woche_11);
-                    klientContext.ParaTab.Remove(ParEnum.TeilstillenID);
+                    klientContext.ParaTab.Remove(ParEnum.A_StillenNach4teilw);
 
                     // Unlike parametertab, which is keyed on the label, this step is keyed on par.
                     // Both are null or set together.

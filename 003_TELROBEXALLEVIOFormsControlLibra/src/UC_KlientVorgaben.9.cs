@@ -88,10 +88,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             // berechnenTageBisGewicht reads Zielgewicht and EnergieZuschlag from
                             // parametertab and writes DauerBis back into it, so both keys have to
                             // be set before the call.
-                            parametertab[ParEnum.Zielgewicht] = Zielgewicht;
+                            parametertab[ParEnum.R_zielGewicht] = Zielgewicht;
                             parametertab[ParEnum.EnergieZuschlag] = zuschlag;
                             Formeln.berechnenTageBisGewicht(parametertab, ref parametertab);
-                            gridRow[VorgabenEnum.Tage_bis_Zielgewicht].Cells[ES_Wert_Energierechner.Index].Value = Convert.ToInt32(parametertab[ParEnum.DauerBis]);
+                            gridRow[VorgabenEnum.Tage_bis_Zielgewicht].Cells[ES_Wert_Energierechner.Index].Value = Convert.ToInt32(parametertab[ParEnum.R_anzahlTage]);
                             gridRow[VorgabenEnum.Zielenergierichtwert_kcal].Cells[ES_Wert_Energierechner.Index].Value = Convert.ToDouble(gridRow[VorgabenEnum.Energieverbrauch_kcal].Cells[ES_Wert.Index].Value) + zuschlag;
                             gridRow[VorgabenEnum.Zielenergierichtwert_kJ].Cells[ES_Wert_Energierechner.Index].Value = Math.Round(Convert.ToDouble(gridRow[VorgabenEnum.Energieverbrauch_kJ].Cells[ES_Wert.Index].Value) + Formeln.berech_Kcal_zuKj(zuschlag));
                         }
@@ -105,7 +105,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             typ = ZielenergieBerechnungstyp.automatisch;
                         else
                         {
-                            parametertab[ParEnum.DauerBis] = aenderung;
+                            parametertab[ParEnum.R_anzahlTage] = aenderung;
                             // berechnenNährwertBisGewicht reads DauerBis and writes
                             // EnergieZuschlag and EnergieZuschlagKj. The kJ target here uses that
                             // kJ value unrounded, unlike the other paths, which round it.
@@ -125,10 +125,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     {
                         gridRow[VorgabenEnum.Energiezuschlag_kcal].Cells[ES_Wert_Energierechner.Index].Value = 500;
                         gridRow[VorgabenEnum.Energiezuschlag_kJ].Cells[ES_Wert_Energierechner.Index].Value = Math.Round(Formeln.berech_Kcal_zuKj(500.0));
-                        parametertab[ParEnum.Zielgewicht] = Zielgewicht;
+                        parametertab[ParEnum.R_zielGewicht] = Zielgewicht;
                         parametertab[ParEnum.EnergieZuschlag] = 500.0;
                         Formeln.berechnenTageBisGewicht(parametertab, ref parametertab);
-                        gridRow[VorgabenEnum.Tage_bis_Zielgewicht].Cells[ES_Wert_Energierechner.Index].Value = Convert.ToInt32(parametertab[ParEnum.DauerBis]);
+                        gridRow[VorgabenEnum.Tage_bis_Zielgewicht].Cells[ES_Wert_Energierechner.Index].Value = Convert.ToInt32(parametertab[ParEnum.R_anzahlTage]);
                         gridRow[VorgabenEnum.Zielenergierichtwert_kcal].Cells[ES_Wert_Energierechner.Index].Value = Convert.ToDouble(gridRow[VorgabenEnum.Energieverbrauch_kcal].Cells[ES_Wert.Index].Value) + 500.0;
                         gridRow[VorgabenEnum.Zielenergierichtwert_kJ].Cells[ES_Wert_Energierechner.Index].Value = Math.Round(Convert.ToDouble(gridRow[VorgabenEnum.Energieverbrauch_kJ].Cells[ES_Wert.Index].Value) + Formeln.berech_Kcal_zuKj(500.0));
                     }
@@ -167,9 +167,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             // number. The direction is given only by the target weight being below
                             // the current weight, and the target energy subtracts it.
                             parametertab[ParEnum.EnergieZuschlag] = reduktion;
-                            parametertab[ParEnum.Zielgewicht] = Zielgewicht;
+                            parametertab[ParEnum.R_zielGewicht] = Zielgewicht;
                             Formeln.berechnenTageBisGewicht(parametertab, ref parametertab);
-                            gridRow[VorgabenEnum.Tage_bis_Zielgewicht].Cells[ES_Wert_Energierechner.Index].Value = Convert.ToInt32(parametertab[ParEnum.DauerBis]);
+                            gridRow[VorgabenEnum.Tage_bis_Zielgewicht].Cells[ES_Wert_Energierechner.Index].Value = Convert.ToInt32(parametertab[ParEnum.R_anzahlTage]);
                             gridRow[VorgabenEnum.Zielenergierichtwert_kcal].Cells[ES_Wert_Energierechner.Index].Value = Convert.ToDouble(gridRow[VorgabenEnum.Energieverbrauch_kcal].Cells[ES_Wert.Index].Value) - reduktion;
                             gridRow[VorgabenEnum.Zielenergierichtwert_kJ].Cells[ES_Wert_Energierechner.Index].Value = Math.Round(Convert.ToDouble(gridRow[VorgabenEnum.Energieverbrauch_kJ].Cells[ES_Wert.Index].Value) - Formeln.berech_Kcal_zuKj(reduktion));
                         }
@@ -181,7 +181,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             typ = ZielenergieBerechnungstyp.automatisch;
                         else
                         {
-                            parametertab[ParEnum.DauerBis] = aenderung;
+                            parametertab[ParEnum.R_anzahlTage] = aenderung;
                             Formeln.berechnenNährwertBisGewicht(parametertab, ref parametertab);
                             // EnergieZuschlag from the formula is shown as the reduction and
                             // subtracted below, matching how the reduction is passed in the
@@ -203,10 +203,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         double reduktion = Math.Min(500.0, (double)parametertab[ParEnum.Energieverbrauch]);
                         gridRow[VorgabenEnum.Energiereduktion_kJ].Cells[ES_Wert_Energierechner.Index].Value = Math.Round(Formeln.berech_Kcal_zuKj(reduktion));
                         gridRow[VorgabenEnum.Energiereduktion_kcal].Cells[ES_Wert_Energierechner.Index].Value = reduktion;
-                        parametertab[ParEnum.Zielgewicht] = Zielgewicht;
+                        parametertab[ParEnum.R_zielGewicht] = Zielgewicht;
                         parametertab[ParEnum.EnergieZuschlag] = reduktion;
                         Formeln.berechnenTageBisGewicht(parametertab, ref parametertab);
-                        gridRow[VorgabenEnum.Tage_bis_Zielgewicht].Cells[ES_Wert_Energierechner.Index].Value = Convert.ToInt32(parametertab[ParEnum.DauerBis]);
+                        gridRow[VorgabenEnum.Tage_bis_Zielgewicht].Cells[ES_Wert_Energierechner.Index].Value = Convert.ToInt32(parametertab[ParEnum.R_anzahlTage]);
                         gridRow[VorgabenEnum.Zielenergierichtwert_kcal].Cells[ES_Wert_Energierechner.Index].Value = Convert.ToDouble(gridRow[VorgabenEnum.Energieverbrauch_kcal].Cells[ES_Wert.Index].Value) - reduktion;
                         gridRow[VorgabenEnum.Zielenergierichtwert_kJ].Cells[ES_Wert_Energierechner.Index].Value = Math.Round(Convert.ToDouble(gridRow[VorgabenEnum.Energieverbrauch_kJ].Cells[ES_Wert.Index].Value) - Formeln.berech_Kcal_zuKj(reduktion));
                     }
@@ -214,9 +214,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 // Comparing the string forms limits the dependent refresh to actual changes of the
                 // kcal target. Because the formats can differ, a double and an int of the same
                 // value may still count as a change.
-                if (!this.parametertab.ContainsKey(ParEnum.Sollenergierichtwert) || parametertab[ParEnum.Sollenergierichtwert].ToString() != gridRow[VorgabenEnum.Zielenergierichtwert_kcal].Cells[ES_Wert_Energierechner.Index].Value.ToString())
+                if (!this.parametertab.ContainsKey(ParEnum.P_Allg_Ziel_Energierichtwert_kcal) || parametertab[ParEnum.P_Allg_Ziel_Energierichtwert_kcal].ToString() != gridRow[VorgabenEnum.Zielenergierichtwert_kcal].Cells[ES_Wert_Energierechner.Index].Value.ToString())
                 {
-                    this.parametertab[ParEnum.Sollenergierichtwert] = gridRow[VorgabenEnum.Zielenergierichtwert_kcal].Cells[ES_Wert_Energierechner.Index].Value;
+                    this.parametertab[ParEnum.P_Allg_Ziel_Energierichtwert_kcal] = gridRow[VorgabenEnum.Zielenergierichtwert_kcal].Cells[ES_Wert_Energierechner.Index].Value;
                     aktualisiereAbhaengigeReferenzen();
                 }
             }

@@ -6,10 +6,8 @@ using System.Linq;
 using System.Windows.Forms;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.Lib;
-using Microsoft.Reporting.WinForms;
 using System.Globalization;
-using System.Data.Objects.SqlClient;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Data.Entity;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary

@@ -3,9 +3,8 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using TELROBEX.TelrobexControlLibrary;
 using System.Collections.Generic;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using TELROBEX.ALLEVIO.Lib;
 using TELROBEX.ALLEVIO.DB_Access;
 using System.Data.Entity;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {

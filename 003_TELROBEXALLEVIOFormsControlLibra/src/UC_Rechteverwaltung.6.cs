@@ -8,7 +8,7 @@ using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.TELROBEXSystem;
 using System.Data;
 using System.Linq;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {

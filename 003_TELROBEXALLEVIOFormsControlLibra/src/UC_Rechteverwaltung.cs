@@ -4,8 +4,7 @@ using System.Data;
 using System.Timers;
 using System.Windows.Forms;
 using System.ComponentModel;
-using System.Data.Objects.SqlClient;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Collections.Generic;
 
 using TELROBEX.ALLEVIO.DB_Access;
@@ -15,8 +14,6 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using TELROBEX.ALLEVIO.TELROBEXSystem;
 
-using Microsoft.Reporting.WinForms;
-using Microsoft.Data.ConnectionUI;
 
 using System.Runtime.Serialization.Json;
 

@@ -7,13 +7,12 @@ using System.Drawing.Drawing2D;
 using TELROBEX.ALLEVIO.DB_Access;
 using System.Collections.Generic;
 using System.Linq;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data.Common;
 using TELROBEX.ALLEVIO.Lib;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
-using TELROBEXSystem;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {

@@ -7,10 +7,8 @@ using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.Lib;
 using TELROBEX.ALLEVIO.DB_Access.Abfragen;
 using System.Linq;
-using TELROBEXList = TELROBEX.ALLEVIO.TELROBEXSystem.List;
-using TELROBEX.ALLEVIO.DB_Access.JoinableEnties;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {

@@ -6,7 +6,7 @@ using System.Linq.Expressions;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.DB_Access.Abfragen;
 using TELROBEX.ALLEVIO.Lib;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Diagnostics;
 using System.Data.Entity;
 using System.ComponentModel;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using TELROBEX.ALLEVIO.Lib;
-using TELROBEX.ALLEVIO.Lib.Queries;
+using static TELROBEX.ALLEVIO.Lib.Queries;
 using TELROBEX.ALLEVIO.DB_Access;
 using System.Text.RegularExpressions;
 

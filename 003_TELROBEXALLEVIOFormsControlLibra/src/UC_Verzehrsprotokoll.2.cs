@@ -7,10 +7,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
     using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
-    using System.Data.Objects;
+    using System.Data.Entity.Core.Objects;
     using DbAccess = TELROBEX.ALLEVIO.DB_Access;
     using Lib = TELROBEX.ALLEVIO.Lib;
-    using ExtensionMethods = TELROBEX.ALLEVIO.FormsControlLibrary.ExtensionMethods;
 
     public partial class UC_Verzehrsprotokoll : UC_Vorlage
     {

@@ -2,12 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.ImportExport;
 using TELROBEX.ALLEVIO.Lib;
 using System.Data;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity;
+using System.Data.Entity.Core.Objects.DataClasses;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {

@@ -5,13 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 using TELROBEX.ALLEVIO.DB_Access;
 using System.Data.Entity;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using TELROBEX.ALLEVIO.Lib;
-using TELROBEX.ALLEVIO.Lib.Util;
-using TELROBEX.ALLEVIO.FormsControlLibrary.Util;
 using TELROBEX.ALLEVIO.ImportExport;
-using TELROBEX.ALLEVIO.FormsControlLibrary.Util.Factories;
-using TELROBEX.ALLEVIO.FormsControlLibrary.Util.Controls;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {

@@ -60,7 +60,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 double menge;
                 foreach (var item in VP_Zeile)
                 {
-                    System.Data.Objects.ObjectQuery<BLS_LM_Inhaltstoffe> inhaltstoffQuery = contextVerzehrsprotokoll.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>();
+                    System.Data.Entity.Core.Objects.ObjectQuery<BLS_LM_Inhaltstoffe> inhaltstoffQuery = contextVerzehrsprotokoll.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>();
                     inhaltstoffe = inhaltstoffQuery.Where( inh => inh.LM_ID == item.LM_ID);
                     menge = (double)item.Menge.Value / 100;
                     // Here the factor is rounded before adding, so 125 g becomes 1.25 but 3 g

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using TELROBEX.ALLEVIO.Lib;
-using TELROBEX.ALLEVIO.Lib.Queries;
+using static TELROBEX.ALLEVIO.Lib.Queries;
 using TELROBEX.ALLEVIO.DB_Access;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary

@@ -6,18 +6,16 @@ using System.Linq;
 using System.Windows.Forms;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.Lib;
-using TELROBEX.ALLEVIO.Lib.Queries;
+using static TELROBEX.ALLEVIO.Lib.Queries;
 using System.Text.RegularExpressions;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {
-    using TELROBEX.ALLEVIO.Lib.Class;
-    using TELROBEX.ALLEVIO.Lib.Queries;
+    using static TELROBEX.ALLEVIO.Lib.Queries;
     using TELROBEX.ALLEVIO.DB_Access;
     using System.Windows.Forms;
     using System.Collections.Generic;
     using System.Linq;
-    using BLS_Nutrients = System.Collections.Generic.Dictionary<TELROBEX.ALLEVIO.DB_Access.N_Naehrstoff, decimal>;
 
 
     /// <summary>
