@@ -36,7 +36,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
     }
 
     /// <summary>
-    /// GV_Bereich_ID der Gemeinschaftsverpflegung; Bereiche ab Senioren haben einen PAL-Wert.
+    /// GV_Bereich_ID der Gemeinschaftsverpflegung: Sofortversorgung ist der erste Bereich (ohne D-A-CH-Gruppe),
+    /// Bereiche ab Senioren haben einen PAL-Wert; 3 ist "keine Gemeinschaftsverpflegung".
     /// </summary>
     public enum GV
     {
@@ -45,11 +46,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
     }
 
     /// <summary>
-    /// Verpflegung_ID; mit Verzehrmenge werden auch Speisenpläne aus Verzehrprotokollen angelegt.
+    /// Verpflegung_ID; Verzehrmenge ist die ganze Tageszufuhr, bis zu der bei Sofortversorgung alle Verpflegungsarten angeboten werden.
     /// </summary>
     public enum Verpflegung
     {
-        Verzehrmenge = 1
+        Verzehrmenge = 5
     }
 
     /// <summary>
