@@ -1,12 +1,11 @@
 using System;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.Lib;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using TELROBEX.ALLEVIO.ImportExport;
-using TELROBEX.ALLEVIO.Lib.Config;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {
@@ -272,7 +271,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         {
             /* Parameter aus dem ExportObject -> in Datenbank speichern! */
             var export_paramter = deserializeObject.Parameter;
-            var kp = deserializeObject.Klient_Parameter.Where(k => k.Klient_ID == klient_AusExport.Kontakt_ID);
+            var kp = deserializeObject.Klient_Parameter.Where(k => k.Kontakt_ID == klient_AusExport.Kontakt_ID);
             
             foreach (var param in kp)
             {
