@@ -41,7 +41,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             {
                 case 0:   //eigene DACH-Gruppe
                     {
-                        string dachgruppe = klientContext.ParaTab[ParEnum.Einstellung_DACH_Gruppe].ToString();
+                        string dachgruppe = klientContext.ParaTab[ParEnum.Enum_DACHKategorie].ToString();
                         dach_id = contextSchema.DACH_GruppeMenge.Where(dach => dach.Bezeichnung == dachgruppe).FirstOrDefault().DACH_Gruppe_ID;
                         // Only protein and fat are stored; the carbohydrate share is the remainder
                         // to 100, e.g. fat 30 and protein 15 give 55. Distinct merges schemes

@@ -241,7 +241,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             }
 
             //WHR testen
-            var em = new ParEnum[] { ParEnum.TailleKlient, ParEnum.HuefteKlient };
+            var em = new ParEnum[] { ParEnum.P_Allg_Taille, ParEnum.P_Allg_Hüfte };
             // The ratio is only worked out when at least one optional slot holding waist or hip
             // has text. Otherwise no WHR entry is touched.
             if (anzeige_optionen != null &&
@@ -258,33 +258,33 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     // If two slots hold the same parameter, the later slot's value wins.
                     if (!string.IsNullOrWhiteSpace(txt_Opt_Parameter1.Text))
                     {
-                        if ((ParEnum)anzeige_optionen.Standardparameter1 == ParEnum.TailleKlient)
+                        if ((ParEnum)anzeige_optionen.Standardparameter1 == ParEnum.P_Allg_Taille)
                         {
                             tailleKlient = Convert.ToDouble(this.txt_Opt_Parameter1.Text);
                         }
-                        else if ((ParEnum)anzeige_optionen.Standardparameter1 == ParEnum.HuefteKlient)
+                        else if ((ParEnum)anzeige_optionen.Standardparameter1 == ParEnum.P_Allg_Hüfte)
                         {
                             huefteKlient = Convert.ToDouble(this.txt_Opt_Parameter1.Text);
                         }
                     }
                     if (!string.IsNullOrWhiteSpace(txt_Opt_Parameter2.Text))
                     {
-                        if ((ParEnum)anzeige_optionen.Standardparameter2 == ParEnum.TailleKlient)
+                        if ((ParEnum)anzeige_optionen.Standardparameter2 == ParEnum.P_Allg_Taille)
                         {
                             tailleKlient = Convert.ToDouble(this.txt_Opt_Parameter2.Text);
                         }
-                        else if ((ParEnum)anzeige_optionen.Standardparameter2 == ParEnum.HuefteKlient)
+                        else if ((ParEnum)anzeige_optionen.Standardparameter2 == ParEnum.P_Allg_Hüfte)
                         {
                             huefteKlient = Convert.ToDouble(this.txt_Opt_Parameter2.Text);
                         }
                     }
                     if (!string.IsNullOrWhiteSpace(txt_Opt_Parameter3.Text))
                     {
-                        if ((ParEnum)anzeige_optionen.Standardparameter3 == ParEnum.TailleKlient)
+                        if ((ParEnum)anzeige_optionen.Standardparameter3 == ParEnum.P_Allg_Taille)
                         {
                             tailleKlient = Convert.ToDouble(this.txt_Opt_Parameter3.Text);
                         }
-                        else if ((ParEnum)anzeige_optionen.Standardparameter3 == ParEnum.HuefteKlient)
+                        else if ((ParEnum)anzeige_optionen.Standardparameter3 == ParEnum.P_Allg_Hüfte)
                         {
                             huefteKlient = Convert.ToDouble(this.txt_Opt_Parameter3.Text);
                         }
@@ -297,7 +297,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     {
                         var query = (from param in this.contextParameter.Klient_TerminMenge.OfType<Klient_Parameter>()
                                      where  param.Kontakt_ID == this.klientContext.Kontakt_ID
-                                            && param.Parameter_ID == (int)ParEnum.TailleKlient
+                                            && param.Parameter_ID == (int)ParEnum.P_Allg_Taille
                                             && param.Termin <= datum
                                      select param).OrderByDescending(param => param.Termin).FirstOrDefault();
 
@@ -313,7 +313,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     {
                         var query = from param in this.contextParameter.Klient_TerminMenge.OfType<Klient_Parameter>() 
                                     where param.Kontakt_ID == this.klientContext.Kontakt_ID 
-                                    && param.Parameter_ID == (int)ParEnum.HuefteKlient 
+                                    && param.Parameter_ID == (int)ParEnum.P_Allg_Hüfte 
                                     && param.Termin <= datum
                                     select param;
 
@@ -330,20 +330,20 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     if (tailleKlient > 0 && huefteKlient > 0)
                     {
                         var WHR = rechneWHR(tailleKlient, huefteKlient);
-                        wertEintragen(ParEnum.WHRKlient, datum, WHR);
+                        wertEintragen(ParEnum.P_Allg_WHR, datum, WHR);
 
                         // The in-memory table only takes the new ratio when no ratio with a later
                         // date exists, so it keeps showing the most recent value.
                         var query = from param in this.contextParameter.Klient_TerminMenge.OfType<Klient_Parameter>() 
                                     where param.Kontakt_ID == this.klientContext.Kontakt_ID 
-                                    && param.Parameter_ID == (int)ParEnum.WHRKlient
+                                    && param.Parameter_ID == (int)ParEnum.P_Allg_WHR
                                     && param.Termin > datum
                                     select param;
                         var whrTest = query.FirstOrDefault();
 
                         if (whrTest == null)
                         {
-                            ((Dictionary<ParEnum, object>)klientContext.ParaTab)[ParEnum.WHRKlient] = WHR;
+                            ((Dictionary<ParEnum, object>)klientContext.ParaTab)[ParEnum.P_Allg_WHR] = WHR;
                         }
                     }
                 }
@@ -861,7 +861,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
                         // Below an AlterKlient of 1 the panel holding the PAL field is collapsed
                         // and its label hidden. From 1 on, the PAL panel is shown.
-                        if ((int)paramTabelle[ParEnum.AlterKlient] < 1)
+                        if ((int)paramTabelle[ParEnum.P_Allg_Alter_Jahr] < 1)
                         {
                             this.istKind = true;
                             this.splitContainer1.Panel1Collapsed = true;

@@ -323,7 +323,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         }
                         // Setting neuBerechnen makes a new BMI also trigger the energy intake
                         // calculation further down.
-                        paramTabelle[ParEnum.BMI] = dBMIWert;
+                        paramTabelle[ParEnum.P_Allg_BMI] = dBMIWert;
                         neuBerechnen = true;
                     }
                     catch (Exception ex)
@@ -427,7 +427,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                                     }
                                     if (dWHRWert != 0)
                                     {
-                                        paramTabelle[ParEnum.WHR] = dWHRWert;
+                                        paramTabelle[ParEnum.P_Allg_WHR] = dWHRWert;
                                     }
                                 }
                             }
@@ -590,8 +590,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     .FirstOrDefault();
 
             // These casts expect age and PAL value to be present in the client's parameter table.
-            alter = (Int32)klientContext.ParaTab[ParEnum.Alter];
-            pal = (Double?)klientContext.ParaTab[ParEnum.PALWert];
+            alter = (Int32)klientContext.ParaTab[ParEnum.P_Allg_Alter_Jahr];
+            pal = (Double?)klientContext.ParaTab[ParEnum.P_Allg_PAL];
 
             String kennung = ((Parameter)cb_Parameter.SelectedItem).Kennung;
 
@@ -780,7 +780,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             if (dpDatum.Value < DateTime.Now)
             {
                 // Without a stored age, the date is accepted as is.
-                if (klientContext.ParaTab.ContainsKey(ParEnum.Alter))
+                if (klientContext.ParaTab.ContainsKey(ParEnum.P_Allg_Alter_Jahr))
                 {
                     ParameterTabelle pTabelle = new ParameterTabelle();
 
@@ -804,7 +804,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                                 // Under 15, key 101007 is entered through the activity selection
                                 // instead of the text field, and any error left on the text field
                                 // is cleared.
-                                if ((int)pTabelle[ParEnum.Alter] < 15)
+                                if ((int)pTabelle[ParEnum.P_Allg_Alter_Jahr] < 15)
                                 {
                                     istKind = true;
                                     this.splitContainer2.Panel1Collapsed = true;

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using TELROBEX.ALLEVIO.Lib.CopyPasteObjects;
+using static TELROBEX.ALLEVIO.Lib.CopyPasteObjects;
 using TELROBEX.ALLEVIO.TELROBEXSystem;
 using TELROBEX.ALLEVIO.CTAPI;
 using TELROBEX.ALLEVIO.DB_Access;

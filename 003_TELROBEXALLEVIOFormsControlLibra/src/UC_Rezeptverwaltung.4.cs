@@ -371,7 +371,7 @@ var joinResult = from lmRezept in lebensmittelRezeptAufbaus
                 // an existing nutrient row; a missing one ends in the exception raised here.
                 inhaltSummiert.Hinzurechnen(menge / blsMengeRezept.Rezept.Gesamtgewicht.Value, inhaltstoffe.First());
                 }catch(Exception err){
-                    throw new TelrobexException(err.Message,false,TelrobexException.ERRORCODES.NICHT_BEHANDELTER_FEHLER);
+                    throw new TelrobexException(err.Message,false,TelrobexException.ERRORCODES.ERROR);
                 }
 
           

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.Lib;
-using TELROBEX.ALLEVIO.Lib.CopyPasteObjects;
+using static TELROBEX.ALLEVIO.Lib.CopyPasteObjects;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {

@@ -61,44 +61,44 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         {
             // List order is display order. IDs repeat (4 to 9 appear twice), so ID is not a unique
             // key. It only selects the packing in dataObjectAusSonderzeile.
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(4, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_VIER_WOCHEN_FUENF_TAGE_DREI_MAHLZEITEN, "4 Wochen (5 Tage, 3 Mahlzeiten)"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(5, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_VIER_WOCHEN_FUENF_TAGE_FUENF_MAHLZEITEN, "4 Wochen (5 Tage, 5 Mahlzeiten)"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(6, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_VIER_WOCHEN_SIEBEN_TAGE_DREI_MAHLZEITEN, "4 Wochen (7 Tage, 3 Mahlzeiten)"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(7, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_VIER_WOCHEN_SIEBEN_TAGE_FUENF_MAHLZEITEN, "4 Wochen (7 Tage, 5 Mahlzeiten)"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(9, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_WOCHE, "Woche"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(4, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_WOCHE_FUENF_TAGE, "Woche (5 Tage)"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(5, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_WOCHE_FUENF_TAGE_DREI_MAHLZEITEN, "Woche (5 Tage, 3 Mahlzeiten)"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(6, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_WOCHE_FUENF_TAGE_FUENF_MAHLZEITEN, "Woche (5 Tage, 5 Mahlzeiten)"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(7, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_WOCHE_SIEBEN_TAGE, "Woche (7 Tage)"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(8, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_WOCHE_SIEBEN_TAGE_DREI_MAHLZEITEN, "Woche (7 Tage, 3 Mahlzeiten)"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(9, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_WOCHE_SIEBEN_TAGE_FUENF_MAHLZEITEN, "Woche (7 Tage, 5 Mahlzeiten)"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(11, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_TAG_EIN_MAHLZEIT, "Tag"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(12, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_TAG_DREI_MAHLZEITEN, "Tag (3 Mahlzeiten)"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(13, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_TAG_FUENF_MAHLZEITEN, "Tag (5 Mahlzeiten)"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(14, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_TAG_EIN_MAHLZEIT, "Montag"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(15, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_TAG_EIN_MAHLZEIT, "Dienstag"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(16, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_TAG_EIN_MAHLZEIT, "Mittwoch"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(17, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_TAG_EIN_MAHLZEIT, "Donnerstag"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(18, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_TAG_EIN_MAHLZEIT, "Freitag"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(19, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_TAG_EIN_MAHLZEIT, "Samstag"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(20, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_TAG_EIN_MAHLZEIT, "Sonntag"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(22, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_MAHLZEIT, "Frühstück"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(23, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_MAHLZEIT, "Zwischenmahlzeit"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(24, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_MAHLZEIT, "Mittagessen"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(25, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.ZEITRAUM_MAHLZEIT, "Abendessen"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(26, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.LEERZEILE, string.Empty));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(9, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.KOMMENTAR, "Kommentar"));
-            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(1, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.UEBERSCHRIFT, "Überschrift"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(4, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.VierWochen5Tage3Mahlzeiten, "4 Wochen (5 Tage, 3 Mahlzeiten)"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(5, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.VierWochen5Tage5Mahlzeiten, "4 Wochen (5 Tage, 5 Mahlzeiten)"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(6, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.VierWochen7Tage3Mahlzeiten, "4 Wochen (7 Tage, 3 Mahlzeiten)"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(7, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.VierWochen7Tage5Mahlzeiten, "4 Wochen (7 Tage, 5 Mahlzeiten)"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(9, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Woche, "Woche"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(4, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Woche5Tage, "Woche (5 Tage)"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(5, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Woche5Tage3Mahlzeiten, "Woche (5 Tage, 3 Mahlzeiten)"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(6, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Woche5Tage5Mahlzeiten, "Woche (5 Tage, 5 Mahlzeiten)"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(7, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Woche7Tage, "Woche (7 Tage)"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(8, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Woche7Tage3Mahlzeiten, "Woche (7 Tage, 3 Mahlzeiten)"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(9, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Woche7Tage5Mahlzeiten, "Woche (7 Tage, 5 Mahlzeiten)"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(11, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Tag, "Tag"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(12, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Tag3Mahlzeiten, "Tag (3 Mahlzeiten)"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(13, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Tag5Mahlzeiten, "Tag (5 Mahlzeiten)"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(14, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Tag, "Montag"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(15, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Tag, "Dienstag"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(16, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Tag, "Mittwoch"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(17, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Tag, "Donnerstag"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(18, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Tag, "Freitag"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(19, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Tag, "Samstag"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(20, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Tag, "Sonntag"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(22, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Mahlzeit, "Frühstück"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(23, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Mahlzeit, "Zwischenmahlzeit"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(24, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Mahlzeit, "Mittagessen"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(25, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Mahlzeit, "Abendessen"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(26, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Trennzeile, string.Empty));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(9, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Kommentar, "Kommentar"));
+            sonderzeilenRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(1, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Ueberschrift, "Überschrift"));
             
             this.sonderzeileBindingSource.DataSource = this.sonderzeilenRows;
             this.dg_Sonderzeilen.Columns[0].Visible = false;
 
             // IDs 1 to 3 fall outside both ranges in dataObjectAusSonderzeile, so recipe and
             // intake rows are always handed over as a single Sonderzeile.
-            sonderzeilenRezeptRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(1, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.UEBERSCHRIFT, "Überschrift"));
-            sonderzeilenRezeptRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(2, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.LEERZEILE, string.Empty));
+            sonderzeilenRezeptRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(1, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Ueberschrift, "Überschrift"));
+            sonderzeilenRezeptRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(2, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Trennzeile, string.Empty));
 
-            sonderzeilenVerzehrRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(3, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.UEBERSCHRIFT, "Überschrift"));
+            sonderzeilenVerzehrRows.Add(new TELROBEX.ALLEVIO.Lib.Sonderzeile(3, TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Ueberschrift, "Überschrift"));
 
         }
         //-------------------------------------------------------------------------

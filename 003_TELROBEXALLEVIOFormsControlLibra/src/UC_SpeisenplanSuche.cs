@@ -29,7 +29,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             public DateTime Zeitstempel { get; set; }
         }
 
-        private IList<meinSpeisenplanTyp> ergebnismengeAlle;
+        private List<meinSpeisenplanTyp> ergebnismengeAlle;
 
         private Boolean? isRowsSelected = null;
 

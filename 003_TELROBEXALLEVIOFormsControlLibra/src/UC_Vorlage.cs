@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using TELROBEX.ALLEVIO.Lib;
 using System.Drawing.Printing;
 using System.Diagnostics;
-using TELROBEX.ALLEVIO.Lib.CopyPasteObjects;
+using static TELROBEX.ALLEVIO.Lib.CopyPasteObjects;
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {

@@ -309,25 +309,25 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche
                 // The mode is ORed in as well, because in Rezeptsuche and Lebensmittelsuche the
                 // boxes are disabled and their checked state alone is not relied on.
                 if (this.chbInRezepteSuchen.Checked || (this.modus == SuchModus.Rezeptsuche))
-                    { konfig.Einstellungen |= EinstellungsFlags.SucheInRezepten; }
+                    { konfig.Einstellungen |= EinstellungsFlags.REZEPTE_SUCHEN; }
                 if (this.chbInLebensmittelSuchen.Checked || (this.modus == SuchModus.Lebensmittelsuche))
-                    { konfig.Einstellungen |= EinstellungsFlags.SucheInLebensmitteln; }
+                    { konfig.Einstellungen |= EinstellungsFlags.LEBENSMITTEL_SUCHEN; }
                 if (this.chbInVariationen.Checked)
-                    { konfig.Einstellungen |= EinstellungsFlags.SucheInVariationen; }
+                    { konfig.Einstellungen |= EinstellungsFlags.VARIATIONEN_SUCHEN; }
                 if (this.chbInRezeptenVerwendete.Checked)
-                    { konfig.Einstellungen |= EinstellungsFlags.SucheInRezeptVarianten; }
+                    { konfig.Einstellungen |= EinstellungsFlags.NUR_IN_REZEPTEN_VERWENDETE; }
                 if (this.chbInBLSSchluesselSuchen.Checked)
-                    { konfig.Einstellungen |= EinstellungsFlags.SucheNachSchluesseln; }
+                    { konfig.Einstellungen |= EinstellungsFlags.SUCHBEGRIFF_IN_BLS_SCHLUESSEL; }
                 if (this.chbInNamenSuchen.Checked)
-                    { konfig.Einstellungen |= EinstellungsFlags.SucheNachName; }
+                    { konfig.Einstellungen |= EinstellungsFlags.SUCHBEGRIFF_IN_NAMEN; }
                 if (this.chbInBeschreibung.Checked)
-                    { konfig.Einstellungen |= EinstellungsFlags.SucheNachBeschreibung; }
+                    { konfig.Einstellungen |= EinstellungsFlags.SUCHBEGRIFF_IN_BESCHREIBUNG; }
                 if (this.chbInZubereitung.Checked)
-                    { konfig.Einstellungen |= EinstellungsFlags.SucheNachZubereitung; }
+                    { konfig.Einstellungen |= EinstellungsFlags.SUCHBEGRIFF_IN_ZUBEREITUNG; }
                 if (this.chbInAnrichtinformation.Checked)
-                    { konfig.Einstellungen |= EinstellungsFlags.SucheNachAnrichtinformation; }
+                    { konfig.Einstellungen |= EinstellungsFlags.SUCHBEGRIFF_IN_ANRICHTINFORMATION; }
                 if (this.chbSynonymeVerwenden.Checked)
-                    { konfig.Einstellungen |= EinstellungsFlags.SynonymeVerwenden; }
+                    { konfig.Einstellungen |= EinstellungsFlags.SYNONYME_VERWENDEN; }
 
                 return konfig;
             }
@@ -412,18 +412,18 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche
                 // The mode overrides the stored flags: a recipe search always searches recipes and
                 // never foods, a food search the reverse, so a template cannot widen the scope the
                 // mode allows.
-                this.chbInRezepteSuchen.Checked = ((value.Einstellungen.HasFlag(EinstellungsFlags.SucheInRezepten)) || (this.modus == SuchModus.Rezeptsuche))
+                this.chbInRezepteSuchen.Checked = ((value.Einstellungen.HasFlag(EinstellungsFlags.REZEPTE_SUCHEN)) || (this.modus == SuchModus.Rezeptsuche))
                                                   && (this.modus != SuchModus.Lebensmittelsuche);
-                this.chbInLebensmittelSuchen.Checked = ((value.Einstellungen.HasFlag(EinstellungsFlags.SucheInLebensmitteln)) || (this.modus == SuchModus.Lebensmittelsuche))
+                this.chbInLebensmittelSuchen.Checked = ((value.Einstellungen.HasFlag(EinstellungsFlags.LEBENSMITTEL_SUCHEN)) || (this.modus == SuchModus.Lebensmittelsuche))
                                                         && (this.modus != SuchModus.Rezeptsuche);
-                this.chbInVariationen.Checked = value.Einstellungen.HasFlag(EinstellungsFlags.SucheInVariationen);
-                this.chbInRezeptenVerwendete.Checked = value.Einstellungen.HasFlag(EinstellungsFlags.SucheInRezeptVarianten);
-                this.chbInBLSSchluesselSuchen.Checked = value.Einstellungen.HasFlag(EinstellungsFlags.SucheNachSchluesseln);
-                this.chbInNamenSuchen.Checked = value.Einstellungen.HasFlag(EinstellungsFlags.SucheNachName);
-                this.chbInBeschreibung.Checked = value.Einstellungen.HasFlag(EinstellungsFlags.SucheNachBeschreibung);
-                this.chbInZubereitung.Checked = value.Einstellungen.HasFlag(EinstellungsFlags.SucheNachZubereitung);
-                this.chbInAnrichtinformation.Checked = value.Einstellungen.HasFlag(EinstellungsFlags.SucheNachAnrichtinformation);
-                this.chbSynonymeVerwenden.Checked = value.Einstellungen.HasFlag(EinstellungsFlags.SynonymeVerwenden);
+                this.chbInVariationen.Checked = value.Einstellungen.HasFlag(EinstellungsFlags.VARIATIONEN_SUCHEN);
+                this.chbInRezeptenVerwendete.Checked = value.Einstellungen.HasFlag(EinstellungsFlags.NUR_IN_REZEPTEN_VERWENDETE);
+                this.chbInBLSSchluesselSuchen.Checked = value.Einstellungen.HasFlag(EinstellungsFlags.SUCHBEGRIFF_IN_BLS_SCHLUESSEL);
+                this.chbInNamenSuchen.Checked = value.Einstellungen.HasFlag(EinstellungsFlags.SUCHBEGRIFF_IN_NAMEN);
+                this.chbInBeschreibung.Checked = value.Einstellungen.HasFlag(EinstellungsFlags.SUCHBEGRIFF_IN_BESCHREIBUNG);
+                this.chbInZubereitung.Checked = value.Einstellungen.HasFlag(EinstellungsFlags.SUCHBEGRIFF_IN_ZUBEREITUNG);
+                this.chbInAnrichtinformation.Checked = value.Einstellungen.HasFlag(EinstellungsFlags.SUCHBEGRIFF_IN_ANRICHTINFORMATION);
+                this.chbSynonymeVerwenden.Checked = value.Einstellungen.HasFlag(EinstellungsFlags.SYNONYME_VERWENDEN);
 
                 this.erneuereNaehrstoffSpalten();
                 this.erneuereZusatzstoffSpalten();

@@ -411,10 +411,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche
             switch (Modus)
             {
                 case SuchModus.Lebensmittelsuche:
-                    aktVorlage.Einstellungen |= EinstellungsFlags.Lebensmittelsuche;
+                    aktVorlage.Einstellungen |= EinstellungsFlags.LEBENSMITTEL_SUCHEN;
                     break;
                 case SuchModus.Rezeptsuche:
-                    aktVorlage.Einstellungen |= EinstellungsFlags.Rezeptsuche;
+                    aktVorlage.Einstellungen |= EinstellungsFlags.REZEPTE_SUCHEN;
                     break;
                 default:
                     break;
