@@ -232,6 +232,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             this.gv_Speisenplan.Name = "gv_Speisenplan";
             this.gv_Speisenplan.Dock = DockStyle.Fill;
             this.gv_Speisenplan.AutoGenerateColumns = false;
+            this.gv_Speisenplan.MultiSelect = false;
             this.gv_Speisenplan.DataSource = this.bindingSource_ActiveGridRow;
             this.gv_Speisenplan.AllowUserToAddRows = false;
             this.gv_Speisenplan.AllowUserToDeleteRows = false;

@@ -42,7 +42,19 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             this.contextVerzehrsprotokoll = context;
             this.klientContext = klientcontext;
             InitializeComponent();
-            zeigeLebensmittel(true);
+        }
+
+        /// <summary>
+        /// Die Zeilen werden erst beim Laden aufgebaut, wenn das Grid seine Bindung hergestellt hat; danach wählt
+        /// der Load-Handler die Woche und trägt die Mengen ein.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (contextVerzehrsprotokoll != null)
+            {
+                zeigeLebensmittel(true);
+            }
+            base.OnLoad(e);
         }
 
         /// <summary>

@@ -157,7 +157,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         {
 
 
-            if (gv_Verzehrprotokoll.Rows.Count > 0)
+            // While the grid rebinds, the selection can change with no current row.
+            if (gv_Verzehrprotokoll.CurrentRow != null)
             {
                 // The counter is 1-based, so the third of ten rows shows "3/10".
                 lblCounter.Text = "" + (gv_Verzehrprotokoll.CurrentRow.Index + 1) + "/" + gv_Verzehrprotokoll.Rows.Count;
