@@ -227,12 +227,12 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 return true;
 
             // PAL-Wert aus der Parametertabelle
-            if (!parametertab.ContainsKey(ParEnum.PALWert))
+            if (!parametertab.ContainsKey(ParEnum.P_Allg_PAL))
                 return true;
 
             // The PAL value is compared with exact double equality. Any difference after
             // conversion, however small, counts as a change.
-            if ((double)parametertab[ParEnum.PALWert] != Convert.ToDouble(gridRow[VorgabenEnum.PAL].Cells[ES_Wert.Index].Value))
+            if ((double)parametertab[ParEnum.P_Allg_PAL] != Convert.ToDouble(gridRow[VorgabenEnum.PAL].Cells[ES_Wert.Index].Value))
                 return true;
             return false;
         }
