@@ -94,6 +94,43 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
+        public void GvReferenzwertImportZerlegtDieIdUndErsetztDieTabelle()
+        {
+            string werte = string.Join(";", Enumerable.Range(2, 41).Select(i => i + ",5")), datei = Path.Combine(verzeichnis, "gv.csv");
+            File.WriteAllText(datei, "Kopf\r\nKopf\r\nKopf\r\n1010101;Alt;" + werte + "\r\n", Encoding.UTF7);
+            GV_ReferenzWerte_Import.import(datei);
+            File.WriteAllText(datei, "Kopf\r\nKopf\r\nKopf\r\n1021403;Kantine;" + werte + "\r\n2030702;Fehler;x;" + werte + "\r\n", Encoding.UTF7);
+            GV_ReferenzWerte_Import.import(datei);
+
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var gv = Assert.Single(ctx.GV_Referenzwerte.ToList());
+                Assert.Equal(new object[] { "1021403", 1, 2, 1.4, 3, "Kantine", 2.5, 42.5 }, new object[] { gv.GV_Referenz_ID, gv.GV_Bereich_ID, gv.DACH_Gruppe_ID, gv.PAL, gv.Verpflegung_ID, gv.Name, gv.GCALZB, gv.MMN });
+            }
+        }
+
+        [Fact]
+        public void SportImportLegtSportartAnUndAktualisiertIhreWerteJeGewicht()
+        {
+            string datei = Path.Combine(verzeichnis, "sport.csv");
+            string kopf = "Schluessel;Sportart;" + string.Join(";", Enumerable.Range(0, 25).Select(i => (50 + i * 2.5).ToString(new CultureInfo("de-DE"))));
+            File.WriteAllText(datei, kopf + "\r\n901;Rudern;" + string.Join(";", Enumerable.Range(0, 25).Select(i => i + ",5")) + "\r\n", Encoding.UTF7);
+            Sport_Energieverbrauch_Import.import(datei);
+            File.WriteAllText(datei, kopf + "\r\n901;Rudern neu;" + string.Join(";", Enumerable.Range(0, 25).Select(i => i * 2 + ",5")) + "\r\n", Encoding.UTF7);
+            Sport_Energieverbrauch_Import.import(datei);
+
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                Parameter sport = ctx.ParameterMenge.Single(p => p.Schluessel == 901);
+                Assert.Equal(new object[] { "Rudern", "S-901", 11, "min" }, new object[] { sport.Name, sport.Kennung, sport.Kategorie_ID, sport.Einheit });
+                var werte = ctx.Sport_EnergieverbrauchMenge.Where(w => w.Parameter_ID == sport.Parameter_ID).OrderBy(w => w.Gewicht_kg).ToList();
+                Assert.Equal(25, werte.Count);
+                Assert.Equal(new double?[] { 50.0, 0.5 }, new double?[] { werte[0].Gewicht_kg, werte[0].Energieverbrauch_kcal });
+                Assert.Equal(new double?[] { 55.0, 4.5 }, new double?[] { werte[2].Gewicht_kg, werte[2].Energieverbrauch_kcal });
+            }
+        }
+
+        [Fact]
         public void ZusatzstoffImportLegtNeueAnUndAktualisiertVorhandene()
         {
             string datei = Path.Combine(verzeichnis, "zusatzstoffe.csv");
