@@ -5,8 +5,8 @@ namespace BrivoFen
 {
     /// <summary>
     /// Each constructor logs and may show a message box while the exception object is being
-    /// created, before it is thrown. Every overload calls the parameterless base constructor, so
-    /// Message and InnerException never hold the passed values.
+    /// created, before it is thrown. Every overload but the one that takes only a message calls the
+    /// parameterless base constructor, so Message and InnerException never hold the passed values.
     /// </summary>
     public class TelrobexException : Exception
     {
