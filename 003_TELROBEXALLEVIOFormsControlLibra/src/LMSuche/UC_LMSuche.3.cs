@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.Data.ConnectionUI;
 using TELROBEX.ALLEVIO.Lib.LMSuche;
 using TELROBEX.ALLEVIO.Lib;
 using TELROBEX.ALLEVIO.ImportExport;
