@@ -67,7 +67,7 @@ namespace TELROBEX.ALLEVIO
             });
             eintrag(menueAuswertung, "Sitzungsprotokoll", () =>
                 new Auswertungszeitraum_Sitzungsprotokoll(context, klientContext,
-                    context.KontaktMenge.OfType<Benutzer>().First(b => b.Kontakt_ID == klientContext.Benutzer_ID),
+                    context.KontaktMenge.OfType<DB_Access.Benutzer>().First(b => b.Kontakt_ID == klientContext.Benutzer_ID),
                     context.KontaktMenge.OfType<Klient>().FirstOrDefault(k => k.Kontakt_ID == klientContext.Kontakt_ID)).ShowDialog(this));
             eintrag(menueAuswertung, "Auswertung Speisenplan", () => new Auswertung_Speisenplan(context, klientContext, "W", Speisenplanverwaltung.Sp_id).ShowDialog(this));
             eintrag(menueAuswertung, "Menüplan (Kantine)", () => new Kantinenplan_Auswahl(context, klientContext).ShowDialog(this));
@@ -184,7 +184,7 @@ namespace TELROBEX.ALLEVIO
                     return;
                 string vorlagePfad = Path.Combine(Path.GetTempPath(), vorlage.Dateiname);
                 File.WriteAllBytes(vorlagePfad, vorlage.Inhalt);
-                int schema = context.KontaktMenge.OfType<Benutzer>().Where(b => b.Kontakt_ID == klientContext.Benutzer_ID).Select(b => b.Rezept_Schema).First();
+                int schema = context.KontaktMenge.OfType<DB_Access.Benutzer>().Where(b => b.Kontakt_ID == klientContext.Benutzer_ID).Select(b => b.Rezept_Schema).First();
                 ODT_Export.rezeptExport(new List<int> { geoeffnetesRezept_ID }, vorlagePfad, dialog.FileName, klientContext, schema, 0);
             }
         }

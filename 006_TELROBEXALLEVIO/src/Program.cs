@@ -21,7 +21,7 @@ namespace TELROBEX.ALLEVIO
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             AufrufParameter.Lesen(args);
-            EFPostgres.PgConfiguration.Setzen();
+            EFPostgres.PostgresConfiguration.Setzen();
 
             Thread splash = new Thread(Settings.Default.Layoutfarbe == "gruen"
                 ? new ThreadStart(SplashScreenThread.ShowGVSplashScreen)

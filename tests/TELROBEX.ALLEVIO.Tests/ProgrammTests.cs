@@ -1,0 +1,245 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using TELROBEX.ALLEVIO.DB_Access;
+using TELROBEX.ALLEVIO.FormsControlLibrary;
+using TELROBEX.ALLEVIO.Lib;
+using TELROBEX.ALLEVIO.TELROBEXSystem;
+using TELROBEX.ALLEVIO.TELROBEXSystem.Properties;
+using Xunit;
+
+// The program's state is process-wide (SystemVariablen, settings, the card terminal, the clipboard).
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TELROBEX.ALLEVIO.Tests
+{
+    /// <summary>
+    /// Part 006: the licence check of the start, and the main window (screens, host contract,
+    /// menus) as the start creates it after a passing check.
+    /// </summary>
+    [Collection("Datenbank")]
+    public class ProgrammTests : IDisposable
+    {
+        private readonly List<string> geschlosseneDialoge = new List<string>();
+        private readonly Timer dialogSchliesser = new Timer { Interval = 300 };
+        private Hauptfenster fenster;
+
+        private readonly System.Globalization.CultureInfo kultur = System.Threading.Thread.CurrentThread.CurrentCulture;
+
+        public ProgrammTests()
+        {
+            // the program reads dates as written in German (dd.MM.yyyy)
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            // Closes every dialog a step opens, so that the test goes on; the titles are kept.
+            dialogSchliesser.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    geschlosseneDialoge.Add(form.Text + "|" + form.GetType().Name + "|" + string.Join("/", form.Controls.Cast<Control>().Select(c => c.Text)) + "|" + string.Join("/", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
+                    form.AutoValidate = AutoValidate.Disable;
+                    form.BeginInvoke(new Action(() => { form.DialogResult = DialogResult.Cancel; form.Close(); }));
+                }
+            };
+        }
+
+        public void Dispose()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = kultur;
+            dialogSchliesser.Dispose();
+            if (fenster != null)
+                fenster.Dispose();
+        }
+
+        private static object feld(object objekt, string name)
+        {
+            return objekt.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(objekt);
+        }
+
+        /// <summary>Creates the main window as the start does after a passing licence check.</summary>
+        private Hauptfenster NeuesHauptfenster()
+        {
+            ALLEVIO_SQL_DatabaseEntities context = ALLEVIO_SQL_DatabaseEntities.New();
+            SystemVariablen.Benutzer_ID = Program.gibBenutzer_ID(context);
+            fenster = new Hauptfenster(context, new KlientContext(new ParameterTabelle()) { Benutzer_ID = SystemVariablen.Benutzer_ID });
+            dialogSchliesser.Start();
+            fenster.Show();
+            Application.DoEvents(); // Shown: reminders or the client search
+            return fenster;
+        }
+
+        private static int AnlegenKlient(string nachname)
+        {
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var admin = ctx.KontaktMenge.OfType<Benutzer>().Single(b => b.Kontakt_ID == 1);
+                // filled as UC_Kontaktdaten.neuer_Klient fills a new client
+                var klient = new Klient { Anrede = "Frau", Vorname = "Greta", Nachname = nachname, Zeitstempel = DateTime.Now, Geburtstag = new DateTime(1975, 3, 2), IstMaennlich = false,
+                    Beruf = "", Email = "", Adresszusatz = "", FaxNr = "", Freitext = "", Geburtsname = "", Handy = "", Krankenkasse = "", Land = "Deutschland", Ort = "Berlin",
+                    PLZ = "10115", Strasse = "Weg 1", Telefon = "", Titel = "", Versicherungs_Nr = "", Krankenkassen_Nr = 0, Krankenkasse_GueltigBis = DateTime.Today };
+                ctx.KontaktMenge.AddObject(klient);
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, KontaktMenge_Klient = klient });
+                ctx.SaveChanges();
+                ctx.Klient_TerminMenge.AddObject(new Klient_Termin { Kontakt_ID = klient.Kontakt_ID, Termin = DateTime.Today });
+                ctx.SaveChanges();
+                return klient.Kontakt_ID;
+            }
+        }
+
+        private void OeffneKlientUeberSuche(string suchtext)
+        {
+            UC_KlientenSuche suche = fenster.KlientenSuche;
+            fenster.zeigeSeite(suche);
+            ((TextBox)feld(suche, "txtSuche")).Text = suchtext;
+            suche.btnSuche_Click(this, EventArgs.Empty);
+            suche.GetType().GetMethod("sendValuesToMain", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(suche, null);
+        }
+
+        [Fact]
+        public void Lizenzpruefung_lehnt_ab_und_setzt_keine_Lizenzmerkmale()
+        {
+            AufrufParameter.Register_license = true;
+            int? lizenz_ID;
+            bool benutzergebunden;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.False(LicenseCheck.CheckLicense(ctx, out lizenz_ID, out benutzergebunden));
+            Assert.Null(lizenz_ID);
+            Assert.False(benutzergebunden);
+            Assert.False(LizenzFeatures.IstGVlizenz || LizenzFeatures.IstNetzwerklizenz || LizenzFeatures.IstTestlizenz || LizenzFeatures.IstUpgradelizenz || LizenzFeatures.IstLightlizenz);
+        }
+
+        [Fact]
+        public void Klient_wird_gesucht_und_in_die_Kontaktdaten_geoeffnet()
+        {
+            int klientId = AnlegenKlient("Sucherin");
+            NeuesHauptfenster();
+
+            OeffneKlientUeberSuche("Sucherin");
+            Assert.Same(fenster.Kontaktdaten, feld(fenster, "aktiveSeite"));
+            Assert.Contains("Greta Sucherin", fenster.Text);
+
+            // the data screen holds the client; saving a changed name through toolStripSpeichern_Click is not
+            // checked here: under Mono the screen's text boxes do not attach to their BindingSource, so its
+            // validation of the (empty) fields refuses the save
+            Klient geoeffnet = (Klient)((BindingSource)feld(fenster.Kontaktdaten, "klientBindingSource")).List[0];
+            Assert.Equal(klientId, geoeffnet.Kontakt_ID);
+        }
+
+        [Fact]
+        public void Jede_Seite_oeffnet_fuer_den_Klienten_einer_Erinnerung()
+        {
+            int klientId = AnlegenKlient("Erinnerte");
+            NeuesHauptfenster();
+            // ErinnerungFunctionPointer: opens the reminder's client and jumps to the named screen
+            fenster.Erinnerungen.ErinnerungFunctionPointer.DynamicInvoke("UC_Verzehrsprotokoll", klientId, "Termin");
+            Assert.Same(fenster.Verzehrsprotokoll, feld(fenster, "aktiveSeite"));
+            Assert.Contains("Greta Erinnerte", fenster.Text);
+
+            // Analyse, Lebensmittel and Rezepte embed UC_Energiekreis, whose chart (System.Windows.Forms.DataVisualization)
+            // Mono does not implement: they are left out here. Kontaktdaten comes last: under Mono its text boxes do
+            // not attach to their BindingSource, so its validation refuses to leave it. Parameter and Vorgaben need the
+            // basic parameters that a client gets when created through the screens (Grundparameter).
+            HashSet<object> gezeigt = new HashSet<object>();
+            foreach (ToolStripMenuItem eintrag in ((ToolStripMenuItem)feld(fenster, "menueSeiten")).DropDownItems.Cast<ToolStripMenuItem>()
+                .Where(e => e.Text != "Analyse" && e.Text != "Lebensmittel" && e.Text != "Rezepte" && e.Text != "Parameter" && e.Text != "Vorgaben").OrderBy(e => e.Text == "Kontaktdaten"))
+            {
+                Assert.True(eintrag.Enabled, eintrag.Text);
+                eintrag.PerformClick();
+                gezeigt.Add(feld(fenster, "aktiveSeite"));
+                Assert.Contains(feld(fenster, "aktiveSeite"), ((Panel)feld(fenster, "inhalt")).Controls.Cast<Control>());
+            }
+            Assert.Equal(9, gezeigt.Count);
+        }
+
+        [Fact]
+        public void Werkzeugleiste_wird_von_den_Seiten_geschaltet()
+        {
+            NeuesHauptfenster();
+            ToolStrip werkzeugleiste = (ToolStrip)feld(fenster, "werkzeugleiste");
+            Assert.False(werkzeugleiste.Items["Rechte speichern"].Enabled);
+            fenster.zeigeSeite(fenster.Rechteverwaltung);
+            fenster.Rechteverwaltung.starten_Bearbeiten();
+            Assert.True(werkzeugleiste.Items["Rechte speichern"].Enabled);
+            Assert.True(werkzeugleiste.Items["Bearbeiten abbrechen"].Enabled);
+        }
+
+        [Fact]
+        public void Jeder_Menuedialog_oeffnet()
+        {
+            AnlegenKlient("Menue");
+            NeuesHauptfenster();
+            OeffneKlientUeberSuche("Menue");
+            foreach (string menue in new[] { "menueAuswertung", "menueExtras" })
+            {
+                foreach (ToolStripMenuItem eintrag in ((ToolStripMenuItem)feld(fenster, menue)).DropDownItems)
+                {
+                    IEnumerable<ToolStripMenuItem> dialoge = eintrag.DropDownItems.Count > 0 ? eintrag.DropDownItems.Cast<ToolStripMenuItem>() : new[] { eintrag };
+                    // the analysis entries need UC_Analyse, whose chart Mono does not implement; closing the licence
+                    // dialog ends the application when no licence is valid; the recipe document needs an open recipe;
+                    // Zusatzstoffeverwaltung binds an ordered query, which Mono's BindingSource cannot take once additives exist
+                    foreach (ToolStripMenuItem dialog in dialoge.Where(d => d.Text != "Rezepte neu berechnen" && d.Text != "Rezeptdokument" && d.Text != "Lizenzen verwalten" && d.Text != "Zusatzstoffe" && !d.Text.StartsWith("Analyse") && d.Text != "Referenzwerte zum Datum"))
+                    {
+                        int vorher = geschlosseneDialoge.Count;
+                        dialog.PerformClick();
+                        Assert.True(geschlosseneDialoge.Count > vorher, dialog.Text);
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void Optionen_speichern_den_Dokumentenpfad()
+        {
+            string alterPfad = Settings.Default.DokumentenPfad;
+            string pfad = Path.Combine(Path.GetTempPath(), "ALLEVIO-Dokumente");
+            try
+            {
+                Optionen optionen = new Optionen();
+                optionen.felder["DokumentenPfad"].Text = pfad;
+                optionen.speichern();
+                Assert.Equal(pfad, new Settings().DokumentenPfad);
+            }
+            finally
+            {
+                Settings.Default.DokumentenPfad = alterPfad;
+                Settings.Default.Save();
+            }
+        }
+
+        [Fact]
+        public void Karte_einlesen_legt_den_Klienten_der_Karte_an()
+        {
+            // a KVK image for the card terminal stand-in (see KartenTests): name, birth date, insurer
+            string kartendatei = Path.GetTempFileName();
+            MemoryStream felder = new MemoryStream();
+            foreach (string wert in new[] { "\x80" + "AOK Berlin", "\x81" + "1234567", "\x82" + "987654321", "\x83" + "1000", "\x85Karla", "\x87Kartenfrau", "\x88" + "24121969", "\x8D" + "1230" })
+            {
+                felder.WriteByte((byte)wert[0]);
+                felder.WriteByte((byte)(wert.Length - 1));
+                felder.Write(Encoding.ASCII.GetBytes(wert.Substring(1)), 0, wert.Length - 1);
+            }
+            byte[] speicher = new[] { (byte)0x60, (byte)felder.Length }.Concat(felder.ToArray()).ToArray();
+            File.WriteAllBytes(kartendatei, new[] { (byte)0, (byte)(speicher.Length >> 8), (byte)speicher.Length }.Concat(speicher).ToArray());
+            Environment.SetEnvironmentVariable("ALLEVIO_KARTENDATEI", kartendatei);
+            try
+            {
+                NeuesHauptfenster();
+                fenster.karteEinlesen();
+                // a new client of the card, in the data screen, to be saved by the user
+                Klient klient = (Klient)((BindingSource)feld(fenster.Kontaktdaten, "klientBindingSource")).List[0];
+                Assert.Equal(System.Data.Entity.EntityState.Added, klient.EntityState);
+                Assert.Equal("Kartenfrau", klient.Nachname);
+                Assert.Equal("Karla", klient.Vorname);
+                Assert.Equal(new DateTime(1969, 12, 24), klient.Geburtstag);
+                Assert.True(fenster.Kontaktdaten.pruefen_Neudaten());
+            }
+            finally
+            {
+                File.Delete(kartendatei);
+            }
+        }
+    }
+}
