@@ -22,7 +22,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         /// <summary>
         /// One context per control instance. The write-access query in ReadOnly runs against it.
         /// </summary>
-        private ALLEVIO_SQL_DatabaseEntities contextSpeisenplan = new ALLEVIO_SQL_DatabaseEntities();
+        private ALLEVIO_SQL_DatabaseEntities contextSpeisenplan;
         private TELROBEX.ALLEVIO.Lib.KlientContext klientcontext;
         /// <summary>
         /// Zeiger auf die Funktion der Aktualisierung der Dialogseite
@@ -263,8 +263,6 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
         // DRAG AND DROP
 
-        // to see if we are in a dragging operation
-        bool Dragging = false;
 
         private System.ComponentModel.IContainer components;
         private ActiveGrid gv_Speisenplan;

@@ -60,7 +60,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 double menge;
                 foreach (var item in VP_Zeile)
                 {
-                    System.Data.Objects.ObjectQuery<BLS_LM_Inhaltstoffe> inhaltstoffQuery = contextVerzehrsprotokoll.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>();
+                    System.Data.Entity.Core.Objects.ObjectQuery<BLS_LM_Inhaltstoffe> inhaltstoffQuery = contextVerzehrsprotokoll.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>();
                     inhaltstoffe = inhaltstoffQuery.Where( inh => inh.LM_ID == item.LM_ID);
                     menge = (double)item.Menge.Value / 100;
                     // Here the factor is rounded before adding, so 125 g becomes 1.25 but 3 g
@@ -157,7 +157,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         {
 
 
-            if (gv_Verzehrprotokoll.Rows.Count > 0)
+            // While the grid rebinds, the selection can change with no current row.
+            if (gv_Verzehrprotokoll.CurrentRow != null)
             {
                 // The counter is 1-based, so the third of ten rows shows "3/10".
                 lblCounter.Text = "" + (gv_Verzehrprotokoll.CurrentRow.Index + 1) + "/" + gv_Verzehrprotokoll.Rows.Count;
