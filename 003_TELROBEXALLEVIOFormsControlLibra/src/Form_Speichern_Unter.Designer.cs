@@ -69,7 +69,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             this.cb_Sammlung.Size = new System.Drawing.Size(324, 25);
             this.cb_Sammlung.TabIndex = 3;
             this.cb_Sammlung.ValueMember = "LM_Sammlung_ID";
-            this.cb_Sammlung.SelectedIndexChanged += new System.EventHandler(this.cb_Sammlung_SelectedIndexChanged);
+            // 
+            // bindingSource_Sammlung
+            // 
+            this.bindingSource_Sammlung.CurrentChanged += new System.EventHandler(this.bindingSource_Sammlung_CurrentChanged);
             // 
             // lbl_Untergruppe
             // 

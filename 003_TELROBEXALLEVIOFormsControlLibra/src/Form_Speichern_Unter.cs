@@ -35,7 +35,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 abort = true;
             }
             bindingSource_Sammlung.DataSource = sammlungen;
-            cb_Sammlung_SelectedIndexChanged(cb_Sammlung, EventArgs.Empty);
+            bindingSource_Sammlung_CurrentChanged(bindingSource_Sammlung, EventArgs.Empty);
         }
 
         public class EingabeValidatingEventArgs : System.ComponentModel.CancelEventArgs
@@ -57,11 +57,12 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         public delegate void EingabeValidating(object sender, EingabeValidatingEventArgs e);
         EingabeValidating eingabevalidating;
 
-        private void cb_Sammlung_SelectedIndexChanged(object sender, EventArgs e)
+        private void bindingSource_Sammlung_CurrentChanged(object sender, EventArgs e)
         {
-            if (cb_Sammlung.SelectedValue is int)
+            LM_Sammlung sammlung = bindingSource_Sammlung.Current as LM_Sammlung;
+            if (sammlung != null)
             {
-                int sammlung_ID = (int)cb_Sammlung.SelectedValue;
+                int sammlung_ID = sammlung.LM_Sammlung_ID;
                 bindingSource_Untergruppe.DataSource = contextSammlung.BLS_UntergruppeMenge
                     .Where(u => u.LM_Sammlung_ID == sammlung_ID)
                     .OrderBy(u => u.LM_UgruppeName).ToList();
@@ -72,7 +73,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         {
             txt_Eingabe_Validating(txt_Eingabe, new CancelEventArgs());
             // Ohne Untergruppe kann der Datensatz nicht gespeichert werden.
-            errorProviderEingabe.SetError(cb_Untergruppe, cb_Untergruppe.SelectedValue == null ? "Bitte wählen Sie eine Untergruppe aus" : null);
+            errorProviderEingabe.SetError(cb_Untergruppe, bindingSource_Untergruppe.Current == null ? "Bitte wählen Sie eine Untergruppe aus" : null);
             if (errorProviderEingabe.GetError(txt_Eingabe) == String.Empty && errorProviderEingabe.GetError(cb_Untergruppe) == String.Empty)
             {
                 this.DialogResult = DialogResult.OK;
@@ -114,14 +115,17 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             this.Text = ueberschrift;
             lbl_Beschreibung.Text = beschreibung;
             this.eingabevalidating = eingabevalidating;
-            if (sammlungs_ID > 0)
+            int id = sammlungs_ID;
+            int position = ((List<LM_Sammlung>)bindingSource_Sammlung.DataSource).FindIndex(s => s.LM_Sammlung_ID == id);
+            if (position >= 0)
             {
-                cb_Sammlung.SelectedValue = sammlungs_ID;
-                cb_Sammlung_SelectedIndexChanged(cb_Sammlung, EventArgs.Empty);
+                bindingSource_Sammlung.Position = position;
             }
-            if (untergruppen_ID > 0)
+            id = untergruppen_ID;
+            position = ((List<BLS_Untergruppe>)bindingSource_Untergruppe.DataSource).FindIndex(u => u.LM_Ugruppe_ID == id);
+            if (position >= 0)
             {
-                cb_Untergruppe.SelectedValue = untergruppen_ID;
+                bindingSource_Untergruppe.Position = position;
             }
 
             txt_Eingabe.Text = resultstring;
@@ -129,8 +133,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             resultstring = txt_Eingabe.Text;
             if (res == DialogResult.OK)
             {
-                sammlungs_ID = (int)cb_Sammlung.SelectedValue;
-                untergruppen_ID = (int)cb_Untergruppe.SelectedValue;
+                sammlungs_ID = ((LM_Sammlung)bindingSource_Sammlung.Current).LM_Sammlung_ID;
+                untergruppen_ID = ((BLS_Untergruppe)bindingSource_Untergruppe.Current).LM_Ugruppe_ID;
             }
             return res;
         }
