@@ -57,6 +57,43 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
+        public void Loeschfunktionen_loescht_Klienten_und_Speisenplaene_mit_ihren_Zeilen()
+        {
+            int klientId, spId;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var admin = ctx.KontaktMenge.OfType<Benutzer>().First();
+                var bls = ctx.LM_Sammlung.First(s => s.Typ == "B");
+                var hg = new BLS_Hauptgruppe { LM_HgruppeName = "Obst", LM_HGruppe_Bez = "O", LM_Sammlung_ID = bls.LM_Sammlung_ID };
+                var ug = new BLS_Untergruppe { LM_UgruppeName = "Kernobst", LM_UGruppe_Bez = "O1", BLS_HauptgruppeMenge = hg, LM_Sammlung = bls };
+                var apfel = new BLS_LM_Inhaltstoffe { LM_Schluessel = "X200001", LM_Name = "Apfel", LM_Sammlung = bls, BLS_UntergruppeMenge = ug, GP = 120 };
+                var plan = new Speisenplan { Name = "Woche 1", Sammlungs_ID = bls.LM_Sammlung_ID, Zeitstempel = DateTime.Now, DACH_Gruppe_ID = 1, PersonenAnzahl = 1 };
+                plan.SP_Aufbau.Add(new SP_Aufbau_Lebensmittel { BLS_LebensmittelMenge = apfel, Menge = 120 });
+                ctx.Speisenplan.AddObject(plan);
+                ctx.SaveChanges();
+                var klient = new Klient { Anrede = "Frau", Vorname = "Eva", Nachname = "Beispiel", Zeitstempel = DateTime.Now, Geburtstag = new DateTime(1970, 1, 1), SP_ID = plan.SP_ID };
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, KontaktMenge_Klient = klient });
+                klient.Klient_Termin.Add(new Klient_Parameter { Termin = DateTime.Now, Freitext = "", Parameter_Wert = 70 });
+                klient.VP_Vorlage.Add(new VP_Vorlage_Lebensmittel { BLS_LebensmittelMenge = apfel });
+                ctx.SaveChanges();
+                klientId = klient.Kontakt_ID; spId = plan.SP_ID;
+            }
+
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                Assert.True(Loeschfunktionen.löscheSPliste(ctx, new List<int> { spId }));
+                Assert.Null(ctx.KontaktMenge.OfType<Klient>().Single(k => k.Kontakt_ID == klientId).SP_ID);
+                Assert.True(Loeschfunktionen.löscheKlientliste(ctx, new List<int> { klientId }));
+            }
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                Assert.False(ctx.Speisenplan.Any(sp => sp.SP_ID == spId));
+                Assert.False(ctx.KontaktMenge.Any(k => k.Kontakt_ID == klientId));
+                Assert.False(ctx.Klient_TerminMenge.Any(t => t.Kontakt_ID == klientId));
+            }
+        }
+
+        [Fact]
         public void Suchmaske_der_Klientensuche_wird_mit_denselben_Feldwerten_wiederhergestellt()
         {
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
