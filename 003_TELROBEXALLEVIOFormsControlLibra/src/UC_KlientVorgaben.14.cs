@@ -185,9 +185,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             }
 
             // The children page is shown only when children are not profiled separately and the
-            // age value is at least 12 months; in every other case it is removed.
-            if  ( ((bool)parametertab[ParEnum.extra_Kinder_Profilieren])==true ||  
-                    (Convert.ToInt32(parametertab[ParEnum.P_Allg_Alter_Monat])) < 12)
+            // age is at least 12 years; in every other case it is removed.
+            if  ( parametertab.IsTrue(ParEnum.extra_Kinder_Profilieren) ||  
+                    (Convert.ToInt32(parametertab[ParEnum.P_Allg_Alter_Jahr])) < 12)
             {
                 if (tabControl1.TabPages.Contains(tabPageKinder) == true)
                 {
@@ -197,8 +197,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             else
             {
                 if ( tabControl1.TabPages.Contains(tabPageKinder) == false && 
-                     (bool)parametertab[ParEnum.extra_Kinder_Profilieren] == false &&
-                     (Convert.ToInt32(parametertab[ParEnum.P_Allg_Alter_Monat])) >= 12 )
+                     !parametertab.IsTrue(ParEnum.extra_Kinder_Profilieren) &&
+                     (Convert.ToInt32(parametertab[ParEnum.P_Allg_Alter_Jahr])) >= 12 )
                 {
                     // Seite "Kinder" wird vor der letzten Seite eingefügt.
                     tabControl1.TabPages.Insert(tabControl1.TabPages.Count-1, tabPageKinder);

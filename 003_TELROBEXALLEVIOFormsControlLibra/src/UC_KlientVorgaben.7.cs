@@ -84,10 +84,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
             try
             {
-                // The age in months decides the branches: under 1 month counts as baby, 18 months
-                // or more counts as erwachsen.
-                bool baby = (int)parametertab[ParEnum.P_Allg_Alter_Monat] < 1;
-                bool erwachsen = (int)parametertab[ParEnum.P_Allg_Alter_Monat] >= 18;
+                // The age in years decides the branches: under 1 year counts as baby, 18 years or
+                // more counts as erwachsen.
+                bool baby = (int)parametertab[ParEnum.P_Allg_Alter_Jahr] < 1;
+                bool erwachsen = (int)parametertab[ParEnum.P_Allg_Alter_Jahr] >= 18;
 
                 eigeneEnergievorgaben = (gridRow[VorgabenEnum.Individueller_Energierichtwert].Cells[ES_Wert.Index].Value.ToString() == "ja");
 

@@ -267,7 +267,11 @@ GenDatabaseDefinition.Inhaltsstoff.F183,GenDatabaseDefinition.Inhaltsstoff.PK,Ge
             klientContext = klientcontext;
 
             InitializeComponent();
+            // The grids raise value changes while their rows are built; the calculations wait for
+            // zeigeVorgaben.
+            disable_event = true;
             lade_Gridviews();
+            disable_event = false;
         }
 
         #region Helpers

@@ -162,7 +162,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 
                 // The children tab is removed for breastfeeding clients and for clients under 15,
                 // and shown otherwise. The age comes from parametertab as an integer.
-                if ((bool)parametertab[ParEnum.Einstellung_Stillen] == true || Convert.ToInt32(parametertab[ParEnum.P_Allg_Alter_Jahr]) < 15) 
+                if (parametertab.IsTrue(ParEnum.Einstellung_Stillen) || Convert.ToInt32(parametertab[ParEnum.P_Allg_Alter_Jahr]) < 15) 
                 {
                     if (this.tabControl1.TabPages.Contains(this.tabPageKinder))
                     {
@@ -176,7 +176,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 {
                     // The Contains check stops the tab from being inserted a second time on
                     // repeated calls.
-                    if (!this.tabControl1.TabPages.Contains(this.tabPageKinder) && (bool)parametertab[ParEnum.Einstellung_Stillen] == false && Convert.ToInt32(parametertab[ParEnum.P_Allg_Alter_Jahr]) >= 15)
+                    if (!this.tabControl1.TabPages.Contains(this.tabPageKinder) && !parametertab.IsTrue(ParEnum.Einstellung_Stillen) && Convert.ToInt32(parametertab[ParEnum.P_Allg_Alter_Jahr]) >= 15)
                     {
                         // Kind Tab wird wieder angezeigt
                         this.tabControl1.TabPages.Insert(tabControl1.TabPages.Count - 1 , this.tabPageKinder);
