@@ -1,0 +1,198 @@
+// Tests of part 003 (screens of issue 10): the screens open with their controls, a consumption protocol keeps the amounts
+// entered per weekday, a menu plan keeps a recipe placed in a day block.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using TELROBEX.ALLEVIO.DB_Access;
+using TELROBEX.ALLEVIO.FormsControlLibrary;
+using TELROBEX.ALLEVIO.Lib;
+using TELROBEX.ALLEVIO.TELROBEXSystem;
+using Xunit;
+
+namespace TELROBEX.ALLEVIO.Tests
+{
+    [Collection("Datenbank")]
+    public class ScreenTests
+    {
+        private static int klientID, lebensmittelID, rezeptID, sammlungID;
+
+        public ScreenTests()
+        {
+            SystemVariablen.Benutzer_ID = 1;
+            if (klientID != 0)
+                return;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var admin = ctx.KontaktMenge.OfType<Benutzer>().First(b => b.Kontakt_ID == 1);
+                var klient = new Klient { Anrede = "Herr", Vorname = "Max", Nachname = "Protokoll", Zeitstempel = DateTime.Now, Geburtstag = new DateTime(1970, 1, 1), IstMaennlich = true };
+                ctx.KontaktMenge.AddObject(klient);
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, KontaktMenge_Klient = klient });
+                var bls = ctx.LM_Sammlung.First(s => s.Typ == "B");
+                var plaene = new LM_Sammlung { SammlungName = "Pläne", Besitzer_ID = 1, Typ = "S", Oeffentlich = true, Zeitstempel = DateTime.Now };
+                ctx.LM_Sammlung.AddObject(plaene);
+                var portion = ctx.GP_Einheit.First();
+                var hg = new BLS_Hauptgruppe { LM_HgruppeName = "Obst", LM_HGruppe_Bez = "F", LM_Sammlung_ID = bls.LM_Sammlung_ID };
+                var ug = new BLS_Untergruppe { LM_UgruppeName = "Kernobst", LM_UGruppe_Bez = "F1", BLS_HauptgruppeMenge = hg, LM_Sammlung = bls };
+                var apfel = new BLS_LM_Inhaltstoffe { LM_Schluessel = "F110000", LM_Name = "Apfel", LM_Sammlung = bls, BLS_UntergruppeMenge = ug, GP = 120, GP_Einheit = portion, GCAL = 52 };
+                var mus = new BLS_LM_Inhaltstoffe { LM_Schluessel = "R000010", LM_Name = "Apfelmus", IstRezept = true, LM_Sammlung = bls, BLS_UntergruppeMenge = ug, GP = 150, GP_Einheit = portion, GCAL = 80 };
+                mus.Rezept = new Rezept { PersonenAnzahl = 2, Beschreibung = "Mus" };
+                mus.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_Lebensmittel { Position = 1, Menge = 300, BLS_LebensmittelMenge = apfel });
+                ctx.BLS_LebensmittelMenge.AddObject(apfel);
+                ctx.BLS_LebensmittelMenge.AddObject(mus);
+                ctx.SaveChanges();
+                klientID = klient.Kontakt_ID;
+                lebensmittelID = apfel.LM_ID;
+                rezeptID = mus.LM_ID;
+                sammlungID = plaene.LM_Sammlung_ID;
+            }
+        }
+
+        private static KlientContext Klient()
+        {
+            return new KlientContext(new ParameterTabelle()) { Kontakt_ID = klientID, Benutzer_ID = 1, Rollen_ID = 2 };
+        }
+
+        private static UC_KlientVorgaben KlientVorgaben(ALLEVIO_SQL_DatabaseEntities ctx)
+        {
+            var vorgaben = new UC_KlientVorgaben(ctx, Klient());
+            vorgaben.zeigeVorgaben();
+            return vorgaben;
+        }
+
+        private static Form Zeigen(Control bildschirm)
+        {
+            var form = new Form { Width = 1000, Height = 700 };
+            bildschirm.Dock = DockStyle.Fill;
+            form.Controls.Add(bildschirm);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static T Steuerelement<T>(Control bildschirm, string name) where T : Control
+        {
+            return (T)bildschirm.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void JederBildschirmOeffnetMitSeinenSteuerelementen()
+        {
+            var ctx = ALLEVIO_SQL_DatabaseEntities.New();
+            var bildschirme = new Control[]
+            {
+                new UC_Verzehrsprotokoll(ctx, Klient()) { setToolstripStatusFunctionPointer = new Action<object[], bool>((namen, frei) => { }) },
+                KlientVorgaben(ctx),
+                new UC_Rechteverwaltung(ctx, Klient()) { setToolstripStatusFunctionPointer = new Action<object[], bool>((namen, frei) => { }) },
+                new UC_Speisenplanverwaltung(ctx, Klient()),
+            };
+            foreach (Control bildschirm in bildschirme)
+            {
+                using (Form form = Zeigen(bildschirm))
+                {
+                    Assert.True(bildschirm.Controls.Count > 0, bildschirm.GetType().Name);
+                    Assert.NotEmpty(bildschirm.Controls.Find(bildschirm is UC_Verzehrsprotokoll ? "gv_Verzehrprotokoll" : bildschirm is UC_KlientVorgaben ? "gv_Energiebilanz" : bildschirm is UC_Rechteverwaltung ? "gv_Klienten" : "gv_Speisenplan", true));
+                }
+            }
+            // The import form loads the file chosen in its file dialog when it is shown, so here it is only built.
+            using (var import = new ALLEVIO_ImportExport_Form(ctx, Klient()))
+            {
+                Assert.NotEmpty(import.Controls.Find("tvALLEVIO_Import", true));
+                Assert.NotEmpty(import.Controls.Find("gvSammlung", true));
+            }
+        }
+
+        [Fact]
+        public void MengenFuerMontagUndDienstagWerdenAlsVerzehrDieserTageGespeichertUndWiederGezeigt()
+        {
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                ctx.VP_Vorlage.AddObject(new VP_Vorlage_Lebensmittel { Klient_ID = klientID, LM_ID = lebensmittelID, Position = 1, istAktiv = true });
+                ctx.SaveChanges();
+            }
+            DateTime montag;
+            using (var protokoll = new UC_Verzehrsprotokoll(ALLEVIO_SQL_DatabaseEntities.New(), Klient()) { setToolstripStatusFunctionPointer = new Action<object[], bool>((namen, frei) => { }) })
+            using (Form form = Zeigen(protokoll))
+            {
+                montag = protokoll.VP_WochenAnfang;
+                Assert.Equal(DayOfWeek.Monday, montag.DayOfWeek);
+                var grid = Steuerelement<DataGridView>(protokoll, "gv_Verzehrprotokoll");
+                Assert.Equal("Apfel", grid.Rows[0].Cells["Lebensmittel"].Value);
+                foreach (var eingabe in new[] { Tuple.Create("Mo", "150"), Tuple.Create("Di", "80") })
+                {
+                    grid.CurrentCell = grid.Rows[0].Cells[eingabe.Item1];
+                    Assert.True(grid.BeginEdit(false));
+                    grid.EditingControl.Text = eingabe.Item2;
+                    Assert.True(grid.EndEdit());
+                }
+            }
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var gespeichert = ctx.VP_Aufbau.Where(a => a.Klient_ID == klientID).OrderBy(a => a.Datum).ToList();
+                Assert.Equal(new[] { montag, montag.AddDays(1) }, gespeichert.Select(a => a.Datum));
+                Assert.Equal(new double?[] { 150, 80 }, gespeichert.Select(a => a.Menge));
+                Assert.All(gespeichert, a => Assert.Equal(lebensmittelID, a.LM_ID));
+            }
+            using (var protokoll = new UC_Verzehrsprotokoll(ALLEVIO_SQL_DatabaseEntities.New(), Klient()) { setToolstripStatusFunctionPointer = new Action<object[], bool>((namen, frei) => { }) })
+            using (Form form = Zeigen(protokoll))
+            {
+                var grid = Steuerelement<DataGridView>(protokoll, "gv_Verzehrprotokoll");
+                Assert.Equal("150", grid.Rows[0].Cells["Mo"].Value);
+                Assert.Equal("80", grid.Rows[0].Cells["Di"].Value);
+                Assert.Null(grid.Rows[0].Cells["Mi"].Value);
+                Assert.Equal(230.0, grid.Rows[0].Cells["Summe1"].Value);
+            }
+        }
+
+        [Fact]
+        public void SpeisenplanMitEinemRezeptAnEinemTagWirdGespeichertUndMitDiesemWiederGeladen()
+        {
+            int sp_ID;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var speisenplan = new Speisenplan { Name = "Woche 1", Sammlungs_ID = sammlungID, Zeitstempel = DateTime.Now, PersonenAnzahl = 1, Dauer_Tage = 1, Verpflegung_ID = 1 };
+                speisenplan.SP_Aufbau.Add(new SP_Aufbau_Kommentar { Text = "Gesamtsumme", istUeberschrift = true, Position = 1, SP_Aufbau_Parent_ID = 0 });
+                speisenplan.SP_Aufbau.Add(new SP_Aufbau_Kommentar { Text = "Montag", istUeberschrift = true, Zeilentyp = (int)Sonderzeile.Typ.Tag, Position = 2, SP_Aufbau_Parent_ID = 4 });
+                speisenplan.SP_Aufbau.Add(new SP_Aufbau_Lebensmittel { LM_ID = rezeptID, Menge = 300, Position = 3, SP_Aufbau_Parent_ID = 4 });
+                speisenplan.SP_Aufbau.Add(new SP_Aufbau_Kommentar { Text = "Summe Montag", istUeberschrift = true, Zeilentyp = (int)Sonderzeile.Typ.Tag, Position = 4, SP_Aufbau_Parent_ID = 1 });
+                ctx.Speisenplan.AddObject(speisenplan);
+                ctx.SaveChanges();
+                sp_ID = speisenplan.SP_ID;
+            }
+            using (var plan = new UC_Speisenplanverwaltung(ALLEVIO_SQL_DatabaseEntities.New(), Klient()))
+            using (Form form = Zeigen(plan))
+            {
+                plan.zeige_Speisenplan(sp_ID);
+                Assert.False(plan.ReadOnly);
+                Assert.True(plan.speichern_Daten());
+            }
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                Assert.Equal(new[] { 1, 2, 3, 4 }, ctx.SP_AufbauMenge.Where(a => a.SP_ID == sp_ID).Select(a => a.Position).OrderBy(p => p).ToArray());
+            }
+            using (var plan = new UC_Speisenplanverwaltung(ALLEVIO_SQL_DatabaseEntities.New(), Klient()))
+            using (Form form = Zeigen(plan))
+            {
+                plan.zeige_Speisenplan(sp_ID);
+                var grid = Steuerelement<ActiveGrid>(plan, "gv_Speisenplan");
+                List<ActiveGrid.ActiveGridRow> zeilen = Zeilen(grid);
+                Assert.Equal(new[] { "Referenzwerte", "Gesamtsumme", "Montag", "Apfelmus", "Summe Montag" }, zeilen.Select(z => z.Bezeichnung));
+                Assert.Equal(rezeptID, zeilen[3].LM_ID);
+                Assert.Equal(300, zeilen[3].Menge);
+                Assert.Equal(2, zeilen[3].Portion);
+                Assert.Equal(Sonderzeile.Typ.Tag, zeilen[2].ZeilenTyp);
+                Assert.Equal(new[] { false, true, false, false, true }, zeilen.Select(z => z.IstSummenzeile));
+                Assert.Same(grid.Rows[4], grid.Rows[3].Tag);
+                Assert.Same(grid.Rows[1], grid.Rows[4].Tag);
+                Assert.Equal(300, zeilen[4].Menge);
+                Assert.Equal(300, zeilen[1].Menge);
+                Assert.Equal(240, zeilen[1].GCAL);
+            }
+        }
+
+        private static List<ActiveGrid.ActiveGridRow> Zeilen(ActiveGrid grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => (ActiveGrid.ActiveGridRow)r.DataBoundItem).ToList();
+        }
+    }
+}
