@@ -388,7 +388,9 @@ namespace EFPostgres
                     {
                         var input = Relation(((DbElementExpression)e).Argument);
                         string a = Alias();
-                        return input.Shape.Map(c => "(SELECT " + a + "." + Q(c) + " FROM " + input.From + " AS " + a + ")");
+                        var element = input.Shape.Map(c => "(SELECT " + a + "." + Q(c) + " FROM " + input.From + " AS " + a + ")");
+                        // a scalar subquery: the rows have one column, and its value is the element
+                        return e.ResultType.EdmType is PrimitiveType ? element.Leaves().Single() : element;
                     }
                 case DbExpressionKind.NewInstance:
                     {

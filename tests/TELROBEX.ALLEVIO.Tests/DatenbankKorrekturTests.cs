@@ -1,0 +1,49 @@
+// Tests of the database corrections (branch dbfix): the detailed client search with a diet filter, the reference rows the code's enums name.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using TELROBEX.ALLEVIO.DB_Access;
+using TELROBEX.ALLEVIO.FormsControlLibrary;
+using TELROBEX.ALLEVIO.Lib;
+using Xunit;
+
+namespace TELROBEX.ALLEVIO.Tests
+{
+    [Collection("Datenbank")]
+    public class DatenbankKorrekturTests
+    {
+        [Fact]
+        public void ErweiterteSucheFindetNurKlientenMitDerGewaehltenKostform()
+        {
+            int mitKostform, kostform;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var admin = ctx.KontaktMenge.OfType<Benutzer>().First(b => b.Kontakt_ID == 1);
+                var diaet = new Attribut { Attributname = "Glutenfrei", Kategorie_ID = (int)enum_kat.Kat_Medizinische_Ernaehrung };
+                var klienten = new[] { "Kostform", "Ohne" }.Select(n => new Klient { Anrede = "Frau", Vorname = "Eva", Nachname = n, Zeitstempel = DateTime.Now, Geburtstag = new DateTime(1990, 1, 1) }).ToList();
+                foreach (var klient in klienten)
+                {
+                    ctx.KontaktMenge.AddObject(klient);
+                    ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = (int)Enums.Benutzerrollen.Mitarbeiter, KontaktMenge_Benutzer = admin, KontaktMenge_Klient = klient });
+                }
+                ctx.Klient_AttributMenge.AddObject(new Klient_Attribut { AttributMenge = diaet, Klient = klienten[0] });
+                ctx.SaveChanges();
+                mitKostform = klienten[0].Kontakt_ID;
+                kostform = diaet.Attribut_ID;
+            }
+            using (var suche = new UC_KlientenSuche(ALLEVIO_SQL_DatabaseEntities.New(), new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1 }) { SetToolstripStatusFunctionPointer = new Action<object[], bool>((namen, frei) => { }) })
+            {
+                // Mono's combo boxes take their first item when they are bound, and that adds it to the filter: start with empty filters
+                foreach (var name in new[] { "gv_Kostform", "gv_Attribut_Allgemein" })
+                    ((DataGridView)suche.Controls.Find(name, true).Single()).Rows.Clear();
+                var kostformen = (ComboBox)suche.Controls.Find("cb_Kostform", true).Single();
+                kostformen.SelectedIndex = -1;
+                kostformen.SelectedValue = kostform;
+                suche.starteSucheErweitert();
+                var treffer = (List<Klient>)((DataGridView)suche.Controls.Find("gvSuche", true).Single()).DataSource;
+                Assert.Equal(new[] { mitKostform }, treffer.Select(k => k.Kontakt_ID));
+            }
+        }
+    }
+}
