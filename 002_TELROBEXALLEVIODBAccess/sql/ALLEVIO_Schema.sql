@@ -1013,7 +1013,7 @@ ALTER TABLE "VP_Vorlage_Lebensmittel" ADD CONSTRAINT "FK_VP_Vorlage_Lebensmittel
 
 -- Fixed reference rows the program expects to find (no foods, clients or licences).
 INSERT INTO "RollenMenge" ("Rollen_ID", "Name") VALUES (1, 'Administrator'), (2, 'Besitzer'), (3, 'Mitwirken'), (4, 'Lesen');
-INSERT INTO "KategorieMenge" ("Kategorie_ID", "Name") VALUES (0, 'Allgemein'), (1, 'Körperdaten'), (2, 'Laborwerte'), (11, 'Sport'), (20, 'Merkmale');
+INSERT INTO "KategorieMenge" ("Kategorie_ID", "Name") VALUES (0, 'Allgemein'), (1, 'Körperdaten'), (2, 'Laborwerte'), (11, 'Sport'), (20, 'Merkmale'), (22, 'Diät-Spezialvorgabe');
 INSERT INTO "KontaktMenge" ("Kontakt_ID", "Anrede", "Nachname", "Zeitstempel") VALUES (1, 'Herr', 'Administrator', LOCALTIMESTAMP);
 INSERT INTO "KontaktMenge_Benutzer" ("Kontakt_ID", "Benutzername", "Passwort", "Windows_Auth", "Suche_Pro_Menge", "Suche_Pro_Einheit", "Suche_Tab", "Suche_Max_Treffer", "Anzeige_Schema", "Rezept_Schema", "Erinnerungstage", "Erinnerungstage_Geburtstag", "SMTP_Server", "SMTP_Port", "SMTP_Enable_SSL", "SMTP_Use_default_credentials", "SMTP_Username", "SMTP_Passwort", "Allergenhinweis_Anzeigen", "Benutzerdefinierte_Allergenkennzeichen") VALUES (1, 'Administrator', '', false, 100, 'g', '', 500, 1, 1, 7, 7, '', 25, false, false, '', '', false, false);
 INSERT INTO "Benutzer_RollenMenge" ("User_Rollen_ID", "Rollen_ID", "Benutzer_ID") VALUES (1, 1, 1);
@@ -1250,7 +1250,7 @@ INSERT INTO "DACH_GruppeMenge" ("DACH_Kurzbezeichnung", "Bezeichnung", "Jahr_Von
 ('SW4', 'Schwangere ab 4. Monat', NULL, NULL, 4, 7, false, true),
 ('SW7', 'Schwangere ab 7. Monat', NULL, NULL, 7, 10, false, true),
 ('ST', 'Stillende', NULL, NULL, NULL, NULL, true, false);
-INSERT INTO "GV_BereichMenge" ("GV_Bereich_ID", "Name") VALUES (1, 'Betriebsverpflegung'), (2, 'Schulverpflegung'), (3, 'Keine Gemeinschaftsverpflegung');
+INSERT INTO "GV_BereichMenge" ("GV_Bereich_ID", "Name") VALUES (1, 'Sofortversorgung'), (2, 'Schulverpflegung'), (3, 'Keine Gemeinschaftsverpflegung'), (4, 'Seniorenverpflegung'), (5, 'Betriebsverpflegung');
 INSERT INTO "VerpflegungMenge" ("Bezeichnung", "AnteilTageszufuhr") VALUES ('Frühstück', 0.25), ('Mittagessen', 0.33), ('Abendessen', 0.25), ('Zwischenmahlzeit', 0.17), ('Ganztagsverpflegung', 1);
 
 DO $$ BEGIN

@@ -59,9 +59,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
     public enum DACH_Alter
     {
         /// <summary>10 bis unter 13 Jahre, steht in der GV für 10 bis unter 19 Jahre.</summary>
-        JugendSchuelerPubertaetum = 6,
+        JugendSchuelerPubertaetum = 9,
         /// <summary>19 bis unter 25 Jahre, steht in der GV für 19 bis unter 65 Jahre.</summary>
-        Junge_Erw = 9
+        Junge_Erw = 12
     }
 
     /// <summary>

@@ -45,5 +45,44 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.Equal(new[] { mitKostform }, treffer.Select(k => k.Kontakt_ID));
             }
         }
+
+        [Fact]
+        public void SpeisenplanFuerSeniorenZeigtDieAltersgruppeDerGemeinschaftsverpflegung()
+        {
+            int sp_ID;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var plaene = new LM_Sammlung { SammlungName = "Heimpläne", Besitzer_ID = 1, Typ = "S", Oeffentlich = true, Zeitstempel = DateTime.Now };
+                var speisenplan = new Speisenplan { Name = "Heim", LM_Sammlung = plaene, Zeitstempel = DateTime.Now, PersonenAnzahl = 1, Dauer_Tage = 1, Verpflegung_ID = 2 };
+                speisenplan.SP_Aufbau.Add(new SP_Aufbau_Kommentar { Text = "Gesamtsumme", istUeberschrift = true, Position = 1, SP_Aufbau_Parent_ID = 0 });
+                ctx.Speisenplan.AddObject(speisenplan);
+                ctx.GV_Referenzwerte.AddObject(new GV_Referenzwerte { GV_Referenz_ID = "4121402", GV_Bereich_ID = (int)GV.Senioren, DACH_Gruppe_ID = 12, Verpflegung_ID = 2, PAL = 1.4, Name = "Mittagessen" });
+                ctx.SaveChanges();
+                sp_ID = speisenplan.SP_ID;
+            }
+            using (var plan = new UC_Speisenplanverwaltung(ALLEVIO_SQL_DatabaseEntities.New(), new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1 }))
+            using (var form = new Form { Width = 1000, Height = 700 })
+            {
+                plan.Dock = DockStyle.Fill;
+                form.Controls.Add(plan);
+                form.Show();
+                plan.zeige_Speisenplan(sp_ID);
+                var bereiche = (ComboBox)plan.Controls.Find("cb_GVBereich", true).Single();
+                Assert.Equal((int)GV.Sofortversorgung, ((GV_BereichMenge)bereiche.Items[0]).GV_Bereich_ID);
+                bereiche.SelectedValue = (int)GV.Senioren;
+                Assert.Equal("Seniorenverpflegung", bereiche.Text);
+                Assert.Equal("19 bis unter 65 Jahre", plan.Controls.Find("cb_DACH", true).Single().Text);
+            }
+        }
+
+        [Fact]
+        public void DiaetvorgabeWirdInIhrerKategorieGespeichert()
+        {
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                ctx.AttributMenge.AddObject(new Attribut { Attributname = "Natriumarm", Attributschluessel = (int)enum_kat.Kat_Diaet_Spezialvorgabe * 10000, Kategorie_ID = (int)enum_kat.Kat_Diaet_Spezialvorgabe });
+                ctx.SaveChanges();
+            }
+        }
     }
 }
