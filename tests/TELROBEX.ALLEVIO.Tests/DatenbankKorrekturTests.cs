@@ -84,5 +84,17 @@ namespace TELROBEX.ALLEVIO.Tests
                 ctx.SaveChanges();
             }
         }
+
+        [Fact]
+        public void SpeisenplanverwaltungOhneKontextNimmtDieDatenbankAusDerKonfiguration()
+        {
+            using (var plan = new UC_Speisenplanverwaltung())
+            using (var form = new Form())
+            {
+                form.Controls.Add(plan);
+                form.Show();
+                Assert.NotEmpty(((ComboBox)plan.Controls.Find("cb_GVBereich", true).Single()).Items);
+            }
+        }
     }
 }
