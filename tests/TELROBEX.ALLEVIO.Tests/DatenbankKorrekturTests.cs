@@ -1,4 +1,4 @@
-// Tests of the database corrections (branch dbfix): the detailed client search with a diet filter, the reference rows the code's enums name.
+// Tests of the database corrections (branch dbfix): the detailed client search with a diet filter, the reference rows the code's enums name, the named connection in the configuration.
 using System;
 using System.Collections.Generic;
 using System.Linq;
