@@ -90,21 +90,22 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         // append count of rights
                         foreach (dynamic row in (IEnumerable)chkquery)
                         {
-                            // Roles nest: role 1 grants read, write and view, role 2 grants write
-                            // and view, role 3 grants view only. Each role row raises every right
-                            // it implies, so the counts add up across all selected entries.
-                            if (row.Rollen_ID == 1)
+                            // Roles nest: role 2 (owner) grants owner, contribute and read, role 3
+                            // grants contribute and read, role 4 grants read only. Each role row
+                            // raises every right it implies, so the counts add up across all
+                            // selected entries.
+                            if (row.Rollen_ID == 2)
                             {
                                 liCountR++;
                                 liCountW++;
                                 liCountS++;
                             }
-                            else if (row.Rollen_ID == 2)
+                            else if (row.Rollen_ID == 3)
                             {
                                 liCountW++;
                                 liCountS++;
                             }
-                            else if (row.Rollen_ID == 3)
+                            else if (row.Rollen_ID == 4)
                                 liCountS++;
                         }
                     }

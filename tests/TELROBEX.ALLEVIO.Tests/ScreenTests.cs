@@ -190,6 +190,32 @@ namespace TELROBEX.ALLEVIO.Tests
             }
         }
 
+        [Fact]
+        public void GesetzteUndEntfernteKlientenrechteWerdenBeimSpeichernAngelegtUndGeloescht()
+        {
+            using (var rechte = new UC_Rechteverwaltung(ALLEVIO_SQL_DatabaseEntities.New(), Klient()) { setToolstripStatusFunctionPointer = new Action<object[], bool>((namen, frei) => { }) })
+            using (Form form = Zeigen(rechte))
+            {
+                var klienten = Steuerelement<DataGridView>(rechte, "gv_Klienten");
+                DataGridViewRow klient = klienten.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["Kontakt_ID"].Value == klientID);
+                klienten.ClearSelection();
+                klient.Selected = true;
+                rechte.starten_Bearbeiten();
+                var benutzer = Steuerelement<DataGridView>(rechte, "gv_Benutzer");
+                DataGridViewRow admin = benutzer.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["Benutzer_ID"].Value == 1);
+                Assert.Equal(new object[] { true, true, true }, new[] { "Eigentuemer", "Mitwirken", "Lesen" }.Select(spalte => admin.Cells[spalte].Value));
+                admin.Cells["Eigentuemer"].Value = false;
+                admin.Cells["Mitwirken"].Value = false;
+                Assert.True(rechte.speichern_Daten());
+            }
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                Assert.Equal(new[] { 4 }, ctx.Benutzer_RollenMenge.OfType<Benutzer_Klienten_Rollen>().Where(r => r.Klient_ID == klientID && r.Benutzer_ID == 1).Select(r => r.Rollen_ID).ToArray());
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = 2, Benutzer_ID = 1, Klient_ID = klientID });
+                ctx.SaveChanges();
+            }
+        }
+
         private static List<ActiveGrid.ActiveGridRow> Zeilen(ActiveGrid grid)
         {
             return grid.Rows.Cast<DataGridViewRow>().Select(r => (ActiveGrid.ActiveGridRow)r.DataBoundItem).ToList();
