@@ -16,6 +16,12 @@ namespace TELROBEX.ALLEVIO.Tests
     public class ScreenTests
     {
         private static int klientID, lebensmittelID, rezeptID, sammlungID;
+        private static readonly List<Exception> fehlerBeimZeigen = new List<Exception>();
+
+        static ScreenTests()
+        {
+            Application.ThreadException += (sender, e) => fehlerBeimZeigen.Add(e.Exception);
+        }
 
         public ScreenTests()
         {
@@ -62,11 +68,13 @@ namespace TELROBEX.ALLEVIO.Tests
 
         private static Form Zeigen(Control bildschirm)
         {
+            fehlerBeimZeigen.Clear();
             var form = new Form { Width = 1000, Height = 700 };
             bildschirm.Dock = DockStyle.Fill;
             form.Controls.Add(bildschirm);
             form.Show();
             Application.DoEvents();
+            Assert.Empty(fehlerBeimZeigen);
             return form;
         }
 
