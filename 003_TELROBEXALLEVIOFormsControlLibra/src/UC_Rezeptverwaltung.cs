@@ -194,7 +194,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
             // The string must match the column Name set in the designer. An unknown name returns
             // null from the indexer and the next line throws.
-            string portionColumn = "PortionDataGridViewTextBoxColumn";
+            string portionColumn = "portionDataGridViewTextBoxColumn";
             // "0.0" affects only the display, so 12.34 shows as 12.3 while the stored value stays
             // unchanged.
             activeRezeptGrid.Columns[portionColumn].DefaultCellStyle.Format = "0.0";
@@ -205,7 +205,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
             // Same display rules as the portion column: one decimal place, right-aligned, no
             // sorting.
-            string mengeColumn = "MengeDataGridViewTextBoxColumn";
+            string mengeColumn = "mengeDataGridViewTextBoxColumn";
             activeRezeptGrid.Columns[mengeColumn].DefaultCellStyle.Format = "0.0";
             activeRezeptGrid.Columns[mengeColumn].SortMode = DataGridViewColumnSortMode.NotSortable;
             activeRezeptGrid.Columns[mengeColumn].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
