@@ -16,6 +16,12 @@ namespace TELROBEX.ALLEVIO.Tests
     public class ScreenTests
     {
         private static int klientID, lebensmittelID, rezeptID, sammlungID;
+        private static readonly List<Exception> fehlerBeimZeigen = new List<Exception>();
+
+        static ScreenTests()
+        {
+            Application.ThreadException += (sender, e) => fehlerBeimZeigen.Add(e.Exception);
+        }
 
         public ScreenTests()
         {
@@ -62,11 +68,13 @@ namespace TELROBEX.ALLEVIO.Tests
 
         private static Form Zeigen(Control bildschirm)
         {
+            fehlerBeimZeigen.Clear();
             var form = new Form { Width = 1000, Height = 700 };
             bildschirm.Dock = DockStyle.Fill;
             form.Controls.Add(bildschirm);
             form.Show();
             Application.DoEvents();
+            Assert.Empty(fehlerBeimZeigen);
             return form;
         }
 
@@ -187,6 +195,32 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.Equal(300, zeilen[4].Menge);
                 Assert.Equal(300, zeilen[1].Menge);
                 Assert.Equal(240, zeilen[1].GCAL);
+            }
+        }
+
+        [Fact]
+        public void GesetzteUndEntfernteKlientenrechteWerdenBeimSpeichernAngelegtUndGeloescht()
+        {
+            using (var rechte = new UC_Rechteverwaltung(ALLEVIO_SQL_DatabaseEntities.New(), Klient()) { setToolstripStatusFunctionPointer = new Action<object[], bool>((namen, frei) => { }) })
+            using (Form form = Zeigen(rechte))
+            {
+                var klienten = Steuerelement<DataGridView>(rechte, "gv_Klienten");
+                DataGridViewRow klient = klienten.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["Kontakt_ID"].Value == klientID);
+                klienten.ClearSelection();
+                klient.Selected = true;
+                rechte.starten_Bearbeiten();
+                var benutzer = Steuerelement<DataGridView>(rechte, "gv_Benutzer");
+                DataGridViewRow admin = benutzer.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["Benutzer_ID"].Value == 1);
+                Assert.Equal(new object[] { true, true, true }, new[] { "Eigentuemer", "Mitwirken", "Lesen" }.Select(spalte => admin.Cells[spalte].Value));
+                admin.Cells["Eigentuemer"].Value = false;
+                admin.Cells["Mitwirken"].Value = false;
+                Assert.True(rechte.speichern_Daten());
+            }
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                Assert.Equal(new[] { 4 }, ctx.Benutzer_RollenMenge.OfType<Benutzer_Klienten_Rollen>().Where(r => r.Klient_ID == klientID && r.Benutzer_ID == 1).Select(r => r.Rollen_ID).ToArray());
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = 2, Benutzer_ID = 1, Klient_ID = klientID });
+                ctx.SaveChanges();
             }
         }
 
