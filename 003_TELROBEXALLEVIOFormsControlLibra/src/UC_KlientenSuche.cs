@@ -746,6 +746,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
             attributAllgemeinBindingSource.DataSource = attributMenge.ToList();
             attributKostformBindingSource.DataSource = attributMengeDiaet.ToList();
+            // Mono selects the first item on binding and raises SelectedIndexChanged, which adds it to the filter: start without a choice
+            cb_Kostform.SelectedIndex = cb_Merkmale.SelectedIndex = -1;
+            gv_Kostform.Rows.Clear();
+            gv_Attribut_Allgemein.Rows.Clear();
         }
 
         private void btn_loeschen_Diaet_Click(object sender, EventArgs e)

@@ -1,0 +1,234 @@
+// Tests of branch importform: a client exported to a file is imported back through ALLEVIO_ImportExport_Form (issue 8); the client, menu plan and food searches without a chosen filter find everything.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using TELROBEX.ALLEVIO.DB_Access;
+using TELROBEX.ALLEVIO.FormsControlLibrary;
+using TELROBEX.ALLEVIO.ImportExport;
+using TELROBEX.ALLEVIO.Lib;
+using TELROBEX.ALLEVIO.TELROBEXSystem;
+using Xunit;
+
+namespace TELROBEX.ALLEVIO.Tests
+{
+    [Collection("Datenbank")]
+    public class ImportFormTests
+    {
+        private static object Feld(object objekt, string name, object wert = null)
+        {
+            FieldInfo feld = objekt.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+            if (wert != null)
+                feld.SetValue(objekt, wert);
+            return feld.GetValue(objekt);
+        }
+
+        /// <summary>
+        /// The form's background workers report to the synchronisation context they start under. Mono's
+        /// WindowsFormsSynchronizationContext posts to the thread of the first one made in the process, which need not be this test's.
+        /// </summary>
+        private class FormularKontext : SynchronizationContext
+        {
+            private readonly Control formular;
+
+            public FormularKontext(Control formular)
+            {
+                this.formular = formular;
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                formular.BeginInvoke(d, state);
+            }
+        }
+
+        private static void Warten(Func<bool> bis)
+        {
+            for (DateTime ende = DateTime.Now.AddSeconds(60); !bis() && DateTime.Now < ende; )
+                Application.DoEvents();
+            Assert.True(bis());
+        }
+
+        [Fact]
+        public void ExportierterKlientWirdUeberDasImportformularMitDenGleichenWertenWiederAngelegt()
+        {
+            SystemVariablen.Benutzer_ID = 1;
+            int klientId, parameterId, attributId, joghurtId;
+            var geburtstag = new DateTime(1968, 7, 21);
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var admin = ctx.KontaktMenge.OfType<Benutzer>().First(b => b.Kontakt_ID == 1);
+                var diaet = new Attribut { Attributname = "Laktosefrei", Attributschluessel = 20901, Kategorie_ID = 2 };
+                var klient = new Klient { Anrede = "Frau", Vorname = "Greta", Nachname = "Rückimport", Strasse = "Seeweg 5", PLZ = "54321", Ort = "Tal", Zeitstempel = DateTime.Now, Geburtstag = geburtstag, IstMaennlich = false };
+                ctx.KontaktMenge.AddObject(klient);
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, KontaktMenge_Klient = klient });
+                ctx.Klient_AttributMenge.AddObject(new Klient_Attribut { AttributMenge = diaet, Klient = klient });
+                parameterId = ctx.ParameterMenge.First(p => p.Schluessel == 10001).Parameter_ID;
+                klient.Klient_Termin.Add(new Klient_Parameter { Termin = new DateTime(2020, 3, 2), Freitext = "", Parameter_ID = parameterId, Parameter_Wert = 72.5 });
+                klient.Klient_Termin.Add(new Klient_Sitzungsprotokoll { Termin = new DateTime(2020, 3, 2), Freitext = "Erstgespräch", Protokolltext = "Ziele besprochen" });
+                ctx.Klient_Energievorgaben.AddObject(new Klient_Energievorgaben { KontaktMenge_Klient = klient, Klient_Gewicht = 64, Klient_Groesse = 170, Klient_Energierichtwert_kcal = 2100 });
+                var bls = ctx.LM_Sammlung.First(s => s.Typ == "B");
+                var hg = new BLS_Hauptgruppe { LM_HgruppeName = "Milch", LM_HGruppe_Bez = "M", LM_Sammlung_ID = bls.LM_Sammlung_ID };
+                var ug = new BLS_Untergruppe { LM_UgruppeName = "Joghurt", LM_UGruppe_Bez = "M9", BLS_HauptgruppeMenge = hg, LM_Sammlung = bls };
+                var joghurt = new BLS_LM_Inhaltstoffe { LM_Schluessel = "M910000", LM_Name = "Joghurt", LM_Sammlung = bls, BLS_UntergruppeMenge = ug, GP = 150, GCAL = 60 };
+                klient.VP_Vorlage.Add(new VP_Vorlage_Lebensmittel { BLS_LebensmittelMenge = joghurt, Position = 1, istAktiv = true });
+                klient.VP_Aufbau.Add(new VP_Aufbau { BLS_LebensmittelMenge = joghurt, Menge = 150, Datum = new DateTime(2020, 3, 2) });
+                ctx.SaveChanges();
+                klientId = klient.Kontakt_ID;
+                attributId = diaet.Attribut_ID;
+                joghurtId = joghurt.LM_ID;
+            }
+            string datei = Path.Combine(Path.GetTempPath(), "ALLEVIO-" + Guid.NewGuid() + ".NWBKL");
+            var kontext = new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1, Rollen_ID = 2 };
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                new ALLEVIO_Export(ctx, kontext).allevioExportieren(datei, "Klient", string.Empty, string.Empty, "it.Kontakt_ID = " + klientId);
+                Assert.True(Loeschfunktionen.löscheKlientliste(ctx, new List<int> { klientId }));
+            }
+
+            // what zeigeDateienAusALLEVIO("Klient", directory, file) sets before its file dialog, then Show in place of its ShowDialog;
+            // the protocol dialog at the end is read and closed
+            SynchronizationContext vorher = SynchronizationContext.Current;
+            var protokolle = new List<string>();
+            var aktualisiert = new List<Aktualisieren>();
+            try
+            {
+                using (var import = new ALLEVIO_ImportExport_Form(ALLEVIO_SQL_DatabaseEntities.New(), kontext) { AktualisiereSeiteFunctionPointer = new Action<object, List<Aktualisieren>>((sender, flags) => aktualisiert.AddRange(flags)) })
+                using (var protokollSchliessen = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    SynchronizationContext.SetSynchronizationContext(new FormularKontext(import));
+                    Feld(import, "sicherheitsTyp", "Klient");
+                    Feld(import, "isAdministrativ", false);
+                    import.GetType().GetMethod("bindSammlungenToBindingsources", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(import, null);
+                    ((OpenFileDialog)Feld(import, "openFileDialog")).FileName = datei;
+                    protokollSchliessen.Tick += (sender, e) =>
+                    {
+                        foreach (Import_Protokoll protokoll in Application.OpenForms.OfType<Import_Protokoll>().ToList())
+                        {
+                            protokolle.Add(string.Join("|", protokoll.Controls.Find("txt_Importiert", true).Concat(protokoll.Controls.Find("txt_Unbekannt", true)).Select(t => t.Text)));
+                            protokoll.Close();
+                        }
+                    };
+                    protokollSchliessen.Start();
+                    import.Show();
+                    var baum = (TreeView)import.Controls.Find("tvALLEVIO_Import", true).Single();
+                    Warten(() => baum.Nodes.ContainsKey("Klienten"));
+                    Assert.Equal("Greta_Rückimport_" + geburtstag, Assert.Single(baum.Nodes["Klienten"].Nodes.Cast<TreeNode>()).Text);
+                    baum.Nodes["Klienten"].Checked = true;
+                    ((Button)import.Controls.Find("btnImport", true).Single()).PerformClick();
+                    Warten(() => aktualisiert.Count > 0);
+                }
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(vorher);
+            }
+            Assert.Equal(new[] { "Klient: Greta Rückimport|" }, protokolle);
+
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                Klient klient = ctx.KontaktMenge.OfType<Klient>().Single(k => k.Nachname == "Rückimport");
+                Assert.NotEqual(klientId, klient.Kontakt_ID);
+                Assert.Equal(new object[] { "Frau", "Greta", "Seeweg 5", "54321", "Tal", geburtstag, false },
+                    new object[] { klient.Anrede, klient.Vorname, klient.Strasse, klient.PLZ, klient.Ort, klient.Geburtstag, klient.IstMaennlich });
+                Assert.Equal(new[] { "1/2" }, ctx.Benutzer_RollenMenge.OfType<Benutzer_Klienten_Rollen>().Where(r => r.Klient_ID == klient.Kontakt_ID).ToList().Select(r => r.Benutzer_ID + "/" + r.Rollen_ID));
+                Assert.Equal(new int?[] { attributId }, ctx.Klient_AttributMenge.Where(a => a.Kontakt_ID == klient.Kontakt_ID).Select(a => a.Attribut_ID).ToList());
+                Klient_Parameter parameter = ctx.Klient_TerminMenge.OfType<Klient_Parameter>().Single(t => t.Kontakt_ID == klient.Kontakt_ID);
+                Assert.Equal(new object[] { new DateTime(2020, 3, 2), parameterId, 72.5 }, new object[] { parameter.Termin, parameter.Parameter_ID, parameter.Parameter_Wert });
+                Klient_Sitzungsprotokoll sitzung = ctx.Klient_TerminMenge.OfType<Klient_Sitzungsprotokoll>().Single(t => t.Kontakt_ID == klient.Kontakt_ID);
+                Assert.Equal(new object[] { new DateTime(2020, 3, 2), "Erstgespräch", "Ziele besprochen" }, new object[] { sitzung.Termin, sitzung.Freitext, sitzung.Protokolltext });
+                Klient_Energievorgaben energie = ctx.Klient_Energievorgaben.Single(e => e.Klient_ID == klient.Kontakt_ID);
+                Assert.Equal(new double?[] { 64, 170, 2100 }, new[] { energie.Klient_Gewicht, energie.Klient_Groesse, energie.Klient_Energierichtwert_kcal });
+                var vorlage = (VP_Vorlage_Lebensmittel)ctx.VP_Vorlage.Single(v => v.Klient_ID == klient.Kontakt_ID);
+                Assert.Equal(new object[] { joghurtId, 1, true }, new object[] { vorlage.LM_ID, vorlage.Position, vorlage.istAktiv });
+                VP_Aufbau verzehr = ctx.VP_Aufbau.Single(a => a.Klient_ID == klient.Kontakt_ID);
+                Assert.Equal(new object[] { joghurtId, 150.0, new DateTime(2020, 3, 2) }, new object[] { verzehr.LM_ID, verzehr.Menge, verzehr.Datum });
+            }
+            File.Delete(datei);
+        }
+
+        [Fact]
+        public void ErweiterteSucheOhneKostformUndMerkmalFindetAlleKlienten()
+        {
+            int klientId;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var admin = ctx.KontaktMenge.OfType<Benutzer>().First(b => b.Kontakt_ID == 1);
+                ctx.AttributMenge.AddObject(new Attribut { Attributname = "Aaa-Diät", Kategorie_ID = 2 });
+                ctx.AttributMenge.AddObject(new Attribut { Attributname = "Aaa-Merkmal", Kategorie_ID = 20 });
+                var klient = new Klient { Anrede = "Herr", Vorname = "Olaf", Nachname = "Ohnefilter", Zeitstempel = DateTime.Now, Geburtstag = new DateTime(1980, 5, 5) };
+                ctx.KontaktMenge.AddObject(klient);
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, KontaktMenge_Klient = klient });
+                ctx.SaveChanges();
+                klientId = klient.Kontakt_ID;
+            }
+            using (var suche = new UC_KlientenSuche(ALLEVIO_SQL_DatabaseEntities.New(), new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1 }) { SetToolstripStatusFunctionPointer = new Action<object[], bool>((namen, frei) => { }) })
+            using (var form = new Form { Width = 1000, Height = 700 })
+            {
+                suche.Dock = DockStyle.Fill;
+                form.Controls.Add(suche);
+                form.Show();
+                Application.DoEvents();
+                suche.starteSucheErweitert();
+                var treffer = (List<Klient>)((DataGridView)suche.Controls.Find("gvSuche", true).Single()).DataSource;
+                Assert.Contains(klientId, treffer.Select(k => k.Kontakt_ID));
+            }
+        }
+
+        [Fact]
+        public void KategoriensucheOhneAuswahlFindetAlleEigenenSpeisenplaene()
+        {
+            SystemVariablen.Benutzer_ID = 1;
+            int sp_ID;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var sammlung = new LM_Sammlung { SammlungName = "Zzz-Pläne", Besitzer_ID = 1, Typ = "S", Oeffentlich = false, Zeitstempel = DateTime.Now };
+                ctx.LM_Sammlung.AddObject(sammlung);
+                ctx.SaveChanges();
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen { Benutzer_ID = 1, Rollen_ID = 2, Sammlung_ID = sammlung.LM_Sammlung_ID });
+                var speisenplan = new Speisenplan { Name = "Ohne Bereich", LM_Sammlung = sammlung, Zeitstempel = DateTime.Now, PersonenAnzahl = 1, Dauer_Tage = 1 };
+                ctx.Speisenplan.AddObject(speisenplan);
+                ctx.SaveChanges();
+                sp_ID = speisenplan.SP_ID;
+            }
+            using (var suche = new UC_SpeisenplanSuche(ALLEVIO_SQL_DatabaseEntities.New(), new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1 }) { SetToolstripStatusFunctionPointer = new Action<object[], bool>((namen, frei) => { }) })
+            using (var form = new Form { Width = 1000, Height = 700 })
+            {
+                suche.Dock = DockStyle.Fill;
+                form.Controls.Add(suche);
+                form.Show();
+                Application.DoEvents();
+                suche.GetType().GetMethod("btnKategorienSuche_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(suche, new object[] { suche, EventArgs.Empty });
+                var treffer = (List<UC_SpeisenplanSuche.meinSpeisenplanTyp>)((DataGridView)suche.Controls.Find("gv_Speisenplaene", true).Single()).DataSource;
+                Assert.Contains(sp_ID, treffer.Select(t => t.Speisenplan_ID));
+            }
+        }
+
+        [Fact]
+        public void LebensmittelsucheOhneAuswahlFindetDasLebensmittel()
+        {
+            SystemVariablen.Benutzer_ID = 1;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var bls = ctx.LM_Sammlung.First(s => s.Typ == "B");
+                var hg = new BLS_Hauptgruppe { LM_HgruppeName = "Milch", LM_HGruppe_Bez = "M", LM_Sammlung_ID = bls.LM_Sammlung_ID };
+                var ug = new BLS_Untergruppe { LM_UgruppeName = "Quark", LM_UGruppe_Bez = "M8", BLS_HauptgruppeMenge = hg, LM_Sammlung = bls };
+                ctx.BLS_LebensmittelMenge.AddObject(new BLS_LM_Inhaltstoffe { LM_Schluessel = "M810000", LM_Name = "Kräuterquark", LM_Sammlung = bls, BLS_UntergruppeMenge = ug, GP = 100, GCAL = 120 });
+                ctx.SaveChanges();
+            }
+            using (var suche = new FormsControlLibrary.LMSuche.UC_LMSuche(FormsControlLibrary.LMSuche.SuchModus.Lebensmittelsuche, 1))
+            using (var form = new Form { Width = 1000, Height = 700 })
+            {
+                suche.Dock = DockStyle.Fill;
+                form.Controls.Add(suche);
+                form.Show();
+                Application.DoEvents();
+                suche.ZeigeSuche("Kräuterquark");
+                Assert.Equal("1", suche.Controls.Find("lblAnzahlSuchtreffer", true).Single().Text);
+            }
+        }
+    }
+}
