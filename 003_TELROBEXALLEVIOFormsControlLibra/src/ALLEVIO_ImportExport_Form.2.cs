@@ -44,12 +44,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     var rollenAusExport = deserializeObject.Benutzer_Klienten_Rollen.Where(b => b.Klient_ID == klient_ID).FirstOrDefault();
                     Benutzer benutzerAusExport = null;
 
-                    // Without a role entry in the export, the current context user is used;
-                    // benutzerAusExport can still be null here, and the next check would then
-                    // throw.
+                    // Without a role entry or its user in the export (a client file holds no users),
+                    // the current context user is used.
                     if(rollenAusExport!=null)
                     benutzerAusExport = deserializeObject.Benutzer.Where(b => b.Kontakt_ID == rollenAusExport.Benutzer_ID).FirstOrDefault();
-                    else
+                    if(benutzerAusExport==null)
                     benutzerAusExport = contextExport.KontaktMenge.OfType<Benutzer>().Where(b => b.Kontakt_ID == klientContext.Benutzer_ID).FirstOrDefault();
                     Benutzer b1 = null;
                     // A user with Kontakt_ID 1 in the export is never imported or matched by name;

@@ -52,17 +52,20 @@ namespace TELROBEX.ALLEVIO.Tests
             Assert.True(bis());
         }
 
-        [Fact]
-        public void ExportierterKlientWirdUeberDasImportformularMitDenGleichenWertenWiederAngelegt()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ExportierterKlientWirdUeberDasImportformularMitDenGleichenWertenWiederAngelegt(bool administrativ)
         {
             SystemVariablen.Benutzer_ID = 1;
             int klientId, parameterId, attributId, joghurtId;
             var geburtstag = new DateTime(1968, 7, 21);
+            string nachname = administrativ ? "Rückimport-Admin" : "Rückimport", nummer = administrativ ? "1" : "0";
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
                 var admin = ctx.KontaktMenge.OfType<Benutzer>().First(b => b.Kontakt_ID == 1);
-                var diaet = new Attribut { Attributname = "Laktosefrei", Attributschluessel = 20901, Kategorie_ID = 2 };
-                var klient = new Klient { Anrede = "Frau", Vorname = "Greta", Nachname = "Rückimport", Strasse = "Seeweg 5", PLZ = "54321", Ort = "Tal", Zeitstempel = DateTime.Now, Geburtstag = geburtstag, IstMaennlich = false };
+                var diaet = new Attribut { Attributname = "Laktosefrei " + nummer, Attributschluessel = 20900 + (administrativ ? 1 : 0), Kategorie_ID = 2 };
+                var klient = new Klient { Anrede = "Frau", Vorname = "Greta", Nachname = nachname, Strasse = "Seeweg 5", PLZ = "54321", Ort = "Tal", Zeitstempel = DateTime.Now, Geburtstag = geburtstag, IstMaennlich = false };
                 ctx.KontaktMenge.AddObject(klient);
                 ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, KontaktMenge_Klient = klient });
                 ctx.Klient_AttributMenge.AddObject(new Klient_Attribut { AttributMenge = diaet, Klient = klient });
@@ -73,7 +76,7 @@ namespace TELROBEX.ALLEVIO.Tests
                 var bls = ctx.LM_Sammlung.First(s => s.Typ == "B");
                 var hg = new BLS_Hauptgruppe { LM_HgruppeName = "Milch", LM_HGruppe_Bez = "M", LM_Sammlung_ID = bls.LM_Sammlung_ID };
                 var ug = new BLS_Untergruppe { LM_UgruppeName = "Joghurt", LM_UGruppe_Bez = "M9", BLS_HauptgruppeMenge = hg, LM_Sammlung = bls };
-                var joghurt = new BLS_LM_Inhaltstoffe { LM_Schluessel = "M910000", LM_Name = "Joghurt", LM_Sammlung = bls, BLS_UntergruppeMenge = ug, GP = 150, GCAL = 60 };
+                var joghurt = new BLS_LM_Inhaltstoffe { LM_Schluessel = "M91000" + nummer, LM_Name = "Joghurt", LM_Sammlung = bls, BLS_UntergruppeMenge = ug, GP = 150, GCAL = 60 };
                 klient.VP_Vorlage.Add(new VP_Vorlage_Lebensmittel { BLS_LebensmittelMenge = joghurt, Position = 1, istAktiv = true });
                 klient.VP_Aufbau.Add(new VP_Aufbau { BLS_LebensmittelMenge = joghurt, Menge = 150, Datum = new DateTime(2020, 3, 2) });
                 ctx.SaveChanges();
@@ -89,11 +92,12 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.True(Loeschfunktionen.löscheKlientliste(ctx, new List<int> { klientId }));
             }
 
-            // what zeigeDateienAusALLEVIO("Klient", directory, file) sets before its file dialog, then Show in place of its ShowDialog;
+            // what zeigeDateienAusALLEVIO("Klient", directory, file) or, for an administrator, ("Klient", true) sets before its file dialog, then Show in place of its ShowDialog;
             // the protocol dialog at the end is read and closed
             SynchronizationContext vorher = SynchronizationContext.Current;
             var protokolle = new List<string>();
             var aktualisiert = new List<Aktualisieren>();
+            Exception fehler = null;
             try
             {
                 using (var import = new ALLEVIO_ImportExport_Form(ALLEVIO_SQL_DatabaseEntities.New(), kontext) { AktualisiereSeiteFunctionPointer = new Action<object, List<Aktualisieren>>((sender, flags) => aktualisiert.AddRange(flags)) })
@@ -101,7 +105,7 @@ namespace TELROBEX.ALLEVIO.Tests
                 {
                     SynchronizationContext.SetSynchronizationContext(new FormularKontext(import));
                     Feld(import, "sicherheitsTyp", "Klient");
-                    Feld(import, "isAdministrativ", false);
+                    Feld(import, "isAdministrativ", administrativ);
                     import.GetType().GetMethod("bindSammlungenToBindingsources", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(import, null);
                     ((OpenFileDialog)Feld(import, "openFileDialog")).FileName = datei;
                     protokollSchliessen.Tick += (sender, e) =>
@@ -112,11 +116,12 @@ namespace TELROBEX.ALLEVIO.Tests
                             protokoll.Close();
                         }
                     };
+                    ((System.ComponentModel.BackgroundWorker)Feld(import, "backgroundWorker1")).RunWorkerCompleted += (sender, e) => fehler = e.Error;
                     protokollSchliessen.Start();
                     import.Show();
                     var baum = (TreeView)import.Controls.Find("tvALLEVIO_Import", true).Single();
                     Warten(() => baum.Nodes.ContainsKey("Klienten"));
-                    Assert.Equal("Greta_Rückimport_" + geburtstag, Assert.Single(baum.Nodes["Klienten"].Nodes.Cast<TreeNode>()).Text);
+                    Assert.Equal("Greta_" + nachname + "_" + geburtstag, Assert.Single(baum.Nodes["Klienten"].Nodes.Cast<TreeNode>()).Text);
                     baum.Nodes["Klienten"].Checked = true;
                     ((Button)import.Controls.Find("btnImport", true).Single()).PerformClick();
                     Warten(() => aktualisiert.Count > 0);
@@ -126,11 +131,12 @@ namespace TELROBEX.ALLEVIO.Tests
             {
                 SynchronizationContext.SetSynchronizationContext(vorher);
             }
-            Assert.Equal(new[] { "Klient: Greta Rückimport|" }, protokolle);
+            Assert.Null(fehler);
+            Assert.Equal(new[] { "Klient: Greta " + nachname + "|" }, protokolle);
 
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
-                Klient klient = ctx.KontaktMenge.OfType<Klient>().Single(k => k.Nachname == "Rückimport");
+                Klient klient = ctx.KontaktMenge.OfType<Klient>().Single(k => k.Nachname == nachname);
                 Assert.NotEqual(klientId, klient.Kontakt_ID);
                 Assert.Equal(new object[] { "Frau", "Greta", "Seeweg 5", "54321", "Tal", geburtstag, false },
                     new object[] { klient.Anrede, klient.Vorname, klient.Strasse, klient.PLZ, klient.Ort, klient.Geburtstag, klient.IstMaennlich });
