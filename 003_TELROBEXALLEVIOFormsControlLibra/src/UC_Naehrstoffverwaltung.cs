@@ -443,16 +443,16 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
 			else
 				kuerzel = behaelter.Daten.Kuerzel;
 
-			dgvNaehrstoffe.Rows.Add( ebene, behaelter, behaelter.Daten.Bezeichnung,
-										kuerzel );
+			dgvNaehrstoffe.Rows.Add( neueZeile( ebene, behaelter, behaelter.Daten.Bezeichnung,
+										kuerzel ) );
 
 			foreach ( KeyValuePair<string, INaehrstoff> tmp in behaelter ) {
 				if ( tmp.Value is INaehrstoffBehaelter ) {
 					addNaehrstoffe( (INaehrstoffBehaelter)tmp.Value, ebene + 1 );
 				}
 				else {
-					dgvNaehrstoffe.Rows.Add( ebene + 1, tmp.Value, tmp.Value.Daten.Bezeichnung,
-						tmp.Value.Daten.Kuerzel );
+					dgvNaehrstoffe.Rows.Add( neueZeile( ebene + 1, tmp.Value, tmp.Value.Daten.Bezeichnung,
+						tmp.Value.Daten.Kuerzel ) );
 				}
 			}
 
@@ -460,10 +460,21 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
 			if ( !( behaelter is GruppierungsNaehrstoffBehaelter ||
 					behaelter is AuswahlNaehrstoffBehaelter ||
 					behaelter is VollSpezifizierterNaehrstoffBehaelter ) )
-				dgvNaehrstoffe.Rows.Add( ebene + 1, behaelter,
+				dgvNaehrstoffe.Rows.Add( neueZeile( ebene + 1, behaelter,
 										 "Unspezifizierte " +
 											behaelter.Daten.Bezeichnung,
-										 'U' + behaelter.Daten.Kuerzel );
+										 'U' + behaelter.Daten.Kuerzel ) );
+		}
+
+		/// <summary>
+		/// Eine Zeile mit ihren <paramref name="werte"/>n für Rows.Add, so dass
+		/// dgvNaehrstoffe_RowsAdded die Werte liest: Mono meldet RowsAdded bei
+		/// Rows.Add( werte ) schon vor dem Setzen der Werte, .NET erst danach.
+		/// </summary>
+		private DataGridViewRow neueZeile( params object[] werte ) {
+			DataGridViewRow zeile = (DataGridViewRow)dgvNaehrstoffe.RowTemplate.Clone();
+			zeile.CreateCells( dgvNaehrstoffe, werte );
+			return zeile;
 		}
 
 		/// <summary>

@@ -357,6 +357,33 @@ namespace TELROBEX.ALLEVIO.Lib
         }
 
         /// <summary>
+        /// Mono's DataGridView appends the row of an item added to the bound list at the end and
+        /// raises no RowsAdded for it. Under Mono the grid's list manager is therefore also
+        /// watched here, after the grid itself: the new row is moved to the item's index, and
+        /// Rows.Insert then raises OnRowsAdded as .NET does.
+        /// </summary>
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
+            CurrencyManager liste = DataSource == null ? null : BindingContext[DataSource, DataMember] as CurrencyManager;
+            if (liste != null && Type.GetType("Mono.Runtime") != null)
+            {
+                liste.ListChanged -= liste_ListChanged;
+                liste.ListChanged += liste_ListChanged;
+            }
+        }
+
+        private void liste_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemAdded)
+            {
+                DataGridViewRow zeile = Rows[Rows.Count - 1];
+                Rows.Remove(zeile);
+                Rows.Insert(e.NewIndex, zeile);
+            }
+        }
+
+        /// <summary>
         /// True if the undo cursor is anywhere other than the position saved by acceptChanges. This
         /// includes after an undo back past that position.
         /// </summary>
