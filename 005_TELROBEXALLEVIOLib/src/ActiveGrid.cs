@@ -365,9 +365,9 @@ namespace TELROBEX.ALLEVIO.Lib
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
             base.OnDataBindingComplete(e);
-            CurrencyManager liste = DataSource == null ? null : BindingContext[DataSource, DataMember] as CurrencyManager;
-            if (liste != null && Type.GetType("Mono.Runtime") != null)
+            if (Type.GetType("Mono.Runtime") != null && DataSource != null)
             {
+                CurrencyManager liste = (CurrencyManager)BindingContext[DataSource, DataMember];
                 liste.ListChanged -= liste_ListChanged;
                 liste.ListChanged += liste_ListChanged;
             }
