@@ -264,6 +264,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
 
             bindingSource_Sammlung.DataSource = getSammlungenInList();
+            // Mono selects the list position in the combo box only for a list of one item
+            cb_sammlung.SelectedIndex = bindingSource_Sammlung.Position;
             // The subgroup query runs here. It reads cb_sammlung.SelectedValue as it stands now,
             // before the recipe's own collection is selected further down, so that value must not
             // be null or the int cast fails. Subgroups of main groups X and Y are included

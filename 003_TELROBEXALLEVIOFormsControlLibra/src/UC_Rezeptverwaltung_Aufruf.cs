@@ -26,6 +26,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             bls_rezept = new BLS_LM_Inhaltstoffe { IstRezept = true, LM_Name = string.Empty, LM_NameEngl = string.Empty, LM_Schluessel = string.Empty,
                 LM_Ugruppe_ID = 1, LM_Sammlung_ID = 1, GP_Einheit_ID = 1 };
             bindingSource_Sammlung.DataSource = getSammlungenInList();
+            // Mono selects the list position in the combo box only for a list of one item
+            cb_sammlung.SelectedIndex = bindingSource_Sammlung.Position;
             // Subgroups are limited to the selected collection, plus every subgroup of the main
             // groups "X" and "Y". cb_sammlung must already have a value at this point, otherwise
             // the int cast fails.

@@ -27,13 +27,8 @@ namespace TELROBEX.ALLEVIO.Tests
                 var admin = ctx.KontaktMenge.OfType<Benutzer>().First(b => b.Kontakt_ID == 1);
                 var bls = ctx.LM_Sammlung.First(s => s.Typ == "B");
                 ctx.LM_Sammlung.AddObject(new LM_Sammlung { SammlungName = "Wochenpläne", Besitzer_ID = 1, Typ = "S", Oeffentlich = true, Zeitstempel = DateTime.Now });
-                // one recipe collection for all tests: under Mono the recipe editor finds no collection selected when there are two
-                var rezepte = ctx.LM_Sammlung.FirstOrDefault(s => s.Typ == "R");
-                if (rezepte == null)
-                {
-                    rezepte = new LM_Sammlung { SammlungName = "Salate", Besitzer_ID = 1, Typ = "R", Oeffentlich = true, Zeitstempel = DateTime.Now };
-                    ctx.Benutzer_RollenMenge.AddObject(new Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, LM_Sammlung = rezepte });
-                }
+                var rezepte = new LM_Sammlung { SammlungName = "Salate", Besitzer_ID = 1, Typ = "R", Oeffentlich = true, Zeitstempel = DateTime.Now };
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, LM_Sammlung = rezepte });
                 var portion = ctx.GP_Einheit.First();
                 var hg = new BLS_Hauptgruppe { LM_HgruppeName = "Obst E", LM_HGruppe_Bez = "E", LM_Sammlung_ID = bls.LM_Sammlung_ID };
                 var ug = new BLS_Untergruppe { LM_UgruppeName = "Kernobst E", LM_UGruppe_Bez = "E1", BLS_HauptgruppeMenge = hg, LM_Sammlung = bls };
