@@ -142,5 +142,26 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.True(eiweiss.Visible);
             }
         }
+
+        [Fact]
+        public void NeuesRezeptMitEinerZutatWirdMitGewichtUndEnergieGespeichert()
+        {
+            using (var rezept = new UC_Rezeptverwaltung(ALLEVIO_SQL_DatabaseEntities.New(), new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1, Rollen_ID = 2 }))
+            using (Form form = Zeigen(rezept))
+            {
+                rezept.neuesRezept();
+                rezept.Controls.Find("txt_Rezeptname", true).Single().Text = "Birnenmus";
+                rezept.einfuegen_Lebensmittel(Kopie(birneID, "Birne"));
+                Assert.True(rezept.speichern_Daten());
+            }
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var mus = ctx.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>().Single(l => l.LM_Name == "Birnenmus");
+                Assert.True(mus.IstRezept);
+                Assert.Equal(new[] { birneID }, mus.Rezept.RZ_Aufbau.OfType<RZ_Aufbau_Lebensmittel>().Select(a => a.Bestandteil_ID));
+                // one person eats the whole 150 g, which have the pear's 60 kcal per 100 g
+                Assert.Equal(new double?[] { 150, 150, 60 }, new double?[] { mus.Rezept.Gesamtgewicht, mus.GP, mus.GCAL });
+            }
+        }
     }
 }
