@@ -1,5 +1,5 @@
 // Tests of the editors of part 003 on the grids of part 005: a day, a meal, a food and a recipe added to a menu plan land in their
-// blocks and count in their sums, a food added to a recipe lands after the marked row, the food editor shows a food's nutrients.
+// blocks and count in their sums, a food added to a recipe lands after the marked row, a new recipe is saved, the food editor shows a food's nutrients.
 using System;
 using System.Collections.Generic;
 using System.Linq;
