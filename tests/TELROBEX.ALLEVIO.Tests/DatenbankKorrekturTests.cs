@@ -34,11 +34,7 @@ namespace TELROBEX.ALLEVIO.Tests
             }
             using (var suche = new UC_KlientenSuche(ALLEVIO_SQL_DatabaseEntities.New(), new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1 }) { SetToolstripStatusFunctionPointer = new Action<object[], bool>((namen, frei) => { }) })
             {
-                // Mono's combo boxes take their first item when they are bound, and that adds it to the filter: start with empty filters
-                foreach (var name in new[] { "gv_Kostform", "gv_Attribut_Allgemein" })
-                    ((DataGridView)suche.Controls.Find(name, true).Single()).Rows.Clear();
                 var kostformen = (ComboBox)suche.Controls.Find("cb_Kostform", true).Single();
-                kostformen.SelectedIndex = -1;
                 kostformen.SelectedValue = kostform;
                 suche.starteSucheErweitert();
                 var treffer = (List<Klient>)((DataGridView)suche.Controls.Find("gvSuche", true).Single()).DataSource;
