@@ -878,6 +878,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
             this.Controls.Add(this.tableLayoutPanel4);
+            // own context, so that the text boxes attach now: Mono hands a parent's context on only to controls that have none yet,
+            // and the embedded selection list fetches one for the panels above it before the boxes get theirs
+            this.BindingContext = new System.Windows.Forms.BindingContext();
             this.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.helpProvider1.SetHelpKeyword(this, "5003");
             this.helpProvider1.SetHelpNavigator(this, System.Windows.Forms.HelpNavigator.TopicId);

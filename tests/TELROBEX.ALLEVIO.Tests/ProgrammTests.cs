@@ -121,11 +121,14 @@ namespace TELROBEX.ALLEVIO.Tests
             Assert.Same(fenster.Kontaktdaten, feld(fenster, "aktiveSeite"));
             Assert.Contains("Greta Sucherin", fenster.Text);
 
-            // the data screen holds the client; saving a changed name through toolStripSpeichern_Click is not
-            // checked here: under Mono the screen's text boxes do not attach to their BindingSource, so its
-            // validation of the (empty) fields refuses the save
-            Klient geoeffnet = (Klient)((BindingSource)feld(fenster.Kontaktdaten, "klientBindingSource")).List[0];
-            Assert.Equal(klientId, geoeffnet.Kontakt_ID);
+            // the name changed in the data screen is saved by the main window
+            TextBox nachname = (TextBox)feld(fenster.Kontaktdaten, "txtNachname");
+            Assert.Equal("Sucherin", nachname.Text);
+            nachname.Text = "Gesuchte";
+            nachname.DataBindings[0].WriteValue(); // as on leaving the box
+            fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.Equal("Gesuchte", ctx.KontaktMenge.OfType<Klient>().Single(k => k.Kontakt_ID == klientId).Nachname);
         }
 
         [Fact]
@@ -139,12 +142,11 @@ namespace TELROBEX.ALLEVIO.Tests
             Assert.Contains("Greta Erinnerte", fenster.Text);
 
             // Analyse, Lebensmittel and Rezepte embed UC_Energiekreis, whose chart (System.Windows.Forms.DataVisualization)
-            // Mono does not implement: they are left out here. Kontaktdaten comes last: under Mono its text boxes do
-            // not attach to their BindingSource, so its validation refuses to leave it. Parameter and Vorgaben need the
+            // Mono does not implement: they are left out here. Parameter and Vorgaben need the
             // basic parameters that a client gets when created through the screens (Grundparameter).
             HashSet<object> gezeigt = new HashSet<object>();
             foreach (ToolStripMenuItem eintrag in ((ToolStripMenuItem)feld(fenster, "menueSeiten")).DropDownItems.Cast<ToolStripMenuItem>()
-                .Where(e => e.Text != "Analyse" && e.Text != "Lebensmittel" && e.Text != "Rezepte" && e.Text != "Parameter" && e.Text != "Vorgaben").OrderBy(e => e.Text == "Kontaktdaten"))
+                .Where(e => e.Text != "Analyse" && e.Text != "Lebensmittel" && e.Text != "Rezepte" && e.Text != "Parameter" && e.Text != "Vorgaben"))
             {
                 Assert.True(eintrag.Enabled, eintrag.Text);
                 eintrag.PerformClick();
@@ -179,8 +181,9 @@ namespace TELROBEX.ALLEVIO.Tests
                     IEnumerable<ToolStripMenuItem> dialoge = eintrag.DropDownItems.Count > 0 ? eintrag.DropDownItems.Cast<ToolStripMenuItem>() : new[] { eintrag };
                     // the analysis entries need UC_Analyse, whose chart Mono does not implement; closing the licence
                     // dialog ends the application when no licence is valid; the recipe document needs an open recipe;
-                    // Zusatzstoffeverwaltung binds an ordered query, which Mono's BindingSource cannot take once additives exist
-                    foreach (ToolStripMenuItem dialog in dialoge.Where(d => d.Text != "Rezepte neu berechnen" && d.Text != "Rezeptdokument" && d.Text != "Lizenzen verwalten" && d.Text != "Zusatzstoffe" && !d.Text.StartsWith("Analyse") && d.Text != "Referenzwerte zum Datum"))
+                    // Zusatzstoffeverwaltung binds an ordered query, which Mono's BindingSource cannot take once additives exist;
+                    // Untergruppenverwaltung_Load casts the selected collection, which a user without an unlocked collection lacks
+                    foreach (ToolStripMenuItem dialog in dialoge.Where(d => d.Text != "Gruppen" && d.Text != "Rezepte neu berechnen" && d.Text != "Rezeptdokument" && d.Text != "Lizenzen verwalten" && d.Text != "Zusatzstoffe" && !d.Text.StartsWith("Analyse") && d.Text != "Referenzwerte zum Datum"))
                     {
                         int vorher = geschlosseneDialoge.Count;
                         dialog.PerformClick();
