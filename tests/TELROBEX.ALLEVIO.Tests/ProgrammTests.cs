@@ -178,11 +178,11 @@ namespace TELROBEX.ALLEVIO.Tests
                 foreach (ToolStripMenuItem eintrag in ((ToolStripMenuItem)feld(fenster, menue)).DropDownItems)
                 {
                     IEnumerable<ToolStripMenuItem> dialoge = eintrag.DropDownItems.Count > 0 ? eintrag.DropDownItems.Cast<ToolStripMenuItem>() : new[] { eintrag };
-                    // the analysis entries need UC_Analyse, whose chart Mono does not implement; closing the licence
+                    // closing the licence
                     // dialog ends the application when no licence is valid; the recipe document needs an open recipe;
                     // Zusatzstoffeverwaltung binds an ordered query, which Mono's BindingSource cannot take once additives exist;
                     // Untergruppenverwaltung_Load casts the selected collection, which a user without an unlocked collection lacks
-                    foreach (ToolStripMenuItem dialog in dialoge.Where(d => d.Text != "Gruppen" && d.Text != "Rezepte neu berechnen" && d.Text != "Rezeptdokument" && d.Text != "Lizenzen verwalten" && d.Text != "Zusatzstoffe" && !d.Text.StartsWith("Analyse") && d.Text != "Referenzwerte zum Datum"))
+                    foreach (ToolStripMenuItem dialog in dialoge.Where(d => d.Text != "Gruppen" && d.Text != "Rezepte neu berechnen" && d.Text != "Rezeptdokument" && d.Text != "Lizenzen verwalten" && d.Text != "Zusatzstoffe" && d.Text != "Referenzwerte zum Datum"))
                     {
                         int vorher = geschlosseneDialoge.Count;
                         dialog.PerformClick();
