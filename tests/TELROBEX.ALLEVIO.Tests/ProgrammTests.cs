@@ -171,6 +171,11 @@ namespace TELROBEX.ALLEVIO.Tests
         public void Jeder_Menuedialog_oeffnet()
         {
             AnlegenKlient("Menue");
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                ctx.Zusatzstoffe.AddObject(new Zusatzstoffe { Zusatzstoff_Bez = "Farbstoff", Kennziffer = 1, Kurzbezeichnung = "F" });
+                ctx.SaveChanges();
+            }
             NeuesHauptfenster();
             OeffneKlientUeberSuche("Menue");
             foreach (string menue in new[] { "menueAuswertung", "menueExtras" })
@@ -178,11 +183,9 @@ namespace TELROBEX.ALLEVIO.Tests
                 foreach (ToolStripMenuItem eintrag in ((ToolStripMenuItem)feld(fenster, menue)).DropDownItems)
                 {
                     IEnumerable<ToolStripMenuItem> dialoge = eintrag.DropDownItems.Count > 0 ? eintrag.DropDownItems.Cast<ToolStripMenuItem>() : new[] { eintrag };
-                    // closing the licence
-                    // dialog ends the application when no licence is valid; the recipe document needs an open recipe;
-                    // Zusatzstoffeverwaltung binds an ordered query, which Mono's BindingSource cannot take once additives exist;
+                    // closing the licence dialog ends the application when no licence is valid; the recipe document needs an open recipe;
                     // Untergruppenverwaltung_Load casts the selected collection, which a user without an unlocked collection lacks
-                    foreach (ToolStripMenuItem dialog in dialoge.Where(d => d.Text != "Gruppen" && d.Text != "Rezepte neu berechnen" && d.Text != "Rezeptdokument" && d.Text != "Lizenzen verwalten" && d.Text != "Zusatzstoffe" && d.Text != "Referenzwerte zum Datum"))
+                    foreach (ToolStripMenuItem dialog in dialoge.Where(d => d.Text != "Gruppen" && d.Text != "Rezepte neu berechnen" && d.Text != "Rezeptdokument" && d.Text != "Lizenzen verwalten" && d.Text != "Referenzwerte zum Datum"))
                     {
                         int vorher = geschlosseneDialoge.Count;
                         dialog.PerformClick();
