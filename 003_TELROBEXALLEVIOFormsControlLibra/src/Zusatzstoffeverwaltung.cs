@@ -122,7 +122,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             // The custom comparer cannot be translated to SQL, so the rows are fetched with
             // AsEnumerable first and sorted in memory. The binding works on this fetched list, so
             // entries saved later are added to it by hand rather than re-queried.
-            zusatzstoffeBindung.DataSource = z.AsEnumerable().OrderBy(zusatzstoff => zusatzstoff, new ZusatzstoffComparer());
+            zusatzstoffeBindung.DataSource = z.AsEnumerable().OrderBy(zusatzstoff => zusatzstoff, new ZusatzstoffComparer()).ToList();
 
             dgvZusatzstoffe.AutoGenerateColumns = false;
             dgvZusatzstoffe.DataSource = zusatzstoffeBindung;
