@@ -86,7 +86,15 @@ namespace TELROBEX.ALLEVIO
             eintrag(menueExtras, "Anzeige-Optionen", () => new Anzeige_Optionen(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer }.ShowDialog(this));
             eintrag(menueExtras, "Merkmale", () => new Merkmalverwaltung(context) { AktualisiereSeiteFunctionPointer = aktualisierePointer }.ShowDialog(this));
             eintrag(menueExtras, "Sammlungen", () => new Sammlungsverwaltung(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer }.ShowDialog(this));
-            eintrag(menueExtras, "Gruppen", () => new Untergruppenverwaltung(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer }.ShowDialog(this));
+            eintrag(menueExtras, "Gruppen", () =>
+            {
+                // der Dialog zeigt die Gruppen der freien Sammlungen des Benutzers und braucht eine davon
+                Untergruppenverwaltung gruppen = new Untergruppenverwaltung(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer };
+                if (gruppen.sammlungvorhanden())
+                    gruppen.ShowDialog(this);
+                else
+                    MessageBox.Show("Es ist keine Sammlung vorhanden, deren Gruppen bearbeitet werden können.", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            });
             eintrag(menueExtras, "Zusatzstoffe", () =>
             {
                 Zusatzstoffeverwaltung zusatzstoffe = new Zusatzstoffeverwaltung(context);

@@ -174,25 +174,56 @@ namespace TELROBEX.ALLEVIO.Tests
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
                 ctx.Zusatzstoffe.AddObject(new Zusatzstoffe { Zusatzstoff_Bez = "Farbstoff", Kennziffer = 1, Kurzbezeichnung = "F" });
+                // a recipe collection of the user with a group and a recipe (Gruppen), and a recipe template (Rezeptdokument)
+                var admin = ctx.KontaktMenge.OfType<Benutzer>().Single(b => b.Kontakt_ID == 1);
+                var suppen = new LM_Sammlung { SammlungName = "Suppen", Besitzer_ID = 1, Typ = "R", Oeffentlich = true, Zeitstempel = DateTime.Now };
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, LM_Sammlung = suppen });
+                var bls = ctx.LM_Sammlung.First(s => s.Typ == "B");
+                var hg = new BLS_Hauptgruppe { LM_HgruppeName = "Suppen", LM_HGruppe_Bez = "S", LM_Sammlung_ID = bls.LM_Sammlung_ID };
+                var eintoepfe = new BLS_Untergruppe { LM_UgruppeName = "Eintöpfe", LM_UGruppe_Bez = "S1", BLS_HauptgruppeMenge = hg, LM_Sammlung = suppen };
+                var linsen = new BLS_LM_Inhaltstoffe { LM_Schluessel = "S110000", LM_Name = "Linsen", LM_Sammlung = bls, BLS_UntergruppeMenge = eintoepfe, GP = 100, GP_Einheit = ctx.GP_Einheit.First(), GCAL = 90 };
+                var linsensuppe = new BLS_LM_Inhaltstoffe { LM_Schluessel = "R000050", LM_Name = "Linsensuppe", IstRezept = true, LM_Sammlung = suppen, BLS_UntergruppeMenge = eintoepfe, GP = 100, GP_Einheit = ctx.GP_Einheit.First(), GCAL = 90 };
+                linsensuppe.Rezept = new Rezept { PersonenAnzahl = 1, Beschreibung = "Linsen", Gesamtgewicht = 100 };
+                linsensuppe.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_Lebensmittel { Position = 1, Menge = 100, BLS_LebensmittelMenge = linsen });
+                ctx.BLS_LebensmittelMenge.AddObject(linsensuppe);
+                ctx.VorlagenMenge.AddObject(new VorlagenMenge { Dateiname = "Rezept.odt", Inhalt = new byte[1], Kategorie = "R", ZeitStempel = DateTime.Now, Besitzer_ID = 1, Oeffentlich = true });
                 ctx.SaveChanges();
             }
             NeuesHauptfenster();
             OeffneKlientUeberSuche("Menue");
+            // the recipe is opened as the user does: found in the food search, opened from its context menu
+            fenster.zeigeSeite(fenster.LMSuche);
+            fenster.LMSuche.ZeigeSuche("Linsensuppe");
+            object ergebnisse = feld(fenster.LMSuche, "gridAnsicht");
+            ((DataGridView)feld(ergebnisse, "dgvErgebnis")).Rows[0].Selected = true;
+            ((ToolStripMenuItem)feld(ergebnisse, "tsiOeffnen")).PerformClick();
+            Assert.Same(fenster.Rezeptverwaltung, feld(fenster, "aktiveSeite"));
             foreach (string menue in new[] { "menueAuswertung", "menueExtras" })
             {
                 foreach (ToolStripMenuItem eintrag in ((ToolStripMenuItem)feld(fenster, menue)).DropDownItems)
                 {
                     IEnumerable<ToolStripMenuItem> dialoge = eintrag.DropDownItems.Count > 0 ? eintrag.DropDownItems.Cast<ToolStripMenuItem>() : new[] { eintrag };
-                    // closing the licence dialog ends the application when no licence is valid; the recipe document needs an open recipe;
-                    // Untergruppenverwaltung_Load casts the selected collection, which a user without an unlocked collection lacks
-                    foreach (ToolStripMenuItem dialog in dialoge.Where(d => d.Text != "Gruppen" && d.Text != "Rezepte neu berechnen" && d.Text != "Rezeptdokument" && d.Text != "Lizenzen verwalten" && d.Text != "Referenzwerte zum Datum"))
+                    // closing the licence dialog ends the application when no licence is valid: it comes last
+                    foreach (ToolStripMenuItem dialog in dialoge.Where(d => d.Text != "Lizenzen verwalten"))
                     {
                         int vorher = geschlosseneDialoge.Count;
                         dialog.PerformClick();
-                        Assert.True(geschlosseneDialoge.Count > vorher, dialog.Text);
+                        // "Rezepte neu berechnen" opens nothing: it recomputes the own foods and recipes at once
+                        Assert.True(dialog.Text == "Rezepte neu berechnen" ? geschlosseneDialoge.Count == vorher : geschlosseneDialoge.Count > vorher, dialog.Text);
                     }
                 }
             }
+            // Gruppen shows the groups of the user's collection (without one, only a hint)
+            Assert.Contains(geschlosseneDialoge, d => d.Contains("|Untergruppenverwaltung|"));
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.StartsWith("BLS 3.02", ctx.LM_Sammlung.First(s => s.Typ == "B").SammlungName);
+
+            ToolStripMenuItem lizenzen = ((ToolStripMenuItem)feld(fenster, "menueExtras")).DropDownItems.Cast<ToolStripMenuItem>().Single(d => d.Text == "Lizenzen verwalten");
+            lizenzen.PerformClick();
+            // the licence dialog was shown; on its closing the licence check, which the stand-in always fails, ends the application
+            Assert.Contains(geschlosseneDialoge, d => d.Contains("|Registrierung|"));
+            Assert.Contains(geschlosseneDialoge, d => d.Contains("Sie haben keine gültige Lizenz"));
+            Assert.True(fenster.IsDisposed);
         }
 
         [Fact]
