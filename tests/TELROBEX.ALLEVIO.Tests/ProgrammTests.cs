@@ -227,6 +227,27 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
+        public void Gruppen_ohne_freie_Sammlung_gibt_einen_Hinweis()
+        {
+            int benutzer_ID;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                // a new user, filled as the schema's administrator, has no collection yet
+                var neu = new Benutzer { Anrede = "Frau", Nachname = "Neu", Zeitstempel = DateTime.Now, Benutzername = "Neu", Passwort = "", Suche_Pro_Menge = 100, Suche_Pro_Einheit = "g", Suche_Tab = "",
+                    Suche_Max_Treffer = 500, Anzeige_Schema = 1, Rezept_Schema = 1, Erinnerungstage = 7, Erinnerungstage_Geburtstag = 7, SMTP_Server = "", SMTP_Port = 25, SMTP_Username = "", SMTP_Passwort = "" };
+                ctx.KontaktMenge.AddObject(neu);
+                ctx.SaveChanges();
+                benutzer_ID = neu.Kontakt_ID;
+            }
+            fenster = new Hauptfenster(ALLEVIO_SQL_DatabaseEntities.New(), new KlientContext(new ParameterTabelle()) { Benutzer_ID = benutzer_ID });
+            dialogSchliesser.Start();
+            fenster.Show();
+            Application.DoEvents();
+            ((ToolStripMenuItem)feld(fenster, "menueExtras")).DropDownItems.Cast<ToolStripMenuItem>().Single(d => d.Text == "Gruppen").PerformClick();
+            Assert.Contains("Es ist keine Sammlung vorhanden", geschlosseneDialoge.Last());
+        }
+
+        [Fact]
         public void Optionen_speichern_den_Dokumentenpfad()
         {
             string alterPfad = Settings.Default.DokumentenPfad;
