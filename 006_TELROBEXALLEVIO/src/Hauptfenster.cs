@@ -286,7 +286,9 @@ namespace TELROBEX.ALLEVIO
                 else if (!(aktiveSeite.vorbereiten_Daten() && aktiveSeite.speichern_Daten()))
                     return false;
             }
-            else if (!aktiveSeite.vorbereiten_Daten())
+            // Lebensmittel- und Rezeptverwaltung bereiten damit nur das Speichern vor (Pflichtfelder, Zusatzstoffe) und verlangen
+            // einen geöffneten Datensatz; ihre Eingaben bleiben in ihrem eigenen Kontext, beim Verlassen ist nichts zu übernehmen
+            else if (!(aktiveSeite is UC_Lebensmittelverwaltung || aktiveSeite is UC_Rezeptverwaltung) && !aktiveSeite.vorbereiten_Daten())
                 return false;
 
             MethodInfo verlasseSeite = aktiveSeite.GetType().GetMethod("verlasseSeite");

@@ -141,18 +141,17 @@ namespace TELROBEX.ALLEVIO.Tests
             Assert.Same(fenster.Verzehrsprotokoll, feld(fenster, "aktiveSeite"));
             Assert.Contains("Greta Erinnerte", fenster.Text);
 
-            // Lebensmittel and Rezepte are left out: their validation refuses to leave them while the new food or recipe has
-            // no name. Parameter and Vorgaben need the basic parameters that a client gets when created through the screens (Grundparameter).
+            // Parameter and Vorgaben need the basic parameters that a client gets when created through the screens (Grundparameter).
             HashSet<object> gezeigt = new HashSet<object>();
             foreach (ToolStripMenuItem eintrag in ((ToolStripMenuItem)feld(fenster, "menueSeiten")).DropDownItems.Cast<ToolStripMenuItem>()
-                .Where(e => e.Text != "Lebensmittel" && e.Text != "Rezepte" && e.Text != "Parameter" && e.Text != "Vorgaben"))
+                .Where(e => e.Text != "Parameter" && e.Text != "Vorgaben"))
             {
                 Assert.True(eintrag.Enabled, eintrag.Text);
                 eintrag.PerformClick();
                 gezeigt.Add(feld(fenster, "aktiveSeite"));
                 Assert.Contains(feld(fenster, "aktiveSeite"), ((Panel)feld(fenster, "inhalt")).Controls.Cast<Control>());
             }
-            Assert.Equal(10, gezeigt.Count);
+            Assert.Equal(12, gezeigt.Count);
         }
 
         [Fact]
