@@ -164,6 +164,13 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             return result;
         }
 
+        // Mono validates every field when the dialog closes, the disabled optional ones too, whose
+        // handlers need their Standardparameter (Windows validates none there): only enabled ones.
+        public override bool ValidateChildren()
+        {
+            return ValidateChildren(ValidationConstraints.Enabled);
+        }
+
         /// <summary>
         /// kontrolliert beim Speichern ob in Textfeldern noch Fehler sind
         /// </summary>

@@ -240,6 +240,16 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.Equal("Karla", klient.Vorname);
                 Assert.Equal(new DateTime(1969, 12, 24), klient.Geburtstag);
                 Assert.True(fenster.Kontaktdaten.pruefen_Neudaten());
+                // saved through the main window: a KVK carries no sex, so the screen refuses the
+                // empty salutation until the user picks one
+                Func<bool> gespeichert = () => { using (var ctx = ALLEVIO_SQL_DatabaseEntities.New()) return ctx.KontaktMenge.OfType<Klient>().Any(k => k.Nachname == "Kartenfrau" && k.Vorname == "Karla" && k.Geburtstag == new DateTime(1969, 12, 24)); };
+                fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+                Assert.False(gespeichert());
+                ((ComboBox)feld(fenster.Kontaktdaten, "cbAnrede")).SelectedItem = "Frau";
+                fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+                Assert.True(gespeichert());
+                // then the basic parameters of the new client; cancelling them ends nothing else
+                Assert.Equal(new[] { "Standardparameter-Anlage" }, geschlosseneDialoge.Select(d => d.Split('|')[0]));
             }
             finally
             {
