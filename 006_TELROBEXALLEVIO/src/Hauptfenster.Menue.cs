@@ -23,8 +23,9 @@ namespace TELROBEX.ALLEVIO
         private void erzeugeMenue()
         {
             eintrag(menueDatei, "Neuer Klient", () => { if (zeigeSeite(Kontaktdaten)) kontaktdaten.neuer_Klient(); });
-            eintrag(menueDatei, "Neues Lebensmittel", () => { if (zeigeSeite(Lebensmittelverwaltung)) lebensmittelverwaltung.anlegen_LMneu(); });
-            eintrag(menueDatei, "Neues Rezept", () => { if (zeigeSeite(Rezeptverwaltung)) rezeptverwaltung.neuesRezept(); });
+            // ein neues Lebensmittel oder Rezept braucht eine Sammlung des Benutzers (pruefeSammlung)
+            eintrag(menueDatei, "Neues Lebensmittel", () => { if (!Lebensmittelverwaltung.pruefeSammlung()) MessageBox.Show("Bitte legen Sie vorab eine Sammlung an"); else if (zeigeSeite(Lebensmittelverwaltung)) lebensmittelverwaltung.anlegen_LMneu(); });
+            eintrag(menueDatei, "Neues Rezept", () => { if (!Rezeptverwaltung.pruefeSammlung()) MessageBox.Show("Bitte legen Sie vorab eine Sammlung an"); else if (zeigeSeite(Rezeptverwaltung)) rezeptverwaltung.neuesRezept(); });
             eintrag(menueDatei, "Neuer Speisenplan", () => { if (zeigeSeite(Speisenplanverwaltung)) speisenplanverwaltung.neuer_Speisenplan(); });
             eintrag(menueDatei, "Neue Erinnerung", () => { if (zeigeSeite(Erinnerungen)) erinnerungen.neue_Erinnerung(); });
             eintrag(menueDatei, "Neuer externer Kontakt", () => { if (zeigeSeite(ExterneKontakte)) externeKontakte.neuer_extKontakt(); });

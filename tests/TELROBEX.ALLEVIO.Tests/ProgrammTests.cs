@@ -226,7 +226,7 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
-        public void Gruppen_ohne_freie_Sammlung_gibt_einen_Hinweis()
+        public void Gruppen_neues_Lebensmittel_und_Rezept_ohne_Sammlung_geben_einen_Hinweis()
         {
             int benutzer_ID;
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
@@ -244,6 +244,11 @@ namespace TELROBEX.ALLEVIO.Tests
             Application.DoEvents();
             ((ToolStripMenuItem)feld(fenster, "menueExtras")).DropDownItems.Cast<ToolStripMenuItem>().Single(d => d.Text == "Gruppen").PerformClick();
             Assert.Contains("Es ist keine Sammlung vorhanden", geschlosseneDialoge.Last());
+            foreach (string neu in new[] { "Neues Lebensmittel", "Neues Rezept" })
+            {
+                ((ToolStripMenuItem)feld(fenster, "menueDatei")).DropDownItems.Cast<ToolStripItem>().Single(d => d.Text == neu).PerformClick();
+                Assert.Contains("Bitte legen Sie vorab eine Sammlung an", geschlosseneDialoge.Last());
+            }
         }
 
         [Fact]
