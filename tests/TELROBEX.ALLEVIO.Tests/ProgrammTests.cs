@@ -238,16 +238,25 @@ namespace TELROBEX.ALLEVIO.Tests
                 ctx.SaveChanges();
                 benutzer_ID = neu.Kontakt_ID;
             }
-            fenster = new Hauptfenster(ALLEVIO_SQL_DatabaseEntities.New(), new KlientContext(new ParameterTabelle()) { Benutzer_ID = benutzer_ID });
-            dialogSchliesser.Start();
-            fenster.Show();
-            Application.DoEvents();
-            ((ToolStripMenuItem)feld(fenster, "menueExtras")).DropDownItems.Cast<ToolStripMenuItem>().Single(d => d.Text == "Gruppen").PerformClick();
-            Assert.Contains("Es ist keine Sammlung vorhanden", geschlosseneDialoge.Last());
-            foreach (string neu in new[] { "Neues Lebensmittel", "Neues Rezept" })
+            int angemeldet = SystemVariablen.Benutzer_ID;
+            SystemVariablen.Benutzer_ID = benutzer_ID; // as the start sets it
+            try
             {
-                ((ToolStripMenuItem)feld(fenster, "menueDatei")).DropDownItems.Cast<ToolStripItem>().Single(d => d.Text == neu).PerformClick();
-                Assert.Contains("Bitte legen Sie vorab eine Sammlung an", geschlosseneDialoge.Last());
+                fenster = new Hauptfenster(ALLEVIO_SQL_DatabaseEntities.New(), new KlientContext(new ParameterTabelle()) { Benutzer_ID = benutzer_ID });
+                dialogSchliesser.Start();
+                fenster.Show();
+                Application.DoEvents();
+                ((ToolStripMenuItem)feld(fenster, "menueExtras")).DropDownItems.Cast<ToolStripMenuItem>().Single(d => d.Text == "Gruppen").PerformClick();
+                Assert.Contains("Es ist keine Sammlung vorhanden", geschlosseneDialoge.Last());
+                foreach (string neu in new[] { "Neues Lebensmittel", "Neues Rezept" })
+                {
+                    ((ToolStripMenuItem)feld(fenster, "menueDatei")).DropDownItems.Cast<ToolStripItem>().Single(d => d.Text == neu).PerformClick();
+                    Assert.Contains("Bitte legen Sie vorab eine Sammlung an", geschlosseneDialoge.Last());
+                }
+            }
+            finally
+            {
+                SystemVariablen.Benutzer_ID = angemeldet;
             }
         }
 
