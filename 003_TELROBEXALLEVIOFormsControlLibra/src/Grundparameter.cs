@@ -178,8 +178,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         private bool validiereControls()
         {
             // Only the form's direct children are checked, not controls nested inside the split
-            // container.
-            foreach (Control c in Controls)
+            // container. A copy is walked: under Mono, GetError adds an icon control to the form.
+            foreach (Control c in Controls.Cast<Control>().ToList())
             {
                 if (ep_StandardParams.GetError(c) != "")
                 {

@@ -26,14 +26,17 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             try
             {
                 int kontakt_ID = klientContext.Kontakt_ID;
-                Klient klient = contextVorgaben.KontaktMenge.OfType<Klient>().Where(k => k.Kontakt_ID == kontakt_ID).FirstOrDefault();
+                klient = contextVorgaben.KontaktMenge.OfType<Klient>().Where(k => k.Kontakt_ID == kontakt_ID).FirstOrDefault();
                 if (klient == null)
                 {
                     return;
                 }
                 DateTime datum = Datum;
                 Klientenparameter.fuelleParameterTabelle(contextVorgaben, klientContext);
-                parametertab = klientContext.ParaTab;
+                // eine eigene Tabelle für die Anzeige: speichernAttribute überträgt sie in die des KlientContext
+                parametertab = new ParameterTabelle();
+                foreach (var wert in klientContext.ParaTab)
+                    parametertab[wert.Key] = wert.Value;
                 geschlecht = klient.IstMaennlich ? "m" : "w";
 
                 vorgaben = contextVorgaben.Klient_Energievorgaben.Where(vg => vg.Klient_ID == kontakt_ID && vg.Klient_Auswertungsdatum <= datum).OrderByDescending(vg => vg.Klient_Auswertungsdatum).FirstOrDefault();

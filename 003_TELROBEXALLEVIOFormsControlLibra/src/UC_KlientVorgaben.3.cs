@@ -26,7 +26,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
 
                 // Any country other than "Schweiz" is calculated as "D"; any sex other than "m"
                 // counts as not male.
-                verzehrvorgaben.KlientNeuberechnung(contextVorgaben, dachgruppe_id, dachaltergruppe_id, (double)parametertab[ParEnum.P_Allg_Körpergewicht_kg], (double)parametertab[ParEnum.P_Allg_Alter_Jahr], (klient.Land == "Schweiz") ? "CH" : "D", (this.geschlecht == "m"), uC_AuswahlListeDiaet.Items.Cast<string>().ToList() );
+                verzehrvorgaben.KlientNeuberechnung(contextVorgaben, dachgruppe_id, dachaltergruppe_id, (double)parametertab[ParEnum.P_Allg_Körpergewicht_kg], Convert.ToDouble(parametertab[ParEnum.P_Allg_Alter_Jahr]), (klient.Land == "Schweiz") ? "CH" : "D", (this.geschlecht == "m"), uC_AuswahlListeDiaet.Items.Cast<string>().ToList() );
 
             if (EigeneVorgabenLaden) {
                 // Cuts the time of day so saved values from the whole selected day count.

@@ -65,6 +65,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         {
             //Fensteranordnung umstellen
             splitContainer1.Panel2Collapsed = false;
+            // die Parameter zur Wahl und die Werte des Klienten; Mono wählt den ersten Parameter nicht selbst
+            parameterBindingSource.DataSource = contextParameter.ParameterMenge.OrderBy(p => p.Name).ToList();
+            cb_Parameter.SelectedIndex = parameterBindingSource.Position;
+            bindeParameter(klientContext.Kontakt_ID);
 
             lbl_Richtwert.Text = "Normwert: " + referenzwert_zumAnzeigen();
             // A new entry starts with today's date.

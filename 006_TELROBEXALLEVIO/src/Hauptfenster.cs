@@ -314,10 +314,10 @@ namespace TELROBEX.ALLEVIO
 
         #region Vertrag mit den Seiten
 
-        /// <summary>AktualisiereSeiteFunctionPointer: jede geöffnete Seite erhält die Flags.</summary>
+        /// <summary>AktualisiereSeiteFunctionPointer: jede andere geöffnete Seite erhält die Flags (UC_KlientVorgaben speichert beim Aktualisieren und meldet das wieder).</summary>
         private void aktualisiereSeiten(Control sender, List<Aktualisieren> flags)
         {
-            foreach (UC_Vorlage seite in seiten.ToList())
+            foreach (UC_Vorlage seite in seiten.Where(s => s != sender).ToList())
                 seite.aktualisiereAnzeige(sender, flags);
         }
 

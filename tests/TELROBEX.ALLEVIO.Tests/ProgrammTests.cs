@@ -83,8 +83,15 @@ namespace TELROBEX.ALLEVIO.Tests
                 ctx.KontaktMenge.AddObject(klient);
                 ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, KontaktMenge_Klient = klient });
                 ctx.SaveChanges();
-                ctx.Klient_TerminMenge.AddObject(new Klient_Termin { Kontakt_ID = klient.Kontakt_ID, Termin = DateTime.Today });
-                ctx.SaveChanges();
+                // the basic parameters, saved by the dialog that follows a new client's first save (they are its first appointments, so a later save does not ask again)
+                using (var grundparameter = new Grundparameter(ctx, new KlientContext(new ParameterTabelle()) { Kontakt_ID = klient.Kontakt_ID, Benutzer_ID = admin.Kontakt_ID })
+                    { aktualisiereSeiteFunctionPointer = new Action<Control, List<Aktualisieren>>((s, f) => { }) })
+                {
+                    ((TextBox)feld(grundparameter, "txt_Gewicht")).Text = "68";
+                    ((TextBox)feld(grundparameter, "txt_Groesse")).Text = "170";
+                    ((TextBox)feld(grundparameter, "txt_PAL")).Text = "1,4";
+                    grundparameter.GetType().GetMethod("btn_Speichern_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grundparameter, new object[] { null, EventArgs.Empty });
+                }
                 return klient.Kontakt_ID;
             }
         }
@@ -141,17 +148,18 @@ namespace TELROBEX.ALLEVIO.Tests
             Assert.Same(fenster.Verzehrsprotokoll, feld(fenster, "aktiveSeite"));
             Assert.Contains("Greta Erinnerte", fenster.Text);
 
-            // Parameter and Vorgaben need the basic parameters that a client gets when created through the screens (Grundparameter).
+            // Vorgaben is left out: its protein box starts editable and empty (only eintragenEngerieaufteilung makes it read-only,
+            // and that waits for _AnzahlTagebuchtage, which nothing sets), so the page's validation never lets it be left.
             HashSet<object> gezeigt = new HashSet<object>();
             foreach (ToolStripMenuItem eintrag in ((ToolStripMenuItem)feld(fenster, "menueSeiten")).DropDownItems.Cast<ToolStripMenuItem>()
-                .Where(e => e.Text != "Parameter" && e.Text != "Vorgaben"))
+                .Where(e => e.Text != "Vorgaben"))
             {
                 Assert.True(eintrag.Enabled, eintrag.Text);
                 eintrag.PerformClick();
                 gezeigt.Add(feld(fenster, "aktiveSeite"));
                 Assert.Contains(feld(fenster, "aktiveSeite"), ((Panel)feld(fenster, "inhalt")).Controls.Cast<Control>());
             }
-            Assert.Equal(12, gezeigt.Count);
+            Assert.Equal(13, gezeigt.Count);
         }
 
         [Fact]
