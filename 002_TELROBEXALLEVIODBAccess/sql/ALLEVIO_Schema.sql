@@ -1226,7 +1226,8 @@ INSERT INTO "ParameterMenge" ("Name", "Einheit", "Schluessel", "Kategorie_ID", "
 ('zielGewicht', 'kg', 6001, 0, 1, 'R_zielGewicht'),
 ('anzahlTage', 'Tage', 6002, 0, 1, 'R_anzahlTage'),
 ('tagesReduzierKcal', 'kcal', 6003, 0, 1, 'R_tagesReduzierKcal'),
-('tagesReduzierKJoule', '', 6004, 0, 1, 'R_tagesReduzierKJoule');
+('tagesReduzierKJoule', '', 6004, 0, 1, 'R_tagesReduzierKJoule'),
+('Tagesenergieumsatz kcal', 'kcal', 7008, 0, 1, 'Tagesenergieumsatz_kcal');
 INSERT INTO "AttributMenge" ("Attribut_ID", "Attributschluessel", "Attributname", "Kategorie_ID") VALUES (13, NULL, 'Raucher', 1);
 INSERT INTO "LM_Sammlung" ("SammlungName", "Besitzer_ID", "Typ", "Oeffentlich", "Gesperrt", "Zeitstempel") VALUES ('BLS 3.01', 1, 'B', true, true, LOCALTIMESTAMP);
 INSERT INTO "GP_Einheit" ("EinheitEZ", "EinheitMZ", "Volumen") VALUES ('Portion', 'Portionen', NULL), ('Stück', 'Stück', NULL), ('Scheibe', 'Scheiben', NULL), ('Esslöffel', 'Esslöffel', 15), ('Teelöffel', 'Teelöffel', 5), ('Tasse', 'Tassen', 150), ('Glas', 'Gläser', 200);

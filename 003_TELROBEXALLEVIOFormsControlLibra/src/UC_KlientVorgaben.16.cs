@@ -58,7 +58,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     gridRow[VorgabenEnum.Gewichtsklasse_geaendert].Cells[ES_Wert.Index].Value = vorgaben.Klient_Gewichtsklasse_Used == true ? "ja" : "nein";
                     gridRow[VorgabenEnum.extra_Sportrechnung].Cells[ES_Wert.Index].Value = vorgaben.Klient_Sport_Used == true ? "ja" : "nein";
                     gridRow[VorgabenEnum.PAL_Aufschlag].Cells[ES_Wert.Index].Value = vorgaben.Klient_PAL_Aufschlag ?? 0.0;
-                    gridRow[VorgabenEnum.Zielgewicht].Cells[ES_Wert_Energierechner.Index].Value = vorgaben.Klient_Zielgewicht;
+                    gridRow[VorgabenEnum.Zielgewicht].Cells[ES_Wert_Energierechner.Index].Value = (object)vorgaben.Klient_Zielgewicht ?? string.Empty;
                     txt_Dauer_Sport1.Text = vorgaben.Sportart1_Dauer.ToString();
                     txt_Dauer_Sport2.Text = vorgaben.Sportart2_Dauer.ToString();
                     txt_Dauer_Sport3.Text = vorgaben.Sportart3_Dauer.ToString();

@@ -232,6 +232,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             this.ck_Proteinvorgabe.Name = "ck_Proteinvorgabe";
             this.ck_Proteinvorgabe.Text = "Protein in g/kg KG";
             this.txt_Proteineingabe.Name = "txt_Proteineingabe";
+            this.txt_Proteineingabe.ReadOnly = true;
             this.lbl_Einheit.Name = "lbl_Einheit";
             this.flowLayoutPanel4.Name = "flowLayoutPanel4";
             this.label1.Name = "label1";

@@ -83,16 +83,24 @@ namespace TELROBEX.ALLEVIO.Tests
                 ctx.KontaktMenge.AddObject(klient);
                 ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, KontaktMenge_Klient = klient });
                 ctx.SaveChanges();
-                // the basic parameters, saved by the dialog that follows a new client's first save (they are its first appointments, so a later save does not ask again)
-                using (var grundparameter = new Grundparameter(ctx, new KlientContext(new ParameterTabelle()) { Kontakt_ID = klient.Kontakt_ID, Benutzer_ID = admin.Kontakt_ID })
-                    { aktualisiereSeiteFunctionPointer = new Action<Control, List<Aktualisieren>>((s, f) => { }) })
-                {
-                    ((TextBox)feld(grundparameter, "txt_Gewicht")).Text = "68";
-                    ((TextBox)feld(grundparameter, "txt_Groesse")).Text = "170";
-                    ((TextBox)feld(grundparameter, "txt_PAL")).Text = "1,4";
-                    grundparameter.GetType().GetMethod("btn_Speichern_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grundparameter, new object[] { null, EventArgs.Empty });
-                }
+                SpeichereGrundparameter(ctx, klient.Kontakt_ID);
                 return klient.Kontakt_ID;
+            }
+        }
+
+        /// <summary>
+        /// The basic parameters, saved by the dialog that follows a new client's first save (they are its first
+        /// appointments, so a later save does not ask again).
+        /// </summary>
+        internal static void SpeichereGrundparameter(ALLEVIO_SQL_DatabaseEntities ctx, int kontakt_ID)
+        {
+            using (var grundparameter = new Grundparameter(ctx, new KlientContext(new ParameterTabelle()) { Kontakt_ID = kontakt_ID, Benutzer_ID = 1 })
+                { aktualisiereSeiteFunctionPointer = new Action<Control, List<Aktualisieren>>((s, f) => { }) })
+            {
+                ((TextBox)feld(grundparameter, "txt_Gewicht")).Text = "68";
+                ((TextBox)feld(grundparameter, "txt_Groesse")).Text = "170";
+                ((TextBox)feld(grundparameter, "txt_PAL")).Text = "1,4";
+                grundparameter.GetType().GetMethod("btn_Speichern_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grundparameter, new object[] { null, EventArgs.Empty });
             }
         }
 
@@ -148,18 +156,15 @@ namespace TELROBEX.ALLEVIO.Tests
             Assert.Same(fenster.Verzehrsprotokoll, feld(fenster, "aktiveSeite"));
             Assert.Contains("Greta Erinnerte", fenster.Text);
 
-            // Vorgaben is left out: its protein box starts editable and empty (only eintragenEngerieaufteilung makes it read-only,
-            // and that waits for _AnzahlTagebuchtage, which nothing sets), so the page's validation never lets it be left.
             HashSet<object> gezeigt = new HashSet<object>();
-            foreach (ToolStripMenuItem eintrag in ((ToolStripMenuItem)feld(fenster, "menueSeiten")).DropDownItems.Cast<ToolStripMenuItem>()
-                .Where(e => e.Text != "Vorgaben"))
+            foreach (ToolStripMenuItem eintrag in ((ToolStripMenuItem)feld(fenster, "menueSeiten")).DropDownItems.Cast<ToolStripMenuItem>())
             {
                 Assert.True(eintrag.Enabled, eintrag.Text);
                 eintrag.PerformClick();
                 gezeigt.Add(feld(fenster, "aktiveSeite"));
                 Assert.Contains(feld(fenster, "aktiveSeite"), ((Panel)feld(fenster, "inhalt")).Controls.Cast<Control>());
             }
-            Assert.Equal(13, gezeigt.Count);
+            Assert.Equal(14, gezeigt.Count);
         }
 
         [Fact]
@@ -321,8 +326,9 @@ namespace TELROBEX.ALLEVIO.Tests
                 ((ComboBox)feld(fenster.Kontaktdaten, "cbAnrede")).SelectedItem = "Frau";
                 fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
                 Assert.True(gespeichert());
-                // then the basic parameters of the new client; cancelling them ends nothing else
-                Assert.Equal(new[] { "Standardparameter-Anlage" }, geschlosseneDialoge.Select(d => d.Split('|')[0]));
+                // then the basic parameters of the new client; cancelled, they leave it without height and weight, which the
+                // targets screen cannot save when it updates for the new client (its error, the client stays saved)
+                Assert.Equal(new[] { "Standardparameter-Anlage", "Fehler" }, geschlosseneDialoge.Select(d => d.Split('|')[0]));
             }
             finally
             {

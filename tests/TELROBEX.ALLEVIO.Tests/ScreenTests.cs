@@ -47,6 +47,7 @@ namespace TELROBEX.ALLEVIO.Tests
                 ctx.BLS_LebensmittelMenge.AddObject(apfel);
                 ctx.BLS_LebensmittelMenge.AddObject(mus);
                 ctx.SaveChanges();
+                ProgrammTests.SpeichereGrundparameter(ctx, klient.Kontakt_ID);
                 klientID = klient.Kontakt_ID;
                 lebensmittelID = apfel.LM_ID;
                 rezeptID = mus.LM_ID;
@@ -61,7 +62,7 @@ namespace TELROBEX.ALLEVIO.Tests
 
         private static UC_KlientVorgaben KlientVorgaben(ALLEVIO_SQL_DatabaseEntities ctx)
         {
-            var vorgaben = new UC_KlientVorgaben(ctx, Klient());
+            var vorgaben = new UC_KlientVorgaben(ctx, Klient()) { aktualisiereSeiteFunctionPointer = new Action<Control, List<Aktualisieren>>((s, f) => { }) };
             vorgaben.zeigeVorgaben();
             return vorgaben;
         }
