@@ -27,7 +27,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         List<Klient> ergebnismengeAlle = new List<Klient>();
         List<Klient> ergebnismengeEigene = new List<Klient>();
         List<Aktualisieren> aktualisierungen = new List<Aktualisieren>();
-        string klientSuchFavoritenPfad = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "TELROBEX", "SolriNix", "Klient", "Suchfavoriten");
+        public string klientSuchFavoritenPfad = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "TELROBEX", "SolriNix", "Klient", "Suchfavoriten");
         List<Aktualisieren> aktualisierenFlags = new List<Aktualisieren>();
         private bool sortDesc = false;
 

@@ -463,6 +463,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
             var untergruppe = contextLMverwaltung.BLS_UntergruppeMenge.Where(ug => ug.LM_Hgruppe_ID == hauptGruppeID);
             bindingSourceUntergruppe.DataSource = untergruppe.ToList();
+            cb_Untergruppe.SelectedValue = lebensmittel.LM_Ugruppe_ID;
 
             InhaltstoffBindingSource.DataSource = lebensmittel;
 

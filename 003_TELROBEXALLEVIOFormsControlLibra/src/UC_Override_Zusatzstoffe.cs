@@ -200,7 +200,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     // Saved before the grid row is built, so the row gets the LMO_ID set by the
                     // save and not the unsaved default.
                     contextOverride.SaveChanges();
-                    int rownum = gv_Override.Rows.Add(new Object[] { ovr.LMO_ID, ovr.LM_Name, ovr.GP_Einheit_ID, ovr.GP });
+                    // Die Zeile kommt mit ihren Werten ins Grid: Mono wählt die erste Zeile schon beim Hinzufügen aus, und
+                    // SelectionChanged liest ihre LMO_ID.
+                    DataGridViewRow zeile = new DataGridViewRow();
+                    zeile.CreateCells(gv_Override, ovr.LMO_ID, ovr.LM_Name, ovr.GP_Einheit_ID, ovr.GP);
+                    int rownum = gv_Override.Rows.Add(zeile);
                     // Selecting the row raises SelectionChanged, which loads the new variation's
                     // additives into the lower grid.
                     gv_Override.Rows[rownum].Selected = true;

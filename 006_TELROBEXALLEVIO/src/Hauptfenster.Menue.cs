@@ -43,6 +43,52 @@ namespace TELROBEX.ALLEVIO
             eintrag(export, "Lebensmittel der Suche", () => exportiere("Lebensmittel", LMSuche.erzeugeWhereStringFuerExport()));
             eintrag(export, "Rezepte der Suche", () => exportiere("Rezept", LMSuche.erzeugeWhereStringFuerExport()));
             eintrag(export, "Speisenpläne der Suche", () => exportiere("Speisenplan", SpeisenplanSuche.speisenplaeneAusSuche()));
+            // die Aktionen der Seiten auf ihrem geöffneten Rezept, Speisenplan, Klienten und ihrer Eingabe
+            ToolStripMenuItem rezept = eintrag(menueDatei, "Rezept", null);
+            eintrag(rezept, "Umbenennen", () => { if (zeigeSeite(Rezeptverwaltung)) rezeptverwaltung.rezept_Umbenennen(); });
+            eintrag(rezept, "Speichern unter", () => { if (zeigeSeite(Rezeptverwaltung)) rezeptverwaltung.speichernUnter(); });
+            eintrag(rezept, "Löschen", () => { if (zeigeSeite(Rezeptverwaltung) && rezeptverwaltung.loeschenRezept()) geoeffnetesRezept_ID = 0; });
+            eintrag(rezept, "Nach Excel", () => { if (zeigeSeite(Rezeptverwaltung)) rezeptverwaltung.rezeptExportExcel(); });
+            ToolStripMenuItem speisenplan = eintrag(menueDatei, "Speisenplan", null);
+            eintrag(speisenplan, "Speichern unter", () => { if (zeigeSeite(Speisenplanverwaltung)) speisenplanverwaltung.speichernUnter(); });
+            eintrag(speisenplan, "Umbenennen", () => { if (zeigeSeite(Speisenplanverwaltung)) speisenplanverwaltung.speisenplan_Umbenennen(); });
+            eintrag(speisenplan, "Dem Klienten zuweisen", () => { if (zeigeSeite(Speisenplanverwaltung)) speisenplanverwaltung.klient_SP_Zuweisen(); });
+            eintrag(speisenplan, "Nach Excel", () => speisenplanNachExcel(0));
+            eintrag(speisenplan, "Nach Excel mit Zutaten der Rezepte", () => speisenplanNachExcel(1));
+            eintrag(speisenplan, "Schließen", () => { if (zeigeSeite(Speisenplanverwaltung)) speisenplanverwaltung.schliessen(); });
+            ToolStripMenuItem suchmaske = eintrag(menueDatei, "Suchmaske der Klientensuche", null);
+            eintrag(suchmaske, "Speichern", () =>
+            {
+                // im Ordner der Suchfavoriten, den die Klientensuche nennt
+                Directory.CreateDirectory(KlientenSuche.klientSuchFavoritenPfad);
+                using (SaveFileDialog dialog = new SaveFileDialog { InitialDirectory = klientenSuche.klientSuchFavoritenPfad, Filter = "Suchmaske (*.xml)|*.xml", DefaultExt = "xml" })
+                {
+                    if (zeigeSeite(klientenSuche) && dialog.ShowDialog(this) == DialogResult.OK)
+                        klientenSuche.SaveSuchemaske(dialog.FileName);
+                }
+            });
+            eintrag(suchmaske, "Laden", () =>
+            {
+                using (OpenFileDialog dialog = new OpenFileDialog { InitialDirectory = KlientenSuche.klientSuchFavoritenPfad, Filter = "Suchmaske (*.xml)|*.xml" })
+                {
+                    if (zeigeSeite(klientenSuche) && dialog.ShowDialog(this) == DialogResult.OK)
+                        klientenSuche.RefreshSuchmaske(dialog.FileName);
+                }
+            });
+            // die Energieschemata der Vorgaben des geöffneten Klienten
+            ToolStripMenuItem energieschema = eintrag(menueDatei, "Energieschema", null);
+            energieschema.Enabled = false;
+            klientSeitenMenue.Add(energieschema);
+            eintrag(energieschema, "Verwalten", () => { if (zeigeSeite(KlientVorgaben)) klientVorgaben.zeige_Schemaverwaltung(); });
+            eintrag(energieschema, "Speichern", () => { if (zeigeSeite(KlientVorgaben)) klientVorgaben.speichern_Schema(); });
+            eintrag(menueDatei, "Erinnerung abbrechen", () => { if (zeigeSeite(Erinnerungen)) erinnerungen.eingabe_Abbrechen(); });
+            eintrag(menueDatei, "Externen Kontakt schließen", () => { if (zeigeSeite(ExterneKontakte)) externeKontakte.schliesse_extKontakt(); });
+            menueDatei.DropDownOpening += (s, e) =>
+            {
+                // Rezept und Speisenplan nur mit einem gespeicherten Rezept und einem geöffneten Speisenplan
+                rezept.Enabled = geoeffnetesRezept_ID != 0 && !rezeptverwaltung.pruefen_Neudaten();
+                speisenplan.Enabled = speisenplanverwaltung != null && speisenplanverwaltung.Speisenplan != null;
+            };
             eintrag(menueDatei, "Beenden", Close);
 
             eintrag(menueAuswertung, "Referenzwerte zum Datum", () =>
@@ -83,7 +129,12 @@ namespace TELROBEX.ALLEVIO
             eintrag(menueExtras, "Lizenzen verwalten", () => new Registrierung(LicenseCheck.IsAdmin()).ShowDialog(this));
             eintrag(menueExtras, "Vorlagen", () => new Vorlagenverwaltung(context, klientContext, null, aktualisierePointer).ShowDialog(this));
             eintrag(menueExtras, "Rezeptvorlagen", () => new Rezeptvorlagen_Verwaltung(context).ShowDialog(this));
-            eintrag(menueExtras, "Inhaltsstoff-Schemata", () => new Konfig_Inhaltsstoffe(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer }.ShowDialog(this));
+            eintrag(menueExtras, "Inhaltsstoff-Schemata", () =>
+            {
+                Konfig_Inhaltsstoffe schemata = new Konfig_Inhaltsstoffe(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer };
+                schemata.zeigeSchemas(null);
+                schemata.ShowDialog(this);
+            });
             eintrag(menueExtras, "Anzeige-Optionen", () => new Anzeige_Optionen(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer }.ShowDialog(this));
             eintrag(menueExtras, "Merkmale", () => new Merkmalverwaltung(context) { AktualisiereSeiteFunctionPointer = aktualisierePointer }.ShowDialog(this));
             eintrag(menueExtras, "Sammlungen", () => new Sammlungsverwaltung(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer }.ShowDialog(this));
@@ -195,6 +246,16 @@ namespace TELROBEX.ALLEVIO
                 File.WriteAllBytes(vorlagePfad, vorlage.Inhalt);
                 int schema = context.KontaktMenge.OfType<DB_Access.Benutzer>().Where(b => b.Kontakt_ID == klientContext.Benutzer_ID).Select(b => b.Rezept_Schema).First();
                 ODT_Export.rezeptExport(new List<int> { geoeffnetesRezept_ID }, vorlagePfad, dialog.FileName, klientContext, schema, 0);
+            }
+        }
+
+        /// <summary>Der geöffnete Speisenplan in eine gewählte Excel-Datei, ohne (0) oder mit (1) den Zutaten seiner Rezepte.</summary>
+        private void speisenplanNachExcel(int mitZutaten)
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog { Filter = "Excel Datei (*.xlsx)|*.xlsx", DefaultExt = "xlsx", FileName = speisenplanverwaltung.Speisenplan.Name })
+            {
+                if (zeigeSeite(speisenplanverwaltung) && dialog.ShowDialog(this) == DialogResult.OK)
+                    speisenplanverwaltung.export_Speiseplan(dialog.FileName, mitZutaten);
             }
         }
     }

@@ -68,7 +68,17 @@ namespace TELROBEX.ALLEVIO
                 { "Speisenplan aus Verzehrprotokol", () => Verzehrsprotokoll.verzehrZuSpeisenplan() },
                 { "Rechte bearbeiten", () => Rechteverwaltung.starten_Bearbeiten() },
                 { "Rechte speichern", () => toolStripSpeichern_Click(this, EventArgs.Empty) },
-                { "Bearbeiten abbrechen", () => Rechteverwaltung.abbrechen_Bearbeiten(true) }
+                { "Bearbeiten abbrechen", () => Rechteverwaltung.abbrechen_Bearbeiten(true) },
+                // die Aktionen der Lebensmittel- und Rezeptverwaltung, freigegeben nach ihren PropertyChanged-Werten (setzeEditoraktionen)
+                { "Lebensmittel ändern", () => { Lebensmittelverwaltung.aendernLebensmittel(); setzeEditoraktionen(); } },
+                { "Kopie als Vorlage", () => { Lebensmittelverwaltung.verwendenVorlage(); setzeEditoraktionen(); } },
+                { "Nährstoffe verteilen", () => Lebensmittelverwaltung.naehrstoffVerteilen() },
+                { "Nährstoffe ausgleichen", () => Lebensmittelverwaltung.naehrstoffAusgleichen() },
+                { "Neue Variation", () => { if (aktiveSeite == rezeptverwaltung) rezeptverwaltung.neue_Variation(); else Lebensmittelverwaltung.neue_Variation(); } },
+                { "Gesamtmenge umrechnen", () => Rezeptverwaltung.mengePortionAusrechnen() },
+                // auf der Anrichtinformation das Anricht-Foto (GV), sonst das Bild der Zubereitung
+                { "Bild einfügen", () => { if (Rezeptverwaltung.Registername == "tabPageAnrichtinfo") rezeptverwaltung.einfuegenGVBild(); else rezeptverwaltung.einfuegenBild(); } },
+                { "Bild löschen", () => Rezeptverwaltung.loescheBild(rezeptverwaltung.Registername == "tabPageAnrichtinfo") }
             };
             werkzeugleiste.Items.Add(new ToolStripSeparator());
             foreach (KeyValuePair<string, Action> aktion in aktionen)
@@ -160,12 +170,28 @@ namespace TELROBEX.ALLEVIO
 
         internal UC_Lebensmittelverwaltung Lebensmittelverwaltung
         {
-            get { return lebensmittelverwaltung ?? (lebensmittelverwaltung = neueSeite(new UC_Lebensmittelverwaltung { aktualisiereSeiteFunctionPointer = aktualisierePointer })); }
+            get
+            {
+                if (lebensmittelverwaltung == null)
+                {
+                    lebensmittelverwaltung = neueSeite(new UC_Lebensmittelverwaltung { aktualisiereSeiteFunctionPointer = aktualisierePointer });
+                    lebensmittelverwaltung.PropertyChanged += (s, e) => setzeEditoraktionen();
+                }
+                return lebensmittelverwaltung;
+            }
         }
 
         internal UC_Rezeptverwaltung Rezeptverwaltung
         {
-            get { return rezeptverwaltung ?? (rezeptverwaltung = neueSeite(new UC_Rezeptverwaltung(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer })); }
+            get
+            {
+                if (rezeptverwaltung == null)
+                {
+                    rezeptverwaltung = neueSeite(new UC_Rezeptverwaltung(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer });
+                    rezeptverwaltung.PropertyChanged += rezeptverwaltung_PropertyChanged;
+                }
+                return rezeptverwaltung;
+            }
         }
 
         internal UC_SpeisenplanSuche SpeisenplanSuche
@@ -249,6 +275,8 @@ namespace TELROBEX.ALLEVIO
                 if (uC_Sonderzeilen.Visible)
                     uC_Sonderzeilen.setzeSonderzeilen(seite is UC_Rezeptverwaltung ? "R" : seite is UC_Speisenplanverwaltung ? "S" : "V");
             }
+            // erst nach dem, was der Aufrufer danach auf der Seite öffnet oder anlegt
+            BeginInvoke(new Action(setzeEditoraktionen));
 
             // was die Seite ohne Parent zurückgestellt hat, wird jetzt ausgeführt
             seite.aktualisiereAnzeige(this, new List<Aktualisieren>());
@@ -332,6 +360,31 @@ namespace TELROBEX.ALLEVIO
             }
         }
 
+        /// <summary>
+        /// Gibt die Aktionen der Lebensmittel- und Rezeptverwaltung frei, solange ihre Seite gezeigt wird, nach dem, was sie als
+        /// möglich melden (LebensmittelAendern, VerteilenMoeglich, AusgleichenMoeglich, GesamtmengenUmrechnenMoeglich); die
+        /// Variation und die Bilder nach dem gezeigten Register (Registername).
+        /// </summary>
+        private void setzeEditoraktionen()
+        {
+            bool lm = aktiveSeite == lebensmittelverwaltung && aktiveSeite != null, rz = aktiveSeite == rezeptverwaltung && aktiveSeite != null;
+            setzeWerkzeugstatus(new object[] { "Lebensmittel ändern" }, lm && !lebensmittelverwaltung.LebensmittelAendern);
+            setzeWerkzeugstatus(new object[] { "Kopie als Vorlage" }, lm);
+            setzeWerkzeugstatus(new object[] { "Nährstoffe verteilen" }, lm && lebensmittelverwaltung.VerteilenMoeglich);
+            setzeWerkzeugstatus(new object[] { "Nährstoffe ausgleichen" }, lm && lebensmittelverwaltung.AusgleichenMoeglich);
+            setzeWerkzeugstatus(new object[] { "Neue Variation" }, lm && lebensmittelverwaltung.Registername == "tabPageZusatzstoffe" || rz && rezeptverwaltung.Registername == "tabPageVariation");
+            setzeWerkzeugstatus(new object[] { "Gesamtmenge umrechnen" }, rz && rezeptverwaltung.GesamtmengenUmrechnenMoeglich);
+            setzeWerkzeugstatus(new object[] { "Bild einfügen", "Bild löschen" }, rz && (rezeptverwaltung.Registername == "tabPageZubereitung" || rezeptverwaltung.Registername == "tabPageAnrichtinfo"));
+        }
+
+        /// <summary>Das gespeicherte Rezept ist das geöffnete (Menü Rezept, Rezeptdokument).</summary>
+        private void rezeptverwaltung_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == "ZuletztGespeicherteRezept_ID")
+                geoeffnetesRezept_ID = rezeptverwaltung.ZuletztGespeicherteRezept_ID;
+            setzeEditoraktionen();
+        }
+
         /// <summary>KlientSucheFunctionPointer: der in der Suche geöffnete Klient wird gezeigt.</summary>
         private void oeffneKlient(int art, int kontakt_ID, string name)
         {
@@ -411,6 +464,7 @@ namespace TELROBEX.ALLEVIO
         {
             if (aktiveSeite != null && aktiveSeite.vorbereiten_Daten())
                 aktiveSeite.speichern_Daten();
+            setzeEditoraktionen();
         }
 
         private void toolStripKopieren_Click(object sender, EventArgs e)
