@@ -418,9 +418,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         {
             List<int> rezeptIds = new List<int>();
             rezeptIds.Add(rezept_id);
-            // Export needs at least one public recipe template ("R") owned by the current user;
-            // without one, the user is offered an import.
-            if (contextRezeptverwaltung.VorlagenMenge.Any(v => v.Besitzer_ID == klientcontext.Benutzer_ID && v.Oeffentlich == true && v.Kategorie == "R"))
+            // Export needs at least one public recipe Excel template ("C", the category the selection below lists) owned by
+            // the current user; without one, the user is offered an import.
+            if (contextRezeptverwaltung.VorlagenMenge.Any(v => v.Besitzer_ID == klientcontext.Benutzer_ID && v.Oeffentlich == true && v.Kategorie == "C"))
             {
                 Vorlagen_Auswahl_Rezept.documetGenerateType = "Rezept";
                 // An unsaved recipe has ID 0 and cannot be exported.

@@ -47,7 +47,8 @@ namespace TELROBEX.ALLEVIO
             ToolStripMenuItem rezept = eintrag(menueDatei, "Rezept", null);
             eintrag(rezept, "Umbenennen", () => { if (zeigeSeite(Rezeptverwaltung)) rezeptverwaltung.rezept_Umbenennen(); });
             eintrag(rezept, "Speichern unter", () => { if (zeigeSeite(Rezeptverwaltung)) rezeptverwaltung.speichernUnter(); });
-            eintrag(rezept, "Löschen", () => { if (zeigeSeite(Rezeptverwaltung) && rezeptverwaltung.loeschenRezept()) geoeffnetesRezept_ID = 0; });
+            // das gelöschte Rezept bleibt nicht stehen: die Lebensmittelsuche, in der es gefunden wurde
+            eintrag(rezept, "Löschen", () => { if (zeigeSeite(Rezeptverwaltung) && rezeptverwaltung.loeschenRezept()) { geoeffnetesRezept_ID = 0; zeigeSeite(LMSuche); } });
             eintrag(rezept, "Nach Excel", () => { if (zeigeSeite(Rezeptverwaltung)) rezeptverwaltung.rezeptExportExcel(); });
             ToolStripMenuItem speisenplan = eintrag(menueDatei, "Speisenplan", null);
             eintrag(speisenplan, "Speichern unter", () => { if (zeigeSeite(Speisenplanverwaltung)) speisenplanverwaltung.speichernUnter(); });
@@ -55,7 +56,7 @@ namespace TELROBEX.ALLEVIO
             eintrag(speisenplan, "Dem Klienten zuweisen", () => { if (zeigeSeite(Speisenplanverwaltung)) speisenplanverwaltung.klient_SP_Zuweisen(); });
             eintrag(speisenplan, "Nach Excel", () => speisenplanNachExcel(0));
             eintrag(speisenplan, "Nach Excel mit Zutaten der Rezepte", () => speisenplanNachExcel(1));
-            eintrag(speisenplan, "Schließen", () => { if (zeigeSeite(Speisenplanverwaltung)) speisenplanverwaltung.schliessen(); });
+            eintrag(speisenplan, "Schließen", () => { if (zeigeSeite(Speisenplanverwaltung)) { speisenplanverwaltung.schliessen(); zeigeSeite(SpeisenplanSuche); } });
             ToolStripMenuItem suchmaske = eintrag(menueDatei, "Suchmaske der Klientensuche", null);
             eintrag(suchmaske, "Speichern", () =>
             {
