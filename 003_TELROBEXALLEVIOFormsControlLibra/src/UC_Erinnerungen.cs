@@ -429,8 +429,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             if (isNeueErinnerung)
             {
                 // A new reminder is detached again before the edit is cancelled; the order matters
-                // because CancelEdit works on the binding source only.
-                contextErinnerung.ErinnerungMenge.DeleteObject(erinnerung);
+                // because CancelEdit works on the binding source only. Only speichern_Daten adds it
+                // to the context, so one not yet added has nothing to detach.
+                if (erinnerung.EntityState != EntityState.Detached)
+                    contextErinnerung.ErinnerungMenge.DeleteObject(erinnerung);
                 this.erinnerungenBindingSource.CancelEdit();
                 contextErinnerung.SaveChanges();
                 isNeueErinnerung = false;

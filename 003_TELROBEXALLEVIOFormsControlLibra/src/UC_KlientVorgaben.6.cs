@@ -72,8 +72,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             // Schema-Datensatz bereits vorhanden, kann aktualisiert werden
                             vorhSchema.Fett_Prozent = Convert.ToDouble(gridRow[VorgabenEnum.Fett].Cells[Energie_Prozent.Index].Value);
                             vorhSchema.Protein_Prozent = Convert.ToDouble(gridRow[VorgabenEnum.Protein].Cells[Energie_Prozent.Index].Value);
-                            vorhSchema.Fett_Gramm = Convert.ToDouble(gridRow[VorgabenEnum.Fett].Cells[Energie_Prozent.Index].Value);
-                            vorhSchema.Protein_Gramm = Convert.ToDouble(gridRow[VorgabenEnum.Protein].Cells[Energie_Prozent.Index].Value);
+                            vorhSchema.Fett_Gramm = Convert.ToDouble(gridRow[VorgabenEnum.Fett].Cells[Gewicht.Index].Value);
+                            vorhSchema.Protein_Gramm = Convert.ToDouble(gridRow[VorgabenEnum.Protein].Cells[Gewicht.Index].Value);
                             vorhSchema.DACH_Gruppe_ID = dachgruppeID.DACH_Gruppe_ID;
                             vorhSchema.Protein_in_Gramm = ck_Proteinvorgabe.Checked;
                         }
