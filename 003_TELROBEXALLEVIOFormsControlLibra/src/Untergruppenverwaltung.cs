@@ -295,6 +295,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             // query reads it.
             var sammlungen = Queries.sucheSammlungen(contextUntergruppen, klientcontext.Benutzer_ID, false);
             bindingSource_Sammlung.DataSource = sammlungen.ToList();
+            // Mono selects the list position in the combo box only for a list of one item
+            cb_sammlungstyp.SelectedIndex = bindingSource_Sammlung.Position;
 
             var listboxuntergruppe = from ug in contextUntergruppen.BLS_UntergruppeMenge
                                                     where ug.LM_Sammlung_ID == (int)cb_sammlungstyp.SelectedValue

@@ -274,9 +274,8 @@ namespace TELROBEX.ALLEVIO
                 uC_Sonderzeilen.Visible = seite == einfuegeZiel;
                 if (uC_Sonderzeilen.Visible)
                     uC_Sonderzeilen.setzeSonderzeilen(seite is UC_Rezeptverwaltung ? "R" : seite is UC_Speisenplanverwaltung ? "S" : "V");
+                setzeEditoraktionen();
             }
-            // erst nach dem, was der Aufrufer danach auf der Seite öffnet oder anlegt
-            BeginInvoke(new Action(setzeEditoraktionen));
 
             // was die Seite ohne Parent zurückgestellt hat, wird jetzt ausgeführt
             seite.aktualisiereAnzeige(this, new List<Aktualisieren>());
@@ -438,6 +437,7 @@ namespace TELROBEX.ALLEVIO
                 else if (zeigeSeite(Lebensmittelverwaltung))
                     lebensmittelverwaltung.uebertragenDatensatz(lm_ID);
             }
+            setzeEditoraktionen();
         }
 
         private void lmSuche_Uebertragen(object sender, LebensmittelEventArgs e)

@@ -335,5 +335,404 @@ namespace TELROBEX.ALLEVIO.Tests
                 File.Delete(kartendatei);
             }
         }
+        #region Issue 19
+
+        private readonly Dictionary<string, Action<Form>> antworten = new Dictionary<string, Action<Form>>();
+
+        /// <summary>
+        /// Takes over from the dialog closer: a dialog whose description (kept as the closer keeps it) holds the key of an
+        /// answer is given that answer, any other is cancelled.
+        /// </summary>
+        private void BeantworteDialoge()
+        {
+            dialogSchliesser.Stop();
+            Timer antworter = new Timer { Interval = 300 };
+            antworter.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    string text = form.Text + "|" + form.GetType().Name + "|" + string.Join("/", Alle(form).Select(c => c.Text)) + "|" + string.Join("/", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form)));
+                    geschlosseneDialoge.Add(text);
+                    Action<Form> antwort = antworten.Where(a => text.Contains(a.Key)).Select(a => a.Value).FirstOrDefault()
+                        ?? (f => { f.AutoValidate = AutoValidate.Disable; f.DialogResult = DialogResult.Cancel; f.Close(); });
+                    form.BeginInvoke(new Action(() => antwort(form)));
+                }
+            };
+            fenster.Disposed += (s, e) => antworter.Dispose();
+            antworter.Start();
+        }
+
+        private static IEnumerable<Control> Alle(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Alle(c)));
+        }
+
+        private static void Klicke(Form form, string text)
+        {
+            Alle(form).OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
+        }
+
+        /// <summary>Mono's file dialog: the file name typed in, then Open or Save.</summary>
+        private static void WaehleDatei(Form dialog, string datei)
+        {
+            Alle(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = datei;
+            Klicke(dialog, Alle(dialog).OfType<Button>().Any(b => b.Text.Replace("&", "") == "Open") ? "Open" : "Save");
+        }
+
+        private void Menue(params string[] pfad)
+        {
+            ToolStripItemCollection eintraege = fenster.MainMenuStrip.Items;
+            ToolStripMenuItem eintrag = null;
+            foreach (string text in pfad)
+            {
+                eintrag = eintraege.OfType<ToolStripMenuItem>().Single(e => e.Text == text);
+                eintraege = eintrag.DropDownItems;
+            }
+            eintrag.PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Whether a submenu of Datei is enabled when Datei is opened.</summary>
+        private bool DateiMenueFrei(string text)
+        {
+            ToolStripMenuItem datei = (ToolStripMenuItem)feld(fenster, "menueDatei");
+            datei.ShowDropDown();
+            bool frei = datei.DropDownItems.Cast<ToolStripItem>().Single(e => e.Text == text).Enabled;
+            datei.HideDropDown();
+            return frei;
+        }
+
+        /// <summary>A tool-strip button as the screens have set it (asserted enabled), clicked.</summary>
+        private void Klicke(string knopf)
+        {
+            Application.DoEvents();
+            ToolStripItem eintrag = ((ToolStrip)feld(fenster, "werkzeugleiste")).Items[knopf];
+            Assert.True(eintrag.Enabled, knopf);
+            eintrag.PerformClick();
+            Application.DoEvents();
+        }
+
+        private static void Register(Control seite, string name)
+        {
+            TabControl register = (TabControl)feld(seite, "tabControl1");
+            register.SelectedTab = register.TabPages.Cast<TabPage>().Single(t => t.Name == name);
+            Application.DoEvents();
+        }
+
+        /// <summary>The user's food, recipe and plan collections with a group of each, as Extras > Sammlungen and Gruppen leave them.</summary>
+        private static int[] AnlegenSammlungen(string name)
+        {
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var admin = ctx.KontaktMenge.OfType<Benutzer>().Single(b => b.Kontakt_ID == 1);
+                var hg = new BLS_Hauptgruppe { LM_HgruppeName = name, LM_HGruppe_Bez = "&", LM_Sammlung_ID = ctx.LM_Sammlung.First(s => s.Typ == "B").LM_Sammlung_ID };
+                var ids = new List<BLS_Untergruppe>();
+                foreach (string typ in new[] { "L", "R", "S" })
+                {
+                    var sammlung = new LM_Sammlung { SammlungName = name + " " + typ, Besitzer_ID = 1, Typ = typ, Oeffentlich = true, Zeitstempel = DateTime.Now };
+                    ctx.Benutzer_RollenMenge.AddObject(new Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, LM_Sammlung = sammlung });
+                    ids.Add(new BLS_Untergruppe { LM_UgruppeName = name + " " + typ, LM_UGruppe_Bez = typ, BLS_HauptgruppeMenge = hg, LM_Sammlung = sammlung });
+                }
+                ids.ForEach(ctx.BLS_UntergruppeMenge.AddObject);
+                ctx.SaveChanges();
+                return ids.Select(u => u.LM_Ugruppe_ID).ToArray();
+            }
+        }
+
+        [Fact]
+        public void Lebensmittelaktionen_verteilen_ausgleichen_kopieren_aendern_und_variieren()
+        {
+            int untergruppe = AnlegenSammlungen("I19 Obst")[0];
+            NeuesHauptfenster();
+            BeantworteDialoge();
+            antworten["|LM_Override_Eingabe|"] = f => { ((TextBox)feld(f, "txt_Name")).Text = "Schälchen"; ((TextBox)feld(f, "txt_Portion")).Text = "125"; Klicke(f, "OK"); };
+            Menue("Datei", "Neues Lebensmittel");
+            UC_Lebensmittelverwaltung lm = fenster.Lebensmittelverwaltung;
+            ((TextBox)feld(lm, "txt_name")).Text = "I19 Apfelmus";
+            ((ComboBox)feld(lm, "cb_sammlg")).SelectedIndex = ((ComboBox)feld(lm, "cb_sammlg")).FindStringExact("I19 Obst L");
+            ((ComboBox)feld(lm, "cb_Hauptgruppe")).SelectedIndex = ((ComboBox)feld(lm, "cb_Hauptgruppe")).FindStringExact("I19 Obst");
+            ((ComboBox)feld(lm, "cb_Untergruppe")).SelectedValue = untergruppe;
+            ((TextBox)feld(lm, "txt_menge")).Text = "100";
+            ((ComboBox)feld(lm, "cb_Porteinheit")).SelectedIndex = 0;
+
+            // the nutrients as typed: carbohydrates 20 g in 30 g with fibre, distributed; water takes the food's rest
+            Register(lm, "tabPageNaehrstoffe");
+            object naehrstoffe = feld(lm, "uC_Naehrstoffverwaltung");
+            DataGridView grid = (DataGridView)feld(naehrstoffe, "dgvNaehrstoffe");
+            Func<string, DataGridViewCell> menge = k => grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colKuerzel"].Value == k).Cells["colMenge"];
+            foreach (var wert in new[] { Tuple.Create("ZK", "20"), Tuple.Create("ZKZB", "30") })
+            {
+                menge(wert.Item1).Value = wert.Item2;
+                naehrstoffe.GetType().GetMethod("dgvNaehrstoffe_CellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(naehrstoffe, new object[] { grid, new DataGridViewCellEventArgs(menge(wert.Item1).ColumnIndex, menge(wert.Item1).RowIndex) });
+            }
+            grid.CurrentCell = menge("ZKZB");
+            Klicke("Nährstoffe verteilen");
+            grid.CurrentCell = menge("ZW");
+            Klicke("Nährstoffe ausgleichen");
+            fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+
+            // a copy of it as the template of a second food, in the same group
+            Klicke("Kopie als Vorlage");
+            ((TextBox)feld(lm, "txt_name")).Text = "I19 Birnenmus";
+            fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+            // the copy, saved read-only, is changed
+            Klicke("Lebensmittel ändern");
+            ((TextBox)feld(lm, "txt_name")).Text = "I19 Birnenmus fein";
+            fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+            Register(lm, "tabPageZusatzstoffe");
+            Klicke("Neue Variation");
+
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var apfel = ctx.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>().Single(l => l.LM_Name == "I19 Apfelmus");
+                Assert.Equal(new[] { 30.0, 70.0 }, new[] { apfel.ZK, apfel.ZW });
+                var birne = ctx.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>().Single(l => l.LM_Name == "I19 Birnenmus fein");
+                Assert.Equal(new[] { 30.0, untergruppe }, new[] { birne.ZK, birne.LM_Ugruppe_ID });
+                Assert.Equal(125, ctx.BLS_LebensmittelOverride.Single(o => o.LM_ID == birne.LM_ID && o.LM_Name == "Schälchen").GP);
+            }
+            Assert.DoesNotContain(geschlosseneDialoge, d => d.Contains("Variation konnte nicht gespeichert werden") || d.Contains("Untergruppe ausgewählt"));
+        }
+
+        /// <summary>Two foods of the user's collection and a recipe of 100 g of each, opened from the food search.</summary>
+        private UC_Rezeptverwaltung OeffneRezept(string name)
+        {
+            int[] gruppen = AnlegenSammlungen(name);
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var sammlungen = ctx.BLS_UntergruppeMenge.Where(u => gruppen.Contains(u.LM_Ugruppe_ID)).OrderBy(u => u.LM_Ugruppe_ID).ToList();
+                var einheit = ctx.GP_Einheit.First();
+                var rezept = new BLS_LM_Inhaltstoffe { LM_Schluessel = "R19", LM_Name = name, IstRezept = true, LM_Sammlung = sammlungen[1].LM_Sammlung, BLS_UntergruppeMenge = sammlungen[1], GP = 200, GP_Einheit = einheit, GCAL = 50 };
+                rezept.Rezept = new Rezept { PersonenAnzahl = 1, Beschreibung = "", Gesamtgewicht = 200, Datum = DateTime.Now };
+                foreach (string zutat in new[] { "Apfel", "Birne" })
+                    rezept.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_Lebensmittel { Position = rezept.Rezept.RZ_Aufbau.Count + 1, Menge = 100,
+                        BLS_LebensmittelMenge = new BLS_LM_Inhaltstoffe { LM_Schluessel = "L19", LM_Name = name + " " + zutat, LM_Sammlung = sammlungen[0].LM_Sammlung, BLS_UntergruppeMenge = sammlungen[0], GP = 100, GP_Einheit = einheit, GCAL = 50 } });
+                ctx.BLS_LebensmittelMenge.AddObject(rezept);
+                ctx.SaveChanges();
+            }
+            fenster.zeigeSeite(fenster.LMSuche);
+            fenster.LMSuche.ZeigeSuche(name);
+            object ergebnisse = feld(fenster.LMSuche, "gridAnsicht");
+            foreach (DataGridViewRow zeile in ((DataGridView)feld(ergebnisse, "dgvErgebnis")).Rows)
+                zeile.Selected = zeile.Cells.Cast<DataGridViewCell>().Any(z => name.Equals(z.Value));
+            ((ToolStripMenuItem)feld(ergebnisse, "tsiOeffnen")).PerformClick();
+            Application.DoEvents();
+            return fenster.Rezeptverwaltung;
+        }
+
+        [Fact]
+        public void Rezeptaktionen_rechnen_um_bebildern_benennen_um_kopieren_exportieren_und_loeschen()
+        {
+            string ordner = Path.Combine(Path.GetTempPath(), "I19Rezept");
+            Directory.CreateDirectory(ordner);
+            string bild = Path.Combine(ordner, "bild.png"), excel = Path.Combine(ordner, "Obstsalat.xlsx"), vorlage = Path.Combine(ordner, "Vorlage.xlsx");
+            using (var bmp = new System.Drawing.Bitmap(8, 8))
+                bmp.Save(bild, System.Drawing.Imaging.ImageFormat.Png);
+            // a recipe Excel template ("Rezept Excel Export") naming the title cells
+            using (var dokument = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Create(vorlage, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
+            {
+                var mappe = dokument.AddWorkbookPart();
+                var blatt = mappe.AddNewPart<DocumentFormat.OpenXml.Packaging.WorksheetPart>();
+                blatt.Worksheet = new DocumentFormat.OpenXml.Spreadsheet.Worksheet(new DocumentFormat.OpenXml.Spreadsheet.SheetData());
+                mappe.Workbook = new DocumentFormat.OpenXml.Spreadsheet.Workbook(new DocumentFormat.OpenXml.Spreadsheet.Sheets(new DocumentFormat.OpenXml.Spreadsheet.Sheet { Name = "Rezept", SheetId = 1, Id = mappe.GetIdOfPart(blatt) }),
+                    new DocumentFormat.OpenXml.Spreadsheet.DefinedNames(new DocumentFormat.OpenXml.Spreadsheet.DefinedName("Rezept!$B$1") { Name = "Rezeptname" }, new DocumentFormat.OpenXml.Spreadsheet.DefinedName("Rezept!$A$3") { Name = "Rezepttitel" }));
+            }
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                ctx.VorlagenMenge.AddObject(new VorlagenMenge { Dateiname = "I19Rezept.xlsx", Inhalt = File.ReadAllBytes(vorlage), Kategorie = "C", ZeitStempel = DateTime.Now, Besitzer_ID = 1, Oeffentlich = true });
+                ctx.SaveChanges();
+            }
+            NeuesHauptfenster();
+            UC_Rezeptverwaltung rezept = OeffneRezept("I19 Obstsalat");
+            int rezept_ID = (int)feld(rezept, "rezept_id");
+            BeantworteDialoge();
+            Assert.True(DateiMenueFrei("Rezept"));
+
+            antworten["|FormPortion|"] = f => { ((TextBox)feld(f, "txb_Gesamtmenge")).Text = "400"; Klicke(f, "Gesamtmenge übernehmen"); };
+            Register(rezept, "tabPageLebensmittel");
+            Klicke("Gesamtmenge umrechnen");
+            antworten["|DialogForm|"] = f => WaehleDatei(f, bild);
+            Register(rezept, "tabPageZubereitung");
+            Klicke("Bild einfügen");
+            Register(rezept, "tabPageAnrichtinfo");
+            Klicke("Bild einfügen");
+            Register(rezept, "tabPageZubereitung");
+            Klicke("Bild löschen");
+            fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                Rezept gespeichert = ctx.Rezept.Single(r => r.LM_ID == rezept_ID);
+                Assert.Equal(400, gespeichert.Gesamtgewicht);
+                Assert.Null(gespeichert.Bild);
+                Assert.NotEmpty(gespeichert.GVBild);
+            }
+
+            antworten["|Form_Umbenennen|"] = f => { ((TextBox)feld(f, "txt_Eingabe")).Text = "I19 Obstsalat bunt"; Klicke(f, "Speichern"); };
+            Menue("Datei", "Rezept", "Umbenennen");
+            antworten["|Form_Speichern_Unter|"] = f => { ((TextBox)feld(f, "txt_Eingabe")).Text = "I19 Obstsalat Kopie"; Klicke(f, "Speichern"); };
+            Menue("Datei", "Rezept", "Speichern unter");
+            // the copy to Excel, with the template chosen in the export's own window
+            antworten["|DialogForm|"] = f => WaehleDatei(f, excel);
+            File.Delete(excel);
+            Menue("Datei", "Rezept", "Nach Excel");
+            Form auswahl = Application.OpenForms.OfType<Vorlagen_Auswahl_RezeptExcel>().Single();
+            ListBox vorlagen = (ListBox)feld(auswahl, "lb_Vorlagen");
+            vorlagen.SelectedIndex = vorlagen.FindStringExact("I19Rezept.xlsx");
+            Klicke(auswahl, "Erstellen");
+            auswahl.Close();
+            using (var zip = new System.IO.Compression.ZipArchive(File.OpenRead(excel)))
+            using (var blatt = new StreamReader(zip.GetEntry("xl/worksheets/sheet1.xml").Open()))
+                Assert.Contains("I19 Obstsalat Kopie", blatt.ReadToEnd());
+
+            antworten["wirklich löschen"] = f => Klicke(f, "Yes");
+            Menue("Datei", "Rezept", "Löschen");
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.Equal(new[] { "I19 Obstsalat bunt" }, ctx.BLS_LebensmittelMenge.Where(l => l.IstRezept && l.LM_Name.StartsWith("I19 Obstsalat")).Select(l => l.LM_Name).ToArray());
+            Assert.Same(fenster.LMSuche, feld(fenster, "aktiveSeite"));
+            Assert.False(DateiMenueFrei("Rezept"));
+        }
+
+        [Fact]
+        public void Speisenplanaktionen_benennen_um_kopieren_weisen_zu_exportieren_und_schliessen()
+        {
+            int[] gruppen = AnlegenSammlungen("I19 Plan");
+            int klient_ID = AnlegenKlient("Planerin"), sp_ID;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var untergruppen = ctx.BLS_UntergruppeMenge.Where(u => gruppen.Contains(u.LM_Ugruppe_ID)).OrderBy(u => u.LM_Ugruppe_ID).ToList();
+                var quark = new BLS_LM_Inhaltstoffe { LM_Schluessel = "P19", LM_Name = "I19 Quark", LM_Sammlung = untergruppen[0].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[0], GP = 100, GP_Einheit = ctx.GP_Einheit.First(), GCAL = 70 };
+                // as UC_Speisenplanverwaltung.neuer_Speisenplan lays out a plan: the total, then its rows
+                var plan = new Speisenplan { Name = "I19 Plan", LM_Sammlung = untergruppen[2].LM_Sammlung, Zeitstempel = DateTime.Now, PersonenAnzahl = 1, Dauer_Tage = 1, Verpflegung_ID = 1, DACH_Gruppe_ID = 1 };
+                plan.SP_Aufbau.Add(new SP_Aufbau_Kommentar { Text = "Gesamtsumme", istUeberschrift = true, istFettSchrift = true, Position = 1, SP_Aufbau_Parent_ID = 0 });
+                plan.SP_Aufbau.Add(new SP_Aufbau_Lebensmittel { BLS_LebensmittelMenge = quark, Menge = 150, Position = 2, SP_Aufbau_Parent_ID = 1 });
+                ctx.Speisenplan.AddObject(plan);
+                ctx.SaveChanges();
+                sp_ID = plan.SP_ID;
+            }
+            NeuesHauptfenster();
+            fenster.SpeisenplanSuche.SpeisenplanSucheFunctionPointer.DynamicInvoke(sp_ID);
+            BeantworteDialoge();
+            Assert.True(DateiMenueFrei("Speisenplan"));
+            Func<string, Action<Form>> name = text => f => { ((TextBox)feld(f, "txt_Eingabe")).Text = text; Klicke(f, "Speichern"); };
+            antworten["|Form_Texteingabe|"] = name("I19 Woche");
+            Menue("Datei", "Speisenplan", "Umbenennen");
+            antworten["|Form_Texteingabe|"] = name("I19 Woche 2");
+            Menue("Datei", "Speisenplan", "Speichern unter");
+            // assigned to the client opened in the search, as a copy named after her
+            OeffneKlientUeberSuche("Planerin");
+            antworten["|Form_Texteingabe|"] = f => Klicke(f, "Speichern");
+            Menue("Datei", "Speisenplan", "Dem Klienten zuweisen");
+            int zugewiesen = fenster.Speisenplanverwaltung.Sp_id;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                Assert.Equal(new[] { "I19 Woche", "I19 Woche 2" }, ctx.Speisenplan.Where(p => p.Name.StartsWith("I19")).OrderBy(p => p.SP_ID).Select(p => p.Name).ToArray());
+                Assert.Equal(zugewiesen, ctx.KontaktMenge.OfType<Klient>().Single(k => k.Kontakt_ID == klient_ID).SP_ID);
+                Assert.StartsWith("Greta Planerin", ctx.Speisenplan.Single(p => p.SP_ID == zugewiesen).Name);
+            }
+
+            foreach (string export in new[] { "Nach Excel", "Nach Excel mit Zutaten der Rezepte" })
+            {
+                string excel = Path.Combine(Path.GetTempPath(), "I19 " + export + ".xlsx");
+                File.Delete(excel);
+                antworten["|DialogForm|"] = f => WaehleDatei(f, excel);
+                Menue("Datei", "Speisenplan", export);
+                using (var zip = new System.IO.Compression.ZipArchive(File.OpenRead(excel)))
+                using (var blatt = new StreamReader(zip.GetEntry("xl/worksheets/sheet1.xml").Open()))
+                    Assert.Contains("I19 Quark", blatt.ReadToEnd());
+            }
+
+            // closed, the plan is no longer the screen's: saving the page keeps its stored rows
+            Menue("Datei", "Speisenplan", "Schließen");
+            Assert.Same(fenster.SpeisenplanSuche, feld(fenster, "aktiveSeite"));
+            Assert.False(DateiMenueFrei("Speisenplan"));
+            fenster.zeigeSeite(fenster.Speisenplanverwaltung);
+            fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.Equal(1, ctx.SP_AufbauMenge.OfType<SP_Aufbau_Lebensmittel>().Count(a => a.SP_ID == zugewiesen));
+        }
+
+        [Fact]
+        public void Suchmaske_der_Klientensuche_wird_bei_ihren_Suchfavoriten_gespeichert_und_geladen()
+        {
+            AnlegenKlient("Maskenfrau");
+            AnlegenKlient("Maskenlos");
+            NeuesHauptfenster();
+            BeantworteDialoge();
+            UC_KlientenSuche suche = fenster.KlientenSuche;
+            suche.RefreshSuchmaske("Detail");
+            TextBox nachname = (TextBox)feld(suche, "txtNachname");
+            nachname.Text = "Maskenfrau";
+            // only a name: the dialogs open in the favourites folder the screen names
+            antworten["|DialogForm|"] = f => WaehleDatei(f, "I19 Maske.xml");
+            Menue("Datei", "Suchmaske der Klientensuche", "Speichern");
+            string datei = Path.Combine(suche.klientSuchFavoritenPfad, "I19 Maske.xml");
+            Assert.True(File.Exists(datei));
+            nachname.Text = string.Empty;
+            Menue("Datei", "Suchmaske der Klientensuche", "Laden");
+            File.Delete(datei);
+            Assert.Equal("Maskenfrau", nachname.Text);
+            // and its search has run again
+            Assert.Equal(new object[] { "Maskenfrau" }, ((DataGridView)feld(suche, "gvSuche")).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value).ToArray());
+        }
+
+        [Fact]
+        public void Energieschema_des_Klienten_wird_gespeichert_ueberschrieben_und_angewendet()
+        {
+            AnlegenKlient("Schemafrau");
+            NeuesHauptfenster();
+            OeffneKlientUeberSuche("Schemafrau");
+            BeantworteDialoge();
+            antworten["|EnergieSchemaSpeichernForm|"] = f => { ((TextBox)feld(f, "txt_Name")).Text = "I19 Schema"; Klicke(f, "Speichern"); };
+            antworten["bereits vorhanden"] = f => Klicke(f, "Yes");
+            antworten["|Energieschema_Verwaltung|"] = f =>
+            {
+                DataGridView schemata = (DataGridView)feld(f, "gv_Schema");
+                schemata.CurrentCell = schemata.Rows.Cast<DataGridViewRow>().Single(r => "I19 Schema".Equals(r.Cells[0].Value)).Cells[0];
+                Klicke(f, "OK");
+            };
+            Menue("Datei", "Energieschema", "Speichern");
+            UC_KlientVorgaben vorgaben = fenster.KlientVorgaben;
+            System.Collections.IDictionary zeilen = (System.Collections.IDictionary)feld(vorgaben, "gridRow");
+            DataGridViewRow fett = (DataGridViewRow)zeilen[UC_KlientVorgaben.VorgabenEnum.Fett];
+            int prozent = ((DataGridViewColumn)feld(vorgaben, "Energie_Prozent")).Index, gramm = ((DataGridViewColumn)feld(vorgaben, "Gewicht")).Index;
+            // the fat share changed, then saved over the schema
+            fett.Cells[prozent].Value = 35.0;
+            Menue("Datei", "Energieschema", "Speichern");
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                Energieschema schema = ctx.Energieschema.Single(e => e.Schema_Name == "I19 Schema");
+                Assert.Equal(new[] { 35, Convert.ToDouble(fett.Cells[gramm].Value) }, new[] { schema.Fett_Prozent, schema.Fett_Gramm });
+            }
+            // changed again, the stored schema is applied from the schema management
+            fett.Cells[prozent].Value = 40.0;
+            Menue("Datei", "Energieschema", "Verwalten");
+            Assert.Equal(35, Convert.ToDouble(fett.Cells[prozent].Value));
+        }
+
+        [Fact]
+        public void Erinnerung_externer_Kontakt_und_Inhaltsstoff_Schemata_zeigen_wieder_ihre_Liste()
+        {
+            NeuesHauptfenster();
+            BeantworteDialoge();
+            Menue("Datei", "Neue Erinnerung");
+            Menue("Datei", "Erinnerung abbrechen");
+            Assert.False(fenster.Erinnerungen.isNeueErinnerung);
+            Menue("Datei", "Neuer externer Kontakt");
+            SplitContainer kontakt = (SplitContainer)feld(fenster.ExterneKontakte, "sC_ExtKontakte");
+            Assert.True(kontakt.Panel1Collapsed);
+            Menue("Datei", "Externen Kontakt schließen");
+            Assert.False(kontakt.Panel1Collapsed);
+            // the nutrient schemas open on their list, not on an empty editor
+            bool listeGezeigt = false;
+            antworten["|Konfig_Inhaltsstoffe|"] = f =>
+            {
+                SplitContainer seiten = (SplitContainer)feld(f, "splitContainer1");
+                listeGezeigt = !seiten.Panel1Collapsed && seiten.Panel2Collapsed && ((DataGridView)feld(f, "gv_Schema")).Rows.Count > 0;
+                f.Close();
+            };
+            Menue("Extras", "Inhaltsstoff-Schemata");
+            Assert.True(listeGezeigt);
+        }
+
+        #endregion
     }
 }
