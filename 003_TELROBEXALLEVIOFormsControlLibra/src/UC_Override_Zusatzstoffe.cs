@@ -200,8 +200,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     // Saved before the grid row is built, so the row gets the LMO_ID set by the
                     // save and not the unsaved default.
                     contextOverride.SaveChanges();
-                    // Die Zeile kommt mit ihren Werten ins Grid: Mono wählt die erste Zeile schon beim Hinzufügen aus, und
-                    // SelectionChanged liest ihre LMO_ID.
+                    // The row is built with its values before it is added: Mono selects the first row of
+                    // an empty grid while adding it, and SelectionChanged reads its LMO_ID.
                     DataGridViewRow zeile = new DataGridViewRow();
                     zeile.CreateCells(gv_Override, ovr.LMO_ID, ovr.LM_Name, ovr.GP_Einheit_ID, ovr.GP);
                     int rownum = gv_Override.Rows.Add(zeile);

@@ -64,7 +64,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         public void schliessen()
         {
             // Resetting the ID and the new-record state and clearing the rows leaves nothing that
-            // counts as a pending change; without the plan a later save can't store the cleared rows as the plan's.
+            // counts as a pending change. Without its plan, a later save can't store the cleared
+            // rows as the plan's.
             sp_id = 0;
             speisenplan = null;
             speisenplanNeu = null;

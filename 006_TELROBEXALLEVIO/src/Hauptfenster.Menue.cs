@@ -53,7 +53,7 @@ namespace TELROBEX.ALLEVIO
             ToolStripMenuItem speisenplan = eintrag(menueDatei, "Speisenplan", null);
             eintrag(speisenplan, "Speichern unter", () => { if (zeigeSeite(Speisenplanverwaltung)) speisenplanverwaltung.speichernUnter(); });
             eintrag(speisenplan, "Umbenennen", () => { if (zeigeSeite(Speisenplanverwaltung)) speisenplanverwaltung.speisenplan_Umbenennen(); });
-            eintrag(speisenplan, "Dem Klienten zuweisen", () => { if (zeigeSeite(Speisenplanverwaltung)) speisenplanverwaltung.klient_SP_Zuweisen(); });
+            ToolStripMenuItem zuweisen = eintrag(speisenplan, "Dem Klienten zuweisen", () => { if (zeigeSeite(Speisenplanverwaltung)) speisenplanverwaltung.klient_SP_Zuweisen(); });
             eintrag(speisenplan, "Nach Excel", () => speisenplanNachExcel(0));
             eintrag(speisenplan, "Nach Excel mit Zutaten der Rezepte", () => speisenplanNachExcel(1));
             eintrag(speisenplan, "Schließen", () => { if (zeigeSeite(Speisenplanverwaltung)) { speisenplanverwaltung.schliessen(); zeigeSeite(SpeisenplanSuche); } });
@@ -78,10 +78,14 @@ namespace TELROBEX.ALLEVIO
             });
             // die Energieschemata der Vorgaben des geöffneten Klienten
             ToolStripMenuItem energieschema = eintrag(menueDatei, "Energieschema", null);
-            energieschema.Enabled = false;
-            klientSeitenMenue.Add(energieschema);
             eintrag(energieschema, "Verwalten", () => { if (zeigeSeite(KlientVorgaben)) klientVorgaben.zeige_Schemaverwaltung(); });
             eintrag(energieschema, "Speichern", () => { if (zeigeSeite(KlientVorgaben)) klientVorgaben.speichern_Schema(); });
+            // wie die Seiten des Klienten erst mit einem geöffneten Klienten
+            foreach (ToolStripMenuItem klientEintrag in new[] { zuweisen, energieschema })
+            {
+                klientEintrag.Enabled = false;
+                klientSeitenMenue.Add(klientEintrag);
+            }
             eintrag(menueDatei, "Erinnerung abbrechen", () => { if (zeigeSeite(Erinnerungen)) erinnerungen.eingabe_Abbrechen(); });
             eintrag(menueDatei, "Externen Kontakt schließen", () => { if (zeigeSeite(ExterneKontakte)) externeKontakte.schliesse_extKontakt(); });
             menueDatei.DropDownOpening += (s, e) =>

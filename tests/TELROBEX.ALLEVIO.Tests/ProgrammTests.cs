@@ -194,7 +194,7 @@ namespace TELROBEX.ALLEVIO.Tests
                 var hg = new BLS_Hauptgruppe { LM_HgruppeName = "Suppen", LM_HGruppe_Bez = "S", LM_Sammlung_ID = bls.LM_Sammlung_ID };
                 var eintoepfe = new BLS_Untergruppe { LM_UgruppeName = "Eintöpfe", LM_UGruppe_Bez = "S1", BLS_HauptgruppeMenge = hg, LM_Sammlung = suppen };
                 var linsen = new BLS_LM_Inhaltstoffe { LM_Schluessel = "S110000", LM_Name = "Linsen", LM_Sammlung = bls, BLS_UntergruppeMenge = eintoepfe, GP = 100, GP_Einheit = ctx.GP_Einheit.First(), GCAL = 90 };
-                var linsensuppe = new BLS_LM_Inhaltstoffe { LM_Schluessel = "R000050", LM_Name = "Linsensuppe", IstRezept = true, LM_Sammlung = suppen, BLS_UntergruppeMenge = eintoepfe, GP = 100, GP_Einheit = ctx.GP_Einheit.First(), GCAL = 90 };
+                var linsensuppe = new BLS_LM_Inhaltstoffe { LM_Schluessel = "R000050", LM_Name = "Linsensuppe mit Speck", IstRezept = true, LM_Sammlung = suppen, BLS_UntergruppeMenge = eintoepfe, GP = 100, GP_Einheit = ctx.GP_Einheit.First(), GCAL = 90 };
                 linsensuppe.Rezept = new Rezept { PersonenAnzahl = 1, Beschreibung = "Linsen", Gesamtgewicht = 100 };
                 linsensuppe.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_Lebensmittel { Position = 1, Menge = 100, BLS_LebensmittelMenge = linsen });
                 ctx.BLS_LebensmittelMenge.AddObject(linsensuppe);
@@ -205,7 +205,8 @@ namespace TELROBEX.ALLEVIO.Tests
             OeffneKlientUeberSuche("Menue");
             // the recipe is opened as the user does: found in the food search, opened from its context menu
             fenster.zeigeSeite(fenster.LMSuche);
-            fenster.LMSuche.ZeigeSuche("Linsensuppe");
+            // a name of its own: ImportExportTests import a food "Linsensuppe"
+            fenster.LMSuche.ZeigeSuche("Linsensuppe mit Speck");
             object ergebnisse = feld(fenster.LMSuche, "gridAnsicht");
             ((DataGridView)feld(ergebnisse, "dgvErgebnis")).Rows[0].Selected = true;
             ((ToolStripMenuItem)feld(ergebnisse, "tsiOeffnen")).PerformClick();
@@ -341,20 +342,22 @@ namespace TELROBEX.ALLEVIO.Tests
 
         /// <summary>
         /// Takes over from the dialog closer: a dialog whose description (kept as the closer keeps it) holds the key of an
-        /// answer is given that answer, any other is cancelled.
+        /// answer is given that answer, once; any other is cancelled.
         /// </summary>
         private void BeantworteDialoge()
         {
             dialogSchliesser.Stop();
             Timer antworter = new Timer { Interval = 300 };
+            HashSet<Form> beantwortet = new HashSet<Form>();
             antworter.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && beantwortet.Add(f)).ToList())
                 {
                     string text = form.Text + "|" + form.GetType().Name + "|" + string.Join("/", Alle(form).Select(c => c.Text)) + "|" + string.Join("/", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form)));
                     geschlosseneDialoge.Add(text);
-                    Action<Form> antwort = antworten.Where(a => text.Contains(a.Key)).Select(a => a.Value).FirstOrDefault()
-                        ?? (f => { f.AutoValidate = AutoValidate.Disable; f.DialogResult = DialogResult.Cancel; f.Close(); });
+                    string schluessel = antworten.Keys.FirstOrDefault(text.Contains);
+                    Action<Form> antwort = schluessel == null ? (f => { f.AutoValidate = AutoValidate.Disable; f.DialogResult = DialogResult.Cancel; f.Close(); }) : antworten[schluessel];
+                    antworten.Remove(schluessel ?? string.Empty);
                     form.BeginInvoke(new Action(() => antwort(form)));
                 }
             };
@@ -372,9 +375,14 @@ namespace TELROBEX.ALLEVIO.Tests
             Alle(form).OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
         }
 
-        /// <summary>Mono's file dialog: the file name typed in, then Open or Save.</summary>
+        /// <summary>Mono's file dialog: once it has listed its folder (its worker thread fails on a closed dialog), the file name typed in, then Open or Save.</summary>
         private static void WaehleDatei(Form dialog, string datei)
         {
+            for (int i = 0; i < 10; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                Application.DoEvents();
+            }
             Alle(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = datei;
             Klicke(dialog, Alle(dialog).OfType<Button>().Any(b => b.Text.Replace("&", "") == "Open") ? "Open" : "Save");
         }
@@ -550,10 +558,11 @@ namespace TELROBEX.ALLEVIO.Tests
             antworten["|FormPortion|"] = f => { ((TextBox)feld(f, "txb_Gesamtmenge")).Text = "400"; Klicke(f, "Gesamtmenge übernehmen"); };
             Register(rezept, "tabPageLebensmittel");
             Klicke("Gesamtmenge umrechnen");
-            antworten["|DialogForm|"] = f => WaehleDatei(f, bild);
             Register(rezept, "tabPageZubereitung");
+            antworten["|DialogForm|"] = f => WaehleDatei(f, bild);
             Klicke("Bild einfügen");
             Register(rezept, "tabPageAnrichtinfo");
+            antworten["|DialogForm|"] = f => WaehleDatei(f, bild);
             Klicke("Bild einfügen");
             Register(rezept, "tabPageZubereitung");
             Klicke("Bild löschen");
@@ -568,7 +577,13 @@ namespace TELROBEX.ALLEVIO.Tests
 
             antworten["|Form_Umbenennen|"] = f => { ((TextBox)feld(f, "txt_Eingabe")).Text = "I19 Obstsalat bunt"; Klicke(f, "Speichern"); };
             Menue("Datei", "Rezept", "Umbenennen");
-            antworten["|Form_Speichern_Unter|"] = f => { ((TextBox)feld(f, "txt_Eingabe")).Text = "I19 Obstsalat Kopie"; Klicke(f, "Speichern"); };
+            antworten["|Form_Speichern_Unter|"] = f =>
+            {
+                ((TextBox)feld(f, "txt_Eingabe")).Text = "I19 Obstsalat Kopie";
+                foreach (ComboBox liste in new[] { (ComboBox)feld(f, "cb_Sammlung"), (ComboBox)feld(f, "cb_Untergruppe") })
+                    liste.SelectedIndex = liste.FindStringExact("I19 Obstsalat R");
+                Klicke(f, "Speichern");
+            };
             Menue("Datei", "Rezept", "Speichern unter");
             // the copy to Excel, with the template chosen in the export's own window
             antworten["|DialogForm|"] = f => WaehleDatei(f, excel);
@@ -589,6 +604,8 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.Equal(new[] { "I19 Obstsalat bunt" }, ctx.BLS_LebensmittelMenge.Where(l => l.IstRezept && l.LM_Name.StartsWith("I19 Obstsalat")).Select(l => l.LM_Name).ToArray());
             Assert.Same(fenster.LMSuche, feld(fenster, "aktiveSeite"));
             Assert.False(DateiMenueFrei("Rezept"));
+            // Mono's file dialogs open in the folder used last: not in this one with its picture
+            Directory.Delete(ordner, true);
         }
 
         [Fact]
@@ -638,6 +655,7 @@ namespace TELROBEX.ALLEVIO.Tests
                 using (var zip = new System.IO.Compression.ZipArchive(File.OpenRead(excel)))
                 using (var blatt = new StreamReader(zip.GetEntry("xl/worksheets/sheet1.xml").Open()))
                     Assert.Contains("I19 Quark", blatt.ReadToEnd());
+                File.Delete(excel);
             }
 
             // closed, the plan is no longer the screen's: saving the page keeps its stored rows
@@ -667,6 +685,7 @@ namespace TELROBEX.ALLEVIO.Tests
             string datei = Path.Combine(suche.klientSuchFavoritenPfad, "I19 Maske.xml");
             Assert.True(File.Exists(datei));
             nachname.Text = string.Empty;
+            antworten["|DialogForm|"] = f => WaehleDatei(f, "I19 Maske.xml");
             Menue("Datei", "Suchmaske der Klientensuche", "Laden");
             File.Delete(datei);
             Assert.Equal("Maskenfrau", nachname.Text);
@@ -681,14 +700,8 @@ namespace TELROBEX.ALLEVIO.Tests
             NeuesHauptfenster();
             OeffneKlientUeberSuche("Schemafrau");
             BeantworteDialoge();
-            antworten["|EnergieSchemaSpeichernForm|"] = f => { ((TextBox)feld(f, "txt_Name")).Text = "I19 Schema"; Klicke(f, "Speichern"); };
-            antworten["bereits vorhanden"] = f => Klicke(f, "Yes");
-            antworten["|Energieschema_Verwaltung|"] = f =>
-            {
-                DataGridView schemata = (DataGridView)feld(f, "gv_Schema");
-                schemata.CurrentCell = schemata.Rows.Cast<DataGridViewRow>().Single(r => "I19 Schema".Equals(r.Cells[0].Value)).Cells[0];
-                Klicke(f, "OK");
-            };
+            Action<Form> speichern = f => { ((TextBox)feld(f, "txt_Name")).Text = "I19 Schema"; Klicke(f, "Speichern"); };
+            antworten["|EnergieSchemaSpeichernForm|"] = speichern;
             Menue("Datei", "Energieschema", "Speichern");
             UC_KlientVorgaben vorgaben = fenster.KlientVorgaben;
             System.Collections.IDictionary zeilen = (System.Collections.IDictionary)feld(vorgaben, "gridRow");
@@ -696,6 +709,8 @@ namespace TELROBEX.ALLEVIO.Tests
             int prozent = ((DataGridViewColumn)feld(vorgaben, "Energie_Prozent")).Index, gramm = ((DataGridViewColumn)feld(vorgaben, "Gewicht")).Index;
             // the fat share changed, then saved over the schema
             fett.Cells[prozent].Value = 35.0;
+            antworten["|EnergieSchemaSpeichernForm|"] = speichern;
+            antworten["bereits vorhanden"] = f => Klicke(f, "Yes");
             Menue("Datei", "Energieschema", "Speichern");
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
@@ -704,6 +719,12 @@ namespace TELROBEX.ALLEVIO.Tests
             }
             // changed again, the stored schema is applied from the schema management
             fett.Cells[prozent].Value = 40.0;
+            antworten["|Energieschema_Verwaltung|"] = f =>
+            {
+                DataGridView schemata = (DataGridView)feld(f, "gv_Schema");
+                schemata.CurrentCell = schemata.Rows.Cast<DataGridViewRow>().Single(r => "I19 Schema".Equals(r.Cells[0].Value)).Cells[0];
+                Klicke(f, "OK");
+            };
             Menue("Datei", "Energieschema", "Verwalten");
             Assert.Equal(35, Convert.ToDouble(fett.Cells[prozent].Value));
         }
