@@ -22,7 +22,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         /// <summary>
         /// One context per control instance. The write-access query in ReadOnly runs against it.
         /// </summary>
-        private ALLEVIO_SQL_DatabaseEntities contextSpeisenplan = new ALLEVIO_SQL_DatabaseEntities();
+        private ALLEVIO_SQL_DatabaseEntities contextSpeisenplan = ALLEVIO_SQL_DatabaseEntities.New();
         private TELROBEX.ALLEVIO.Lib.KlientContext klientcontext;
         /// <summary>
         /// Zeiger auf die Funktion der Aktualisierung der Dialogseite

@@ -34,11 +34,11 @@ namespace TELROBEX.ALLEVIO
             foreach (string typ in new[] { "Sicherung", "Klient", "Lebensmittel", "Rezept", "Speisenplan" })
             {
                 string sicherungstyp = typ;
-                eintrag(import, typ, () => new ALLEVIO_ImportExport_Form(context, klientContext) { AktualisiereSeiteFunctionPointer = aktualisierePointer }
-                    .zeigeDateienAusALLEVIO(sicherungstyp, klientContext.isBenutzerAdmin()));
+                eintrag(import, typ, () => { using (ALLEVIO_ImportExport_Form dialog = new ALLEVIO_ImportExport_Form(context, klientContext) { AktualisiereSeiteFunctionPointer = aktualisierePointer })
+                    dialog.zeigeDateienAusALLEVIO(sicherungstyp, klientContext.isBenutzerAdmin()); });
             }
             ToolStripMenuItem export = eintrag(menueDatei, "Export", null);
-            eintrag(export, "Sicherung", () => exportiere("Sicherung", string.Empty));
+            eintrag(export, "Sicherung", () => exportiere("Sicherung", null));
             eintrag(export, "Klienten der Suche", () => exportiere("Klient", KlientenSuche.klientenAusSuche()));
             eintrag(export, "Lebensmittel der Suche", () => exportiere("Lebensmittel", LMSuche.erzeugeWhereStringFuerExport()));
             eintrag(export, "Rezepte der Suche", () => exportiere("Rezept", LMSuche.erzeugeWhereStringFuerExport()));
@@ -49,29 +49,31 @@ namespace TELROBEX.ALLEVIO
             {
                 Dictionary<string, double> referenzwerte = null;
                 DateTime bezugsdatum = DateTime.Today;
-                if (new Referenzdatum_Analyse(context, klientContext).ShowDialog(ref referenzwerte, ref bezugsdatum) == DialogResult.OK)
-                {
-                    klientContext.DictReferenzen = referenzwerte;
-                    zeigeSeite(Analyse);
-                }
+                using (Referenzdatum_Analyse dialog = new Referenzdatum_Analyse(context, klientContext))
+                    if (dialog.ShowDialog(ref referenzwerte, ref bezugsdatum) != DialogResult.OK)
+                        return;
+                klientContext.DictReferenzen = referenzwerte;
+                zeigeSeite(Analyse);
             });
             eintrag(menueAuswertung, "Analyse Speisenplan nach Excel", () =>
             {
                 string ausgabe = Path.Combine(Settings.Default.DokumentenPfad, "Analyse.xlsx");
-                new Auswertungszeitraum_Analyse_SP_Excel(klientContext.Kontakt_ID).ShowDialog(DateTime.Today, ref ausgabe, Speisenplanverwaltung.Sp_id, Analyse.SchemaID, analyse.Gesamtsumme);
+                using (Auswertungszeitraum_Analyse_SP_Excel dialog = new Auswertungszeitraum_Analyse_SP_Excel(klientContext.Kontakt_ID))
+                    dialog.ShowDialog(DateTime.Today, ref ausgabe, Speisenplanverwaltung.Sp_id, Analyse.SchemaID, analyse.Gesamtsumme);
             });
             eintrag(menueAuswertung, "Analyse Klienten-Speisenplan nach Excel", () =>
             {
                 DateTime referenzDatum = DateTime.Today;
                 string ausgabe = Path.Combine(Settings.Default.DokumentenPfad, "Analyse.xlsx");
-                new Auswertungszeitraum_Analyse_SP_Klient_Excel(context, klientContext).ShowDialog(ref referenzDatum, ref ausgabe, Analyse.SchemaID, analyse.Gesamtsumme);
+                using (Auswertungszeitraum_Analyse_SP_Klient_Excel dialog = new Auswertungszeitraum_Analyse_SP_Klient_Excel(context, klientContext))
+                    dialog.ShowDialog(ref referenzDatum, ref ausgabe, Analyse.SchemaID, analyse.Gesamtsumme);
             });
-            eintrag(menueAuswertung, "Sitzungsprotokoll", () =>
+            eintrag(menueAuswertung, "Sitzungsprotokoll", () => zeigeDialog(
                 new Auswertungszeitraum_Sitzungsprotokoll(context, klientContext,
                     context.KontaktMenge.OfType<DB_Access.Benutzer>().First(b => b.Kontakt_ID == klientContext.Benutzer_ID),
-                    context.KontaktMenge.OfType<Klient>().FirstOrDefault(k => k.Kontakt_ID == klientContext.Kontakt_ID)).ShowDialog(this));
-            eintrag(menueAuswertung, "Auswertung Speisenplan", () => new Auswertung_Speisenplan(context, klientContext, "W", Speisenplanverwaltung.Sp_id).ShowDialog(this));
-            eintrag(menueAuswertung, "Menüplan (Kantine)", () => new Kantinenplan_Auswahl(context, klientContext).ShowDialog(this));
+                    context.KontaktMenge.OfType<Klient>().FirstOrDefault(k => k.Kontakt_ID == klientContext.Kontakt_ID))));
+            eintrag(menueAuswertung, "Auswertung Speisenplan", () => zeigeDialog(new Auswertung_Speisenplan(context, klientContext, "W", Speisenplanverwaltung.Sp_id)));
+            eintrag(menueAuswertung, "Menüplan (Kantine)", () => zeigeDialog(new Kantinenplan_Auswahl(context, klientContext)));
             eintrag(menueAuswertung, "Einkaufsliste", () =>
             {
                 VorlagenMenge vorlage = context.VorlagenMenge.MitLeseRecht(klientContext.Benutzer_ID).FirstOrDefault(v => v.Kategorie == "E");
@@ -79,31 +81,32 @@ namespace TELROBEX.ALLEVIO
             });
             eintrag(menueAuswertung, "Rezeptdokument", rezeptdokument);
 
-            eintrag(menueExtras, "Optionen", () => new Optionen().ShowDialog(this));
-            eintrag(menueExtras, "Lizenzen verwalten", () => new Registrierung(LicenseCheck.IsAdmin()).ShowDialog(this));
-            eintrag(menueExtras, "Vorlagen", () => new Vorlagenverwaltung(context, klientContext, null, aktualisierePointer).ShowDialog(this));
-            eintrag(menueExtras, "Rezeptvorlagen", () => new Rezeptvorlagen_Verwaltung(context).ShowDialog(this));
-            eintrag(menueExtras, "Inhaltsstoff-Schemata", () => new Konfig_Inhaltsstoffe(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer }.ShowDialog(this));
-            eintrag(menueExtras, "Anzeige-Optionen", () => new Anzeige_Optionen(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer }.ShowDialog(this));
-            eintrag(menueExtras, "Merkmale", () => new Merkmalverwaltung(context) { AktualisiereSeiteFunctionPointer = aktualisierePointer }.ShowDialog(this));
-            eintrag(menueExtras, "Sammlungen", () => new Sammlungsverwaltung(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer }.ShowDialog(this));
+            eintrag(menueExtras, "Optionen", () => zeigeDialog(new Optionen()));
+            eintrag(menueExtras, "Lizenzen verwalten", () => zeigeDialog(new Registrierung(LicenseCheck.IsAdmin())));
+            eintrag(menueExtras, "Vorlagen", () => zeigeDialog(new Vorlagenverwaltung(context, klientContext, null, aktualisierePointer)));
+            eintrag(menueExtras, "Rezeptvorlagen", () => zeigeDialog(new Rezeptvorlagen_Verwaltung(context)));
+            eintrag(menueExtras, "Inhaltsstoff-Schemata", () => zeigeDialog(new Konfig_Inhaltsstoffe(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer }));
+            eintrag(menueExtras, "Anzeige-Optionen", () => zeigeDialog(new Anzeige_Optionen(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer }));
+            eintrag(menueExtras, "Merkmale", () => zeigeDialog(new Merkmalverwaltung(context) { AktualisiereSeiteFunctionPointer = aktualisierePointer }));
+            eintrag(menueExtras, "Sammlungen", () => zeigeDialog(new Sammlungsverwaltung(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer }));
             eintrag(menueExtras, "Gruppen", () =>
             {
                 // der Dialog zeigt die Gruppen der freien Sammlungen des Benutzers und braucht eine davon
                 Untergruppenverwaltung gruppen = new Untergruppenverwaltung(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer };
                 if (gruppen.sammlungvorhanden())
-                    gruppen.ShowDialog(this);
+                    zeigeDialog(gruppen);
                 else
                     MessageBox.Show("Es ist keine Sammlung vorhanden, deren Gruppen bearbeitet werden können.", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             });
             eintrag(menueExtras, "Zusatzstoffe", () =>
             {
+                // nicht freigegeben: unter Mono behält sein Grid eine ersetzte Zeile als ausgewählt, Dispose wirft dann
                 Zusatzstoffeverwaltung zusatzstoffe = new Zusatzstoffeverwaltung(context);
                 zusatzstoffe.ShowDialog(this);
                 if (zusatzstoffe.ZusatzstoffeGeaendert)
                     aktualisiereSeiten(this, new List<Aktualisieren> { Aktualisieren.Zusatzstoffe });
             });
-            eintrag(menueExtras, "Kategorien externer Kontakte", () => new KategorienverwaltungExterneKontakte(context) { aktualisiereSeiteFunctionPointer = aktualisierePointer }.ShowDialog(this));
+            eintrag(menueExtras, "Kategorien externer Kontakte", () => zeigeDialog(new KategorienverwaltungExterneKontakte(context) { aktualisiereSeiteFunctionPointer = aktualisierePointer }));
 
             ToolStripMenuItem stammdaten = eintrag(menueExtras, "Stammdaten importieren", null);
             BLS_Import.reportProgressDelegate fortschritt = (prozent, status) => Text = "ALLEVIO - " + status + " " + prozent + "%";
@@ -146,6 +149,13 @@ namespace TELROBEX.ALLEVIO
                 neu.Click += (s, e) => aktion();
             menue.DropDownItems.Add(neu);
             return neu;
+        }
+
+        /// <summary>Zeigt den Dialog und gibt ihn danach frei.</summary>
+        private void zeigeDialog(Form dialog)
+        {
+            using (dialog)
+                dialog.ShowDialog(this);
         }
 
         private void importEintrag(ToolStripMenuItem menue, string text, Action<string> import)

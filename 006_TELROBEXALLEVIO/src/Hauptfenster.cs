@@ -450,6 +450,9 @@ namespace TELROBEX.ALLEVIO
         /// <summary>Die ALLEVIO-Datei der Auswahl (Entity-SQL-Bedingung der Suchseite) in eine gewählte Datei.</summary>
         private void exportiere(string sicherungstyp, string whereString)
         {
+            // eine leere Auswahl der Suche exportiert nichts (null, wie die Sicherung es gibt, exportiert alles)
+            if (whereString == string.Empty)
+                return;
             Dictionary<string, string> endungen = new Dictionary<string, string>
             {
                 { "Sicherung", "NWBBACKUP" }, { "Klient", "NWBKL" }, { "Lebensmittel", "NWBLE" }, { "Rezept", "NWBRE" }, { "Speisenplan", "NWBSP" }

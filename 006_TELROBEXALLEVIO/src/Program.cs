@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -18,6 +19,9 @@ namespace TELROBEX.ALLEVIO
         [STAThread]
         static void Main(string[] args)
         {
+            // the exports copy their templates to "%Temp%\\": Windows sets Temp, other systems need not
+            if (Environment.GetEnvironmentVariable("Temp") == null)
+                Environment.SetEnvironmentVariable("Temp", Path.GetTempPath());
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             AufrufParameter.Lesen(args);

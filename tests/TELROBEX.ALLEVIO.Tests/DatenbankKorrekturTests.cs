@@ -1,4 +1,4 @@
-// Tests of the database corrections (branch dbfix): the detailed client search with a diet filter, the reference rows the code's enums name, the named connection in the configuration.
+// Tests of the database corrections (branch dbfix): the detailed client search with a diet filter, the reference rows the code's enums name, the menu plan page reaching the database of the settings (the program has no named connection).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -82,7 +82,7 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
-        public void SpeisenplanverwaltungOhneKontextNimmtDieDatenbankAusDerKonfiguration()
+        public void SpeisenplanverwaltungOhneKontextNimmtDieDatenbankDerEinstellungen()
         {
             using (var plan = new UC_Speisenplanverwaltung())
             using (var form = new Form())

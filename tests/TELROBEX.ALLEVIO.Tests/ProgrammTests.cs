@@ -335,5 +335,78 @@ namespace TELROBEX.ALLEVIO.Tests
                 File.Delete(kartendatei);
             }
         }
+
+        #region Issue 18
+
+        [Fact]
+        public void Start_setzt_Temp_fuer_die_Vorlagen_der_Exporte()
+        {
+            string vorher = Environment.GetEnvironmentVariable("Temp");
+            Environment.SetEnvironmentVariable("Temp", null); // as on Linux
+            try
+            {
+                // started with /Register_license the licence check fails at once and the start ends
+                typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new[] { "/Register_license" } });
+                Assert.Equal(Path.GetTempPath() + "\\Vorlage.xlsx", Environment.ExpandEnvironmentVariables("%Temp%\\Vorlage.xlsx"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("Temp", vorher);
+            }
+        }
+
+        [Fact]
+        public void Sicherung_schreibt_eine_Datei_die_der_Import_liest_leere_Auswahl_nichts()
+        {
+            AnlegenKlient("Gesicherte");
+            NeuesHauptfenster();
+            ToolStripItemCollection export = ((ToolStripMenuItem)((ToolStripMenuItem)feld(fenster, "menueDatei")).DropDownItems.Cast<ToolStripItem>().Single(d => d.Text == "Export")).DropDownItems;
+            // no row chosen in the client search: no file is asked for
+            fenster.zeigeSeite(fenster.KlientenSuche);
+            ((DataGridView)feld(fenster.KlientenSuche, "gvSuche")).ClearSelection();
+            export.Cast<ToolStripItem>().Single(d => d.Text == "Klienten der Suche").PerformClick();
+            Assert.Empty(geschlosseneDialoge);
+
+            // the backup into the file given to the save dialog (Mono's FileDialog form)
+            string datei = Path.Combine(Path.GetTempPath(), "ALLEVIO-" + Guid.NewGuid() + ".NWBBACKUP");
+            using (Timer dateiwahl = new Timer { Interval = 300 })
+            {
+                dateiwahl.Tick += (s, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "DialogForm").ToList())
+                    {
+                        object dateiDialog = feld(dialog, "owner");
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dateiDialog)).Text = datei;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dateiDialog)).PerformClick();
+                    }
+                };
+                dialogSchliesser.Stop();
+                dateiwahl.Start();
+                export.Cast<ToolStripItem>().Single(d => d.Text == "Sicherung").PerformClick();
+            }
+            try
+            {
+                // read as the import form reads the file it shows
+                ObjectToSerialize gelesen = (ObjectToSerialize)new Serializer().DeSerializeObject(datei, (prozent, mitteilung) => { });
+                Assert.Equal("Sicherung", gelesen.Sicherungstyp);
+                Assert.Contains(gelesen.Klient, k => k.Nachname == "Gesicherte");
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+
+        [Fact]
+        public void Menuedialog_wird_nach_dem_Schliessen_freigegeben()
+        {
+            NeuesHauptfenster();
+            List<Form> gezeigt = new List<Form>();
+            dialogSchliesser.Tick += (s, e) => gezeigt.AddRange(Application.OpenForms.Cast<Form>().Where(f => f.Modal));
+            ((ToolStripMenuItem)feld(fenster, "menueExtras")).DropDownItems.Cast<ToolStripMenuItem>().Single(d => d.Text == "Kategorien externer Kontakte").PerformClick();
+            Assert.True(Assert.Single(gezeigt.Distinct()).IsDisposed);
+        }
+
+        #endregion
     }
 }
