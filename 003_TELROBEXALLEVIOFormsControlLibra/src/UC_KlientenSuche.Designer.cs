@@ -589,7 +589,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             this.cb_Merkmale.Size = new System.Drawing.Size(280, 25);
             this.cb_Merkmale.TabIndex = 13;
             this.cb_Merkmale.ValueMember = "Attribut_ID";
-            this.cb_Merkmale.SelectedIndexChanged += new System.EventHandler(this.cb_Merkmale_SelectedIndexChanged);
+            this.cb_Merkmale.SelectionChangeCommitted += new System.EventHandler(this.cb_Merkmale_SelectedIndexChanged);
             this.cb_Merkmale.KeyDown += new System.Windows.Forms.KeyEventHandler(this.searchAfterEnterDetail);
             // 
             // attributAllgemeinBindingSource

@@ -841,7 +841,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             // textBoxEx1
             // 
             this.textBoxEx1.BackColor = System.Drawing.SystemColors.Window;
-            this.textBoxEx1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.klientBindingSource, "Kontakt_ID", true));
+            this.textBoxEx1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.klientBindingSource, "Kontakt_ID", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this.textBoxEx1.Location = new System.Drawing.Point(624, 189);
             this.textBoxEx1.MaxLength = 12;
             this.textBoxEx1.Name = "textBoxEx1";

@@ -5,6 +5,7 @@ using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.Lib;
 using TELROBEX.ALLEVIO.KVK_EGK;
 using System.Collections.Generic;
+using System.Globalization;
 
 
 namespace TELROBEX.ALLEVIO.FormsControlLibrary
@@ -122,7 +123,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
             this.contextKontaktdaten.KontaktMenge.AddObject(this.klient);
             this.klientBindingSource.DataSource = this.klient;
-            this.cbCountry.SelectedItem = "Deutschland";
+            this.cbCountry.SelectedItem = new RegionInfo("DE").DisplayName;
             
             this.uC_AuswahlListeMerkmal.Items.Clear();
             this.neudaten = true;
@@ -415,7 +416,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 KontaktDatenFunctionPointer.DynamicInvoke(0, this.klientContext.Kontakt_ID, klient.Vorname + " " + klient.Nachname);
             }
 
-            this.cbCountry.SelectedItem = "Deutschland";
+            this.cbCountry.SelectedItem = new RegionInfo("DE").DisplayName;
 
             this.lbl_Kontaktdaten.Text = "Kontaktdaten  " + kvk.Vorname + " " + kvk.Nachname;
 
@@ -517,8 +518,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             // Only the card code "D" sets the country. For any other code the country stays empty.
             if (kvk.WohnsitzLaenderCode == "D")
             {
-                this.klient.Land = "Deutschland";
-                this.cbCountry.SelectedItem = "Deutschland";
+                this.klient.Land = new RegionInfo("DE").DisplayName;
+                this.cbCountry.SelectedItem = this.klient.Land;
             }
 
             // The current user is linked to the client with role 2. The link is added to the

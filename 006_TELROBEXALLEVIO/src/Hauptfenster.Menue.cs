@@ -170,7 +170,16 @@ namespace TELROBEX.ALLEVIO
         internal void karteEinlesen()
         {
             KVK kvk = new KVK(Settings.Default.CTAPI_Pfad, Settings.Default.CTAPI_Ctn, Settings.Default.CTAPI_Pn);
-            kvk.Einlesen();
+            try
+            {
+                kvk.Einlesen();
+            }
+            catch (Exception e)
+            {
+                BrivoFen.TelrobexLogger.showMessage("Die Karte konnte nicht gelesen werden: " + e.Message,
+                    "Karte einlesen", MessageBoxButtons.OK, MessageBoxIcon.Error, e);
+                return;
+            }
             if (!zeigeSeite(Kontaktdaten))
                 return;
             int anzahl;

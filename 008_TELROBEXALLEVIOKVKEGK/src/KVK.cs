@@ -387,12 +387,12 @@ namespace TELROBEX.ALLEVIO.KVK_EGK
                         versicherungsschutzEnde = av.Versicherter.Versicherungsschutz.Ende;
                         versichertennummer = pd.Versicherter.Versicherten_ID;
                         versichertenstatus = gvd.Zuzahlungsstatus.Status;
-                        gueltigkeitsDatum = gvd.Zuzahlungsstatus.Gueltig_bis;
-                        // When no copayment expiry is given, an eight-character coverage end date
-                        // YYYYMMDD is shortened to MMYY, for example 20251231 becomes 1225.
-                        if (gueltigkeitsDatum == null && versicherungsschutzEnde != null && versicherungsschutzEnde.Length == 8)
+                        gueltigkeitsDatum = gvd.Zuzahlungsstatus.Gueltig_bis ?? versicherungsschutzEnde;
+                        // The copayment expiry, or when none is given the coverage end, is an eight-character
+                        // date YYYYMMDD and is shortened to MMYY, for example 20251231 becomes 1225.
+                        if (gueltigkeitsDatum != null && gueltigkeitsDatum.Length == 8)
                         {
-                            gueltigkeitsDatum = versicherungsschutzEnde.Substring(4, 2) + versicherungsschutzEnde.Substring(2, 2);
+                            gueltigkeitsDatum = gueltigkeitsDatum.Substring(4, 2) + gueltigkeitsDatum.Substring(2, 2);
                         }
                     }
                     else
@@ -454,10 +454,10 @@ namespace TELROBEX.ALLEVIO.KVK_EGK
                         versicherungsschutzEnde = av.Versicherter.Versicherungsschutz.Ende;
                         versichertennummer = pd.Versicherter.Versicherten_ID;
                         versichertenstatus = gvd.Zuzahlungsstatus.Status;
-                        gueltigkeitsDatum = gvd.Zuzahlungsstatus.Gueltig_bis;
-                        if (gueltigkeitsDatum == null && versicherungsschutzEnde != null && versicherungsschutzEnde.Length == 8)
+                        gueltigkeitsDatum = gvd.Zuzahlungsstatus.Gueltig_bis ?? versicherungsschutzEnde;
+                        if (gueltigkeitsDatum != null && gueltigkeitsDatum.Length == 8)
                         {
-                            gueltigkeitsDatum = versicherungsschutzEnde.Substring(4, 2) + versicherungsschutzEnde.Substring(2, 2);
+                            gueltigkeitsDatum = gueltigkeitsDatum.Substring(4, 2) + gueltigkeitsDatum.Substring(2, 2);
                         }
                     }
 

@@ -73,7 +73,7 @@ namespace TELROBEX.ALLEVIO.Tests
             File.WriteAllBytes(kartendatei, karte.ToArray());
         }
 
-        private void SchreibeEgk(string namensraum, byte unterversion)
+        private void SchreibeEgk(string namensraum, byte unterversion, string zuzahlungBis)
         {
             string pd = "<UC_PersoenlicheVersichertendatenXML xmlns=\"" + string.Format(namensraum, "UC_PersoenlicheVersichertendatenXML") + "\"><Versicherter>" +
                 "<Versicherten_ID>A123456780</Versicherten_ID><Person><Geburtsdatum>19800115</Geburtsdatum><Vorname>Erika</Vorname>" +
@@ -84,7 +84,7 @@ namespace TELROBEX.ALLEVIO.Tests
                 "<Versicherungsschutz><Beginn>20200101</Beginn><Ende>20251231</Ende><Kostentraeger><Kostentraegerkennung>109500969</Kostentraegerkennung>" +
                 "<Name>Test GKV</Name></Kostentraeger></Versicherungsschutz></Versicherter></UC_AllgemeineVersicherungsdatenXML>";
             string gv = "<UC_GeschuetzteVersichertendatenXML xmlns=\"" + string.Format(namensraum, "UC_GeschuetzteVersichertendatenXML") + "\">" +
-                "<Zuzahlungsstatus><Status>0</Status></Zuzahlungsstatus></UC_GeschuetzteVersichertendatenXML>";
+                "<Zuzahlungsstatus><Status>0</Status>" + (zuzahlungBis == null ? "" : "<Gueltig_bis>" + zuzahlungBis + "</Gueltig_bis>") + "</Zuzahlungsstatus></UC_GeschuetzteVersichertendatenXML>";
 
             byte[] status = new byte[25];
             Encoding.ASCII.GetBytes("020250101120000").CopyTo(status, 0);
@@ -125,11 +125,12 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Theory]
-        [InlineData("http://ws.gematik.de/fa/vsdm/vsd/v5.2", 2)]
-        [InlineData("http://ws.gematik.de/fa/vsds/{0}/v5.1", 1)]
-        public void eGK_wird_nach_ihrer_Schemaversion_eingelesen(string namensraum, byte unterversion)
+        [InlineData("http://ws.gematik.de/fa/vsdm/vsd/v5.2", 2, null, "1225")]
+        [InlineData("http://ws.gematik.de/fa/vsdm/vsd/v5.2", 2, "20271231", "1227")]
+        [InlineData("http://ws.gematik.de/fa/vsds/{0}/v5.1", 1, "20271231", "1227")]
+        public void eGK_wird_nach_ihrer_Schemaversion_eingelesen(string namensraum, byte unterversion, string zuzahlungBis, string gueltigkeit)
         {
-            SchreibeEgk(namensraum, unterversion);
+            SchreibeEgk(namensraum, unterversion, zuzahlungBis);
             KVK kvk = NeuesTerminal();
             kvk.Einlesen();
             Assert.Equal("Mustermann", kvk.Nachname);
@@ -138,8 +139,8 @@ namespace TELROBEX.ALLEVIO.Tests
             Assert.Equal("A123456780", kvk.Versichertennummer);
             Assert.Equal("Test GKV", kvk.KrankenKassenName);
             Assert.Equal("0", kvk.Versichertenstatus);
-            // no copayment expiry on the card: the end of cover as MMYY
-            Assert.Equal("1225", kvk.GueltigkeitsDatum);
+            // the copayment expiry (YYYYMMDD on the card), without one the end of cover (20251231), as MMYY
+            Assert.Equal(gueltigkeit, kvk.GueltigkeitsDatum);
         }
 
         [Fact]

@@ -335,5 +335,68 @@ namespace TELROBEX.ALLEVIO.Tests
                 File.Delete(kartendatei);
             }
         }
+
+        #region Issue 20
+
+        [Fact]
+        public void Neuer_Klient_wird_mit_Land_gespeichert_und_die_Seite_verlassen()
+        {
+            NeuesHauptfenster();
+            ((ToolStripMenuItem)feld(fenster, "menueDatei")).DropDownItems.Cast<ToolStripItem>().Single(d => d.Text == "Neuer Klient").PerformClick();
+            ((TextBox)feld(fenster.Kontaktdaten, "txtNachname")).Text = "Neuland";
+            // the basic parameters that the first save asks for (its first dialog) are given and saved
+            Timer grundparameter = new Timer { Interval = 100 };
+            grundparameter.Tick += (s, e) =>
+            {
+                grundparameter.Stop();
+                dialogSchliesser.Start();
+                Grundparameter dialog = Application.OpenForms.OfType<Grundparameter>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                ((TextBox)feld(dialog, "txt_Gewicht")).Text = "68";
+                ((TextBox)feld(dialog, "txt_Groesse")).Text = "170";
+                ((TextBox)feld(dialog, "txt_PAL")).Text = "1,4";
+                dialog.GetType().GetMethod("btn_Speichern_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            };
+            dialogSchliesser.Stop();
+            grundparameter.Start();
+            fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+            // saved with the country the screen selects (the list's name for Germany)
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.Equal(new System.Globalization.RegionInfo("DE").DisplayName, ctx.KontaktMenge.OfType<Klient>().Single(k => k.Nachname == "Neuland").Land);
+            Assert.Empty(geschlosseneDialoge);
+            // the saved client's page is left for the search
+            Assert.True(fenster.zeigeSeite(fenster.KlientenSuche));
+        }
+
+        [Fact]
+        public void Klientensuche_nimmt_nur_gewaehlte_Merkmale_in_den_Filter()
+        {
+            NeuesHauptfenster();
+            UC_KlientenSuche suche = fenster.KlientenSuche;
+            fenster.zeigeSeite(suche);
+            DataGridView filter = (DataGridView)feld(suche, "gv_Attribut_Allgemein");
+            ComboBox merkmale = (ComboBox)feld(suche, "cb_Merkmale");
+            // Zurücksetzen and the refresh after Extras > Merkmale or an import rebind the characteristics
+            suche.GetType().GetMethod("btnReset_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(suche, new object[] { this, EventArgs.Empty });
+            ((Delegate)feld(fenster, "aktualisierePointer")).DynamicInvoke(fenster, new List<Aktualisieren> { Aktualisieren.Merkmale });
+            Assert.Equal(0, filter.Rows.Count);
+            Assert.DoesNotContain(geschlosseneDialoge, d => d.Contains("Merkmal wurde bereits hinzugefügt"));
+            // a user's choice: the item selected and committed
+            merkmale.SelectedIndex = 0;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(merkmale, new object[] { EventArgs.Empty });
+            Assert.Equal(merkmale.Text, filter.Rows[0].Cells[1].Value);
+        }
+
+        [Fact]
+        public void Karte_einlesen_ohne_Karte_meldet_den_Fehler()
+        {
+            Environment.SetEnvironmentVariable("ALLEVIO_KARTENDATEI", Path.Combine(Path.GetTempPath(), "keine-Karte"));
+            NeuesHauptfenster();
+            fenster.karteEinlesen();
+            Assert.Contains(geschlosseneDialoge, d => d.StartsWith("Karte einlesen|") && d.Contains("nicht behebbarer Übertragungsfehler"));
+        }
+
+        #endregion
     }
 }
