@@ -694,7 +694,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             this.cb_Kostform.Size = new System.Drawing.Size(280, 25);
             this.cb_Kostform.TabIndex = 15;
             this.cb_Kostform.ValueMember = "Attribut_ID";
-            this.cb_Kostform.SelectedIndexChanged += new System.EventHandler(this.cb_Kostform_SelectedIndexChanged);
+            this.cb_Kostform.SelectionChangeCommitted += new System.EventHandler(this.cb_Kostform_SelectedIndexChanged);
             this.cb_Kostform.KeyDown += new System.Windows.Forms.KeyEventHandler(this.searchAfterEnterDetail);
             // 
             // attributKostformBindingSource

@@ -36,6 +36,8 @@ namespace TELROBEX.ALLEVIO.Tests
             {
                 var kostformen = (ComboBox)suche.Controls.Find("cb_Kostform", true).Single();
                 kostformen.SelectedValue = kostform;
+                // a user's choice is committed (the search adds only committed choices to its filter)
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(kostformen, new object[] { EventArgs.Empty });
                 suche.starteSucheErweitert();
                 var treffer = (List<Klient>)((DataGridView)suche.Controls.Find("gvSuche", true).Single()).DataSource;
                 Assert.Equal(new[] { mitKostform }, treffer.Select(k => k.Kontakt_ID));
