@@ -202,7 +202,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             }
             else
             {
-                if (ausgewaehlterZusatzstoff != null)
+                // Ohne aktuelle Zelle löst das Grid seine Bindung (unter Mono auch beim Erzeugen des Handles): die
+                // Zeilen werden gleich ersetzt, eine hier ausgewählte bliebe als ausgewählt zurück.
+                if (ausgewaehlterZusatzstoff != null && dgvZusatzstoffe.CurrentCell != null)
                 {
                     for (int i = 0; i < dgvZusatzstoffe.Rows.Count && ausgewaehlKandidat == null; i++)
                     {

@@ -100,9 +100,8 @@ namespace TELROBEX.ALLEVIO
             });
             eintrag(menueExtras, "Zusatzstoffe", () =>
             {
-                // nicht freigegeben: unter Mono behält sein Grid eine ersetzte Zeile als ausgewählt, Dispose wirft dann
                 Zusatzstoffeverwaltung zusatzstoffe = new Zusatzstoffeverwaltung(context);
-                zusatzstoffe.ShowDialog(this);
+                zeigeDialog(zusatzstoffe);
                 if (zusatzstoffe.ZusatzstoffeGeaendert)
                     aktualisiereSeiten(this, new List<Aktualisieren> { Aktualisieren.Zusatzstoffe });
             });

@@ -471,5 +471,35 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         #endregion
+
+        #region Issue 18 Zusatzstoffe
+
+        [Fact]
+        public void Zusatzstoffe_zeigt_das_gespeicherte_Allergen_und_wird_freigegeben()
+        {
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                ctx.Zusatzstoffe.AddObject(new Zusatzstoffe { Zusatzstoff_Bez = "Gluten", Kennziffer = 1, Kurzbezeichnung = "Gl", Ist_Allergen = true, Ist_Dominant = true });
+                ctx.SaveChanges();
+            }
+            NeuesHauptfenster();
+            List<Form> gezeigt = new List<Form>();
+            List<string> ausgewaehlt = new List<string>();
+            dialogSchliesser.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f is Zusatzstoffeverwaltung))
+                {
+                    gezeigt.Add(dialog);
+                    ausgewaehlt.Add(((TextBox)feld(dialog, "txbBezeichnung")).Text + "|" + ((DataGridView)feld(dialog, "dgvZusatzstoffe")).SelectedRows.Count);
+                }
+            };
+            // the grid rebinds when its handle is created: the row chosen before must not stay selected, else showing and Dispose throw
+            ((ToolStripMenuItem)feld(fenster, "menueExtras")).DropDownItems.Cast<ToolStripMenuItem>().Single(d => d.Text == "Zusatzstoffe").PerformClick();
+            Assert.Equal("Gluten|1", ausgewaehlt.First());
+            Assert.True(Assert.Single(gezeigt.Distinct()).IsDisposed);
+            Assert.DoesNotContain(geschlosseneDialoge, d => !d.Contains("|Zusatzstoffeverwaltung|"));
+        }
+
+        #endregion
     }
 }
