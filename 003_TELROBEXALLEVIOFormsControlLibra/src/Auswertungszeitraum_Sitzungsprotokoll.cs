@@ -126,9 +126,6 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
         private void btnUebernehmen_Click(object sender, EventArgs e)
         {
-            // This writes the selected template to %Temp% before any check. vorlagePfad then
-            // points to that copy.
-            holeVorlagePfad();
             // .Date drops the time of day, so the comparison starts at midnight of the Von day.
             var vonZeit = dpVon.Value.Date;
             var bisZeit = dpBis.Value.Date;
@@ -153,6 +150,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             }
             else
             {
+                // This writes the selected template to %Temp%. vorlagePfad then points to that copy.
+                holeVorlagePfad();
                 int id_Kontakt = (int)cbx_Kontakte.SelectedValue;
                 var ansprechpartner = (from takt in this.contextAuswertungszeitraum.KontaktMenge.OfType<Externe_Kontakte>()
                                        where takt.Kontakt_ID == id_Kontakt

@@ -170,7 +170,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
             if (gv_Verzehrprotokoll.Rows.Count > 0)
             {
-                setToolstripStatusFunctionPointer.DynamicInvoke(new object[] { new object[] { "VP exportieren", "Zeile löschen" }, true });
+                setToolstripStatusFunctionPointer.DynamicInvoke(new object[] { new object[] { "VP exportieren", "Zeile löschen", "Speisenplan aus Verzehrprotokol" }, true });
                 chkEingetrageneWochen.Enabled = true;
             }
             else

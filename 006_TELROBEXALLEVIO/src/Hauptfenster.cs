@@ -187,7 +187,16 @@ namespace TELROBEX.ALLEVIO
 
         internal UC_Analyse Analyse
         {
-            get { return analyse ?? (analyse = neueSeite(new UC_Analyse(context, klientContext))); }
+            get
+            {
+                if (analyse == null)
+                {
+                    analyse = neueSeite(new UC_Analyse(context, klientContext));
+                    // wie beim Zeigen: erst Show bindet das Schema, das die Exporte lesen
+                    zeigeAnalyse();
+                }
+                return analyse;
+            }
         }
 
         internal UC_Rechteverwaltung Rechteverwaltung

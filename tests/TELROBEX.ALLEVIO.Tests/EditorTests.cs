@@ -163,5 +163,27 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.Equal(new double?[] { 150, 150, 60 }, new double?[] { mus.Rezept.Gesamtgewicht, mus.GP, mus.GCAL });
             }
         }
+
+        [Fact]
+        public void NeuesRezeptBehaeltDieEingegebenenPersonenUndTeiltDasGewichtAufSie()
+        {
+            using (var rezept = new UC_Rezeptverwaltung(ALLEVIO_SQL_DatabaseEntities.New(), new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1, Rollen_ID = 2 }))
+            using (Form form = Zeigen(rezept))
+            {
+                rezept.neuesRezept();
+                rezept.Controls.Find("txt_Rezeptname", true).Single().Text = "Birnenkompott";
+                rezept.einfuegen_Lebensmittel(Kopie(birneID, "Birne"));
+                rezept.einfuegen_Lebensmittel(Kopie(kompottID, "Kompott"));
+                // typed into the persons box, which is not left before the main window saves
+                rezept.Controls.Find("txt_Personen", true).Single().Text = "2";
+                Assert.True(rezept.vorbereiten_Daten() && rezept.speichern_Daten());
+            }
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var kompott = ctx.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>().Single(l => l.LM_Name == "Birnenkompott");
+                // 150 g pear and 100 g stewed fruit for two: a portion is 125 g
+                Assert.Equal(new double?[] { 2, 250, 125 }, new double?[] { kompott.Rezept.PersonenAnzahl, kompott.Rezept.Gesamtgewicht, kompott.GP });
+            }
+        }
     }
 }

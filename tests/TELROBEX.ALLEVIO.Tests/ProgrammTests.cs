@@ -335,5 +335,61 @@ namespace TELROBEX.ALLEVIO.Tests
                 File.Delete(kartendatei);
             }
         }
+
+        #region Issue 22
+
+        [Fact]
+        public void Verzehrprotokoll_mit_Zeilen_gibt_den_Speisenplan_frei_und_die_nie_gezeigte_Analyse_ist_fuer_die_Exporte_bereit()
+        {
+            int klientId = AnlegenKlient("Protokollantin");
+            DateTime montag = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var bls = ctx.LM_Sammlung.First(s => s.Typ == "B");
+                var ug = new BLS_Untergruppe { LM_UgruppeName = "Quark", LM_UGruppe_Bez = "Q1", LM_Sammlung = bls,
+                    BLS_HauptgruppeMenge = new BLS_Hauptgruppe { LM_HgruppeName = "Milch", LM_HGruppe_Bez = "Q", LM_Sammlung_ID = bls.LM_Sammlung_ID } };
+                var quark = new BLS_LM_Inhaltstoffe { LM_Schluessel = "Q100000", LM_Name = "Quark", LM_Sammlung = bls, BLS_UntergruppeMenge = ug, GP = 100, GP_Einheit = ctx.GP_Einheit.First(), ZE = 12 };
+                // the protocol's row and what was eaten on two days of the shown week
+                ctx.VP_Vorlage.AddObject(new VP_Vorlage_Lebensmittel { Klient_ID = klientId, BLS_LebensmittelMenge = quark, Position = 1, istAktiv = true });
+                ctx.VP_Aufbau.AddObject(new VP_Aufbau { Klient_ID = klientId, BLS_LebensmittelMenge = quark, Menge = 250, Datum = montag });
+                ctx.VP_Aufbau.AddObject(new VP_Aufbau { Klient_ID = klientId, BLS_LebensmittelMenge = quark, Menge = 150, Datum = montag.AddDays(1) });
+                ctx.SaveChanges();
+            }
+            NeuesHauptfenster();
+            OeffneKlientUeberSuche("Protokollantin");
+            fenster.zeigeSeite(fenster.Verzehrsprotokoll);
+            Application.DoEvents(); // the grid selects its first row
+            ToolStrip werkzeugleiste = (ToolStrip)feld(fenster, "werkzeugleiste");
+            Assert.True(werkzeugleiste.Items["VP exportieren"].Enabled);
+            Assert.True(werkzeugleiste.Items["Speisenplan aus Verzehrprotokol"].Enabled);
+            // "VP exportieren" and the plan analyses read the schema chosen on the analysis page, which was never shown
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.Equal(Queries.gibAnzeigeOptionen(ctx, SystemVariablen.Benutzer_ID).Standardtabellenschema, fenster.Analyse.SchemaID);
+        }
+
+        [Fact]
+        public void Sitzungsprotokoll_ohne_Vorlage_meldet_die_fehlende_Vorlage()
+        {
+            AnlegenKlient("Sitzende");
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                ctx.KontaktMenge.AddObject(new Externe_Kontakte { Anrede = "Herr", Nachname = "Hausarzt", Firma = "Praxis", Zeitstempel = DateTime.Now });
+                ctx.SaveChanges();
+            }
+            NeuesHauptfenster();
+            OeffneKlientUeberSuche("Sitzende");
+            ALLEVIO_SQL_DatabaseEntities context = (ALLEVIO_SQL_DatabaseEntities)feld(fenster, "context");
+            KlientContext klientContext = (KlientContext)feld(fenster, "klientContext");
+            // made as Auswertung > Sitzungsprotokoll makes it, then Übernehmen
+            using (var dialog = new Auswertungszeitraum_Sitzungsprotokoll(context, klientContext, context.KontaktMenge.OfType<Benutzer>().First(b => b.Kontakt_ID == klientContext.Benutzer_ID),
+                context.KontaktMenge.OfType<Klient>().First(k => k.Kontakt_ID == klientContext.Kontakt_ID)))
+            {
+                dialog.Show();
+                dialog.GetType().GetMethod("btnUebernehmen_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Contains(geschlosseneDialoge, d => d.StartsWith("Fehlende Vorlage|") && d.Contains("Es sind keine Vorlagen vorhanden."));
+        }
+
+        #endregion
     }
 }
