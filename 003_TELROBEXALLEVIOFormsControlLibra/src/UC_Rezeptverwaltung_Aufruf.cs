@@ -133,6 +133,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         contextRezeptverwaltung.BLS_LebensmittelMenge.AddObject(bls_rezept);    // Neuanlage eines Datensatzes erfordert diesen Methodenaufruf
                     }
                     lm_rezept = bindingSource_RezeptMenge.Current as Rezept;
+                    // die eingegebene Personenzahl gilt, auch wo die Bindung sie nie übernommen hat (Feld nicht angezeigt), und die Portion für sie
+                    lm_rezept.PersonenAnzahl = Convert.ToInt32(txt_Personen.Text);
+                    rechneRezeptmengen(lm_rezept.PersonenAnzahl);
                     if (pb_Bild.Image != null)
                     {
                         // A picture that came from the database is not re-encoded. Only a newly
