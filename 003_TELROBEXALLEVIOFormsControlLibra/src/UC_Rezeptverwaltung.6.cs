@@ -263,8 +263,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
         private void txt_Personen_Validated(object sender, EventArgs e)
         {
-            // die eingegebene Personenzahl gilt, auch wo die Bindung sie nicht übernommen hat (Feld nie angezeigt)
-            bls_rezept.Rezept.PersonenAnzahl = Convert.ToInt32(txt_Personen.Text);
+            // Uses the person count stored on the recipe, not the box text.
             rechneRezeptmengen(bls_rezept.Rezept.PersonenAnzahl);
         }
 
