@@ -78,6 +78,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 {
                     txt_Bemerkung.Text = string.Empty;
                     txt_GespeichertAm.Text = string.Empty;
+                    // keine Sportrechnung des vorher gezeigten Klienten übernehmen
+                    gridRow[VorgabenEnum.extra_Sportrechnung].Cells[ES_Wert.Index].Value = "nein";
+                    txt_Dauer_Sport1.Text = txt_Dauer_Sport2.Text = txt_Dauer_Sport3.Text = txt_Dauer_Sport4.Text = string.Empty;
                 }
 
                 zeigeKind_Info();

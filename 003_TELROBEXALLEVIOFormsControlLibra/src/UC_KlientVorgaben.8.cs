@@ -297,6 +297,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     dachgruppe_id = dachgruppe.DACH_Gruppe_ID;
 
                 }
+                // die reine Altersgruppe (ohne Schwangerschaft/Stillen) für Referenzwerte und Diätliste
+                string dachaltergruppe_bez = parametertab[ParEnum.Enum_DACHAlterKategorie].ToString();
+                dachaltergruppe_id = contextVorgaben.DACH_GruppeMenge.Where(g => g.Bezeichnung == dachaltergruppe_bez).Select(g => g.DACH_Gruppe_ID).FirstOrDefault();
 
                 // The client's stored parameters only change when the chosen date is today. Other
                 // dates only affect this view.

@@ -10,7 +10,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
     public partial class UC_KlientVorgaben : UC_Vorlage
     {
         /// <summary>
-        /// Recomputes the target energy rows from current weight (GewichtSollIstAenderung) and the
+        /// Recomputes the target energy rows from current weight (P_Allg_Körpergewicht_kg) and the
         /// target weight cell. typ picks what is derived: berechneDauer takes the entered surplus
         /// or reduction and derives the days, berechneAenderung takes the entered days and derives
         /// the surplus or reduction, automatisch uses a default of 500 kcal.
@@ -26,8 +26,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             try
             {
                 Double Gewicht;
-                if (parametertab.ContainsKey(ParEnum.GewichtSollIstAenderung))
-                    Gewicht = Convert.ToDouble(parametertab[ParEnum.GewichtSollIstAenderung]);
+                if (parametertab.ContainsKey(ParEnum.P_Allg_Körpergewicht_kg))
+                    Gewicht = Convert.ToDouble(parametertab[ParEnum.P_Allg_Körpergewicht_kg]);
                 else
                     Gewicht = 0.0;
                 double Zielgewicht = 0;
@@ -36,7 +36,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 // value, or to an empty string when the parameter table has no current weight.
                 if (!Double.TryParse(gridRow[VorgabenEnum.Zielgewicht].Cells[ES_Wert_Energierechner.Index].Value.ToString(), out Zielgewicht))
                 {
-                    gridRow[VorgabenEnum.Zielgewicht].Cells[ES_Wert_Energierechner.Index].Value = parametertab.ContainsKey(ParEnum.GewichtSollIstAenderung) ? parametertab[ParEnum.GewichtSollIstAenderung] : String.Empty;
+                    gridRow[VorgabenEnum.Zielgewicht].Cells[ES_Wert_Energierechner.Index].Value = parametertab.ContainsKey(ParEnum.P_Allg_Körpergewicht_kg) ? parametertab[ParEnum.P_Allg_Körpergewicht_kg] : String.Empty;
                     Zielgewicht = Gewicht;
                 }
                 // Exact double comparison: only an identical target counts as maintenance.
@@ -196,11 +196,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     }
                     if (typ == ZielenergieBerechnungstyp.automatisch)
                     {
-                        // The default reduction is 500 kcal, capped by the Energieverbrauch
-                        // parameter so the target cannot go negative. Example: a consumption of
-                        // 400 gives a reduction of 400 and a target of 0. The cap reads
-                        // parametertab, whereas the duration path caps against the grid cell.
-                        double reduktion = Math.Min(500.0, (double)parametertab[ParEnum.Energieverbrauch]);
+                        // The default reduction is 500 kcal, capped by the energy consumption
+                        // cell so the target cannot go negative, as in the duration path. Example:
+                        // a consumption of 400 gives a reduction of 400 and a target of 0.
+                        double reduktion = Math.Min(500.0, Convert.ToDouble(gridRow[VorgabenEnum.Energieverbrauch_kcal].Cells[ES_Wert.Index].Value));
                         gridRow[VorgabenEnum.Energiereduktion_kJ].Cells[ES_Wert_Energierechner.Index].Value = Math.Round(Formeln.berech_Kcal_zuKj(reduktion));
                         gridRow[VorgabenEnum.Energiereduktion_kcal].Cells[ES_Wert_Energierechner.Index].Value = reduktion;
                         parametertab[ParEnum.R_zielGewicht] = Zielgewicht;

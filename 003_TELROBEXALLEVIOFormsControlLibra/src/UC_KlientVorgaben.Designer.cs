@@ -146,6 +146,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             this.tableLayoutPanel1.Dock = DockStyle.Fill;
             this.tableLayoutPanel1.ColumnCount = 1;
+            this.tableLayoutPanel1.RowCount = 4;
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             this.lbl_Ueberschrift.Name = "lbl_Ueberschrift";
             this.lbl_Ueberschrift.Text = "Vorgaben";
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";

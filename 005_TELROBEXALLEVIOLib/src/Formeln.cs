@@ -622,9 +622,9 @@ namespace TELROBEX.ALLEVIO.Lib
 
             // If either key is missing, target weight and daily value stay 0 and the code falls
             // through to the Int32.MaxValue branch rather than throwing.
-            if (p.ContainsKey(ParEnum.R_zielGewicht) && p.ContainsKey(ParEnum.R_tagesReduzierKcal))
+            if (p.ContainsKey(ParEnum.R_zielGewicht) && p.ContainsKey(ParEnum.EnergieZuschlag))
             {
-                tageswert = (double)p[ParEnum.R_tagesReduzierKcal];
+                tageswert = (double)p[ParEnum.EnergieZuschlag];
                 zielgewicht = (double)p[ParEnum.R_zielGewicht];
             }
             differenzgewicht = gewicht - zielgewicht;
@@ -782,8 +782,8 @@ namespace TELROBEX.ALLEVIO.Lib
             tagesverbrauch = differenzgewicht * 7000;
             // Example: 5 kg over 50 days is 35000 kcal, so 700 kcal per day, about 2929 kJ.
             tageswert = tagesverbrauch / anzTage;
-            e[ParEnum.R_tagesReduzierKcal] = Math.Round(tageswert);
-            e[ParEnum.R_tagesReduzierKJoule] = Math.Round(berech_Kcal_zuKj(tageswert));
+            e[ParEnum.EnergieZuschlag] = Math.Round(tageswert);
+            e[ParEnum.EnergieZuschlagKj] = Math.Round(berech_Kcal_zuKj(tageswert));
 
              // und BMI berechnen
             if(p.ContainsKey(ParEnum.P_Allg_Körpergröße_cm))

@@ -1,5 +1,7 @@
 // Tests of part 003 (screens of issue 10): the screens open with their controls, a consumption protocol keeps the amounts
-// entered per weekday, a menu plan keeps a recipe placed in a day block.
+// entered per weekday, a menu plan keeps a recipe placed in a day block; issue 20: the parameters give BMI and WHR, the
+// targets screen computes a reduction, offers the diets of the age group, drops the previous client's sport calculation
+// and shows its grids in full height.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -60,9 +62,9 @@ namespace TELROBEX.ALLEVIO.Tests
             return new KlientContext(new ParameterTabelle()) { Kontakt_ID = klientID, Benutzer_ID = 1, Rollen_ID = 2 };
         }
 
-        private static UC_KlientVorgaben KlientVorgaben(ALLEVIO_SQL_DatabaseEntities ctx)
+        private static UC_KlientVorgaben KlientVorgaben(ALLEVIO_SQL_DatabaseEntities ctx, KlientContext klient = null)
         {
-            var vorgaben = new UC_KlientVorgaben(ctx, Klient()) { aktualisiereSeiteFunctionPointer = new Action<Control, List<Aktualisieren>>((s, f) => { }) };
+            var vorgaben = new UC_KlientVorgaben(ctx, klient ?? Klient()) { aktualisiereSeiteFunctionPointer = new Action<Control, List<Aktualisieren>>((s, f) => { }) };
             vorgaben.zeigeVorgaben();
             return vorgaben;
         }
@@ -222,6 +224,117 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.Equal(new[] { 4 }, ctx.Benutzer_RollenMenge.OfType<Benutzer_Klienten_Rollen>().Where(r => r.Klient_ID == klientID && r.Benutzer_ID == 1).Select(r => r.Rollen_ID).ToArray());
                 ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = 2, Benutzer_ID = 1, Klient_ID = klientID });
                 ctx.SaveChanges();
+            }
+        }
+
+        /// <summary>Die erste Zeile eines Vorgaben-Grids mit dieser Bezeichnung (zweite Spalte).</summary>
+        private static DataGridViewRow Zeile(UC_KlientVorgaben vorgaben, string grid, string bezeichnung)
+        {
+            return Steuerelement<DataGridView>(vorgaben, grid).Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == bezeichnung);
+        }
+
+        [Fact]
+        public void GewichtHuefteUndTailleGebenImParameterBildschirmBmiUndWhr()
+        {
+            var ctx = ALLEVIO_SQL_DatabaseEntities.New();
+            KlientContext klient = Klient();
+            Klientenparameter.fuelleParameterTabelle(ctx, klient); // wie beim Öffnen aus der Suche
+            using (var parameter = new UC_Parameter(ctx, klient) { aktualisiereSeiteFunctionPointer = new Action<Control, List<Aktualisieren>>((s, f) => { }) })
+            using (Form form = Zeigen(parameter))
+            {
+                parameter.zeige_Parametereingabe();
+                var auswahl = Steuerelement<ComboBox>(parameter, "cb_Parameter");
+                foreach (var eingabe in new[] { Tuple.Create("Allg Körpergewicht kg", "72"), Tuple.Create("Allg Hüfte", "100"), Tuple.Create("Allg Taille", "80") })
+                {
+                    auswahl.SelectedItem = auswahl.Items.Cast<Parameter>().Single(p => p.Name == eingabe.Item1);
+                    Steuerelement<TextBox>(parameter, "txt_Wert").Text = eingabe.Item2;
+                    Steuerelement<Button>(parameter, "btn_Einfuegen").PerformClick();
+                }
+            }
+            Assert.Equal(24.91, klient.ParaTab[ParEnum.P_Allg_BMI]); // 72 kg bei 170 cm
+            Assert.Equal(0.8, klient.ParaTab[ParEnum.P_Allg_WHR]);
+        }
+
+        [Fact]
+        public void ZielgewichtUnterDemGewichtGibtEineReduktionMitEndlichVielenTagen()
+        {
+            using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New()))
+            using (Form form = Zeigen(vorgaben))
+            {
+                double gewicht = Convert.ToDouble(Zeile(vorgaben, "gv_Energiebilanz", "Gewicht").Cells["ES_Wert"].Value);
+                Zeile(vorgaben, "gv_Energierechner", "Zielgewicht").Cells["ES_Wert_Energierechner"].Value = (gewicht - 5).ToString();
+                DataGridViewRow reduktion = Zeile(vorgaben, "gv_Energierechner", "Energiereduktion");
+                Assert.True(reduktion.Visible);
+                Assert.Equal(500.0, reduktion.Cells["ES_Wert_Energierechner"].Value);
+                // 5 kg zu 7000 kcal bei 500 kcal am Tag
+                Assert.Equal(70, Zeile(vorgaben, "gv_Energierechner", "Tage zum Zielgewicht").Cells["ES_Wert_Energierechner"].Value);
+            }
+        }
+
+        [Fact]
+        public void DiaetlisteBietetDieDiaetenDerAltersgruppeDesKlienten()
+        {
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                // wie Extras > Merkmale eine Diät mit ihren Vorgaben je D-A-CH-Gruppe anlegt
+                foreach (var diaet in new[] { Tuple.Create("Natriumarm", "51 bis unter 65 Jahren"), Tuple.Create("Kaliumarm", "25 bis unter 51 Jahren") })
+                {
+                    var attribut = new Attribut { Attributname = diaet.Item1, Attributschluessel = 220000, Kategorie_ID = 22 };
+                    ctx.AttributMenge.AddObject(attribut);
+                    ctx.DiaetVorgabe.AddObject(new DiaetVorgabe { AttributMenge = attribut, DACH_Gruppe_ID = ctx.DACH_GruppeMenge.Single(g => g.Bezeichnung == diaet.Item2).DACH_Gruppe_ID, Inhaltsstoff_Kuerzel = "MNA", Bezug = "OR", Vorgabewert = 1500 });
+                }
+                ctx.SaveChanges();
+            }
+            using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New()))
+            using (Form form = Zeigen(vorgaben))
+            {
+                var diaetliste = Steuerelement<UC_AuswahlListe>(vorgaben, "uC_AuswahlListeDiaet");
+                var hinzufuegen = (ToolStripDropDownItem)((ToolStrip)diaetliste.Controls.Find("tspAuswahl", true).Single()).Items["ddHinzufügen"];
+                hinzufuegen.ShowDropDown();
+                hinzufuegen.HideDropDown();
+                Assert.Equal(new[] { "Natriumarm" }, diaetliste.DropDownItems); // der Klient ist 1970 geboren
+            }
+        }
+
+        [Fact]
+        public void VorgabenEinesWeiterenKlientenZeigenUndSpeichernKeineSportrechnungDesVorigen()
+        {
+            int zweiter;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var klient = new Klient { Anrede = "Frau", Vorname = "Eva", Nachname = "Ohnesport", Zeitstempel = DateTime.Now, Geburtstag = new DateTime(1985, 1, 1), IstMaennlich = false };
+                ctx.KontaktMenge.AddObject(klient);
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = 2, Benutzer_ID = 1, KontaktMenge_Klient = klient });
+                ctx.SaveChanges();
+                ProgrammTests.SpeichereGrundparameter(ctx, klient.Kontakt_ID);
+                zweiter = klient.Kontakt_ID;
+            }
+            var klientContext = Klient();
+            using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New(), klientContext))
+            using (Form form = Zeigen(vorgaben))
+            {
+                Zeile(vorgaben, "gv_Energiebilanz", "extra Sportrechnung").Cells["ES_Wert"].Value = "ja";
+                Steuerelement<TextBox>(vorgaben, "txt_Dauer_Sport1").Text = "30";
+                Assert.True(vorgaben.speichern_Daten());
+                // der nächste Klient, wie ihn die Suche öffnet und die Seite Vorgaben ihn zeigt
+                klientContext.Kontakt_ID = zweiter;
+                vorgaben.zeigeVorgaben();
+                Assert.Equal("nein", Zeile(vorgaben, "gv_Energiebilanz", "extra Sportrechnung").Cells["ES_Wert"].Value);
+            }
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                Klient_Energievorgaben gespeichert = ctx.Klient_Energievorgaben.Single(v => v.Klient_ID == zweiter);
+                Assert.Equal(new object[] { false, null }, new object[] { gespeichert.Klient_Sport_Used, gespeichert.Sportart1_Dauer });
+            }
+        }
+
+        [Fact]
+        public void VorgabenZeigenDieEnergiebilanzInVollerHoehe()
+        {
+            using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New()))
+            using (Form form = Zeigen(vorgaben))
+            {
+                Assert.True(Steuerelement<DataGridView>(vorgaben, "gv_Energiebilanz").DisplayedRowCount(false) > 10);
             }
         }
 
