@@ -304,7 +304,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     {
                         var query = (from param in this.contextParameter.Klient_TerminMenge.OfType<Klient_Parameter>()
                                      where  param.Kontakt_ID == this.klientContext.Kontakt_ID
-                                            && param.Parameter_ID == (int)ParEnum.P_Allg_Taille
+                                            && param.Parameter.Schluessel == (int)ParEnum.P_Allg_Taille
                                             && param.Termin <= datum
                                      select param).OrderByDescending(param => param.Termin).FirstOrDefault();
 
@@ -320,7 +320,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     {
                         var query = from param in this.contextParameter.Klient_TerminMenge.OfType<Klient_Parameter>() 
                                     where param.Kontakt_ID == this.klientContext.Kontakt_ID 
-                                    && param.Parameter_ID == (int)ParEnum.P_Allg_Hüfte 
+                                    && param.Parameter.Schluessel == (int)ParEnum.P_Allg_Hüfte 
                                     && param.Termin <= datum
                                     select param;
 
@@ -343,7 +343,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         // date exists, so it keeps showing the most recent value.
                         var query = from param in this.contextParameter.Klient_TerminMenge.OfType<Klient_Parameter>() 
                                     where param.Kontakt_ID == this.klientContext.Kontakt_ID 
-                                    && param.Parameter_ID == (int)ParEnum.P_Allg_WHR
+                                    && param.Parameter.Schluessel == (int)ParEnum.P_Allg_WHR
                                     && param.Termin > datum
                                     select param;
                         var whrTest = query.FirstOrDefault();

@@ -78,8 +78,12 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 {
                     txt_Bemerkung.Text = string.Empty;
                     txt_GespeichertAm.Text = string.Empty;
-                    // keine Sportrechnung des vorher gezeigten Klienten übernehmen
+                    // keine Vorgaben des vorher gezeigten Klienten übernehmen: die Werte eines neuen Bildschirms
+                    gridRow[VorgabenEnum.Individueller_Energierichtwert].Cells[ES_Wert.Index].Value = "nein";
+                    gridRow[VorgabenEnum.Gewichtsklasse_geaendert].Cells[ES_Wert.Index].Value = "ja";
                     gridRow[VorgabenEnum.extra_Sportrechnung].Cells[ES_Wert.Index].Value = "nein";
+                    gridRow[VorgabenEnum.PAL_Aufschlag].Cells[ES_Wert.Index].Value = 0.0;
+                    gridRow[VorgabenEnum.Zielgewicht].Cells[ES_Wert_Energierechner.Index].Value = string.Empty;
                     txt_Dauer_Sport1.Text = txt_Dauer_Sport2.Text = txt_Dauer_Sport3.Text = txt_Dauer_Sport4.Text = string.Empty;
                 }
 

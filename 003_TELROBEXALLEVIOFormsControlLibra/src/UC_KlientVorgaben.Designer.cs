@@ -168,6 +168,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             this.gv_Energiebilanz.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
             this.tableLayoutPanel2.Dock = DockStyle.Fill;
+            this.tableLayoutPanel2.RowCount = 4;
+            this.tableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.tableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.tableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             this.gv_Energierechner.Name = "gv_Energierechner";
             this.gv_Energierechner.Dock = DockStyle.Fill;
             this.gv_Energierechner.AllowUserToAddRows = false;
@@ -220,6 +225,12 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             this.tabPageEnergieaufteilung.Text = "Energieaufteilung";
             this.tableLayoutPanel4.Name = "tableLayoutPanel4";
             this.tableLayoutPanel4.Dock = DockStyle.Fill;
+            this.tableLayoutPanel4.RowCount = 5;
+            this.tableLayoutPanel4.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.tableLayoutPanel4.RowStyles.Add(new RowStyle(SizeType.Percent, 33F));
+            this.tableLayoutPanel4.RowStyles.Add(new RowStyle(SizeType.Percent, 33F));
+            this.tableLayoutPanel4.RowStyles.Add(new RowStyle(SizeType.Percent, 34F));
+            this.tableLayoutPanel4.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             this.gv_Energieaufteilung_Allg.Name = "gv_Energieaufteilung_Allg";
             this.gv_Energieaufteilung_Allg.Dock = DockStyle.Fill;
             this.gv_Energieaufteilung_Allg.AllowUserToAddRows = false;
@@ -233,6 +244,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             this.gv_Energieaufteilung_Fette.RowHeadersVisible = false;
             this.gv_Energieaufteilung_Fette.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.flowLayoutPanel3.Name = "flowLayoutPanel3";
+            this.flowLayoutPanel3.AutoSize = true;
             this.lbl_Proteinvorgabe.Name = "lbl_Proteinvorgabe";
             this.ck_Proteinvorgabe.Name = "ck_Proteinvorgabe";
             this.ck_Proteinvorgabe.Text = "Protein in g/kg KG";

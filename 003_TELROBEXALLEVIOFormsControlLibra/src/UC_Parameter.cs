@@ -472,12 +472,12 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
                         //Pruefung vorhandener Eintraege in den Energiezufuhr-Parametern
                         //Kalorien eines Tages(19) muss ebenso neu berechnet werden.
-                        if (paramTabelle.ContainsKey(ParEnum.Energiezufuhr))
+                        if (paramTabelle.ContainsKey(ParEnum.P_Allg_Energierichtwert_kcal))
                         {
                             // The daily energy intake is stored as parameter 19 and follows the
                             // same rule as the other values: overwrite on the same day, otherwise
                             // add a new record.
-                            Double energiezufuhr = Convert.ToDouble(paramTabelle[ParEnum.Energiezufuhr]);
+                            Double energiezufuhr = Convert.ToDouble(paramTabelle[ParEnum.P_Allg_Energierichtwert_kcal]);
 
                             var record_exists_param =
                                      from dp in contextParameter.Klient_TerminMenge.OfType<Klient_Parameter>()

@@ -1,7 +1,7 @@
 // Tests of part 003 (screens of issue 10): the screens open with their controls, a consumption protocol keeps the amounts
-// entered per weekday, a menu plan keeps a recipe placed in a day block; issue 20: the parameters give BMI and WHR, the
-// targets screen computes a reduction, offers the diets of the age group, drops the previous client's sport calculation
-// and shows its grids in full height.
+// entered per weekday, a menu plan keeps a recipe placed in a day block; issue 20: the parameters give BMI, WHR and the
+// daily energy, the targets screen computes a reduction, offers the diets of the age group, drops the previous client's
+// targets and sport calculation and shows its grids and diet list in full height.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -253,6 +253,10 @@ namespace TELROBEX.ALLEVIO.Tests
             }
             Assert.Equal(24.91, klient.ParaTab[ParEnum.P_Allg_BMI]); // 72 kg bei 170 cm
             Assert.Equal(0.8, klient.ParaTab[ParEnum.P_Allg_WHR]);
+            // das Gewicht hat auch den Tagesenergieumsatz (Parameter 19) neu berechnet und gespeichert
+            ParameterTabelle werte = klient.ParaTab;
+            Formeln.berechnenEnergiezufuhr(ref werte, ref werte);
+            Assert.Equal(werte[ParEnum.P_Allg_Energierichtwert_kcal], werte[ParEnum.Tagesenergieumsatz_kcal]);
         }
 
         [Fact]
@@ -297,7 +301,7 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
-        public void VorgabenEinesWeiterenKlientenZeigenUndSpeichernKeineSportrechnungDesVorigen()
+        public void VorgabenEinesWeiterenKlientenZeigenUndSpeichernKeineVorgabenDesVorigen()
         {
             int zweiter;
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
@@ -313,28 +317,40 @@ namespace TELROBEX.ALLEVIO.Tests
             using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New(), klientContext))
             using (Form form = Zeigen(vorgaben))
             {
-                Zeile(vorgaben, "gv_Energiebilanz", "extra Sportrechnung").Cells["ES_Wert"].Value = "ja";
+                string[] zeilen = { "Individueller Energierichtwert", "BMI-Kategorie berücksichtigt", "extra Sportrechnung", "PAL Aufschlag" };
+                foreach (var wert in zeilen.Zip(new object[] { "ja", "nein", "ja", 0.2 }, Tuple.Create))
+                    Zeile(vorgaben, "gv_Energiebilanz", wert.Item1).Cells["ES_Wert"].Value = wert.Item2;
                 Steuerelement<TextBox>(vorgaben, "txt_Dauer_Sport1").Text = "30";
-                Assert.True(vorgaben.speichern_Daten());
+                Zeile(vorgaben, "gv_Energierechner", "Zielgewicht").Cells["ES_Wert_Energierechner"].Value = "60";
                 // der nächste Klient, wie ihn die Suche öffnet und die Seite Vorgaben ihn zeigt
                 klientContext.Kontakt_ID = zweiter;
                 vorgaben.zeigeVorgaben();
-                Assert.Equal("nein", Zeile(vorgaben, "gv_Energiebilanz", "extra Sportrechnung").Cells["ES_Wert"].Value);
+                Assert.Equal(new object[] { "nein", "ja", "nein", 0.0 }, zeilen.Select(z => Zeile(vorgaben, "gv_Energiebilanz", z).Cells["ES_Wert"].Value).ToArray());
             }
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
                 Klient_Energievorgaben gespeichert = ctx.Klient_Energievorgaben.Single(v => v.Klient_ID == zweiter);
-                Assert.Equal(new object[] { false, null }, new object[] { gespeichert.Klient_Sport_Used, gespeichert.Sportart1_Dauer });
+                Assert.Equal(new object[] { false, true, false, null, 0.0, 68.0, 0 }, new object[] { gespeichert.Individueller_Energierichtwert, gespeichert.Klient_Gewichtsklasse_Used,
+                    gespeichert.Klient_Sport_Used, gespeichert.Sportart1_Dauer, gespeichert.Klient_PAL_Aufschlag, gespeichert.Klient_Zielgewicht, gespeichert.Klient_Diaetdauer });
             }
         }
 
         [Fact]
-        public void VorgabenZeigenDieEnergiebilanzInVollerHoehe()
+        public void VorgabenZeigenIhreGridsUndDieDiaetlisteInVollerHoehe()
         {
             using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New()))
             using (Form form = Zeigen(vorgaben))
             {
                 Assert.True(Steuerelement<DataGridView>(vorgaben, "gv_Energiebilanz").DisplayedRowCount(false) > 10);
+                var rechner = Steuerelement<DataGridView>(vorgaben, "gv_Energierechner");
+                Assert.True(rechner.DisplayedRowCount(false) >= rechner.Rows.GetRowCount(DataGridViewElementStates.Visible));
+                form.ClientSize = new System.Drawing.Size(1200, 800); // so groß wie das Hauptfenster
+                Steuerelement<TabControl>(vorgaben, "tabControl1").SelectedTab = Steuerelement<TabPage>(vorgaben, "tabPageEnergieaufteilung");
+                Application.DoEvents();
+                foreach (var grid in new[] { "gv_Energieaufteilung_Allg", "gv_Energieaufteilung_Fette", "gv_Omega_Saeuren" })
+                    Assert.Equal(Steuerelement<DataGridView>(vorgaben, grid).RowCount, Steuerelement<DataGridView>(vorgaben, grid).DisplayedRowCount(false));
+                var diaetliste = Steuerelement<UC_AuswahlListe>(vorgaben, "uC_AuswahlListeDiaet");
+                Assert.True(diaetliste.Bottom <= diaetliste.Parent.ClientSize.Height);
             }
         }
 
