@@ -1014,7 +1014,7 @@ ALTER TABLE "VP_Vorlage_Lebensmittel" ADD CONSTRAINT "FK_VP_Vorlage_Lebensmittel
 -- Fixed reference rows the program expects to find (no foods, clients or licences).
 INSERT INTO "RollenMenge" ("Rollen_ID", "Name") VALUES (1, 'Administrator'), (2, 'Besitzer'), (3, 'Mitwirken'), (4, 'Lesen');
 INSERT INTO "KategorieMenge" ("Kategorie_ID", "Name") VALUES (0, 'Allgemein'), (1, 'Körperdaten'), (2, 'Laborwerte'), (11, 'Sport'), (20, 'Merkmale'), (22, 'Diät-Spezialvorgabe');
-INSERT INTO "KontaktMenge" ("Kontakt_ID", "Anrede", "Nachname", "Zeitstempel") VALUES (1, 'Herr', 'Administrator', LOCALTIMESTAMP);
+INSERT INTO "KontaktMenge" ("Kontakt_ID", "Anrede", "Titel", "Vorname", "Nachname", "Strasse", "PLZ", "Ort", "Adresszusatz", "Land", "Telefon", "Handy", "FaxNr", "Email", "Zeitstempel") VALUES (1, 'Herr', '', '', 'Administrator', '', '', '', '', '', '', '', '', '', LOCALTIMESTAMP);
 INSERT INTO "KontaktMenge_Benutzer" ("Kontakt_ID", "Benutzername", "Passwort", "Windows_Auth", "Suche_Pro_Menge", "Suche_Pro_Einheit", "Suche_Tab", "Suche_Max_Treffer", "Anzeige_Schema", "Rezept_Schema", "Erinnerungstage", "Erinnerungstage_Geburtstag", "SMTP_Server", "SMTP_Port", "SMTP_Enable_SSL", "SMTP_Use_default_credentials", "SMTP_Username", "SMTP_Passwort", "Allergenhinweis_Anzeigen", "Benutzerdefinierte_Allergenkennzeichen") VALUES (1, 'Administrator', '', false, 100, 'g', '', 500, 1, 1, 7, 7, '', 25, false, false, '', '', false, false);
 INSERT INTO "Benutzer_RollenMenge" ("User_Rollen_ID", "Rollen_ID", "Benutzer_ID") VALUES (1, 1, 1);
 INSERT INTO "Benutzer_RollenMenge_Benutzer_Allgemein_Rollen" ("User_Rollen_ID") VALUES (1);
@@ -1178,7 +1178,7 @@ INSERT INTO "BLS_InhaltstoffMenge" ("Inh_Buchstaben", "Inh_Name", "Inh_Einheit",
 ('PKMD', 'Zucker (Energieanteil)', '%', false, '%', 1, 2, false),
 ('PK', 'Kohlenhydrate (Energieanteil)', '%', false, '%', 1, 2, false),
 ('PB', 'Broteinheiten (Energieanteil)', '%', false, '%', 1, 2, false);
-INSERT INTO "Inhaltsstoff_Konfig" ("Inhaltstoff_Konfig_ID", "Benutzer_ID", "Schema_Name", "Inhaltsstoffe") VALUES (1, 1, 'Standardschema', 'GCAL,GJ,ZE,ZF,ZK,ZB,FS'), (2, 1, 'Alle Inhaltsstoffe', (SELECT string_agg("Inh_Buchstaben", ',') FROM "BLS_InhaltstoffMenge"));
+INSERT INTO "Inhaltsstoff_Konfig" ("Inhaltstoff_Konfig_ID", "Benutzer_ID", "Schema_Name", "Inhaltsstoffe") VALUES (1, 1, 'Standardschema', 'GCAL,GJ,ZE,ZF,ZK,ZB,FS'), (2, 1, 'Alle Inhaltsstoffe', (SELECT string_agg("Inh_Buchstaben", ',') FROM "BLS_InhaltstoffMenge")), (3, 1, 'TELROBEX LOGO', 'GCAL,GJ,ZE,ZF,ZK,ZB,FS'), (4, 1, 'BIG 7', 'GJ,GCAL,ZF,FS,ZK,KMD,ZE,GMKOV');
 INSERT INTO "Inhaltsstoff_Anzeige" ("Inh_Konfig_ID", "Inh_Kuerzel", "Inh_Einheit", "Inh_Nachkomma", "Position", "Faktor")
   SELECT k."Inhaltstoff_Konfig_ID", i."Inh_Buchstaben", i."Telrobex_Einheit", i."Telrobex_Nachkomma", p.pos, i."Telrobex_Faktor"
   FROM "Inhaltsstoff_Konfig" k CROSS JOIN LATERAL unnest(string_to_array(k."Inhaltsstoffe", ',')) WITH ORDINALITY AS p(kuerzel, pos) JOIN "BLS_InhaltstoffMenge" i ON i."Inh_Buchstaben" = p.kuerzel;

@@ -146,7 +146,6 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 			{
 				try
 				{
-					attribut_ID = (int)gv_Attribute.CurrentRow.Cells[attributIDDataGridViewTextBoxColumn.Index].Value;
 					// A plain Merkmal unless the diet box is checked.
 					int typ = 20;
 					if (ck_Diaet.Checked)
@@ -211,6 +210,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 					}
 					else
 					{
+						attribut_ID = (int)gv_Attribute.CurrentRow.Cells[attributIDDataGridViewTextBoxColumn.Index].Value;
 						IQueryable<Attribut> result =
 							from attr in contextTemporary.AttributMenge
 							where attr.Attribut_ID == attribut_ID
@@ -467,10 +467,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 					}
 				}
 				// Category 2 entries are shown as diets but opened read-only.
-				if (kategorie == 22 || kategorie == 2)
-				{
-					ck_Diaet.Checked = true;
-				}
+				ck_Diaet.Checked = kategorie == 22 || kategorie == 2;
 				
 				if (kategorie == 2)
 				{

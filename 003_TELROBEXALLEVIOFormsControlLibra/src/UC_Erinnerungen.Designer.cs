@@ -101,7 +101,6 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             this.gv_Erinnerungen.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gv_Erinnerungen.Location = new System.Drawing.Point(3, 66);
             this.gv_Erinnerungen.Name = "gv_Erinnerungen";
-            this.gv_Erinnerungen.ReadOnly = true;
             this.gv_Erinnerungen.RowHeadersVisible = false;
             this.tableLayoutPanel2.SetRowSpan(this.gv_Erinnerungen, 2);
             this.gv_Erinnerungen.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -144,7 +143,6 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             this.datumDataGridViewTextBoxColumn.DefaultCellStyle = dataGridViewCellStyle1;
             this.datumDataGridViewTextBoxColumn.HeaderText = "Datum";
             this.datumDataGridViewTextBoxColumn.Name = "datumDataGridViewTextBoxColumn";
-            this.datumDataGridViewTextBoxColumn.ReadOnly = true;
             // 
             // textDataGridViewTextBoxColumn
             // 
@@ -153,7 +151,6 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             this.textDataGridViewTextBoxColumn.HeaderText = "Text";
             this.textDataGridViewTextBoxColumn.MinimumWidth = 100;
             this.textDataGridViewTextBoxColumn.Name = "textDataGridViewTextBoxColumn";
-            this.textDataGridViewTextBoxColumn.ReadOnly = true;
             // 
             // benutzerIDDataGridViewTextBoxColumn
             // 

@@ -548,16 +548,16 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 {
                     // Sorting uses reflection on the chosen property, so Datum and Text must stay
                     // public properties of Erinnerung.
-                    this.erinnerungenBindingSource.DataSource = erinnerungen.OrderByDescending(erinnerung => this.sortProperty.GetValue(erinnerung, null)).ToList();
+                    this.erinnerungenBindingSource.DataSource = erinnerungen.OrderByDescending(erinnerung => this.sortProperty.GetValue(erinnerung, null)).OfType<Klient_Erinnerung>().ToList();
                 }
                 else
                 {
-                    this.erinnerungenBindingSource.DataSource = erinnerungen.OrderBy(erinnerung => this.sortProperty.GetValue(erinnerung, null)).ToList();
+                    this.erinnerungenBindingSource.DataSource = erinnerungen.OrderBy(erinnerung => this.sortProperty.GetValue(erinnerung, null)).OfType<Klient_Erinnerung>().ToList();
                 }
             }
             else
             {
-                this.erinnerungenBindingSource.DataSource = erinnerungen.ToList();
+                this.erinnerungenBindingSource.DataSource = erinnerungen.OfType<Klient_Erinnerung>().ToList();
             }
         }
     }

@@ -114,6 +114,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
 
             // Reloads the categories so the new contact can pick one added elsewhere.
             bs_KategorieExterneKontakte.DataSource = contextExterneAdressen.Kategorie_ExterneKontakte.ToList();
+            // The category combo shows the list's current entry, but Mono selects none for an empty
+            // category (SelectedIndex -1), so the new contact gets the entry shown.
+            if (bs_KategorieExterneKontakte.Current != null)
+                this.extKontakt.Ext_Kontakte_Kategorie_ID = ((Kategorie_ExterneKontakte)bs_KategorieExterneKontakte.Current).Kategorie_ID;
             extKontakt_BindingSource.DataSource = this.extKontakt;
             neuerKontakt = true;
         }
