@@ -67,6 +67,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 // klientContext.Benutzer_ID itself.
                 int benutzerIDAusExport = deserializeObject.BenutzerRollen.Where(r => (r.BenutzerID == klientContext.Benutzer_ID && r.Rollen_ID == 1) || (r.BenutzerID == klientContext.Benutzer_ID && r.Rollen_ID == 2)).FirstOrDefault().BenutzerID; 
                 Benutzer benutzerAusExport = deserializeObject.Benutzer.Where(b => b.Kontakt_ID == benutzerIDAusExport).FirstOrDefault();
+                // Without the user in the export (a food, recipe or menu plan file holds no users), the current context user is used.
+                if(benutzerAusExport==null)
+                benutzerAusExport = contextExport.KontaktMenge.OfType<Benutzer>().Where(b => b.Kontakt_ID == klientContext.Benutzer_ID).FirstOrDefault();
 
                 Benutzer benutzer = null;
                 // For Kontakt_ID 1, the exported display options, ingredient configuration and

@@ -268,6 +268,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         }
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                BrivoFen.TelrobexLogger.showMessage("Import abgebrochen.", e.Error.Message, MessageBoxButtons.OK, MessageBoxIcon.Information, e.Error);
+            }
             if (e.Cancelled)
             {
                 MessageBox.Show("Der Datenimport wurde abgebrochen");

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using DocumentFormat.OpenXml.Packaging;
 using Ionic.Zip;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.ImportExport;
@@ -205,6 +206,29 @@ namespace TELROBEX.ALLEVIO.Tests
                 new object[] { gelesen.Anrede, gelesen.Vorname, gelesen.Nachname, gelesen.Strasse, gelesen.PLZ, gelesen.Ort, gelesen.Geburtstag, gelesen.IstMaennlich });
             Assert.Equal(klientId, Assert.Single(sicherung.Benutzer_Klienten_Rollen).Klient_ID);
             Assert.Equal("Termin", Assert.Single(sicherung.Erinnerungen).Text);
+        }
+
+        [Fact]
+        public void SerienbriefMitDemAdministratorDesSchemasAlsAbsenderWirdGeschrieben()
+        {
+            int klientId;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                // filled as UC_Kontaktdaten.neuer_Klient fills a new client
+                var klient = new Klient { Anrede = "Frau", Titel = "", Vorname = "Berta", Nachname = "Brief", Strasse = "Weg 2", PLZ = "12345", Ort = "Bergen", Adresszusatz = "", Land = "Deutschland", Telefon = "",
+                    Handy = "", FaxNr = "", Email = "", Beruf = "", Freitext = "", Geburtsname = "", Krankenkasse = "", Versicherungs_Nr = "", Zeitstempel = DateTime.Now, Geburtstag = new DateTime(1980, 1, 1), Krankenkasse_GueltigBis = DateTime.Today };
+                ctx.KontaktMenge.AddObject(klient);
+                ctx.SaveChanges();
+                klientId = klient.Kontakt_ID;
+            }
+            string vorlage = LibDatenbankTests.Docx(Path.Combine(verzeichnis, "Serienbrief.docx"), "{<[Name Berater]>} ({<[Telefon Berater]>}) an {<[Name Klient]>}");
+            string brief = Path.Combine(verzeichnis, "Brief.docx");
+
+            // as MailBriefVersand.exportiereSerienbrief writes each marked client's letter, the user of the session (1) as sender
+            ODT_Export.serien_BriefMailExport(new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1 }, klientId, vorlage, brief, null, null, "Termin", false);
+
+            using (WordprocessingDocument dokument = WordprocessingDocument.Open(brief, false))
+                Assert.Equal(" Administrator ( ) an Berta Brief", dokument.MainDocumentPart.Document.Body.InnerText);
         }
 
         [Fact]

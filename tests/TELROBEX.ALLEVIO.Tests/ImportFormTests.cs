@@ -52,6 +52,54 @@ namespace TELROBEX.ALLEVIO.Tests
             Assert.True(bis());
         }
 
+        /// <summary>
+        /// Imports the file through the form: what zeigeDateienAusALLEVIO(typ, directory, file) or, for an administrator, (typ, true) sets before its
+        /// file dialog, then Show in place of its ShowDialog; every entry offered under the node is chosen. The protocol dialog at the end (and any
+        /// message box) is read and closed; its texts are returned.
+        /// </summary>
+        internal static List<string> Importieren(KlientContext kontext, string typ, bool administrativ, string datei, string knoten, Action<TreeNode> angebot)
+        {
+            SynchronizationContext vorher = SynchronizationContext.Current;
+            var protokolle = new List<string>();
+            var aktualisiert = new List<Aktualisieren>();
+            Exception fehler = null;
+            try
+            {
+                using (var import = new ALLEVIO_ImportExport_Form(ALLEVIO_SQL_DatabaseEntities.New(), kontext) { AktualisiereSeiteFunctionPointer = new Action<object, List<Aktualisieren>>((sender, flags) => aktualisiert.AddRange(flags)) })
+                using (var protokollSchliessen = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    SynchronizationContext.SetSynchronizationContext(new FormularKontext(import));
+                    Feld(import, "sicherheitsTyp", typ);
+                    Feld(import, "isAdministrativ", administrativ);
+                    import.GetType().GetMethod("bindSammlungenToBindingsources", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(import, null);
+                    ((OpenFileDialog)Feld(import, "openFileDialog")).FileName = datei;
+                    protokollSchliessen.Tick += (sender, e) =>
+                    {
+                        foreach (Form protokoll in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        {
+                            protokolle.Add(string.Join("|", protokoll.Controls.Find("txt_Importiert", true).Concat(protokoll.Controls.Find("txt_Unbekannt", true)).Select(t => t.Text)));
+                            protokoll.Close();
+                        }
+                    };
+                    ((System.ComponentModel.BackgroundWorker)Feld(import, "backgroundWorker1")).RunWorkerCompleted += (sender, e) => fehler = e.Error;
+                    protokollSchliessen.Start();
+                    import.Show();
+                    var baum = (TreeView)import.Controls.Find("tvALLEVIO_Import", true).Single();
+                    Warten(() => baum.Nodes.ContainsKey(knoten));
+                    angebot(baum.Nodes[knoten]);
+                    baum.Nodes[knoten].Checked = true;
+                    ((Button)import.Controls.Find("btnImport", true).Single()).PerformClick();
+                    Warten(() => aktualisiert.Count > 0);
+                }
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(vorher);
+            }
+            Assert.Null(fehler);
+            return protokolle;
+        }
+
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
@@ -92,46 +140,8 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.True(Loeschfunktionen.löscheKlientliste(ctx, new List<int> { klientId }));
             }
 
-            // what zeigeDateienAusALLEVIO("Klient", directory, file) or, for an administrator, ("Klient", true) sets before its file dialog, then Show in place of its ShowDialog;
-            // the protocol dialog at the end is read and closed
-            SynchronizationContext vorher = SynchronizationContext.Current;
-            var protokolle = new List<string>();
-            var aktualisiert = new List<Aktualisieren>();
-            Exception fehler = null;
-            try
-            {
-                using (var import = new ALLEVIO_ImportExport_Form(ALLEVIO_SQL_DatabaseEntities.New(), kontext) { AktualisiereSeiteFunctionPointer = new Action<object, List<Aktualisieren>>((sender, flags) => aktualisiert.AddRange(flags)) })
-                using (var protokollSchliessen = new System.Windows.Forms.Timer { Interval = 50 })
-                {
-                    SynchronizationContext.SetSynchronizationContext(new FormularKontext(import));
-                    Feld(import, "sicherheitsTyp", "Klient");
-                    Feld(import, "isAdministrativ", administrativ);
-                    import.GetType().GetMethod("bindSammlungenToBindingsources", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(import, null);
-                    ((OpenFileDialog)Feld(import, "openFileDialog")).FileName = datei;
-                    protokollSchliessen.Tick += (sender, e) =>
-                    {
-                        foreach (Import_Protokoll protokoll in Application.OpenForms.OfType<Import_Protokoll>().ToList())
-                        {
-                            protokolle.Add(string.Join("|", protokoll.Controls.Find("txt_Importiert", true).Concat(protokoll.Controls.Find("txt_Unbekannt", true)).Select(t => t.Text)));
-                            protokoll.Close();
-                        }
-                    };
-                    ((System.ComponentModel.BackgroundWorker)Feld(import, "backgroundWorker1")).RunWorkerCompleted += (sender, e) => fehler = e.Error;
-                    protokollSchliessen.Start();
-                    import.Show();
-                    var baum = (TreeView)import.Controls.Find("tvALLEVIO_Import", true).Single();
-                    Warten(() => baum.Nodes.ContainsKey("Klienten"));
-                    Assert.Equal("Greta_" + nachname + "_" + geburtstag, Assert.Single(baum.Nodes["Klienten"].Nodes.Cast<TreeNode>()).Text);
-                    baum.Nodes["Klienten"].Checked = true;
-                    ((Button)import.Controls.Find("btnImport", true).Single()).PerformClick();
-                    Warten(() => aktualisiert.Count > 0);
-                }
-            }
-            finally
-            {
-                SynchronizationContext.SetSynchronizationContext(vorher);
-            }
-            Assert.Null(fehler);
+            List<string> protokolle = Importieren(kontext, "Klient", administrativ, datei, "Klienten",
+                klienten => Assert.Equal("Greta_" + nachname + "_" + geburtstag, Assert.Single(klienten.Nodes.Cast<TreeNode>()).Text));
             Assert.Equal(new[] { "Klient: Greta " + nachname + "|" }, protokolle);
 
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())

@@ -214,12 +214,14 @@ namespace TELROBEX.ALLEVIO.Tests
             {
                 string brief1 = Docx(Path.Combine(verzeichnis, "woche1.docx"), "Menüplan Woche 1");
                 string brief2 = Docx(Path.Combine(verzeichnis, "woche2.docx"), "Menüplan Woche 2");
+                string parameter = Docx(Path.Combine(verzeichnis, "parameter.docx"), "Parameter");
                 string liste = Xlsx(Path.Combine(verzeichnis, "obst.xlsx"), "Obst", "Apfel");
                 int speisenplan;
                 using (ALLEVIO_SQL_DatabaseEntities context = ALLEVIO_SQL_DatabaseEntities.New())
                 {
                     Speisenplan plan = Speisenplan.CreateSpeisenplan(0, 1, DateTime.Now, 1, 1, 1, 0, "Testplan");
                     context.AddToSpeisenplan(plan);
+                    context.KontaktMenge.AddObject(new Klient { Anrede = "Frau", Vorname = "Stella", Nachname = "Stapel", Zeitstempel = DateTime.Now, Geburtstag = new DateTime(1980, 1, 1) });
                     context.SaveChanges();
                     speisenplan = plan.SP_ID;
                 }
@@ -227,7 +229,9 @@ namespace TELROBEX.ALLEVIO.Tests
                     "<SolriNix_Ausleitung><Pfad>" + verzeichnis + "</Pfad>" +
                     "<DOCX_Datei><Pfad>Menue</Pfad>" +
                     "<Menue_Plan><Vorlage>" + brief1 + "</Vorlage><Speisenplan><ID>" + speisenplan + "</ID></Speisenplan></Menue_Plan>" +
-                    "<Menue_Plan><Vorlage>" + brief2 + "</Vorlage><Speisenplan><ID>" + speisenplan + "</ID></Speisenplan></Menue_Plan></DOCX_Datei>" +
+                    // client and plan named in other case: found by name (LINQ to Entities), <Datum> accepted
+                    "<Menue_Plan><Vorlage>" + brief2 + "</Vorlage><Speisenplan><Name>TESTPLAN</Name></Speisenplan></Menue_Plan>" +
+                    "<Auswertung_Parameter><Vorlage>" + parameter + "</Vorlage><Klient><Nachname>stapel</Nachname></Klient><Datum>2026-03-01</Datum></Auswertung_Parameter></DOCX_Datei>" +
                     "<XLSX_Datei><Pfad>Liste</Pfad>" +
                     "<Lebensmittel_Liste><Vorlage>" + liste + "</Vorlage><Schema><ID>1</ID></Schema></Lebensmittel_Liste></XLSX_Datei>" +
                     "</SolriNix_Ausleitung>";
@@ -239,7 +243,7 @@ namespace TELROBEX.ALLEVIO.Tests
                 using (WordprocessingDocument docx = WordprocessingDocument.Open(verzeichnis + "\\Menue.docx", false))
                 {
                     string[] absaetze = docx.MainDocumentPart.Document.Body.Descendants<W.Paragraph>().Select(p => p.InnerText).Where(t => t != "").ToArray();
-                    Assert.Equal(new[] { "Menüplan Woche 1", "Menüplan Woche 2" }, absaetze);
+                    Assert.Equal(new[] { "Menüplan Woche 1", "Menüplan Woche 2", "Parameter" }, absaetze);
                 }
                 using (SpreadsheetDocument xlsx = SpreadsheetDocument.Open(verzeichnis + "\\Liste.xlsx", false))
                 {
@@ -256,7 +260,7 @@ namespace TELROBEX.ALLEVIO.Tests
             }
         }
 
-        private static string Docx(string datei, string text)
+        internal static string Docx(string datei, string text)
         {
             using (WordprocessingDocument dokument = WordprocessingDocument.Create(datei, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
             {

@@ -1312,8 +1312,8 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Batch
         }
         
         /// <summary>
-        /// The date is read from Datum, although unknown-node checking accepts Referenzdatum.
-        /// Without a valid date, the overload without a reference date is used.
+        /// The date is read from Datum. Without a valid date, the overload without a reference date
+        /// is used.
         /// </summary>
         private void VisitParameterEvaluationNode(TextDocumentExport documentGenerator, XmlNode parameterEvaluationNode)
         {
@@ -1321,7 +1321,7 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Batch
             Klient client = VisitSingleClientNode(parameterEvaluationNode, false);
             DateTime? referenceDate = VisitSingleDateNode(parameterEvaluationNode, true);
             
-            VisitUnknownNodes(parameterEvaluationNode, TEMPLATE_NODE, CLIENT_NODE, REFERENCE_DATE_NODE);
+            VisitUnknownNodes(parameterEvaluationNode, TEMPLATE_NODE, CLIENT_NODE, DATE_NODE);
             
             if (template != null && client != null)
             {
@@ -1852,8 +1852,8 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Batch
                         // Ordering by Kontakt_ID makes the "first client" chosen among several
                         // matches the one with the lowest ID.
                         IEnumerable<Klient> clients = context.KontaktMenge.OfType<Klient>().Where
-                            (c => (firstName == null || firstName.EqualsCaseInsensitive(c.Vorname)) && 
-                             (lastName == null || lastName.EqualsCaseInsensitive(c.Nachname))).OrderBy(contact => contact.Kontakt_ID);
+                            (c => (firstName == null || firstName.ToLower() == c.Vorname.ToLower()) && 
+                             (lastName == null || lastName.ToLower() == c.Nachname.ToLower())).OrderBy(contact => contact.Kontakt_ID);
                         int contactsCount = clients.Count();
 
                         // Several matches are reported as an error but still produce a client.
@@ -1913,7 +1913,7 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Batch
                 }
                 else if (sender == null && name != null)
                 {
-                    sender = context.KontaktMenge.OfType<Benutzer>().Where(benutzer => name.EqualsCaseInsensitive(benutzer.Benutzername)).
+                    sender = context.KontaktMenge.OfType<Benutzer>().Where(benutzer => name.ToLower() == benutzer.Benutzername.ToLower()).
                         OrderBy(contact => contact.Kontakt_ID).FirstOrDefault();
                     
                     if (sender == null)
@@ -1928,7 +1928,7 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Batch
                         // First and last names are searched among external contacts and users
                         // together. The lowest Kontakt_ID wins when several match.
                         IQueryable<Kontakt> contacts = context.KontaktMenge.OfType<Externe_Kontakte>().Union<Kontakt>(context.KontaktMenge.OfType<Benutzer>()).
-                            Where(contact => (firstName == null || firstName.EqualsCaseInsensitive(contact.Vorname)) && (lastName == null || lastName.EqualsCaseInsensitive(contact.Nachname)));
+                            Where(contact => (firstName == null || firstName.ToLower() == contact.Vorname.ToLower()) && (lastName == null || lastName.ToLower() == contact.Nachname.ToLower()));
                         
                         int contactCount = contacts.OrderBy(contact => contact.Kontakt_ID).Count();
                         
@@ -1986,7 +1986,7 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Batch
                 {
                     // Several schemas with the same name are reported, and the one with the lowest
                     // Inhaltstoff_Konfig_ID is used.
-                    IEnumerable<Inhaltsstoff_Konfig> Schemas = context.Inhaltsstoff_Konfig.Where(s => name.EqualsCaseInsensitive(s.Schema_Name)).OrderBy(s => s.Inhaltstoff_Konfig_ID);
+                    IEnumerable<Inhaltsstoff_Konfig> Schemas = context.Inhaltsstoff_Konfig.Where(s => name.ToLower() == s.Schema_Name.ToLower()).OrderBy(s => s.Inhaltstoff_Konfig_ID);
                     int schemaCount = Schemas.Count();
                     
                     if (schemaCount > 1)
@@ -2056,7 +2056,7 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Batch
                 }
                 else if (searchTemplate == null && name != null)
                 {
-                    IEnumerable<LM_Suchfilter> SearchTemplates = context.LM_Suchfilter.Where(s => name.EqualsCaseInsensitive(s.Name)).OrderBy(s => s.Filter_ID);
+                    IEnumerable<LM_Suchfilter> SearchTemplates = context.LM_Suchfilter.Where(s => name.ToLower() == s.Name.ToLower()).OrderBy(s => s.Filter_ID);
                     int searchTemplateCount = SearchTemplates.Count();
                     
                     if (searchTemplateCount > 1)
@@ -2233,7 +2233,7 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Batch
             }
             else if (diet == null && name != null)
             {
-                IEnumerable<Speisenplan> diets = context.Speisenplan.Where(d => name.EqualsCaseInsensitive(d.Name)).OrderBy(d => d.SP_ID);
+                IEnumerable<Speisenplan> diets = context.Speisenplan.Where(d => name.ToLower() == d.Name.ToLower()).OrderBy(d => d.SP_ID);
                 int dietCount = diets.Count();
                 
                 if (dietCount > 1)
@@ -2287,7 +2287,7 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Batch
             {
                 // The key is compared with LM_Schluessel of the linked food entry. The lowest
                 // LM_ID wins without a warning on duplicates.
-                recipe = context.Rezept.Where(r => key.EqualsCaseInsensitive(r.BLS_LebensmittelMenge.LM_Schluessel)).OrderBy(r => r.LM_ID).FirstOrDefault();
+                recipe = context.Rezept.Where(r => key.ToLower() == r.BLS_LebensmittelMenge.LM_Schluessel.ToLower()).OrderBy(r => r.LM_ID).FirstOrDefault();
                 
                 if (recipe == null)
                 {
@@ -2298,7 +2298,7 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Batch
             {
                 // Several recipes with one name are reported, and the one with the lowest LM_ID is
                 // used.
-                IEnumerable<Rezept> recipes = context.Rezept.Where(r => name.EqualsCaseInsensitive(r.BLS_LebensmittelMenge.LM_Name)).OrderBy(r => r.LM_ID);
+                IEnumerable<Rezept> recipes = context.Rezept.Where(r => name.ToLower() == r.BLS_LebensmittelMenge.LM_Name.ToLower()).OrderBy(r => r.LM_ID);
                 int recipeCount = recipes.Count();
                 
                 if (recipeCount > 1)
