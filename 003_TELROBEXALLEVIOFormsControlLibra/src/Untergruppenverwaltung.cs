@@ -292,9 +292,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         {
             
             // The collections are bound first so the combobox has a SelectedValue before the group
-            // query reads it.
+            // query reads it. Mono's combobox loses its selection when the list of several collections
+            // is reset after the position was set, so it takes the binding source's position again.
             var sammlungen = Queries.sucheSammlungen(contextUntergruppen, klientcontext.Benutzer_ID, false);
             bindingSource_Sammlung.DataSource = sammlungen.ToList();
+            cb_sammlungstyp.SelectedIndex = bindingSource_Sammlung.Position;
 
             var listboxuntergruppe = from ug in contextUntergruppen.BLS_UntergruppeMenge
                                                     where ug.LM_Sammlung_ID == (int)cb_sammlungstyp.SelectedValue

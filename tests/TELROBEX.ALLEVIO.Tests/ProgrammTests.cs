@@ -37,7 +37,7 @@ namespace TELROBEX.ALLEVIO.Tests
             // Closes every dialog a step opens, so that the test goes on; the titles are kept.
             dialogSchliesser.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.IsDisposed).ToList())
                 {
                     geschlosseneDialoge.Add(form.Text + "|" + form.GetType().Name + "|" + string.Join("/", form.Controls.Cast<Control>().Select(c => c.Text)) + "|" + string.Join("/", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
                     form.AutoValidate = AutoValidate.Disable;
@@ -186,10 +186,12 @@ namespace TELROBEX.ALLEVIO.Tests
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
                 ctx.Zusatzstoffe.AddObject(new Zusatzstoffe { Zusatzstoff_Bez = "Farbstoff", Kennziffer = 1, Kurzbezeichnung = "F" });
-                // a recipe collection of the user with a group and a recipe (Gruppen), and a recipe template (Rezeptdokument)
+                // two recipe collections of the user (Gruppen shows the first by name), one with a group and a recipe, and a recipe template (Rezeptdokument)
                 var admin = ctx.KontaktMenge.OfType<Benutzer>().Single(b => b.Kontakt_ID == 1);
                 var suppen = new LM_Sammlung { SammlungName = "Suppen", Besitzer_ID = 1, Typ = "R", Oeffentlich = true, Zeitstempel = DateTime.Now };
                 ctx.Benutzer_RollenMenge.AddObject(new Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, LM_Sammlung = suppen });
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin,
+                    LM_Sammlung = new LM_Sammlung { SammlungName = "Aufläufe", Besitzer_ID = 1, Typ = "R", Oeffentlich = true, Zeitstempel = DateTime.Now } });
                 var bls = ctx.LM_Sammlung.First(s => s.Typ == "B");
                 var hg = new BLS_Hauptgruppe { LM_HgruppeName = "Suppen", LM_HGruppe_Bez = "S", LM_Sammlung_ID = bls.LM_Sammlung_ID };
                 var eintoepfe = new BLS_Untergruppe { LM_UgruppeName = "Eintöpfe", LM_UGruppe_Bez = "S1", BLS_HauptgruppeMenge = hg, LM_Sammlung = suppen };
@@ -210,6 +212,9 @@ namespace TELROBEX.ALLEVIO.Tests
             ((DataGridView)feld(ergebnisse, "dgvErgebnis")).Rows[0].Selected = true;
             ((ToolStripMenuItem)feld(ergebnisse, "tsiOeffnen")).PerformClick();
             Assert.Same(fenster.Rezeptverwaltung, feld(fenster, "aktiveSeite"));
+            List<string> gruppen = new List<string>();
+            dialogSchliesser.Tick += (s, e) => gruppen.AddRange(Application.OpenForms.OfType<Untergruppenverwaltung>()
+                .Select(d => ((ComboBox)feld(d, "cb_sammlungstyp")).Text + "|" + ((TextBox)feld(d, "txt_Sammlungstyp")).Text));
             foreach (string menue in new[] { "menueAuswertung", "menueExtras" })
             {
                 foreach (ToolStripMenuItem eintrag in ((ToolStripMenuItem)feld(fenster, menue)).DropDownItems)
@@ -225,8 +230,8 @@ namespace TELROBEX.ALLEVIO.Tests
                     }
                 }
             }
-            // Gruppen shows the groups of the user's collection (without one, only a hint)
-            Assert.Contains(geschlosseneDialoge, d => d.Contains("|Untergruppenverwaltung|"));
+            // Gruppen selects the first of them and shows its type (without a collection, only a hint)
+            Assert.Equal("Aufläufe|Rezeptsammlung", gruppen.First());
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
                 Assert.StartsWith("BLS 3.02", ctx.LM_Sammlung.First(s => s.Typ == "B").SammlungName);
 
