@@ -170,13 +170,13 @@ namespace TELROBEX.ALLEVIO.Tests
                 // Datei > Neuer externer Kontakt, a name typed, Speichern
                 kontakte.neuer_extKontakt();
                 Application.DoEvents();
-                Ctl(kontakte, "txtNachname").Text = "Hausarzt";
+                Ctl(kontakte, "txtNachname").Text = "Erstkontakt";
                 gezeigt = Ctl(kontakte, "cbKategorieAuswahl").Text;
                 Assert.True(kontakte.vorbereiten_Daten() && kontakte.speichern_Daten());
             }
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
-                Externe_Kontakte kontakt = ctx.KontaktMenge.OfType<Externe_Kontakte>().Single(k => k.Nachname == "Hausarzt");
+                Externe_Kontakte kontakt = ctx.KontaktMenge.OfType<Externe_Kontakte>().Single(k => k.Nachname == "Erstkontakt");
                 Assert.Equal(gezeigt, ctx.Kategorie_ExterneKontakte.Where(k => k.Kategorie_ID == kontakt.Ext_Kontakte_Kategorie_ID).Select(k => k.Kategoriename).SingleOrDefault());
             }
         }
