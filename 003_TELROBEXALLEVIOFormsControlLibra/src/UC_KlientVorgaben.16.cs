@@ -38,6 +38,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 foreach (var wert in klientContext.ParaTab)
                     parametertab[wert.Key] = wert.Value;
                 geschlecht = klient.IstMaennlich ? "m" : "w";
+                cbProteinvorgabe_Ueberwachen.Checked = klient.Proteinvorgabe_Ueberwachen;
+                cbProteinvorgabe_Ueberwachen.ForeColor = klient.Proteinvorgabe_Ueberwachen ? System.Drawing.Color.Green : System.Drawing.Color.Red;
 
                 vorgaben = contextVorgaben.Klient_Energievorgaben.Where(vg => vg.Klient_ID == kontakt_ID && vg.Klient_Auswertungsdatum <= datum).OrderByDescending(vg => vg.Klient_Auswertungsdatum).FirstOrDefault();
                 kinder = contextVorgaben.KontaktMenge_Kind.Where(k => k.Kontakt_ID == kontakt_ID).FirstOrDefault();
@@ -55,6 +57,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     txt_Bemerkung.Text = vorgaben.Bemerkung;
                     txt_GespeichertAm.Text = vorgaben.Klient_Auswertungsdatum.Value.ToShortDateString();
                     gridRow[VorgabenEnum.Individueller_Energierichtwert].Cells[ES_Wert.Index].Value = vorgaben.Individueller_Energierichtwert == true ? "ja" : "nein";
+                    gridRow[VorgabenEnum.Grundumsatz_kcal].Cells[ES_Wert.Index].Value = vorgaben.Klient_Grundumsatz_kcal;
+                    gridRow[VorgabenEnum.Grundumsatz_kJ].Cells[ES_Wert.Index].Value = vorgaben.Klient_Grundumsatz_kJ;
                     gridRow[VorgabenEnum.Gewichtsklasse_geaendert].Cells[ES_Wert.Index].Value = vorgaben.Klient_Gewichtsklasse_Used == true ? "ja" : "nein";
                     gridRow[VorgabenEnum.extra_Sportrechnung].Cells[ES_Wert.Index].Value = vorgaben.Klient_Sport_Used == true ? "ja" : "nein";
                     gridRow[VorgabenEnum.PAL_Aufschlag].Cells[ES_Wert.Index].Value = vorgaben.Klient_PAL_Aufschlag ?? 0.0;
@@ -85,6 +89,20 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     gridRow[VorgabenEnum.PAL_Aufschlag].Cells[ES_Wert.Index].Value = 0.0;
                     gridRow[VorgabenEnum.Zielgewicht].Cells[ES_Wert_Energierechner.Index].Value = string.Empty;
                     txt_Dauer_Sport1.Text = txt_Dauer_Sport2.Text = txt_Dauer_Sport3.Text = txt_Dauer_Sport4.Text = string.Empty;
+                    wertEintragenProzent(VorgabenEnum.Protein, Energie_Prozent.Index, istFixiert.Index, 15.0, false);
+                    wertEintragenProzent(VorgabenEnum.Fett, Energie_Prozent.Index, istFixiert.Index, 30.0, false);
+                    wertEintragenProzent(VorgabenEnum.Kohlenhydrat, Energie_Prozent.Index, istFixiert.Index, 55.0, false);
+                    wertEintragenProzent(VorgabenEnum.einfach_unge_Fette, FetteEnergie_Prozent.Index, istFetteFixiert.Index, 13.0, false);
+                    wertEintragenProzent(VorgabenEnum.mehrfach_unge_Fette, FetteEnergie_Prozent.Index, istFetteFixiert.Index, 7.0, false);
+                    wertEintragenProzent(VorgabenEnum.gesaettigte_Fette, FetteEnergie_Prozent.Index, istFetteFixiert.Index, 10.0, false);
+                    wertEintragenProzent(VorgabenEnum.Linolsaeure, OmegaEnergie_Prozent.Index, OmegaistFixiert.Index, 2.5, false);
+                    wertEintragenProzent(VorgabenEnum.Linolensaeure, OmegaEnergie_Prozent.Index, OmegaistFixiert.Index, 0.5, false);
+                    ck_Proteinvorgabe.Checked = false;
+                    txt_Proteineingabe.Text = string.Empty;
+                    txt_Proteineingabe.ReadOnly = true;
+                    makeCellWritable(gridRow[VorgabenEnum.Protein].Cells[istFixiert.Index], true);
+                    makeCellWritable(gridRow[VorgabenEnum.Fett].Cells[istFixiert.Index], true);
+                    makeCellWritable(gridRow[VorgabenEnum.Kohlenhydrat].Cells[istFixiert.Index], true);
                 }
 
                 zeigeKind_Info();
@@ -106,6 +124,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 gridRow[zeile].Cells[prozentSpalte].Value = prozent.Value;
             }
             gridRow[zeile].Cells[fixiertSpalte].Value = fixiert == true;
+            makeCellWritable(gridRow[zeile].Cells[prozentSpalte], fixiert != true);
         }
     }
 }

@@ -1,7 +1,8 @@
 // Tests of part 003 (screens of issue 10): the screens open with their controls, a consumption protocol keeps the amounts
 // entered per weekday, a menu plan keeps a recipe placed in a day block; issue 20: the parameters give BMI, WHR and the
 // daily energy, the targets screen computes a reduction, offers the diets of the age group, drops the previous client's
-// targets and sport calculation and shows its grids and diet list in full height.
+// targets, energy split and sport calculation, shows a saved own resting energy again in a new page and shows its grids
+// and diet list in full height.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -300,19 +301,24 @@ namespace TELROBEX.ALLEVIO.Tests
             }
         }
 
-        [Fact]
-        public void VorgabenEinesWeiterenKlientenZeigenUndSpeichernKeineVorgabenDesVorigen()
+        /// <summary>Eine Klientin mit Grundparametern (68 kg, 170 cm, PAL 1,4), ohne gespeicherte Vorgaben.</summary>
+        private static int NeueKlientin(string nachname, bool proteinvorgabeUeberwachen = true)
         {
-            int zweiter;
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
-                var klient = new Klient { Anrede = "Frau", Vorname = "Eva", Nachname = "Ohnesport", Zeitstempel = DateTime.Now, Geburtstag = new DateTime(1985, 1, 1), IstMaennlich = false };
+                var klient = new Klient { Anrede = "Frau", Vorname = "Eva", Nachname = nachname, Zeitstempel = DateTime.Now, Geburtstag = new DateTime(1985, 1, 1), IstMaennlich = false, Proteinvorgabe_Ueberwachen = proteinvorgabeUeberwachen };
                 ctx.KontaktMenge.AddObject(klient);
                 ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = 2, Benutzer_ID = 1, KontaktMenge_Klient = klient });
                 ctx.SaveChanges();
                 ProgrammTests.SpeichereGrundparameter(ctx, klient.Kontakt_ID);
-                zweiter = klient.Kontakt_ID;
+                return klient.Kontakt_ID;
             }
+        }
+
+        [Fact]
+        public void VorgabenEinesWeiterenKlientenZeigenUndSpeichernKeineVorgabenDesVorigen()
+        {
+            int zweiter = NeueKlientin("Ohnesport", false);
             var klientContext = Klient();
             using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New(), klientContext))
             using (Form form = Zeigen(vorgaben))
@@ -322,16 +328,70 @@ namespace TELROBEX.ALLEVIO.Tests
                     Zeile(vorgaben, "gv_Energiebilanz", wert.Item1).Cells["ES_Wert"].Value = wert.Item2;
                 Steuerelement<TextBox>(vorgaben, "txt_Dauer_Sport1").Text = "30";
                 Zeile(vorgaben, "gv_Energierechner", "Zielgewicht").Cells["ES_Wert_Energierechner"].Value = "60";
+                // die Energieaufteilung: Protein in g/kg, gesättigte Fettsäuren fixiert, mehr Linolsäure, Proteinvorgabe überwacht
+                Steuerelement<CheckBox>(vorgaben, "ck_Proteinvorgabe").Checked = true;
+                Steuerelement<TextBox>(vorgaben, "txt_Proteineingabe").Text = "1,2";
+                Zeile(vorgaben, "gv_Energieaufteilung_Fette", "gesättigte FS").Cells["istFetteFixiert"].Value = true;
+                Zeile(vorgaben, "gv_Energieaufteilung_Fette", "gesättigte FS").Cells["FetteEnergie_Prozent"].Value = 8.0;
+                Zeile(vorgaben, "gv_Omega_Saeuren", "Linolsäure").Cells["OmegaEnergie_Prozent"].Value = 3.0;
+                Steuerelement<CheckBox>(vorgaben, "cbProteinvorgabe_Ueberwachen").Checked = true;
                 // der nächste Klient, wie ihn die Suche öffnet und die Seite Vorgaben ihn zeigt
                 klientContext.Kontakt_ID = zweiter;
                 vorgaben.zeigeVorgaben();
                 Assert.Equal(new object[] { "nein", "ja", "nein", 0.0 }, zeilen.Select(z => Zeile(vorgaben, "gv_Energiebilanz", z).Cells["ES_Wert"].Value).ToArray());
+                // die Aufteilung eines neuen Bildschirms, die Überwachung wie bei der Klientin gespeichert
+                var aufteilung = new[] { Tuple.Create("gv_Energieaufteilung_Allg", "Protein", "Energie_Prozent", "istFixiert"), Tuple.Create("gv_Energieaufteilung_Allg", "Fett", "Energie_Prozent", "istFixiert"),
+                    Tuple.Create("gv_Energieaufteilung_Allg", "Kohlenhydrate", "Energie_Prozent", "istFixiert"), Tuple.Create("gv_Energieaufteilung_Fette", "mehrfach ungesättigte FS", "FetteEnergie_Prozent", "istFetteFixiert"),
+                    Tuple.Create("gv_Energieaufteilung_Fette", "einfach ungesättigte FS", "FetteEnergie_Prozent", "istFetteFixiert"), Tuple.Create("gv_Energieaufteilung_Fette", "gesättigte FS", "FetteEnergie_Prozent", "istFetteFixiert"),
+                    Tuple.Create("gv_Omega_Saeuren", "Linolsäure", "OmegaEnergie_Prozent", "OmegaistFixiert"), Tuple.Create("gv_Omega_Saeuren", "Linolensäure", "OmegaEnergie_Prozent", "OmegaistFixiert") };
+                Assert.Equal(new object[] { 15.0, false, 30.0, false, 55.0, false, 7.0, false, 13.0, false, 10.0, false, 2.5, false, 0.5, false },
+                    aufteilung.SelectMany(a => new[] { Convert.ToDouble(Zeile(vorgaben, a.Item1, a.Item2).Cells[a.Item3].Value), Zeile(vorgaben, a.Item1, a.Item2).Cells[a.Item4].Value }));
+                Assert.Equal(new object[] { false, "", false }, new object[] { Steuerelement<CheckBox>(vorgaben, "ck_Proteinvorgabe").Checked,
+                    Steuerelement<TextBox>(vorgaben, "txt_Proteineingabe").Text, Steuerelement<CheckBox>(vorgaben, "cbProteinvorgabe_Ueberwachen").Checked });
+                Assert.Equal(new[] { false, false, false, true }, new[] { Zeile(vorgaben, "gv_Energieaufteilung_Allg", "Protein").Cells["Energie_Prozent"].ReadOnly,
+                    Zeile(vorgaben, "gv_Energieaufteilung_Allg", "Fett").Cells["istFixiert"].ReadOnly, Zeile(vorgaben, "gv_Energieaufteilung_Fette", "gesättigte FS").Cells["FetteEnergie_Prozent"].ReadOnly,
+                    Steuerelement<TextBox>(vorgaben, "txt_Proteineingabe").ReadOnly });
             }
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
                 Klient_Energievorgaben gespeichert = ctx.Klient_Energievorgaben.Single(v => v.Klient_ID == zweiter);
                 Assert.Equal(new object[] { false, true, false, null, 0.0, 68.0, 0 }, new object[] { gespeichert.Individueller_Energierichtwert, gespeichert.Klient_Gewichtsklasse_Used,
                     gespeichert.Klient_Sport_Used, gespeichert.Sportart1_Dauer, gespeichert.Klient_PAL_Aufschlag, gespeichert.Klient_Zielgewicht, gespeichert.Klient_Diaetdauer });
+                Assert.Equal(new object[] { 10.0, 2.5, false }, new object[] { gespeichert.FS_Energie_Proz, gespeichert.F182_Energie_Proz, gespeichert.ZE_Energie_g_kgKG_aktiv });
+            }
+        }
+
+        [Fact]
+        public void EigenerRuheenergieverbrauchWirdInEinerNeuenSeiteWiederGezeigt()
+        {
+            var klientContext = Klient();
+            klientContext.Kontakt_ID = NeueKlientin("Eigenwert");
+            using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New(), klientContext))
+            using (Form form = Zeigen(vorgaben))
+            {
+                Zeile(vorgaben, "gv_Energiebilanz", "Individueller Energierichtwert").Cells["ES_Wert"].Value = "ja";
+                Zeile(vorgaben, "gv_Energiebilanz", "Ruheenergieverbrauch").Cells["ES_Wert"].Value = 1500.0;
+                Assert.True(vorgaben.vorbereiten_Daten() && vorgaben.speichern_Daten());
+            }
+            // eine neue Seite auf die gespeicherten Vorgaben, wie nach einem Neustart; Meldungen werden geschlossen und gezählt
+            var meldungen = new List<string>();
+            using (var schliesser = new Timer { Interval = 100 })
+            {
+                schliesser.Tick += (s, e) =>
+                {
+                    foreach (Form meldung in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.IsDisposed).ToList())
+                    {
+                        meldungen.Add(string.Join("/", meldung.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(meldung))));
+                        meldung.Close();
+                    }
+                };
+                schliesser.Start();
+                var neu = new KlientContext(new ParameterTabelle()) { Kontakt_ID = klientContext.Kontakt_ID, Benutzer_ID = 1, Rollen_ID = 2 };
+                using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New(), neu))
+                {
+                    Assert.Empty(meldungen);
+                    Assert.Equal(new object[] { "ja", 1500.0 }, new[] { "Individueller Energierichtwert", "Ruheenergieverbrauch" }.Select(z => Zeile(vorgaben, "gv_Energiebilanz", z).Cells["ES_Wert"].Value));
+                }
             }
         }
 
