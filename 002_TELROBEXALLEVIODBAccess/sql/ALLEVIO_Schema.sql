@@ -1014,7 +1014,7 @@ ALTER TABLE "VP_Vorlage_Lebensmittel" ADD CONSTRAINT "FK_VP_Vorlage_Lebensmittel
 -- Fixed reference rows the program expects to find (no foods, clients or licences).
 INSERT INTO "RollenMenge" ("Rollen_ID", "Name") VALUES (1, 'Administrator'), (2, 'Besitzer'), (3, 'Mitwirken'), (4, 'Lesen');
 INSERT INTO "KategorieMenge" ("Kategorie_ID", "Name") VALUES (0, 'Allgemein'), (1, 'Körperdaten'), (2, 'Laborwerte'), (11, 'Sport'), (20, 'Merkmale'), (22, 'Diät-Spezialvorgabe');
-INSERT INTO "KontaktMenge" ("Kontakt_ID", "Anrede", "Nachname", "Zeitstempel") VALUES (1, 'Herr', 'Administrator', LOCALTIMESTAMP);
+INSERT INTO "KontaktMenge" ("Kontakt_ID", "Anrede", "Titel", "Vorname", "Nachname", "Strasse", "PLZ", "Ort", "Adresszusatz", "Land", "Telefon", "Handy", "FaxNr", "Email", "Zeitstempel") VALUES (1, 'Herr', '', '', 'Administrator', '', '', '', '', '', '', '', '', '', LOCALTIMESTAMP);
 INSERT INTO "KontaktMenge_Benutzer" ("Kontakt_ID", "Benutzername", "Passwort", "Windows_Auth", "Suche_Pro_Menge", "Suche_Pro_Einheit", "Suche_Tab", "Suche_Max_Treffer", "Anzeige_Schema", "Rezept_Schema", "Erinnerungstage", "Erinnerungstage_Geburtstag", "SMTP_Server", "SMTP_Port", "SMTP_Enable_SSL", "SMTP_Use_default_credentials", "SMTP_Username", "SMTP_Passwort", "Allergenhinweis_Anzeigen", "Benutzerdefinierte_Allergenkennzeichen") VALUES (1, 'Administrator', '', false, 100, 'g', '', 500, 1, 1, 7, 7, '', 25, false, false, '', '', false, false);
 INSERT INTO "Benutzer_RollenMenge" ("User_Rollen_ID", "Rollen_ID", "Benutzer_ID") VALUES (1, 1, 1);
 INSERT INTO "Benutzer_RollenMenge_Benutzer_Allgemein_Rollen" ("User_Rollen_ID") VALUES (1);
@@ -1178,56 +1178,57 @@ INSERT INTO "BLS_InhaltstoffMenge" ("Inh_Buchstaben", "Inh_Name", "Inh_Einheit",
 ('PKMD', 'Zucker (Energieanteil)', '%', false, '%', 1, 2, false),
 ('PK', 'Kohlenhydrate (Energieanteil)', '%', false, '%', 1, 2, false),
 ('PB', 'Broteinheiten (Energieanteil)', '%', false, '%', 1, 2, false);
-INSERT INTO "Inhaltsstoff_Konfig" ("Inhaltstoff_Konfig_ID", "Benutzer_ID", "Schema_Name", "Inhaltsstoffe") VALUES (1, 1, 'Standardschema', 'GCAL,GJ,ZE,ZF,ZK,ZB,FS'), (2, 1, 'Alle Inhaltsstoffe', (SELECT string_agg("Inh_Buchstaben", ',') FROM "BLS_InhaltstoffMenge"));
+INSERT INTO "Inhaltsstoff_Konfig" ("Inhaltstoff_Konfig_ID", "Benutzer_ID", "Schema_Name", "Inhaltsstoffe") VALUES (1, 1, 'Standardschema', 'GCAL,GJ,ZE,ZF,ZK,ZB,FS'), (2, 1, 'Alle Inhaltsstoffe', (SELECT string_agg("Inh_Buchstaben", ',') FROM "BLS_InhaltstoffMenge")), (3, 1, 'TELROBEX LOGO', 'GCAL,GJ,ZE,ZF,ZK,ZB,FS'), (4, 1, 'BIG 7', 'GJ,GCAL,ZF,FS,ZK,KMD,ZE,GMKOV');
 INSERT INTO "Inhaltsstoff_Anzeige" ("Inh_Konfig_ID", "Inh_Kuerzel", "Inh_Einheit", "Inh_Nachkomma", "Position", "Faktor")
   SELECT k."Inhaltstoff_Konfig_ID", i."Inh_Buchstaben", i."Telrobex_Einheit", i."Telrobex_Nachkomma", p.pos, i."Telrobex_Faktor"
   FROM "Inhaltsstoff_Konfig" k CROSS JOIN LATERAL unnest(string_to_array(k."Inhaltsstoffe", ',')) WITH ORDINALITY AS p(kuerzel, pos) JOIN "BLS_InhaltstoffMenge" i ON i."Inh_Buchstaben" = p.kuerzel;
-INSERT INTO "ParameterMenge" ("Name", "Einheit", "Schluessel", "Kategorie_ID", "Nachkommastellen", "Kennung") VALUES
-('SchwangerAb4', '', 10001, 0, 1, 'A_SchwangerAb4'),
-('StillenVor4', '', 10002, 0, 1, 'A_StillenVor4'),
-('StillenNach4', '', 10003, 0, 1, 'A_StillenNach4'),
-('StillenNach4teilw', '', 10004, 0, 1, 'A_StillenNach4teilw'),
-('SchwangerAb7', '', 10005, 0, 1, 'A_SchwangerAb7'),
-('istMännlich', '', 10006, 0, 1, 'A_istMännlich'),
-('Schwanger', '', 10007, 0, 1, 'A_Schwanger'),
-('Krank Diabetiker', '', 30001, 0, 1, 'A_Krank_Diabetiker'),
-('Allg Körpergröße cm', 'cm', 101001, 1, 1, 'P_Allg_Körpergröße_cm'),
-('Allg Körpergewicht kg', 'kg', 101002, 1, 1, 'P_Allg_Körpergewicht_kg'),
-('Allg BMI', 'kg/m²', 101003, 1, 1, 'P_Allg_BMI'),
-('Allg Hüfte', 'cm', 101004, 1, 1, 'P_Allg_Hüfte'),
-('Allg Taille', 'cm', 101005, 1, 1, 'P_Allg_Taille'),
-('Allg WHR', '', 101006, 1, 1, 'P_Allg_WHR'),
-('Allg PAL', '', 101007, 1, 1, 'P_Allg_PAL'),
-('Allg Alter Jahr', 'Jahre', 101008, 1, 1, 'P_Allg_Alter_Jahr'),
-('Allg Alter Monat', 'Monate', 101009, 1, 1, 'P_Allg_Alter_Monat'),
-('Allg Grundumsatz kcal', 'kcal', 101010, 1, 1, 'P_Allg_Grundumsatz_kcal'),
-('Allg Grundumsatz kJ', 'kJ', 101011, 1, 1, 'P_Allg_Grundumsatz_kJ'),
-('Allg Energierichtwert kcal', 'kcal', 101012, 1, 1, 'P_Allg_Energierichtwert_kcal'),
-('Allg Energierichtwert kJ', 'kJ', 101013, 1, 1, 'P_Allg_Energierichtwert_kJ'),
-('Allg Reserve1', '', 101014, 1, 1, 'P_Allg_Reserve1'),
-('Allg Reserve2', '', 101015, 1, 1, 'P_Allg_Reserve2'),
-('Allg Ziel Energierichtwert kcal', 'kcal', 101016, 1, 1, 'P_Allg_Ziel_Energierichtwert_kcal'),
-('Allg Reserve3', '', 101017, 1, 1, 'P_Allg_Reserve3'),
-('Allg Energierechnung mit BMI Kategorie', '', 101018, 1, 1, 'P_Allg_Energierechnung_mit_BMI_Kategorie'),
-('Labor Blutdruck sys', 'mmHg', 102001, 2, 1, 'P_Labor_Blutdruck_sys'),
-('Labor NüchternBlutzucker', 'mg/dl', 102002, 2, 1, 'P_Labor_NüchternBlutzucker'),
-('Labor GesamtCholesterol ppm', 'mg/dl', 102003, 2, 1, 'P_Labor_GesamtCholesterol_ppm'),
-('Labor Körperfett', '%', 102004, 2, 1, 'P_Labor_Körperfett'),
-('Labor LDLCholesterol ppm', 'mg/dl', 102005, 2, 1, 'P_Labor_LDLCholesterol_ppm'),
-('Labor HDLCholesterol ppm', 'mg/dl', 102006, 2, 1, 'P_Labor_HDLCholesterol_ppm'),
-('Labor Triglyceride mg dl', 'mg/dl', 102007, 2, 1, 'P_Labor_Triglyceride_mg_dl'),
-('Labor HbA1c', '%', 102008, 2, 1, 'P_Labor_HbA1c'),
-('Labor Harnsäure', 'mg/dl', 102009, 2, 1, 'P_Labor_Harnsäure'),
-('Labor Blutdruck dia', 'mmHg', 102010, 2, 1, 'P_Labor_Blutdruck_dia'),
-('BMIKategorie', '', 50100, 0, 1, 'Enum_BMIKategorie'),
-('DACHKategorie', '', 50101, 0, 1, 'Enum_DACHKategorie'),
-('DACHAlterKategorie', '', 50102, 0, 1, 'Enum_DACHAlterKategorie'),
-('zielBMI', 'kg/m²', 6000, 0, 1, 'R_zielBMI'),
-('zielGewicht', 'kg', 6001, 0, 1, 'R_zielGewicht'),
-('anzahlTage', 'Tage', 6002, 0, 1, 'R_anzahlTage'),
-('tagesReduzierKcal', 'kcal', 6003, 0, 1, 'R_tagesReduzierKcal'),
-('tagesReduzierKJoule', '', 6004, 0, 1, 'R_tagesReduzierKJoule'),
-('Tagesenergieumsatz kcal', 'kcal', 7008, 0, 1, 'Tagesenergieumsatz_kcal');
+-- UC_Parameter names Parameter_IDs 2/3 height/weight, 6 BMI, 9/10 hip/waist, 11 WHR, 12 PAL, 19 daily energy; the other rows from 20 on.
+INSERT INTO "ParameterMenge" ("Parameter_ID", "Name", "Einheit", "Schluessel", "Kategorie_ID", "Nachkommastellen", "Kennung") VALUES
+(20, 'SchwangerAb4', '', 10001, 0, 1, 'A_SchwangerAb4'),
+(21, 'StillenVor4', '', 10002, 0, 1, 'A_StillenVor4'),
+(22, 'StillenNach4', '', 10003, 0, 1, 'A_StillenNach4'),
+(23, 'StillenNach4teilw', '', 10004, 0, 1, 'A_StillenNach4teilw'),
+(24, 'SchwangerAb7', '', 10005, 0, 1, 'A_SchwangerAb7'),
+(25, 'istMännlich', '', 10006, 0, 1, 'A_istMännlich'),
+(26, 'Schwanger', '', 10007, 0, 1, 'A_Schwanger'),
+(27, 'Krank Diabetiker', '', 30001, 0, 1, 'A_Krank_Diabetiker'),
+(2, 'Allg Körpergröße cm', 'cm', 101001, 1, 1, 'P_Allg_Körpergröße_cm'),
+(3, 'Allg Körpergewicht kg', 'kg', 101002, 1, 1, 'P_Allg_Körpergewicht_kg'),
+(6, 'Allg BMI', 'kg/m²', 101003, 1, 1, 'P_Allg_BMI'),
+(9, 'Allg Hüfte', 'cm', 101004, 1, 1, 'P_Allg_Hüfte'),
+(10, 'Allg Taille', 'cm', 101005, 1, 1, 'P_Allg_Taille'),
+(11, 'Allg WHR', '', 101006, 1, 1, 'P_Allg_WHR'),
+(12, 'Allg PAL', '', 101007, 1, 1, 'P_Allg_PAL'),
+(28, 'Allg Alter Jahr', 'Jahre', 101008, 1, 1, 'P_Allg_Alter_Jahr'),
+(29, 'Allg Alter Monat', 'Monate', 101009, 1, 1, 'P_Allg_Alter_Monat'),
+(30, 'Allg Grundumsatz kcal', 'kcal', 101010, 1, 1, 'P_Allg_Grundumsatz_kcal'),
+(31, 'Allg Grundumsatz kJ', 'kJ', 101011, 1, 1, 'P_Allg_Grundumsatz_kJ'),
+(32, 'Allg Energierichtwert kcal', 'kcal', 101012, 1, 1, 'P_Allg_Energierichtwert_kcal'),
+(33, 'Allg Energierichtwert kJ', 'kJ', 101013, 1, 1, 'P_Allg_Energierichtwert_kJ'),
+(34, 'Allg Reserve1', '', 101014, 1, 1, 'P_Allg_Reserve1'),
+(35, 'Allg Reserve2', '', 101015, 1, 1, 'P_Allg_Reserve2'),
+(36, 'Allg Ziel Energierichtwert kcal', 'kcal', 101016, 1, 1, 'P_Allg_Ziel_Energierichtwert_kcal'),
+(37, 'Allg Reserve3', '', 101017, 1, 1, 'P_Allg_Reserve3'),
+(38, 'Allg Energierechnung mit BMI Kategorie', '', 101018, 1, 1, 'P_Allg_Energierechnung_mit_BMI_Kategorie'),
+(39, 'Labor Blutdruck sys', 'mmHg', 102001, 2, 1, 'P_Labor_Blutdruck_sys'),
+(40, 'Labor NüchternBlutzucker', 'mg/dl', 102002, 2, 1, 'P_Labor_NüchternBlutzucker'),
+(41, 'Labor GesamtCholesterol ppm', 'mg/dl', 102003, 2, 1, 'P_Labor_GesamtCholesterol_ppm'),
+(42, 'Labor Körperfett', '%', 102004, 2, 1, 'P_Labor_Körperfett'),
+(43, 'Labor LDLCholesterol ppm', 'mg/dl', 102005, 2, 1, 'P_Labor_LDLCholesterol_ppm'),
+(44, 'Labor HDLCholesterol ppm', 'mg/dl', 102006, 2, 1, 'P_Labor_HDLCholesterol_ppm'),
+(45, 'Labor Triglyceride mg dl', 'mg/dl', 102007, 2, 1, 'P_Labor_Triglyceride_mg_dl'),
+(46, 'Labor HbA1c', '%', 102008, 2, 1, 'P_Labor_HbA1c'),
+(47, 'Labor Harnsäure', 'mg/dl', 102009, 2, 1, 'P_Labor_Harnsäure'),
+(48, 'Labor Blutdruck dia', 'mmHg', 102010, 2, 1, 'P_Labor_Blutdruck_dia'),
+(49, 'BMIKategorie', '', 50100, 0, 1, 'Enum_BMIKategorie'),
+(50, 'DACHKategorie', '', 50101, 0, 1, 'Enum_DACHKategorie'),
+(51, 'DACHAlterKategorie', '', 50102, 0, 1, 'Enum_DACHAlterKategorie'),
+(52, 'zielBMI', 'kg/m²', 6000, 0, 1, 'R_zielBMI'),
+(53, 'zielGewicht', 'kg', 6001, 0, 1, 'R_zielGewicht'),
+(54, 'anzahlTage', 'Tage', 6002, 0, 1, 'R_anzahlTage'),
+(55, 'tagesReduzierKcal', 'kcal', 6003, 0, 1, 'R_tagesReduzierKcal'),
+(56, 'tagesReduzierKJoule', '', 6004, 0, 1, 'R_tagesReduzierKJoule'),
+(19, 'Tagesenergieumsatz kcal', 'kcal', 7008, 0, 1, 'Tagesenergieumsatz_kcal');
 INSERT INTO "AttributMenge" ("Attribut_ID", "Attributschluessel", "Attributname", "Kategorie_ID") VALUES (13, NULL, 'Raucher', 1);
 INSERT INTO "LM_Sammlung" ("SammlungName", "Besitzer_ID", "Typ", "Oeffentlich", "Gesperrt", "Zeitstempel") VALUES ('BLS 3.01', 1, 'B', true, true, LOCALTIMESTAMP);
 INSERT INTO "GP_Einheit" ("EinheitEZ", "EinheitMZ", "Volumen") VALUES ('Portion', 'Portionen', NULL), ('Stück', 'Stück', NULL), ('Scheibe', 'Scheiben', NULL), ('Esslöffel', 'Esslöffel', 15), ('Teelöffel', 'Teelöffel', 5), ('Tasse', 'Tassen', 150), ('Glas', 'Gläser', 200);

@@ -213,7 +213,16 @@ namespace TELROBEX.ALLEVIO
 
         internal UC_Analyse Analyse
         {
-            get { return analyse ?? (analyse = neueSeite(new UC_Analyse(context, klientContext))); }
+            get
+            {
+                if (analyse == null)
+                {
+                    analyse = neueSeite(new UC_Analyse(context, klientContext));
+                    // wie beim Zeigen: erst Show bindet das Schema, das die Exporte lesen
+                    zeigeAnalyse();
+                }
+                return analyse;
+            }
         }
 
         internal UC_Rechteverwaltung Rechteverwaltung
@@ -504,6 +513,9 @@ namespace TELROBEX.ALLEVIO
         /// <summary>Die ALLEVIO-Datei der Auswahl (Entity-SQL-Bedingung der Suchseite) in eine gewählte Datei.</summary>
         private void exportiere(string sicherungstyp, string whereString)
         {
+            // eine leere Auswahl der Suche exportiert nichts (null, wie die Sicherung es gibt, exportiert alles)
+            if (whereString == string.Empty)
+                return;
             Dictionary<string, string> endungen = new Dictionary<string, string>
             {
                 { "Sicherung", "NWBBACKUP" }, { "Klient", "NWBKL" }, { "Lebensmittel", "NWBLE" }, { "Rezept", "NWBRE" }, { "Speisenplan", "NWBSP" }

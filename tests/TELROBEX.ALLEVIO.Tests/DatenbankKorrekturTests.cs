@@ -1,4 +1,4 @@
-// Tests of the database corrections (branch dbfix): the detailed client search with a diet filter, the reference rows the code's enums name, the named connection in the configuration.
+// Tests of the database corrections (branch dbfix): the detailed client search with a diet filter, the reference rows the code's enums name, the menu plan page reaching the database of the settings (the program has no named connection).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -36,6 +36,8 @@ namespace TELROBEX.ALLEVIO.Tests
             {
                 var kostformen = (ComboBox)suche.Controls.Find("cb_Kostform", true).Single();
                 kostformen.SelectedValue = kostform;
+                // a user's choice is committed (the search adds only committed choices to its filter)
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(kostformen, new object[] { EventArgs.Empty });
                 suche.starteSucheErweitert();
                 var treffer = (List<Klient>)((DataGridView)suche.Controls.Find("gvSuche", true).Single()).DataSource;
                 Assert.Equal(new[] { mitKostform }, treffer.Select(k => k.Kontakt_ID));
@@ -82,7 +84,7 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
-        public void SpeisenplanverwaltungOhneKontextNimmtDieDatenbankAusDerKonfiguration()
+        public void SpeisenplanverwaltungOhneKontextNimmtDieDatenbankDerEinstellungen()
         {
             using (var plan = new UC_Speisenplanverwaltung())
             using (var form = new Form())

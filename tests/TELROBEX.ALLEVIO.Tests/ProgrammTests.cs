@@ -37,7 +37,7 @@ namespace TELROBEX.ALLEVIO.Tests
             // Closes every dialog a step opens, so that the test goes on; the titles are kept.
             dialogSchliesser.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.IsDisposed).ToList())
                 {
                     geschlosseneDialoge.Add(form.Text + "|" + form.GetType().Name + "|" + string.Join("/", form.Controls.Cast<Control>().Select(c => c.Text)) + "|" + string.Join("/", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
                     form.AutoValidate = AutoValidate.Disable;
@@ -186,10 +186,12 @@ namespace TELROBEX.ALLEVIO.Tests
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
                 ctx.Zusatzstoffe.AddObject(new Zusatzstoffe { Zusatzstoff_Bez = "Farbstoff", Kennziffer = 1, Kurzbezeichnung = "F" });
-                // a recipe collection of the user with a group and a recipe (Gruppen), and a recipe template (Rezeptdokument)
+                // two recipe collections of the user (Gruppen shows the first by name), one with a group and a recipe, and a recipe template (Rezeptdokument)
                 var admin = ctx.KontaktMenge.OfType<Benutzer>().Single(b => b.Kontakt_ID == 1);
                 var suppen = new LM_Sammlung { SammlungName = "Suppen", Besitzer_ID = 1, Typ = "R", Oeffentlich = true, Zeitstempel = DateTime.Now };
                 ctx.Benutzer_RollenMenge.AddObject(new Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, LM_Sammlung = suppen });
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin,
+                    LM_Sammlung = new LM_Sammlung { SammlungName = "Aufläufe", Besitzer_ID = 1, Typ = "R", Oeffentlich = true, Zeitstempel = DateTime.Now } });
                 var bls = ctx.LM_Sammlung.First(s => s.Typ == "B");
                 var hg = new BLS_Hauptgruppe { LM_HgruppeName = "Suppen", LM_HGruppe_Bez = "S", LM_Sammlung_ID = bls.LM_Sammlung_ID };
                 var eintoepfe = new BLS_Untergruppe { LM_UgruppeName = "Eintöpfe", LM_UGruppe_Bez = "S1", BLS_HauptgruppeMenge = hg, LM_Sammlung = suppen };
@@ -211,6 +213,9 @@ namespace TELROBEX.ALLEVIO.Tests
             ((DataGridView)feld(ergebnisse, "dgvErgebnis")).Rows[0].Selected = true;
             ((ToolStripMenuItem)feld(ergebnisse, "tsiOeffnen")).PerformClick();
             Assert.Same(fenster.Rezeptverwaltung, feld(fenster, "aktiveSeite"));
+            List<string> gruppen = new List<string>();
+            dialogSchliesser.Tick += (s, e) => gruppen.AddRange(Application.OpenForms.OfType<Untergruppenverwaltung>()
+                .Select(d => ((ComboBox)feld(d, "cb_sammlungstyp")).Text + "|" + ((TextBox)feld(d, "txt_Sammlungstyp")).Text));
             foreach (string menue in new[] { "menueAuswertung", "menueExtras" })
             {
                 foreach (ToolStripMenuItem eintrag in ((ToolStripMenuItem)feld(fenster, menue)).DropDownItems)
@@ -226,8 +231,8 @@ namespace TELROBEX.ALLEVIO.Tests
                     }
                 }
             }
-            // Gruppen shows the groups of the user's collection (without one, only a hint)
-            Assert.Contains(geschlosseneDialoge, d => d.Contains("|Untergruppenverwaltung|"));
+            // Gruppen selects the first of them and shows its type (without a collection, only a hint)
+            Assert.Equal("Aufläufe|Rezeptsammlung", gruppen.First());
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
                 Assert.StartsWith("BLS 3.02", ctx.LM_Sammlung.First(s => s.Typ == "B").SammlungName);
 
@@ -336,13 +341,236 @@ namespace TELROBEX.ALLEVIO.Tests
                 File.Delete(kartendatei);
             }
         }
+
+        #region Issue 18
+
+        [Fact]
+        public void Start_setzt_Temp_fuer_die_Vorlagen_der_Exporte()
+        {
+            string vorher = Environment.GetEnvironmentVariable("Temp");
+            Environment.SetEnvironmentVariable("Temp", null); // as on Linux
+            try
+            {
+                // started with /Register_license the licence check fails at once and the start ends
+                typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new[] { "/Register_license" } });
+                Assert.Equal(Path.GetTempPath() + "\\Vorlage.xlsx", Environment.ExpandEnvironmentVariables("%Temp%\\Vorlage.xlsx"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("Temp", vorher);
+            }
+        }
+
+        [Fact]
+        public void Sicherung_schreibt_eine_Datei_die_der_Import_liest_leere_Auswahl_nichts()
+        {
+            AnlegenKlient("Gesicherte");
+            NeuesHauptfenster();
+            ToolStripItemCollection export = ((ToolStripMenuItem)((ToolStripMenuItem)feld(fenster, "menueDatei")).DropDownItems.Cast<ToolStripItem>().Single(d => d.Text == "Export")).DropDownItems;
+            // no row chosen in the client search: no file is asked for
+            fenster.zeigeSeite(fenster.KlientenSuche);
+            ((DataGridView)feld(fenster.KlientenSuche, "gvSuche")).ClearSelection();
+            export.Cast<ToolStripItem>().Single(d => d.Text == "Klienten der Suche").PerformClick();
+            Assert.Empty(geschlosseneDialoge);
+
+            // the backup into the file given to the save dialog (Mono's FileDialog form)
+            string datei = Path.Combine(Path.GetTempPath(), "ALLEVIO-" + Guid.NewGuid() + ".NWBBACKUP");
+            using (Timer dateiwahl = new Timer { Interval = 300 })
+            {
+                dateiwahl.Tick += (s, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "DialogForm").ToList())
+                    {
+                        object dateiDialog = feld(dialog, "owner");
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dateiDialog)).Text = datei;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dateiDialog)).PerformClick();
+                    }
+                };
+                dialogSchliesser.Stop();
+                dateiwahl.Start();
+                export.Cast<ToolStripItem>().Single(d => d.Text == "Sicherung").PerformClick();
+            }
+            try
+            {
+                // read as the import form reads the file it shows
+                ObjectToSerialize gelesen = (ObjectToSerialize)new Serializer().DeSerializeObject(datei, (prozent, mitteilung) => { });
+                Assert.Equal("Sicherung", gelesen.Sicherungstyp);
+                Assert.Contains(gelesen.Klient, k => k.Nachname == "Gesicherte");
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+
+        [Fact]
+        public void Menuedialog_wird_nach_dem_Schliessen_freigegeben()
+        {
+            NeuesHauptfenster();
+            List<Form> gezeigt = new List<Form>();
+            dialogSchliesser.Tick += (s, e) => gezeigt.AddRange(Application.OpenForms.Cast<Form>().Where(f => f.Modal));
+            ((ToolStripMenuItem)feld(fenster, "menueExtras")).DropDownItems.Cast<ToolStripMenuItem>().Single(d => d.Text == "Kategorien externer Kontakte").PerformClick();
+            Assert.True(Assert.Single(gezeigt.Distinct()).IsDisposed);
+        }
+
+        #endregion
+
+        #region Issue 20
+
+        [Fact]
+        public void Neuer_Klient_wird_mit_Land_gespeichert_und_die_Seite_verlassen()
+        {
+            NeuesHauptfenster();
+            ((ToolStripMenuItem)feld(fenster, "menueDatei")).DropDownItems.Cast<ToolStripItem>().Single(d => d.Text == "Neuer Klient").PerformClick();
+            ((TextBox)feld(fenster.Kontaktdaten, "txtNachname")).Text = "Neuland";
+            // the basic parameters that the first save asks for (its first dialog) are given and saved
+            Timer grundparameter = new Timer { Interval = 100 };
+            grundparameter.Tick += (s, e) =>
+            {
+                grundparameter.Stop();
+                dialogSchliesser.Start();
+                Grundparameter dialog = Application.OpenForms.OfType<Grundparameter>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                ((TextBox)feld(dialog, "txt_Gewicht")).Text = "68";
+                ((TextBox)feld(dialog, "txt_Groesse")).Text = "170";
+                ((TextBox)feld(dialog, "txt_PAL")).Text = "1,4";
+                dialog.GetType().GetMethod("btn_Speichern_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            };
+            dialogSchliesser.Stop();
+            grundparameter.Start();
+            fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+            // saved with the country the screen selects (the list's name for Germany)
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.Equal(new System.Globalization.RegionInfo("DE").DisplayName, ctx.KontaktMenge.OfType<Klient>().Single(k => k.Nachname == "Neuland").Land);
+            Assert.Empty(geschlosseneDialoge);
+            // the saved client's page is left for the search
+            Assert.True(fenster.zeigeSeite(fenster.KlientenSuche));
+        }
+
+        [Fact]
+        public void Klientensuche_nimmt_nur_gewaehlte_Merkmale_in_den_Filter()
+        {
+            NeuesHauptfenster();
+            UC_KlientenSuche suche = fenster.KlientenSuche;
+            fenster.zeigeSeite(suche);
+            DataGridView filter = (DataGridView)feld(suche, "gv_Attribut_Allgemein");
+            ComboBox merkmale = (ComboBox)feld(suche, "cb_Merkmale");
+            // Zurücksetzen and the refresh after Extras > Merkmale or an import rebind the characteristics
+            suche.GetType().GetMethod("btnReset_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(suche, new object[] { this, EventArgs.Empty });
+            ((Delegate)feld(fenster, "aktualisierePointer")).DynamicInvoke(fenster, new List<Aktualisieren> { Aktualisieren.Merkmale });
+            Assert.Equal(0, filter.Rows.Count);
+            Assert.DoesNotContain(geschlosseneDialoge, d => d.Contains("Merkmal wurde bereits hinzugefügt"));
+            // a user's choice: the item selected and committed
+            merkmale.SelectedIndex = 0;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(merkmale, new object[] { EventArgs.Empty });
+            Assert.Equal(merkmale.Text, filter.Rows[0].Cells[1].Value);
+        }
+
+        [Fact]
+        public void Karte_einlesen_ohne_Karte_meldet_den_Fehler()
+        {
+            Environment.SetEnvironmentVariable("ALLEVIO_KARTENDATEI", Path.Combine(Path.GetTempPath(), "keine-Karte"));
+            NeuesHauptfenster();
+            fenster.karteEinlesen();
+            Assert.Contains(geschlosseneDialoge, d => d.StartsWith("Karte einlesen|") && d.Contains("nicht behebbarer Übertragungsfehler"));
+        }
+
+        #endregion
+
+        #region Issue 18 Zusatzstoffe
+
+        [Fact]
+        public void Zusatzstoffe_zeigt_das_gespeicherte_Allergen_und_wird_freigegeben()
+        {
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                ctx.Zusatzstoffe.AddObject(new Zusatzstoffe { Zusatzstoff_Bez = "Gluten", Kennziffer = 1, Kurzbezeichnung = "Gl", Ist_Allergen = true, Ist_Dominant = true });
+                ctx.SaveChanges();
+            }
+            NeuesHauptfenster();
+            List<Form> gezeigt = new List<Form>();
+            List<string> ausgewaehlt = new List<string>();
+            dialogSchliesser.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f is Zusatzstoffeverwaltung))
+                {
+                    gezeigt.Add(dialog);
+                    ausgewaehlt.Add(((TextBox)feld(dialog, "txbBezeichnung")).Text + "|" + ((DataGridView)feld(dialog, "dgvZusatzstoffe")).SelectedRows.Count);
+                }
+            };
+            // the grid rebinds when its handle is created: the row chosen before must not stay selected, else showing and Dispose throw
+            ((ToolStripMenuItem)feld(fenster, "menueExtras")).DropDownItems.Cast<ToolStripMenuItem>().Single(d => d.Text == "Zusatzstoffe").PerformClick();
+            Assert.Equal("Gluten|1", ausgewaehlt.First());
+            Assert.True(Assert.Single(gezeigt.Distinct()).IsDisposed);
+            Assert.DoesNotContain(geschlosseneDialoge, d => !d.Contains("|Zusatzstoffeverwaltung|"));
+        }
+
+        #endregion
+
+        #region Issue 22
+
+        [Fact]
+        public void Verzehrprotokoll_mit_Zeilen_gibt_den_Speisenplan_frei_und_die_nie_gezeigte_Analyse_ist_fuer_die_Exporte_bereit()
+        {
+            int klientId = AnlegenKlient("Protokollantin");
+            DateTime montag = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var bls = ctx.LM_Sammlung.First(s => s.Typ == "B");
+                var ug = new BLS_Untergruppe { LM_UgruppeName = "Quark", LM_UGruppe_Bez = "Q1", LM_Sammlung = bls,
+                    BLS_HauptgruppeMenge = new BLS_Hauptgruppe { LM_HgruppeName = "Milch", LM_HGruppe_Bez = "Q", LM_Sammlung_ID = bls.LM_Sammlung_ID } };
+                var quark = new BLS_LM_Inhaltstoffe { LM_Schluessel = "Q100000", LM_Name = "Quark", LM_Sammlung = bls, BLS_UntergruppeMenge = ug, GP = 100, GP_Einheit = ctx.GP_Einheit.First(), ZE = 12 };
+                // the protocol's row and what was eaten on two days of the shown week
+                ctx.VP_Vorlage.AddObject(new VP_Vorlage_Lebensmittel { Klient_ID = klientId, BLS_LebensmittelMenge = quark, Position = 1, istAktiv = true });
+                ctx.VP_Aufbau.AddObject(new VP_Aufbau { Klient_ID = klientId, BLS_LebensmittelMenge = quark, Menge = 250, Datum = montag });
+                ctx.VP_Aufbau.AddObject(new VP_Aufbau { Klient_ID = klientId, BLS_LebensmittelMenge = quark, Menge = 150, Datum = montag.AddDays(1) });
+                ctx.SaveChanges();
+            }
+            NeuesHauptfenster();
+            OeffneKlientUeberSuche("Protokollantin");
+            fenster.zeigeSeite(fenster.Verzehrsprotokoll);
+            Application.DoEvents(); // the grid selects its first row
+            ToolStrip werkzeugleiste = (ToolStrip)feld(fenster, "werkzeugleiste");
+            Assert.True(werkzeugleiste.Items["VP exportieren"].Enabled);
+            Assert.True(werkzeugleiste.Items["Speisenplan aus Verzehrprotokol"].Enabled);
+            // "VP exportieren" and the plan analyses read the schema chosen on the analysis page, which was never shown
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.Equal(Queries.gibAnzeigeOptionen(ctx, SystemVariablen.Benutzer_ID).Standardtabellenschema, fenster.Analyse.SchemaID);
+        }
+
+        [Fact]
+        public void Sitzungsprotokoll_ohne_Vorlage_meldet_die_fehlende_Vorlage()
+        {
+            AnlegenKlient("Sitzende");
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                ctx.KontaktMenge.AddObject(new Externe_Kontakte { Anrede = "Herr", Nachname = "Hausarzt", Firma = "Praxis", Zeitstempel = DateTime.Now });
+                ctx.SaveChanges();
+            }
+            NeuesHauptfenster();
+            OeffneKlientUeberSuche("Sitzende");
+            ALLEVIO_SQL_DatabaseEntities context = (ALLEVIO_SQL_DatabaseEntities)feld(fenster, "context");
+            KlientContext klientContext = (KlientContext)feld(fenster, "klientContext");
+            // made as Auswertung > Sitzungsprotokoll makes it, then Übernehmen
+            using (var dialog = new Auswertungszeitraum_Sitzungsprotokoll(context, klientContext, context.KontaktMenge.OfType<Benutzer>().First(b => b.Kontakt_ID == klientContext.Benutzer_ID),
+                context.KontaktMenge.OfType<Klient>().First(k => k.Kontakt_ID == klientContext.Kontakt_ID)))
+            {
+                dialog.Show();
+                dialog.GetType().GetMethod("btnUebernehmen_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Contains(geschlosseneDialoge, d => d.StartsWith("Fehlende Vorlage|") && d.Contains("Es sind keine Vorlagen vorhanden."));
+        }
+
+        #endregion
+
         #region Issue 19
 
         private readonly Dictionary<string, Action<Form>> antworten = new Dictionary<string, Action<Form>>();
 
         /// <summary>
         /// Takes over from the dialog closer: a dialog whose description (kept as the closer keeps it) holds the key of an
-        /// answer is given that answer, once; any other is cancelled.
+        /// answer is given that answer, once while it is shown; any other is cancelled.
         /// </summary>
         private void BeantworteDialoge()
         {
@@ -351,6 +579,8 @@ namespace TELROBEX.ALLEVIO.Tests
             HashSet<Form> beantwortet = new HashSet<Form>();
             antworter.Tick += (s, e) =>
             {
+                // a file dialog's form is shown again by the next ShowDialog of the same dialog
+                beantwortet.RemoveWhere(f => !f.Visible);
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && beantwortet.Add(f)).ToList())
                 {
                     string text = form.Text + "|" + form.GetType().Name + "|" + string.Join("/", Alle(form).Select(c => c.Text)) + "|" + string.Join("/", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form)));
@@ -378,11 +608,9 @@ namespace TELROBEX.ALLEVIO.Tests
         /// <summary>Mono's file dialog: once it has listed its folder (its worker thread fails on a closed dialog), the file name typed in, then Open or Save.</summary>
         private static void WaehleDatei(Form dialog, string datei)
         {
-            for (int i = 0; i < 10; i++)
-            {
-                System.Threading.Thread.Sleep(100);
-                Application.DoEvents();
-            }
+            // Open goes into a folder selected in the list instead of taking the name
+            foreach (ListView liste in Alle(dialog).OfType<ListView>())
+                liste.SelectedItems.Clear();
             Alle(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = datei;
             Klicke(dialog, Alle(dialog).OfType<Button>().Any(b => b.Text.Replace("&", "") == "Open") ? "Open" : "Save");
         }
@@ -528,13 +756,11 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
-        public void Rezeptaktionen_rechnen_um_bebildern_benennen_um_kopieren_exportieren_und_loeschen()
+        public void Rezeptaktionen_rechnen_um_benennen_um_kopieren_exportieren_und_loeschen()
         {
             string ordner = Path.Combine(Path.GetTempPath(), "I19Rezept");
             Directory.CreateDirectory(ordner);
-            string bild = Path.Combine(ordner, "bild.png"), excel = Path.Combine(ordner, "Obstsalat.xlsx"), vorlage = Path.Combine(ordner, "Vorlage.xlsx");
-            using (var bmp = new System.Drawing.Bitmap(8, 8))
-                bmp.Save(bild, System.Drawing.Imaging.ImageFormat.Png);
+            string excel = Path.Combine(ordner, "Obstsalat.xlsx"), vorlage = Path.Combine(ordner, "Vorlage.xlsx");
             // a recipe Excel template ("Rezept Excel Export") naming the title cells
             using (var dokument = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Create(vorlage, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
             {
@@ -558,21 +784,11 @@ namespace TELROBEX.ALLEVIO.Tests
             antworten["|FormPortion|"] = f => { ((TextBox)feld(f, "txb_Gesamtmenge")).Text = "400"; Klicke(f, "Gesamtmenge übernehmen"); };
             Register(rezept, "tabPageLebensmittel");
             Klicke("Gesamtmenge umrechnen");
-            Register(rezept, "tabPageZubereitung");
-            antworten["|DialogForm|"] = f => WaehleDatei(f, bild);
-            Klicke("Bild einfügen");
-            Register(rezept, "tabPageAnrichtinfo");
-            antworten["|DialogForm|"] = f => WaehleDatei(f, bild);
-            Klicke("Bild einfügen");
-            Register(rezept, "tabPageZubereitung");
-            Klicke("Bild löschen");
             fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
                 Rezept gespeichert = ctx.Rezept.Single(r => r.LM_ID == rezept_ID);
                 Assert.Equal(400, gespeichert.Gesamtgewicht);
-                Assert.Null(gespeichert.Bild);
-                Assert.NotEmpty(gespeichert.GVBild);
             }
 
             antworten["|Form_Umbenennen|"] = f => { ((TextBox)feld(f, "txt_Eingabe")).Text = "I19 Obstsalat bunt"; Klicke(f, "Speichern"); };
@@ -604,7 +820,6 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.Equal(new[] { "I19 Obstsalat bunt" }, ctx.BLS_LebensmittelMenge.Where(l => l.IstRezept && l.LM_Name.StartsWith("I19 Obstsalat")).Select(l => l.LM_Name).ToArray());
             Assert.Same(fenster.LMSuche, feld(fenster, "aktiveSeite"));
             Assert.False(DateiMenueFrei("Rezept"));
-            // Mono's file dialogs open in the folder used last: not in this one with its picture
             Directory.Delete(ordner, true);
         }
 

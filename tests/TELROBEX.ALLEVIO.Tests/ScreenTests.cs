@@ -1,5 +1,8 @@
 // Tests of part 003 (screens of issue 10): the screens open with their controls, a consumption protocol keeps the amounts
-// entered per weekday, a menu plan keeps a recipe placed in a day block.
+// entered per weekday, a menu plan keeps a recipe placed in a day block; issue 20: the parameters give BMI, WHR and the
+// daily energy, the targets screen computes a reduction, offers the diets of the age group, drops the previous client's
+// targets, energy split and sport calculation, shows a saved own resting energy again in a new page and shows its grids
+// and diet list in full height.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -60,9 +63,9 @@ namespace TELROBEX.ALLEVIO.Tests
             return new KlientContext(new ParameterTabelle()) { Kontakt_ID = klientID, Benutzer_ID = 1, Rollen_ID = 2 };
         }
 
-        private static UC_KlientVorgaben KlientVorgaben(ALLEVIO_SQL_DatabaseEntities ctx)
+        private static UC_KlientVorgaben KlientVorgaben(ALLEVIO_SQL_DatabaseEntities ctx, KlientContext klient = null)
         {
-            var vorgaben = new UC_KlientVorgaben(ctx, Klient()) { aktualisiereSeiteFunctionPointer = new Action<Control, List<Aktualisieren>>((s, f) => { }) };
+            var vorgaben = new UC_KlientVorgaben(ctx, klient ?? Klient()) { aktualisiereSeiteFunctionPointer = new Action<Control, List<Aktualisieren>>((s, f) => { }) };
             vorgaben.zeigeVorgaben();
             return vorgaben;
         }
@@ -222,6 +225,192 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.Equal(new[] { 4 }, ctx.Benutzer_RollenMenge.OfType<Benutzer_Klienten_Rollen>().Where(r => r.Klient_ID == klientID && r.Benutzer_ID == 1).Select(r => r.Rollen_ID).ToArray());
                 ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = 2, Benutzer_ID = 1, Klient_ID = klientID });
                 ctx.SaveChanges();
+            }
+        }
+
+        /// <summary>Die erste Zeile eines Vorgaben-Grids mit dieser Bezeichnung (zweite Spalte).</summary>
+        private static DataGridViewRow Zeile(UC_KlientVorgaben vorgaben, string grid, string bezeichnung)
+        {
+            return Steuerelement<DataGridView>(vorgaben, grid).Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == bezeichnung);
+        }
+
+        [Fact]
+        public void GewichtHuefteUndTailleGebenImParameterBildschirmBmiUndWhr()
+        {
+            var ctx = ALLEVIO_SQL_DatabaseEntities.New();
+            KlientContext klient = Klient();
+            Klientenparameter.fuelleParameterTabelle(ctx, klient); // wie beim Öffnen aus der Suche
+            using (var parameter = new UC_Parameter(ctx, klient) { aktualisiereSeiteFunctionPointer = new Action<Control, List<Aktualisieren>>((s, f) => { }) })
+            using (Form form = Zeigen(parameter))
+            {
+                parameter.zeige_Parametereingabe();
+                var auswahl = Steuerelement<ComboBox>(parameter, "cb_Parameter");
+                foreach (var eingabe in new[] { Tuple.Create("Allg Körpergewicht kg", "72"), Tuple.Create("Allg Hüfte", "100"), Tuple.Create("Allg Taille", "80") })
+                {
+                    auswahl.SelectedItem = auswahl.Items.Cast<Parameter>().Single(p => p.Name == eingabe.Item1);
+                    Steuerelement<TextBox>(parameter, "txt_Wert").Text = eingabe.Item2;
+                    Steuerelement<Button>(parameter, "btn_Einfuegen").PerformClick();
+                }
+            }
+            Assert.Equal(24.91, klient.ParaTab[ParEnum.P_Allg_BMI]); // 72 kg bei 170 cm
+            Assert.Equal(0.8, klient.ParaTab[ParEnum.P_Allg_WHR]);
+            // das Gewicht hat auch den Tagesenergieumsatz (Parameter 19) neu berechnet und gespeichert
+            ParameterTabelle werte = klient.ParaTab;
+            Formeln.berechnenEnergiezufuhr(ref werte, ref werte);
+            Assert.Equal(werte[ParEnum.P_Allg_Energierichtwert_kcal], werte[ParEnum.Tagesenergieumsatz_kcal]);
+        }
+
+        [Fact]
+        public void ZielgewichtUnterDemGewichtGibtEineReduktionMitEndlichVielenTagen()
+        {
+            using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New()))
+            using (Form form = Zeigen(vorgaben))
+            {
+                double gewicht = Convert.ToDouble(Zeile(vorgaben, "gv_Energiebilanz", "Gewicht").Cells["ES_Wert"].Value);
+                Zeile(vorgaben, "gv_Energierechner", "Zielgewicht").Cells["ES_Wert_Energierechner"].Value = (gewicht - 5).ToString();
+                DataGridViewRow reduktion = Zeile(vorgaben, "gv_Energierechner", "Energiereduktion");
+                Assert.True(reduktion.Visible);
+                Assert.Equal(500.0, reduktion.Cells["ES_Wert_Energierechner"].Value);
+                // 5 kg zu 7000 kcal bei 500 kcal am Tag
+                Assert.Equal(70, Zeile(vorgaben, "gv_Energierechner", "Tage zum Zielgewicht").Cells["ES_Wert_Energierechner"].Value);
+            }
+        }
+
+        [Fact]
+        public void DiaetlisteBietetDieDiaetenDerAltersgruppeDesKlienten()
+        {
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                // wie Extras > Merkmale eine Diät mit ihren Vorgaben je D-A-CH-Gruppe anlegt
+                foreach (var diaet in new[] { Tuple.Create("Natriumarm", "51 bis unter 65 Jahren"), Tuple.Create("Kaliumarm", "25 bis unter 51 Jahren") })
+                {
+                    var attribut = new Attribut { Attributname = diaet.Item1, Attributschluessel = 220000, Kategorie_ID = 22 };
+                    ctx.AttributMenge.AddObject(attribut);
+                    ctx.DiaetVorgabe.AddObject(new DiaetVorgabe { AttributMenge = attribut, DACH_Gruppe_ID = ctx.DACH_GruppeMenge.Single(g => g.Bezeichnung == diaet.Item2).DACH_Gruppe_ID, Inhaltsstoff_Kuerzel = "MNA", Bezug = "OR", Vorgabewert = 1500 });
+                }
+                ctx.SaveChanges();
+            }
+            using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New()))
+            using (Form form = Zeigen(vorgaben))
+            {
+                var diaetliste = Steuerelement<UC_AuswahlListe>(vorgaben, "uC_AuswahlListeDiaet");
+                var hinzufuegen = (ToolStripDropDownItem)((ToolStrip)diaetliste.Controls.Find("tspAuswahl", true).Single()).Items["ddHinzufügen"];
+                hinzufuegen.ShowDropDown();
+                hinzufuegen.HideDropDown();
+                Assert.Equal(new[] { "Natriumarm" }, diaetliste.DropDownItems); // der Klient ist 1970 geboren
+            }
+        }
+
+        /// <summary>Eine Klientin mit Grundparametern (68 kg, 170 cm, PAL 1,4), ohne gespeicherte Vorgaben.</summary>
+        private static int NeueKlientin(string nachname, bool proteinvorgabeUeberwachen = true)
+        {
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var klient = new Klient { Anrede = "Frau", Vorname = "Eva", Nachname = nachname, Zeitstempel = DateTime.Now, Geburtstag = new DateTime(1985, 1, 1), IstMaennlich = false, Proteinvorgabe_Ueberwachen = proteinvorgabeUeberwachen };
+                ctx.KontaktMenge.AddObject(klient);
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = 2, Benutzer_ID = 1, KontaktMenge_Klient = klient });
+                ctx.SaveChanges();
+                ProgrammTests.SpeichereGrundparameter(ctx, klient.Kontakt_ID);
+                return klient.Kontakt_ID;
+            }
+        }
+
+        [Fact]
+        public void VorgabenEinesWeiterenKlientenZeigenUndSpeichernKeineVorgabenDesVorigen()
+        {
+            int zweiter = NeueKlientin("Ohnesport", false);
+            var klientContext = Klient();
+            using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New(), klientContext))
+            using (Form form = Zeigen(vorgaben))
+            {
+                string[] zeilen = { "Individueller Energierichtwert", "BMI-Kategorie berücksichtigt", "extra Sportrechnung", "PAL Aufschlag" };
+                foreach (var wert in zeilen.Zip(new object[] { "ja", "nein", "ja", 0.2 }, Tuple.Create))
+                    Zeile(vorgaben, "gv_Energiebilanz", wert.Item1).Cells["ES_Wert"].Value = wert.Item2;
+                Steuerelement<TextBox>(vorgaben, "txt_Dauer_Sport1").Text = "30";
+                Zeile(vorgaben, "gv_Energierechner", "Zielgewicht").Cells["ES_Wert_Energierechner"].Value = "60";
+                // die Energieaufteilung: Protein in g/kg, gesättigte Fettsäuren fixiert, mehr Linolsäure, Proteinvorgabe überwacht
+                Steuerelement<CheckBox>(vorgaben, "ck_Proteinvorgabe").Checked = true;
+                Steuerelement<TextBox>(vorgaben, "txt_Proteineingabe").Text = "1,2";
+                Zeile(vorgaben, "gv_Energieaufteilung_Fette", "gesättigte FS").Cells["istFetteFixiert"].Value = true;
+                Zeile(vorgaben, "gv_Energieaufteilung_Fette", "gesättigte FS").Cells["FetteEnergie_Prozent"].Value = 8.0;
+                Zeile(vorgaben, "gv_Omega_Saeuren", "Linolsäure").Cells["OmegaEnergie_Prozent"].Value = 3.0;
+                Steuerelement<CheckBox>(vorgaben, "cbProteinvorgabe_Ueberwachen").Checked = true;
+                // der nächste Klient, wie ihn die Suche öffnet und die Seite Vorgaben ihn zeigt
+                klientContext.Kontakt_ID = zweiter;
+                vorgaben.zeigeVorgaben();
+                Assert.Equal(new object[] { "nein", "ja", "nein", 0.0 }, zeilen.Select(z => Zeile(vorgaben, "gv_Energiebilanz", z).Cells["ES_Wert"].Value).ToArray());
+                // die Aufteilung eines neuen Bildschirms, die Überwachung wie bei der Klientin gespeichert
+                var aufteilung = new[] { Tuple.Create("gv_Energieaufteilung_Allg", "Protein", "Energie_Prozent", "istFixiert"), Tuple.Create("gv_Energieaufteilung_Allg", "Fett", "Energie_Prozent", "istFixiert"),
+                    Tuple.Create("gv_Energieaufteilung_Allg", "Kohlenhydrate", "Energie_Prozent", "istFixiert"), Tuple.Create("gv_Energieaufteilung_Fette", "mehrfach ungesättigte FS", "FetteEnergie_Prozent", "istFetteFixiert"),
+                    Tuple.Create("gv_Energieaufteilung_Fette", "einfach ungesättigte FS", "FetteEnergie_Prozent", "istFetteFixiert"), Tuple.Create("gv_Energieaufteilung_Fette", "gesättigte FS", "FetteEnergie_Prozent", "istFetteFixiert"),
+                    Tuple.Create("gv_Omega_Saeuren", "Linolsäure", "OmegaEnergie_Prozent", "OmegaistFixiert"), Tuple.Create("gv_Omega_Saeuren", "Linolensäure", "OmegaEnergie_Prozent", "OmegaistFixiert") };
+                Assert.Equal(new object[] { 15.0, false, 30.0, false, 55.0, false, 7.0, false, 13.0, false, 10.0, false, 2.5, false, 0.5, false },
+                    aufteilung.SelectMany(a => new[] { Convert.ToDouble(Zeile(vorgaben, a.Item1, a.Item2).Cells[a.Item3].Value), Zeile(vorgaben, a.Item1, a.Item2).Cells[a.Item4].Value }));
+                Assert.Equal(new object[] { false, "", false }, new object[] { Steuerelement<CheckBox>(vorgaben, "ck_Proteinvorgabe").Checked,
+                    Steuerelement<TextBox>(vorgaben, "txt_Proteineingabe").Text, Steuerelement<CheckBox>(vorgaben, "cbProteinvorgabe_Ueberwachen").Checked });
+                Assert.Equal(new[] { false, false, false, true }, new[] { Zeile(vorgaben, "gv_Energieaufteilung_Allg", "Protein").Cells["Energie_Prozent"].ReadOnly,
+                    Zeile(vorgaben, "gv_Energieaufteilung_Allg", "Fett").Cells["istFixiert"].ReadOnly, Zeile(vorgaben, "gv_Energieaufteilung_Fette", "gesättigte FS").Cells["FetteEnergie_Prozent"].ReadOnly,
+                    Steuerelement<TextBox>(vorgaben, "txt_Proteineingabe").ReadOnly });
+            }
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                Klient_Energievorgaben gespeichert = ctx.Klient_Energievorgaben.Single(v => v.Klient_ID == zweiter);
+                Assert.Equal(new object[] { false, true, false, null, 0.0, 68.0, 0 }, new object[] { gespeichert.Individueller_Energierichtwert, gespeichert.Klient_Gewichtsklasse_Used,
+                    gespeichert.Klient_Sport_Used, gespeichert.Sportart1_Dauer, gespeichert.Klient_PAL_Aufschlag, gespeichert.Klient_Zielgewicht, gespeichert.Klient_Diaetdauer });
+                Assert.Equal(new object[] { 10.0, 2.5, false }, new object[] { gespeichert.FS_Energie_Proz, gespeichert.F182_Energie_Proz, gespeichert.ZE_Energie_g_kgKG_aktiv });
+            }
+        }
+
+        [Fact]
+        public void EigenerRuheenergieverbrauchWirdInEinerNeuenSeiteWiederGezeigt()
+        {
+            var klientContext = Klient();
+            klientContext.Kontakt_ID = NeueKlientin("Eigenwert");
+            using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New(), klientContext))
+            using (Form form = Zeigen(vorgaben))
+            {
+                Zeile(vorgaben, "gv_Energiebilanz", "Individueller Energierichtwert").Cells["ES_Wert"].Value = "ja";
+                Zeile(vorgaben, "gv_Energiebilanz", "Ruheenergieverbrauch").Cells["ES_Wert"].Value = 1500.0;
+                Assert.True(vorgaben.vorbereiten_Daten() && vorgaben.speichern_Daten());
+            }
+            // eine neue Seite auf die gespeicherten Vorgaben, wie nach einem Neustart; Meldungen werden geschlossen und gezählt
+            var meldungen = new List<string>();
+            using (var schliesser = new Timer { Interval = 100 })
+            {
+                schliesser.Tick += (s, e) =>
+                {
+                    foreach (Form meldung in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.IsDisposed).ToList())
+                    {
+                        meldungen.Add(string.Join("/", meldung.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(meldung))));
+                        meldung.Close();
+                    }
+                };
+                schliesser.Start();
+                var neu = new KlientContext(new ParameterTabelle()) { Kontakt_ID = klientContext.Kontakt_ID, Benutzer_ID = 1, Rollen_ID = 2 };
+                using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New(), neu))
+                {
+                    Assert.Empty(meldungen);
+                    Assert.Equal(new object[] { "ja", 1500.0 }, new[] { "Individueller Energierichtwert", "Ruheenergieverbrauch" }.Select(z => Zeile(vorgaben, "gv_Energiebilanz", z).Cells["ES_Wert"].Value));
+                }
+            }
+        }
+
+        [Fact]
+        public void VorgabenZeigenIhreGridsUndDieDiaetlisteInVollerHoehe()
+        {
+            using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New()))
+            using (Form form = Zeigen(vorgaben))
+            {
+                Assert.True(Steuerelement<DataGridView>(vorgaben, "gv_Energiebilanz").DisplayedRowCount(false) > 10);
+                var rechner = Steuerelement<DataGridView>(vorgaben, "gv_Energierechner");
+                Assert.True(rechner.DisplayedRowCount(false) >= rechner.Rows.GetRowCount(DataGridViewElementStates.Visible));
+                form.ClientSize = new System.Drawing.Size(1200, 800); // so groß wie das Hauptfenster
+                Steuerelement<TabControl>(vorgaben, "tabControl1").SelectedTab = Steuerelement<TabPage>(vorgaben, "tabPageEnergieaufteilung");
+                Application.DoEvents();
+                foreach (var grid in new[] { "gv_Energieaufteilung_Allg", "gv_Energieaufteilung_Fette", "gv_Omega_Saeuren" })
+                    Assert.Equal(Steuerelement<DataGridView>(vorgaben, grid).RowCount, Steuerelement<DataGridView>(vorgaben, grid).DisplayedRowCount(false));
+                var diaetliste = Steuerelement<UC_AuswahlListe>(vorgaben, "uC_AuswahlListeDiaet");
+                Assert.True(diaetliste.Bottom <= diaetliste.Parent.ClientSize.Height);
             }
         }
 
