@@ -421,16 +421,16 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
                     this.errorProviderEnergie.SetError(txt, "negative Eiweiß-Vorgaben sind nicht zulässig");
                     e.Cancel = true;
                 }
-                // If the weight is missing or zero, or the adjusted energy target is missing, no
+                // If the weight is missing or zero, or the target energy is missing, no
                 // limit can be computed. Input is then refused outright rather than accepted
                 // unchecked.
-                if (parametertab.ContainsKey(ParEnum.EnergieRichtwertAdjustiert_kcal) == true && parametertab.ContainsKey(ParEnum.P_Allg_Körpergewicht_kg) == true && (double)parametertab[ParEnum.P_Allg_Körpergewicht_kg] > 0)
+                if (parametertab.ContainsKey(ParEnum.P_Allg_Ziel_Energierichtwert_kcal) == true && parametertab.ContainsKey(ParEnum.P_Allg_Körpergewicht_kg) == true && (double)parametertab[ParEnum.P_Allg_Körpergewicht_kg] > 0)
                 {
-                    // The upper limit is the adjusted energy in kJ divided by 17 kJ per gram of
+                    // The upper limit is the target energy in kJ divided by 17 kJ per gram of
                     // protein, divided by body weight, giving g/kg. For example, 8400 kJ / 17 ≈
                     // 494 g, and 494 g / 70 kg ≈ 7.06 g/kg. Any value above that would need more
                     // than the whole energy target to come from protein.
-                    double proteinmaximum = (double)Formeln.berech_Kcal_zuKj((double)parametertab[ParEnum.EnergieRichtwertAdjustiert_kcal])
+                    double proteinmaximum = (double)Formeln.berech_Kcal_zuKj(Convert.ToDouble(parametertab[ParEnum.P_Allg_Ziel_Energierichtwert_kcal]))
                                             / 17.0
                                             / (double)parametertab[ParEnum.P_Allg_Körpergewicht_kg];
                     if (prozent > proteinmaximum)

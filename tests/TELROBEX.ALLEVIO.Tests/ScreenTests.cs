@@ -1,8 +1,8 @@
 // Tests of part 003 (screens of issue 10): the screens open with their controls, a consumption protocol keeps the amounts
 // entered per weekday, a menu plan keeps a recipe placed in a day block; issue 20: the parameters give BMI, WHR and the
 // daily energy, the targets screen computes a reduction, offers the diets of the age group, drops the previous client's
-// targets, energy split and sport calculation, shows a saved own resting energy again in a new page and shows its grids
-// and diet list in full height.
+// targets, energy split and sport calculation, shows a saved own resting energy again in a new page, checks a protein
+// entry in g/kg against the target energy and saves it, and shows its grids and diet list in full height.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -392,6 +392,48 @@ namespace TELROBEX.ALLEVIO.Tests
                     Assert.Empty(meldungen);
                     Assert.Equal(new object[] { "ja", 1500.0 }, new[] { "Individueller Energierichtwert", "Ruheenergieverbrauch" }.Select(z => Zeile(vorgaben, "gv_Energiebilanz", z).Cells["ES_Wert"].Value));
                 }
+            }
+        }
+
+        [Fact]
+        public void ProteinInGProKgWirdGegenDenZielenergierichtwertGeprueftUndGespeichert()
+        {
+            var kultur = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE"); // PAL 1,4 und 1,0 g/kg wie im Programm
+            try
+            {
+                var klientContext = Klient();
+                klientContext.Kontakt_ID = NeueKlientin("Protein");
+                using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New(), klientContext))
+                using (Form form = Zeigen(vorgaben))
+                {
+                    Steuerelement<TabControl>(vorgaben, "tabControl1").SelectedTab = Steuerelement<TabPage>(vorgaben, "tabPageEnergieaufteilung");
+                    var eingabe = Steuerelement<TextBox>(vorgaben, "txt_Proteineingabe");
+                    var fehler = (ErrorProvider)typeof(UC_KlientVorgaben).GetField("errorProviderEnergie", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(vorgaben);
+                    Steuerelement<CheckBox>(vorgaben, "ck_Proteinvorgabe").Checked = true;
+                    // geprüft wird, wenn der Benutzer das Feld verlässt
+                    form.Activate();
+                    Application.DoEvents();
+                    foreach (string wert in new[] { "9", "1,0" })
+                    {
+                        eingabe.Focus();
+                        eingabe.Text = wert;
+                        Steuerelement<DataGridView>(vorgaben, "gv_Energieaufteilung_Fette").Focus();
+                        Application.DoEvents();
+                        Assert.Equal(wert == "9", fehler.GetError(eingabe).Contains("ist zu groß"));
+                    }
+                    Assert.Equal("", fehler.GetError(eingabe));
+                    Assert.True(vorgaben.vorbereiten_Daten());
+                }
+                using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                {
+                    Klient_Energievorgaben gespeichert = ctx.Klient_Energievorgaben.Single(v => v.Klient_ID == klientContext.Kontakt_ID);
+                    Assert.Equal(new object[] { true, 1.0 }, new object[] { gespeichert.ZE_Energie_g_kgKG_aktiv, gespeichert.ZE_Energie_g_kgKG });
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = kultur;
             }
         }
 
