@@ -22,10 +22,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
             try {
                 var zieldaten = gridRow[VorgabenEnum.Zielenergierichtwert_kcal].Cells[ES_Wert_Energierechner.Index].Value.ToString();
                 double Zielenergierichtwert_kcal = 0;
-                // Splitting only runs when the target energy parses and the diary-day count
-                // exists, because line 51 divides by it. It also needs all three macro percentage
+                // Splitting only runs when the target energy parses and the body weight
+                // exists, because line 62 divides by it. It also needs all three macro percentage
                 // cells to be free of validation errors. Otherwise the grid is left untouched.
-                if (double.TryParse(zieldaten, out Zielenergierichtwert_kcal) && parametertab.ContainsKey(KlientVorgabenEnum._AnzahlTagebuchtage) && string.IsNullOrWhiteSpace(gridRow[VorgabenEnum.Protein].Cells[Energie_Prozent.Index].ErrorText) && string.IsNullOrWhiteSpace(gridRow[VorgabenEnum.Fett].Cells[Energie_Prozent.Index].ErrorText) && string.IsNullOrWhiteSpace(gridRow[VorgabenEnum.Kohlenhydrat].Cells[Energie_Prozent.Index].ErrorText)) {
+                if (double.TryParse(zieldaten, out Zielenergierichtwert_kcal) && parametertab.ContainsKey(KlientVorgabenEnum.P_Allg_Körpergewicht_kg) && string.IsNullOrWhiteSpace(gridRow[VorgabenEnum.Protein].Cells[Energie_Prozent.Index].ErrorText) && string.IsNullOrWhiteSpace(gridRow[VorgabenEnum.Fett].Cells[Energie_Prozent.Index].ErrorText) && string.IsNullOrWhiteSpace(gridRow[VorgabenEnum.Kohlenhydrat].Cells[Energie_Prozent.Index].ErrorText)) {
                     Formeln.bestimmenDACHGruppe(this.parametertab, ref parametertab);
                     string dachgruppe_bez = parametertab[KlientVorgabenEnum.Enum_DACHKategorie].ToString();
                     int dachgruppe_id = 0;
@@ -37,6 +37,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
                     // designation, the id stays 0 and the field is cleared.
                     this.textSchwangerStillen.Text = dachgruppe_id >= 16 ? dachgruppe_bez : string.Empty;
                     dachreferenz = contextVorgaben.DACH_ReferenzMenge.Where(dr => dr.DACH_Gruppe_ID == dachgruppe_id).Select(dr => dr);
+                    dachalterreferenz = contextVorgaben.DACH_ReferenzMenge.Where(dr => dr.DACH_Gruppe_ID == dachaltergruppe_id).Select(dr => dr);
                     // Täglich notwendige Proteinzufuhr in Abhängigkeit vom Alter,Geschlecht etc.
                     double Protein_Empfehlung_g_pro_kgKG = this.Protein_Empfehlung_g_pro_kgKG;
                     double Protein_Vorgabe_g_pro_kgKG = 0d;
@@ -55,11 +56,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
                         || parametertab.IsTrue(ParEnum.Ernährungsform_Vegan)) {
                         Zusatz_Protein_Empfehlung_g_pro_kgKG = 23d;
                     }
-                    // The surcharge is spread over the diary days, e.g. 21 over 7 days adds 3 g/kg
-                    // to the recommendation. The unboxing cast succeeds only if the stored value
-                    // is a boxed double; any other stored type throws and ends up in the catch
-                    // below.
-                    Protein_Empfehlung_g_pro_kgKG += Zusatz_Protein_Empfehlung_g_pro_kgKG / (double)parametertab[ParEnum._AnzahlTagebuchtage];
+                    // The surcharge in g is divided by the body weight, e.g. 21 g at 70 kg adds
+                    // 0.3 g/kg to the recommendation. The unboxing cast succeeds only if the
+                    // stored value is a boxed double; any other stored type throws and ends up
+                    // in the catch below.
+                    Protein_Empfehlung_g_pro_kgKG += Zusatz_Protein_Empfehlung_g_pro_kgKG / (double)parametertab[ParEnum.P_Allg_Körpergewicht_kg];
                     if (ck_Proteinvorgabe.Checked) {
                         // If the typed target cannot be parsed, the recommendation becomes the
                         // target and is written back formatted to two decimals.
@@ -81,11 +82,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
                     gridRow[VorgabenEnum.Protein].Cells[Referenz.Index].Value
                         = string.Format("Empfohlene Zufuhr: {0:f2} g/kg", Protein_Empfehlung_g_pro_kgKG);
                     // Without a manual target, the displayed g/kg value is taken from the grid's
-                    // protein grams divided by the diary days. For example, 420 g over 7 days
-                    // shows 60.00.
+                    // protein grams divided by the body weight. For example, 70 g at 70 kg
+                    // shows 1.00.
                     if (!ck_Proteinvorgabe.Checked) {
-                        if (parametertab.ContainsKey(ParEnum._AnzahlTagebuchtage)) {
-                            Protein_Vorgabe_g_pro_kgKG = Convert.ToDouble(gridRow[VorgabenEnum.Protein].Cells[Gewicht.Index].Value) / Convert.ToDouble(parametertab[ParEnum._AnzahlTagebuchtage]);
+                        if (parametertab.ContainsKey(ParEnum.P_Allg_Körpergewicht_kg)) {
+                            Protein_Vorgabe_g_pro_kgKG = Convert.ToDouble(gridRow[VorgabenEnum.Protein].Cells[Gewicht.Index].Value) / Convert.ToDouble(parametertab[ParEnum.P_Allg_Körpergewicht_kg]);
                         }
                         txt_Proteineingabe.Text = string.Format("{0:f2}", Protein_Vorgabe_g_pro_kgKG);
                     }

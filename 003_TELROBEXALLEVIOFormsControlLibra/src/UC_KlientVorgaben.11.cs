@@ -335,9 +335,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             // column. A target of 0 makes gibEnergie_in_Prozent divide by zero, which gives
             // infinity or NaN for doubles, not an exception.
             double zielenergierichtwert = Convert.ToDouble(gridRow[VorgabenEnum.Zielenergierichtwert_kcal].Cells[ES_Wert_Energierechner.Index].Value);
-            // The energie parameter is multiplied by the protein need in g per kg per day, so it
-            // serves as the body weight in kg here. Example: 70 kg and 0.8 g/kg gives 56 g.
-            double p = energie * Convert.ToDouble(parametertab[ParEnum.Proteinbedarf_in_g_kg_pro_Tag]);
+            // The energie parameter is the protein in g per kg, multiplied by the body weight.
+            // Example: 0.8 g/kg at 70 kg gives 56 g.
+            double p = energie * Convert.ToDouble(parametertab[ParEnum.P_Allg_Körpergewicht_kg]);
             double e_ges = 0;
             gridRow[VorgabenEnum.Protein].Cells[Gewicht.Index].Value = p;
 

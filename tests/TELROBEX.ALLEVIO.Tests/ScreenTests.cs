@@ -346,7 +346,9 @@ namespace TELROBEX.ALLEVIO.Tests
                     Tuple.Create("gv_Omega_Saeuren", "Linolsäure", "OmegaEnergie_Prozent", "OmegaistFixiert"), Tuple.Create("gv_Omega_Saeuren", "Linolensäure", "OmegaEnergie_Prozent", "OmegaistFixiert") };
                 Assert.Equal(new object[] { 15.0, false, 30.0, false, 55.0, false, 7.0, false, 13.0, false, 10.0, false, 2.5, false, 0.5, false },
                     aufteilung.SelectMany(a => new[] { Convert.ToDouble(Zeile(vorgaben, a.Item1, a.Item2).Cells[a.Item3].Value), Zeile(vorgaben, a.Item1, a.Item2).Cells[a.Item4].Value }));
-                Assert.Equal(new object[] { false, "", false }, new object[] { Steuerelement<CheckBox>(vorgaben, "ck_Proteinvorgabe").Checked,
+                // das Proteinfeld zeigt das Protein der Aufteilung je kg der Klientin (68 kg), nicht die 1,2 der vorigen
+                string proteinJeKg = string.Format("{0:f2}", Convert.ToDouble(Zeile(vorgaben, "gv_Energieaufteilung_Allg", "Protein").Cells["Gewicht"].Value) / 68);
+                Assert.Equal(new object[] { false, proteinJeKg, false }, new object[] { Steuerelement<CheckBox>(vorgaben, "ck_Proteinvorgabe").Checked,
                     Steuerelement<TextBox>(vorgaben, "txt_Proteineingabe").Text, Steuerelement<CheckBox>(vorgaben, "cbProteinvorgabe_Ueberwachen").Checked });
                 Assert.Equal(new[] { false, false, false, true }, new[] { Zeile(vorgaben, "gv_Energieaufteilung_Allg", "Protein").Cells["Energie_Prozent"].ReadOnly,
                     Zeile(vorgaben, "gv_Energieaufteilung_Allg", "Fett").Cells["istFixiert"].ReadOnly, Zeile(vorgaben, "gv_Energieaufteilung_Fette", "gesättigte FS").Cells["FetteEnergie_Prozent"].ReadOnly,
@@ -423,6 +425,7 @@ namespace TELROBEX.ALLEVIO.Tests
                         Assert.Equal(wert == "9", fehler.GetError(eingabe).Contains("ist zu groß"));
                     }
                     Assert.Equal("", fehler.GetError(eingabe));
+                    Assert.Equal(68.0, Math.Round(Convert.ToDouble(Zeile(vorgaben, "gv_Energieaufteilung_Allg", "Protein").Cells["Gewicht"].Value))); // 1 g/kg bei 68 kg
                     Assert.True(vorgaben.vorbereiten_Daten());
                 }
                 using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
