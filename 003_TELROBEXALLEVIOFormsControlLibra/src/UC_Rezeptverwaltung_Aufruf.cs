@@ -48,6 +48,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             bls_rezept.Rezept = lm_rezept;
             lbl_Ueberschrift.Text = "Rezept";
             txt_Personen.Text = "1";
+            // Mono: die Bindung des Personenfelds wird erst mit seinem Handle aktiv und liest dann die Personen des Rezepts ein, beim ersten Zeigen des Registers über eine schon eingegebene Zahl; das Handle entsteht daher hier
+            IntPtr personenHandle = txt_Personen.Handle;
             txt_Gesamtmenge.Text = "0";
             txt_PortionMenge.Text = "0";
             txt_Rezeptname.Enabled = true;

@@ -258,10 +258,12 @@ namespace TELROBEX.ALLEVIO
         /// <summary>Das Dokument des zuletzt geöffneten Rezepts nach einer Rezeptvorlage ("R").</summary>
         private void rezeptdokument()
         {
-            VorlagenMenge vorlage = context.VorlagenMenge.MitLeseRecht(klientContext.Benutzer_ID).FirstOrDefault(v => v.Kategorie == "R");
+            // wie Extras > Rezeptvorlagen jede Vorlage der Kategorie "R": ihr Import setzt weder Besitzer noch Rolle
+            VorlagenMenge vorlage = context.VorlagenMenge.FirstOrDefault(v => v.Kategorie == "R");
             if (vorlage == null || geoeffnetesRezept_ID == 0)
                 return;
-            using (SaveFileDialog dialog = new SaveFileDialog { FileName = "Rezept" + Path.GetExtension(vorlage.Dateiname) })
+            // der Typ des Dokuments, das rezeptExport aus der Vorlage schreibt (Extras > Rezeptvorlagen speichert ihren Namen ohne Endung)
+            using (SaveFileDialog dialog = new SaveFileDialog { FileName = vorlage.Dateiname.EndsWith(".docx") ? "Rezept.docx" : "Rezept.odt" })
             {
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                     return;

@@ -185,5 +185,33 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.Equal(new double?[] { 2, 250, 125 }, new double?[] { kompott.Rezept.PersonenAnzahl, kompott.Rezept.Gesamtgewicht, kompott.GP });
             }
         }
+
+        [Fact]
+        public void NeuesRezeptBehaeltSeinePersonenWennVorDemSpeichernDasRegisterGewechseltWird()
+        {
+            using (var rezept = new UC_Rezeptverwaltung(ALLEVIO_SQL_DatabaseEntities.New(), new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1, Rollen_ID = 2 }))
+            using (Form form = Zeigen(rezept))
+            {
+                rezept.neuesRezept();
+                rezept.Controls.Find("txt_Rezeptname", true).Single().Text = "Birnenteller";
+                Control personen = rezept.Controls.Find("txt_Personen", true).Single();
+                personen.Text = "2";
+                // Zubereitung and back to the foods, whose tab is shown for the first time
+                TabControl register = (TabControl)rezept.Controls.Find("tabControl1", true).Single();
+                foreach (string seite in new[] { "tabPageZubereitung", "tabPageLebensmittel" })
+                    register.SelectedTab = register.TabPages.Cast<TabPage>().Single(t => t.Name == seite);
+                Assert.Equal("2", personen.Text);
+                rezept.einfuegen_Lebensmittel(Kopie(birneID, "Birne"));
+                rezept.einfuegen_Lebensmittel(Kopie(kompottID, "Kompott"));
+                Assert.True(rezept.vorbereiten_Daten() && rezept.speichern_Daten());
+                rezept.zeige_Rezepte(rezept.ZuletztGespeicherteRezept_ID);
+                Assert.Equal("2", personen.Text);
+            }
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var teller = ctx.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>().Single(l => l.LM_Name == "Birnenteller");
+                Assert.Equal(new double?[] { 2, 125 }, new double?[] { teller.Rezept.PersonenAnzahl, teller.GP });
+            }
+        }
     }
 }

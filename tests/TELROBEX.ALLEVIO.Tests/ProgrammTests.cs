@@ -738,7 +738,7 @@ namespace TELROBEX.ALLEVIO.Tests
                 var sammlungen = ctx.BLS_UntergruppeMenge.Where(u => gruppen.Contains(u.LM_Ugruppe_ID)).OrderBy(u => u.LM_Ugruppe_ID).ToList();
                 var einheit = ctx.GP_Einheit.First();
                 var rezept = new BLS_LM_Inhaltstoffe { LM_Schluessel = "R19", LM_Name = name, IstRezept = true, LM_Sammlung = sammlungen[1].LM_Sammlung, BLS_UntergruppeMenge = sammlungen[1], GP = 200, GP_Einheit = einheit, GCAL = 50 };
-                rezept.Rezept = new Rezept { PersonenAnzahl = 1, Beschreibung = "", Gesamtgewicht = 200, Datum = DateTime.Now };
+                rezept.Rezept = new Rezept { PersonenAnzahl = 1, Beschreibung = "", Zubereitung = "", Gesamtgewicht = 200, Datum = DateTime.Now };
                 foreach (string zutat in new[] { "Apfel", "Birne" })
                     rezept.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_Lebensmittel { Position = rezept.Rezept.RZ_Aufbau.Count + 1, Menge = 100,
                         BLS_LebensmittelMenge = new BLS_LM_Inhaltstoffe { LM_Schluessel = "L19", LM_Name = name + " " + zutat, LM_Sammlung = sammlungen[0].LM_Sammlung, BLS_UntergruppeMenge = sammlungen[0], GP = 100, GP_Einheit = einheit, GCAL = 50 } });
@@ -820,6 +820,42 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.Equal(new[] { "I19 Obstsalat bunt" }, ctx.BLS_LebensmittelMenge.Where(l => l.IstRezept && l.LM_Name.StartsWith("I19 Obstsalat")).Select(l => l.LM_Name).ToArray());
             Assert.Same(fenster.LMSuche, feld(fenster, "aktiveSeite"));
             Assert.False(DateiMenueFrei("Rezept"));
+            Directory.Delete(ordner, true);
+        }
+
+        [Fact]
+        public void Rezeptdokument_schreibt_das_geoeffnete_Rezept_nach_der_unter_Rezeptvorlagen_importierten_Vorlage()
+        {
+            string ordner = Path.Combine(Path.GetTempPath(), "I26Rezept");
+            Directory.CreateDirectory(ordner);
+            string vorlage = Path.Combine(ordner, "I26Rezeptblatt.odt"), dokument = Path.Combine(ordner, "Dokument.odt");
+            // an ODT template with the recipe's name and the two tables the export fills
+            Func<string, string> tabelle = name => "<table:table table:name=\"" + name + "\"><table:table-column table:number-columns-repeated=\"4\"/>"
+                + string.Concat(Enumerable.Repeat("<table:table-row>" + string.Concat(Enumerable.Repeat("<table:table-cell><text:p/></table:table-cell>", 4)) + "</table:table-row>", 2)) + "</table:table>";
+            using (var zip = new System.IO.Compression.ZipArchive(File.Create(vorlage), System.IO.Compression.ZipArchiveMode.Create))
+            using (var inhalt = new StreamWriter(zip.CreateEntry("content.xml").Open()))
+                inhalt.Write("<office:document-content xmlns:office=\"urn:oasis:names:tc:opendocument:xmlns:office:1.0\" xmlns:text=\"urn:oasis:names:tc:opendocument:xmlns:text:1.0\" "
+                    + "xmlns:table=\"urn:oasis:names:tc:opendocument:xmlns:table:1.0\"><office:body><office:text><text:p>{&lt;[Rezeptname]&gt;}</text:p>"
+                    + tabelle("Zutaten") + tabelle("Inhaltsstoffe") + "</office:text></office:body></office:document-content>");
+            // the recipe template is the one imported here
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                ctx.VorlagenMenge.Where(v => v.Kategorie == "R").ToList().ForEach(ctx.VorlagenMenge.DeleteObject);
+                ctx.SaveChanges();
+            }
+            NeuesHauptfenster();
+            OeffneRezept("I26 Obstsalat");
+            BeantworteDialoge();
+            antworten["|Rezeptvorlagen_Verwaltung|"] = f => { Klicke(f, "Vorlage importieren"); f.Close(); };
+            antworten["|DialogForm|"] = f => WaehleDatei(f, vorlage);
+            Menue("Extras", "Rezeptvorlagen");
+            string vorgeschlagen = null;
+            antworten["|DialogForm|"] = f => { vorgeschlagen = Alle(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text; WaehleDatei(f, dokument); };
+            Menue("Auswertung", "Rezeptdokument");
+            Assert.Equal("Rezept.odt", vorgeschlagen);
+            using (var zip = System.IO.Compression.ZipFile.OpenRead(dokument))
+            using (var inhalt = new StreamReader(zip.GetEntry("content.xml").Open()))
+                Assert.Contains("I26 Obstsalat", inhalt.ReadToEnd());
             Directory.Delete(ordner, true);
         }
 
