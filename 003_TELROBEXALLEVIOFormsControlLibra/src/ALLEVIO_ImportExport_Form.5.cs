@@ -88,7 +88,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         // Rows are grouped by their structure ID so each row is taken only once,
                         // then sorted by Position. This keeps the order of ingredients and
                         // comments in the copy.
-                        var aufbau = deserializeObject.RezeptAufbau.OfType<RZ_Aufbau>().Where(l => l.Rezept == rezept)
+                        var aufbau = deserializeObject.RezeptAufbau.OfType<RZ_Aufbau>().Where(l => l.LM_ID == rezept.LM_ID)
                             .GroupBy(l => l.Rezeptaufbau_ID).Select(l => l.FirstOrDefault()).OrderBy(g => g.Position);
 
                         // A recipe without a recipe record or without any rows is not copied as a
@@ -202,7 +202,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
                                         neuerAufbau = contextExport.CopyEntity<RZ_Aufbau_Lebensmittel>((RZ_Aufbau_Lebensmittel)rzAufbau, false);
                                         //bestimmt das Lebensmittel
-                                        lmInAufbau = deserializeObject.LebensmittelInRezept.Where(l => l.LM_ID == ((RZ_Aufbau_Lebensmittel)rzAufbau).BLS_LebensmittelMenge.LM_ID).FirstOrDefault(); //Lebensmittelmenge
+                                        lmInAufbau = deserializeObject.LebensmittelInRezept.Where(l => l.LM_ID == ((RZ_Aufbau_Lebensmittel)rzAufbau).Bestandteil_ID).FirstOrDefault(); //Lebensmittelmenge
 
                                         if (lmInAufbau.IstRezept)
                                         {

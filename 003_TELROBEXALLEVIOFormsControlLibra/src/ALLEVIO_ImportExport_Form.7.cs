@@ -16,10 +16,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         {
             Speisenplan speisenplan = null;
             LM_Sammlung sammlung = deserializeObject.Sammlungen
-                                        .Where(a => a.Typ == speisenplanAusExport.LM_Sammlung.Typ)
+                                        .Where(a => a.LM_Sammlung_ID == speisenplanAusExport.Sammlungs_ID)
                                         .FirstOrDefault();
-            // The collection is matched only by its Typ. An ID of 0 is treated as "no collection
-            // assigned", and no plan is imported.
+            // The collection is the plan's own, found by its ID in the file. An ID of 0 is
+            // treated as "no collection assigned", and no plan is imported.
             int sammlung_ID = getSammlungID(sammlung);
             // The database query compares against the formatted name, but the result lists use the
             // raw export name.
@@ -116,7 +116,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             BLS_LM_Inhaltstoffe importedLebensmittel_entity = null;
 
             var SP_Aufbau_LM_Liste = deserializeObject.SpeisenplanLebensmittel
-                            .Where(a => a.Speisenplan.SP_ID == speisenplanAusExport.SP_ID);
+                            .Where(a => a.SP_ID == speisenplanAusExport.SP_ID);
 
             // Iteriere über alle Lebensmittel des aktuellen Speisenplans
             foreach (SP_Aufbau_Lebensmittel SP_Aufbau_LM_AusExport in SP_Aufbau_LM_Liste)
@@ -125,12 +125,12 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 BLS_LebensmittelOverride LMO_AusExport = null;
 
                 // The exact type is compared, so an override row never takes the plain food
-                // branch. Here the lookup goes by LM_Schluessel, and for overrides by LMO_ID and then
+                // branch. Here the lookup goes by LM_ID, and for overrides by LMO_ID and then
                 // the LM_Schluessel of the base food.
                 if(SP_Aufbau_LM_AusExport.GetType() == typeof(SP_Aufbau_Lebensmittel))
                 {
                     lebensmittel_AusExport = deserializeObject.LebensmittelInSpeisenplan
-                                    .Where(a => a.LM_Schluessel == SP_Aufbau_LM_AusExport.BLS_LebensmittelMenge.LM_Schluessel)
+                                    .Where(a => a.LM_ID == SP_Aufbau_LM_AusExport.LM_ID)
                                     .FirstOrDefault();
                 }
                 else if(SP_Aufbau_LM_AusExport.GetType() == typeof(SP_Aufbau_LebensmittelOverride))

@@ -167,6 +167,77 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
+        public void ExportiertesRezeptKommtAlsRezeptMitSeinenZutatenAn()
+        {
+            SystemVariablen.Benutzer_ID = 1;
+            int[] gruppen = ProgrammTests.AnlegenSammlungen("I26 Müsli");
+            int rezept_ID;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var untergruppen = ctx.BLS_UntergruppeMenge.Where(u => gruppen.Contains(u.LM_Ugruppe_ID)).OrderBy(u => u.LM_Ugruppe_ID).ToList();
+                var rezept = new BLS_LM_Inhaltstoffe { LM_Schluessel = "R26", LM_Name = "I26 Müsli", IstRezept = true, LM_Sammlung = untergruppen[1].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[1], GP = 200, GP_Einheit = ctx.GP_Einheit.First(), GCAL = 50 };
+                rezept.Rezept = new Rezept { PersonenAnzahl = 1, Beschreibung = "", Gesamtgewicht = 200, Datum = DateTime.Now };
+                foreach (string zutat in new[] { "Hafer", "Apfel" })
+                    rezept.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_Lebensmittel { Position = rezept.Rezept.RZ_Aufbau.Count + 1, Menge = 100,
+                        BLS_LebensmittelMenge = new BLS_LM_Inhaltstoffe { LM_Schluessel = "L26", LM_Name = "I26 " + zutat, LM_Sammlung = untergruppen[0].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[0], GP = 100, GP_Einheit = rezept.GP_Einheit, GCAL = 50 } });
+                ctx.BLS_LebensmittelMenge.AddObject(rezept);
+                ctx.SaveChanges();
+                rezept_ID = rezept.LM_ID;
+            }
+            string datei = Path.Combine(Path.GetTempPath(), "ALLEVIO-" + Guid.NewGuid() + ".NWBRE");
+            var kontext = new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1, Rollen_ID = 2 };
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                new ALLEVIO_Export(ctx, kontext).allevioExportieren(datei, "Rezept", string.Empty, string.Empty, "it.LM_ID = " + rezept_ID);
+                Assert.True(Loeschfunktionen.löscheNahrungListe(ctx, new List<int> { rezept_ID }));
+            }
+
+            List<string> protokolle = Importieren(kontext, "Rezept", true, datei, "Rezepte", rezepte => { });
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                BLS_LM_Inhaltstoffe rezept = ctx.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>().Single(l => l.LM_Name == "I26 Müsli");
+                Assert.True(rezept.IstRezept, string.Join(" / ", protokolle));
+                Assert.Equal(new[] { "I26 Hafer", "I26 Apfel" }, ctx.RZ_Aufbau.OfType<RZ_Aufbau_Lebensmittel>().Where(a => a.LM_ID == rezept.LM_ID).OrderBy(a => a.Position).Select(a => a.BLS_LebensmittelMenge.LM_Name).ToArray());
+            }
+            File.Delete(datei);
+        }
+
+        [Fact]
+        public void ExportierterSpeisenplanKommtMitSeinenZeilenAn()
+        {
+            SystemVariablen.Benutzer_ID = 1;
+            int[] gruppen = ProgrammTests.AnlegenSammlungen("I26 Woche");
+            int sp_ID;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var untergruppen = ctx.BLS_UntergruppeMenge.Where(u => gruppen.Contains(u.LM_Ugruppe_ID)).OrderBy(u => u.LM_Ugruppe_ID).ToList();
+                var plan = new Speisenplan { Name = "I26 Woche", LM_Sammlung = untergruppen[2].LM_Sammlung, Zeitstempel = DateTime.Now, PersonenAnzahl = 1, Dauer_Tage = 1, Verpflegung_ID = 1, DACH_Gruppe_ID = 1 };
+                foreach (string name in new[] { "I26 Brot", "I26 Käse" })
+                    plan.SP_Aufbau.Add(new SP_Aufbau_Lebensmittel { Menge = 50, Position = plan.SP_Aufbau.Count + 1, SP_Aufbau_Parent_ID = 0,
+                        BLS_LebensmittelMenge = new BLS_LM_Inhaltstoffe { LM_Schluessel = "S26", LM_Name = name, LM_Sammlung = untergruppen[0].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[0], GP = 100, GP_Einheit = ctx.GP_Einheit.First(), GCAL = 200 } });
+                ctx.Speisenplan.AddObject(plan);
+                ctx.SaveChanges();
+                sp_ID = plan.SP_ID;
+            }
+            string datei = Path.Combine(Path.GetTempPath(), "ALLEVIO-" + Guid.NewGuid() + ".NWBSP");
+            var kontext = new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1, Rollen_ID = 2 };
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                new ALLEVIO_Export(ctx, kontext).allevioExportieren(datei, "Speisenplan", string.Empty, string.Empty, "it.SP_ID = " + sp_ID);
+                Assert.True(Loeschfunktionen.löscheSPliste(ctx, new List<int> { sp_ID }));
+            }
+
+            List<string> protokolle = Importieren(kontext, "Speisenplan", true, datei, "Speisenpläne", plaene => { });
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                Speisenplan plan = ctx.Speisenplan.SingleOrDefault(p => p.Name == "I26 Woche");
+                Assert.True(plan != null, string.Join(" / ", protokolle));
+                Assert.Equal(new[] { "I26 Brot", "I26 Käse" }, ctx.SP_AufbauMenge.OfType<SP_Aufbau_Lebensmittel>().Where(a => a.SP_ID == plan.SP_ID).OrderBy(a => a.Position).Select(a => a.BLS_LebensmittelMenge.LM_Name).ToArray());
+            }
+            File.Delete(datei);
+        }
+
+        [Fact]
         public void ErweiterteSucheOhneKostformUndMerkmalFindetAlleKlienten()
         {
             int klientId;

@@ -656,7 +656,7 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         /// <summary>The user's food, recipe and plan collections with a group of each, as Extras > Sammlungen and Gruppen leave them.</summary>
-        private static int[] AnlegenSammlungen(string name)
+        internal static int[] AnlegenSammlungen(string name)
         {
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
