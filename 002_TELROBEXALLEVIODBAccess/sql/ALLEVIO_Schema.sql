@@ -1231,6 +1231,8 @@ INSERT INTO "ParameterMenge" ("Parameter_ID", "Name", "Einheit", "Schluessel", "
 (19, 'Tagesenergieumsatz kcal', 'kcal', 7008, 0, 1, 'Tagesenergieumsatz_kcal');
 INSERT INTO "AttributMenge" ("Attribut_ID", "Attributschluessel", "Attributname", "Kategorie_ID") VALUES (13, NULL, 'Raucher', 1);
 INSERT INTO "LM_Sammlung" ("SammlungName", "Besitzer_ID", "Typ", "Oeffentlich", "Gesperrt", "Zeitstempel") VALUES ('BLS 3.01', 1, 'B', true, true, LOCALTIMESTAMP);
+-- Untergruppenverwaltung gives each own group main group 21, designation "&", name "Sonstige" (Sammlungsverwaltung's own main group); the BLS import skips "&" and adds its other main groups.
+INSERT INTO "BLS_HauptgruppeMenge" ("LM_Hgruppe_ID", "LM_HgruppeName", "LM_HGruppe_Bez", "LM_Sammlung_ID") VALUES (21, 'Sonstige', '&', (SELECT "LM_Sammlung_ID" FROM "LM_Sammlung" WHERE "Typ" = 'B'));
 INSERT INTO "GP_Einheit" ("EinheitEZ", "EinheitMZ", "Volumen") VALUES ('Portion', 'Portionen', NULL), ('Stück', 'Stück', NULL), ('Scheibe', 'Scheiben', NULL), ('Esslöffel', 'Esslöffel', 15), ('Teelöffel', 'Teelöffel', 5), ('Tasse', 'Tassen', 150), ('Glas', 'Gläser', 200);
 INSERT INTO "DACH_GruppeMenge" ("DACH_Kurzbezeichnung", "Bezeichnung", "Jahr_Von", "Jahr_Bis", "Monat_Von", "Monat_Bis", "Stillend", "Schwanger") VALUES
 ('S1', '0 bis unter 1 Monate', 0, 0, 0, 1, false, false),

@@ -643,7 +643,6 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 		/// <param name="e"></param>
 		private void btn_Schliessen_Click(object sender, EventArgs e)
 		{
-			Dispose();
 			Close();
 		}
 

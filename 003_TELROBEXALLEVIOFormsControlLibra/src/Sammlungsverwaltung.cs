@@ -372,6 +372,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
         private void btn_Abbrechen_Click(object sender, EventArgs e)
         {
+            // A new record is given up and the list's collection shown again, so the next save is that one's.
+            this.neuerDatensatz = false;
+            lb_Sammlungen_SelectedIndexChanged(sender, e);
             setElementeFuerAnzeige();
         }
 

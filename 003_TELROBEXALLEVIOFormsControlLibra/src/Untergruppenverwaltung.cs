@@ -157,8 +157,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                                                           where ug.LM_Ugruppe_ID == (int)lb_Gruppen.SelectedValue
                                                           select ug;
                 // The query by ID yields at most one group. Binding it makes the text boxes edit
-                // that tracked entity.
+                // that tracked entity; a new group not stored is given up, so the next save is this one's.
                 this.bindingSource_Untergruppe.DataSource = untergruppe.ToList();
+                bls_untergruppe = null;
             }
         }
 

@@ -135,8 +135,11 @@ namespace TELROBEX.ALLEVIO
       }
 
       // The application exits after every activation attempt, successful or not, so a new key
-      // takes effect only after a restart.
-      Application.Exit();
+      // takes effect only after a restart. Under Mono, Application.Run of the main window ends only
+      // when the program is ended outside this dialog's modal loop: the dialog ends its loop and ends
+      // the program once the menu has released it (the start ends by itself after the dialog).
+      Disposed += delegate { Application.Exit(); };
+      Hide();
     }
 
     /// <summary>
@@ -274,7 +277,7 @@ namespace TELROBEX.ALLEVIO
       if (startFailed || !licenseValid)
       {
         MessageBox.Show("Sie haben keine gültige Lizenz. Die Anwendung wird geschlossen");
-        Application.Exit();
+        Disposed += delegate { Application.Exit(); };
       }
     }
 

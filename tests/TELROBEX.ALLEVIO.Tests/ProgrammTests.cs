@@ -238,10 +238,34 @@ namespace TELROBEX.ALLEVIO.Tests
 
             ToolStripMenuItem lizenzen = ((ToolStripMenuItem)feld(fenster, "menueExtras")).DropDownItems.Cast<ToolStripMenuItem>().Single(d => d.Text == "Lizenzen verwalten");
             lizenzen.PerformClick();
+            Application.DoEvents(); // takes the quit message that ending the program posts for the message loop, which this test does not run
             // the licence dialog was shown; on its closing the licence check, which the stand-in always fails, ends the application
             Assert.Contains(geschlosseneDialoge, d => d.Contains("|Registrierung|"));
             Assert.Contains(geschlosseneDialoge, d => d.Contains("Sie haben keine gültige Lizenz"));
             Assert.True(fenster.IsDisposed);
+        }
+
+        [Fact]
+        public void Lizenzen_verwalten_beendet_das_Programm_aus_der_Nachrichtenschleife_des_Hauptfensters()
+        {
+            AnlegenKlient("Lizenznehmerin");
+            NeuesHauptfenster();
+            OeffneKlientUeberSuche("Lizenznehmerin");
+            BeantworteDialoge();
+            // the dialog closed with its button: its licence check (the stand-in refuses every key) ends the program
+            antworten["|Registrierung|"] = f => Klicke(f, "Schließen");
+            antworten["Sie haben keine gültige Lizenz"] = f => Klicke(f, "OK");
+            ToolStripMenuItem lizenzen = ((ToolStripMenuItem)feld(fenster, "menueExtras")).DropDownItems.Cast<ToolStripMenuItem>().Single(d => d.Text == "Lizenzen verwalten");
+            // chosen with a client open inside the main window's message loop, as Program.Main runs it: Application.Run returns (a loop that never
+            // ends is broken off)
+            using (Timer wache = new Timer { Interval = 20000 })
+            {
+                wache.Tick += (s, e) => { throw new TimeoutException("Application.Run endet nicht"); };
+                wache.Start();
+                fenster.BeginInvoke(new Action(lizenzen.PerformClick));
+                Application.Run(fenster);
+            }
+            Assert.Empty(antworten);
         }
 
         [Fact]
@@ -277,6 +301,103 @@ namespace TELROBEX.ALLEVIO.Tests
             {
                 SystemVariablen.Benutzer_ID = angemeldet;
             }
+        }
+
+        /// <summary>A food collection of the user (role 2) as Extras > Sammlungen leaves it, with groups of the given names and designations.</summary>
+        private static int AnlegenSammlung(string name, params string[] gruppen)
+        {
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var sammlung = new LM_Sammlung { SammlungName = name, Besitzer_ID = 1, Typ = "L", Oeffentlich = true, Zeitstempel = DateTime.Now };
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = ctx.KontaktMenge.OfType<Benutzer>().Single(b => b.Kontakt_ID == 1), LM_Sammlung = sammlung });
+                for (int i = 0; i < gruppen.Length; i += 2)
+                    ctx.BLS_UntergruppeMenge.AddObject(new BLS_Untergruppe { LM_UgruppeName = gruppen[i], LM_UGruppe_Bez = gruppen[i + 1], LM_Hgruppe_ID = 21, LM_Sammlung = sammlung });
+                ctx.SaveChanges();
+                return sammlung.LM_Sammlung_ID;
+            }
+        }
+
+        /// <summary>Typed into a box of the form and left (the binding takes the text).</summary>
+        private static void Tippe(Form form, string box, string text)
+        {
+            TextBox feldBox = (TextBox)feld(form, box);
+            feldBox.Text = text;
+            feldBox.DataBindings[0].WriteValue();
+        }
+
+        [Fact]
+        public void Gruppen_speichert_eine_neue_Gruppe_auf_der_Datenbank_des_Schemaskripts()
+        {
+            int sammlung = AnlegenSammlung("I25 Vorrat");
+            NeuesHauptfenster();
+            BeantworteDialoge();
+            antworten["|Untergruppenverwaltung|"] = f =>
+            {
+                ((ComboBox)feld(f, "cb_sammlungstyp")).SelectedValue = sammlung;
+                Klicke(f, "Neu");
+                Tippe(f, "txt_Gruppenname", "Obst");
+                Tippe(f, "txt_Gruppenbez", "OB");
+                Klicke(f, "Speichern");
+                Klicke(f, "Schließen");
+            };
+            Menue("Extras", "Gruppen");
+            Assert.Contains(geschlosseneDialoge, d => d.Contains("Die Gruppe wurde erfolgreich gespeichert!"));
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                // under the main group that the schema script's reference rows hold for own groups
+                Assert.Equal("Obst/OB/21/&/Sonstige", ctx.BLS_UntergruppeMenge.Where(u => u.LM_Sammlung_ID == sammlung).ToList()
+                    .Select(u => u.LM_UgruppeName + "/" + u.LM_UGruppe_Bez + "/" + u.LM_Hgruppe_ID + "/" + u.BLS_HauptgruppeMenge.LM_HGruppe_Bez + "/" + u.BLS_HauptgruppeMenge.LM_HgruppeName).Single());
+        }
+
+        [Fact]
+        public void Gruppen_benennt_nach_einer_abgelehnten_doppelten_Gruppe_eine_vorhandene_um()
+        {
+            int sammlung = AnlegenSammlung("I25 Garten", "Gemüse", "GE", "Obst", "OB");
+            NeuesHauptfenster();
+            BeantworteDialoge();
+            antworten["|Untergruppenverwaltung|"] = f =>
+            {
+                ((ComboBox)feld(f, "cb_sammlungstyp")).SelectedValue = sammlung;
+                Klicke(f, "Neu");
+                Tippe(f, "txt_Gruppenname", "Obst");
+                Tippe(f, "txt_Gruppenbez", "OB");
+                Klicke(f, "Speichern");
+                // refused; the existing group chosen in the list and renamed
+                ListBox liste = (ListBox)feld(f, "lb_Gruppen");
+                liste.SelectedIndex = liste.FindStringExact("Obst");
+                Tippe(f, "txt_Gruppenname", "Obst und Beeren");
+                Klicke(f, "Speichern");
+                Klicke(f, "Schließen");
+            };
+            Menue("Extras", "Gruppen");
+            Assert.Contains(geschlosseneDialoge, d => d.Contains("Es ist bereits eine Gruppe mit diesem Namen vorhanden."));
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.Equal(new[] { "Gemüse", "Obst und Beeren" }, ctx.BLS_UntergruppeMenge.Where(u => u.LM_Sammlung_ID == sammlung).OrderBy(u => u.LM_UgruppeName).ToList().Select(u => u.LM_UgruppeName));
+        }
+
+        [Fact]
+        public void Sammlungen_speichert_nach_einer_abgelehnten_doppelten_Sammlung_und_Abbrechen_die_Aenderung_einer_vorhandenen()
+        {
+            int sammlung = AnlegenSammlung("I25 Vorräte");
+            NeuesHauptfenster();
+            BeantworteDialoge();
+            antworten["|Sammlungsverwaltung|"] = f =>
+            {
+                ((ComboBox)feld(f, "cb_sammlungstyp")).SelectedIndex = 0; // Lebensmittel
+                ((ListBox)feld(f, "lb_Sammlungen")).SelectedValue = sammlung;
+                Klicke(f, "Neu");
+                Tippe(f, "txt_Sammlungsname", "I25 Vorräte");
+                Klicke(f, "Speichern");
+                // refused; Abbrechen, then the existing collection's description changed and saved
+                Klicke(f, "Abbrechen");
+                Klicke(f, "Bearbeiten");
+                Tippe(f, "txt_Beschreibung", "für den Winter");
+                Klicke(f, "Speichern");
+                Klicke(f, "Schließen");
+            };
+            Menue("Extras", "Sammlungen");
+            Assert.Contains(geschlosseneDialoge, d => d.Contains("Es ist bereits eine Sammlung mit diesem Namen vorhanden."));
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.Equal("I25 Vorräte/für den Winter", ctx.LM_Sammlung.Where(l => l.SammlungName == "I25 Vorräte").ToList().Select(l => l.SammlungName + "/" + l.Bemerkung).Single());
         }
 
         [Fact]
@@ -411,6 +532,17 @@ namespace TELROBEX.ALLEVIO.Tests
             dialogSchliesser.Tick += (s, e) => gezeigt.AddRange(Application.OpenForms.Cast<Form>().Where(f => f.Modal));
             ((ToolStripMenuItem)feld(fenster, "menueExtras")).DropDownItems.Cast<ToolStripMenuItem>().Single(d => d.Text == "Kategorien externer Kontakte").PerformClick();
             Assert.True(Assert.Single(gezeigt.Distinct()).IsDisposed);
+        }
+
+        [Fact]
+        public void Merkmale_mit_Schliessen_geschlossen_laesst_das_Hauptfenster_bedienbar()
+        {
+            NeuesHauptfenster();
+            BeantworteDialoge();
+            antworten["|Merkmalverwaltung|"] = f => Klicke(f, "Schließen");
+            Menue("Extras", "Merkmale");
+            Assert.Contains(geschlosseneDialoge, d => d.Contains("|Merkmalverwaltung|"));
+            Assert.True(fenster.Enabled);
         }
 
         #endregion
