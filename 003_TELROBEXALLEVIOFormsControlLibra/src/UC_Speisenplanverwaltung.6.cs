@@ -11,7 +11,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 {
     /// <summary>
     /// Laden, Neuanlage und Speichern eines Speisenplans. Zeile 0 des Grids ist die Referenzzeile (wird nicht gespeichert),
-    /// jede weitere Zeile wird als SP_Aufbau mit Position = Zeilenindex und SP_Aufbau_Parent_ID = Zeilenindex der Summenzeile gespeichert.
+    /// jede weitere Zeile wird als SP_Aufbau mit Position = Zeilenindex und SP_Aufbau_Parent_ID = Zeilenindex der Überschrift ihres Blocks gespeichert
+    /// (eine Überschrift und ihre Summenzeile stehen unter der umgebenden Überschrift, die Gesamtsumme ist Überschrift und Summe zugleich).
     /// </summary>
     public partial class UC_Speisenplanverwaltung : UC_Vorlage
     {
@@ -118,13 +119,22 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         /// <summary>
         /// Baut das Grid aus den Aufbauzeilen auf: erst die Referenzzeile, dann jede Zeile ohne Auswahl (damit das Grid keine
         /// Eltern errät), danach werden die Elternverweise aus SP_Aufbau_Parent_ID gesetzt und die Lebensmittel in alle Summen gerechnet.
+        /// Überschriftszeilen mit demselben Elternteil folgen als Überschrift, Summe, Überschrift, Summe aufeinander; eine Überschrift ohne
+        /// folgende Summe (die Gesamtsumme) ist ihre eigene Summe.
         /// </summary>
         private void ladeZeilen(List<SP_Aufbau> zeilen)
         {
             gv_Speisenplan.activeGridRows.Clear();
             gv_Speisenplan.ClearSelection();
             gv_Speisenplan.addDachReferenz("Referenzwerte", null);
-            HashSet<int> summenPositionen = new HashSet<int>(zeilen.Select(z => z.SP_Aufbau_Parent_ID));
+            Dictionary<int, SP_Aufbau> summeZu = new Dictionary<int, SP_Aufbau>();
+            foreach (List<SP_Aufbau_Kommentar> geschwister in zeilen.OfType<SP_Aufbau_Kommentar>().Where(k => k.istUeberschrift).GroupBy(k => k.SP_Aufbau_Parent_ID).Select(g => g.ToList()))
+            {
+                for (int i = 0; i < geschwister.Count; i += 2)
+                {
+                    summeZu[geschwister[i].Position] = geschwister[Math.Min(i + 1, geschwister.Count - 1)];
+                }
+            }
             foreach (SP_Aufbau aufbau in zeilen)
             {
                 gv_Speisenplan.ClearSelection();
@@ -154,17 +164,17 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         Color.FromArgb(kommentar.Hintergrund_R, kommentar.Hintergrund_G, kommentar.Hintergrund_B),
                         Color.FromArgb(kommentar.Vordergrund_R, kommentar.Vordergrund_G, kommentar.Vordergrund_B));
                     agr.IstUeberschrift = kommentar.istUeberschrift;
-                    agr.IstSummenzeile = summenPositionen.Contains(kommentar.Position);
+                    agr.IstSummenzeile = summeZu.ContainsValue(kommentar);
                     agr.ZeilenTyp = kommentar.Zeilentyp == 0 ? (Sonderzeile.Typ?)null : (Sonderzeile.Typ)kommentar.Zeilentyp;
                     agr.AnteilTageszufuhr = kommentar.AnteilTageszufuhr;
                 }
             }
             for (int index = 0; index < zeilen.Count; index++)
             {
-                int parent = zeilen[index].SP_Aufbau_Parent_ID;
-                if (parent > 0 && parent < gv_Speisenplan.Rows.Count)
+                SP_Aufbau summe;
+                if ((summeZu.TryGetValue(zeilen[index].Position, out summe) || summeZu.TryGetValue(zeilen[index].SP_Aufbau_Parent_ID, out summe)) && summe != zeilen[index])
                 {
-                    gv_Speisenplan.Rows[index + 1].Tag = gv_Speisenplan.Rows[parent];
+                    gv_Speisenplan.Rows[index + 1].Tag = gv_Speisenplan.Rows[zeilen.IndexOf(summe) + 1];
                 }
             }
             foreach (DataGridViewRow row in gv_Speisenplan.Rows)
@@ -185,7 +195,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         private SP_Aufbau gibAufbau(DataGridViewRow row)
         {
             ActiveGrid.ActiveGridRow agr = (ActiveGrid.ActiveGridRow)row.DataBoundItem;
-            int parent = row.Tag == null ? 0 : ((DataGridViewRow)row.Tag).Index;
+            DataGridViewRow summe = agr.IstUeberschrift && !agr.IstSummenzeile && row.Tag != null ? (DataGridViewRow)((DataGridViewRow)row.Tag).Tag : (DataGridViewRow)row.Tag;
+            DataGridViewRow ueberschrift = gv_Speisenplan.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Tag == summe && ((ActiveGrid.ActiveGridRow)r.DataBoundItem).IstUeberschrift && !((ActiveGrid.ActiveGridRow)r.DataBoundItem).IstSummenzeile);
+            int parent = summe == null ? 0 : (ueberschrift ?? summe).Index;
             if (agr.LM_ID.HasValue && agr.LMO_ID.HasValue)
             {
                 return new SP_Aufbau_LebensmittelOverride { LM_ID = agr.LM_ID.Value, LMO_ID = agr.LMO_ID.Value, Menge = agr.Menge, Position = row.Index, SP_Aufbau_Parent_ID = parent };

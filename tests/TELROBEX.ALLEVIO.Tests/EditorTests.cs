@@ -1,11 +1,14 @@
 // Tests of the editors of part 003 on the grids of part 005: a day, a meal, a food and a recipe added to a menu plan land in their
-// blocks and count in their sums, a food added to a recipe lands after the marked row, a new recipe is saved, the food editor shows a food's nutrients.
+// blocks and count in their sums (a saved lunch reaches the canteen document), a food added to a recipe lands after the marked row, a new recipe is saved, the food editor shows a food's nutrients.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DocumentFormat.OpenXml.Packaging;
 using TELROBEX.ALLEVIO.DB_Access;
 using TELROBEX.ALLEVIO.FormsControlLibrary;
+using TELROBEX.ALLEVIO.ImportExport;
 using TELROBEX.ALLEVIO.Lib;
 using TELROBEX.ALLEVIO.TELROBEXSystem;
 using Xunit;
@@ -26,7 +29,8 @@ namespace TELROBEX.ALLEVIO.Tests
             {
                 var admin = ctx.KontaktMenge.OfType<Benutzer>().First(b => b.Kontakt_ID == 1);
                 var bls = ctx.LM_Sammlung.First(s => s.Typ == "B");
-                ctx.LM_Sammlung.AddObject(new LM_Sammlung { SammlungName = "Wochenpläne", Besitzer_ID = 1, Typ = "S", Oeffentlich = true, Zeitstempel = DateTime.Now });
+                var wochenplaene = new LM_Sammlung { SammlungName = "Wochenpläne", Besitzer_ID = 1, Typ = "S", Oeffentlich = true, Zeitstempel = DateTime.Now };
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, LM_Sammlung = wochenplaene });
                 var rezepte = new LM_Sammlung { SammlungName = "Salate", Besitzer_ID = 1, Typ = "R", Oeffentlich = true, Zeitstempel = DateTime.Now };
                 ctx.Benutzer_RollenMenge.AddObject(new Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, LM_Sammlung = rezepte });
                 var portion = ctx.GP_Einheit.First();
@@ -103,6 +107,48 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.Equal(new[] { "3 Montag Tag", "5 Frühstück Mahlzeit", "7 Summe Frühstück Mahlzeit", "8 Summe Montag Tag" },
                     Zeilen(grid, (r, z) => z.ZeilenTyp).Where(z => z.EndsWith(" Tag") || z.EndsWith(" Mahlzeit")));
             }
+        }
+
+        [Fact]
+        public void MittagessenEinesImEditorGespeichertenPlansStehtMitSeinerEnergieImMenueplanDerKantine()
+        {
+            int sp_ID;
+            var klient = new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1, Rollen_ID = 2 };
+            using (var plan = new UC_Speisenplanverwaltung(ALLEVIO_SQL_DatabaseEntities.New(), klient))
+            using (Form form = Zeigen(plan))
+            {
+                plan.neuer_Speisenplan();
+                ((ActiveGrid)plan.Controls.Find("gv_Speisenplan", true).Single()).selectRow(1);
+                plan.einfuegen_DataObject(new DataObject(new Sonderzeile(0, Sonderzeile.Typ.Tag, "Montag")));
+                plan.einfuegen_DataObject(new DataObject(new Sonderzeile(0, Sonderzeile.Typ.Mahlzeit, "Mittagessen")));
+                plan.einfuegen_Lebensmittel(Kopie(birneID, "Birne"));
+                // a week's plan in the collection the user holds a role in, as chosen under 'Sammlung' and 'Dauer (Tage)'
+                using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                    plan.Speisenplan.Sammlungs_ID = ctx.LM_Sammlung.Single(s => s.SammlungName == "Wochenpläne").LM_Sammlung_ID;
+                plan.Speisenplan.Dauer_Tage = 5;
+                Assert.True(plan.speichern_Daten());
+                sp_ID = plan.Sp_id;
+            }
+            // Auswertung > Menüplan (Kantine) with a template of Monday's lunch and the plan as line 1
+            string ordner = Path.Combine(Path.GetTempPath(), "Kantine-" + Guid.NewGuid());
+            string pfad = TELROBEXSystem.Properties.Settings.Default.Rezept_SpeisenplanPfad, temp = Environment.GetEnvironmentVariable("Temp");
+            TELROBEXSystem.Properties.Settings.Default.Rezept_SpeisenplanPfad = Directory.CreateDirectory(ordner).FullName;
+            Environment.SetEnvironmentVariable("Temp", Path.GetTempPath()); // as the start sets it
+            int vorlage = DokumentVorlagen_Import.import("Kantine.docx", LibDatenbankTests.Docx(Path.Combine(ordner, "Kantine.docx"), "{<[Mittag-1-1-1]>} {<[Gcal-1-1]>}"), "P", true, false, 1);
+            using (var dialog = new Kantinenplan_Auswahl(ALLEVIO_SQL_DatabaseEntities.New(), klient))
+            {
+                dialog.Show();
+                ((ComboBox)dialog.Controls.Find("cbVorlagen", true).Single()).SelectedValue = vorlage;
+                ((ComboBox)dialog.Controls.Find("cbMenue1", true).Single()).SelectedValue = sp_ID;
+                // the written document is then opened with the desktop's program for it, which Mono here has none of
+                try { ((Button)dialog.Controls.Find("btnUebernehmen", true).Single()).PerformClick(); }
+                catch (System.ComponentModel.Win32Exception) { }
+            }
+            TELROBEXSystem.Properties.Settings.Default.Rezept_SpeisenplanPfad = pfad;
+            Environment.SetEnvironmentVariable("Temp", temp);
+            using (WordprocessingDocument dokument = WordprocessingDocument.Open(Directory.GetFiles(ordner, "Menueplan_*.docx").Single(), false))
+                Assert.Equal(string.Format("Birne Energie {0:#0.0} kcal", 90.0), dokument.MainDocumentPart.Document.Body.InnerText);
+            Directory.Delete(ordner, true);
         }
 
         [Fact]

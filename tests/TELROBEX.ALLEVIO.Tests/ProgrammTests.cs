@@ -540,6 +540,39 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
+        public void Speisenplan_aus_dem_Verzehrprotokoll_zeigt_im_Editor_seine_Zeilen_unter_der_Gesamtsumme()
+        {
+            AnlegenSammlungen("I26 Protokoll");
+            int klientId = AnlegenKlient("Planprotokoll");
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var bls = ctx.LM_Sammlung.First(s => s.Typ == "B");
+                var ug = new BLS_Untergruppe { LM_UgruppeName = "Linsen", LM_UGruppe_Bez = "L1", LM_Sammlung = bls,
+                    BLS_HauptgruppeMenge = new BLS_Hauptgruppe { LM_HgruppeName = "Suppen", LM_HGruppe_Bez = "L", LM_Sammlung_ID = bls.LM_Sammlung_ID } };
+                var suppe = new BLS_LM_Inhaltstoffe { LM_Schluessel = "L260000", LM_Name = "Linsensuppe", LM_Sammlung = bls, BLS_UntergruppeMenge = ug, GP = 300, GP_Einheit = ctx.GP_Einheit.First(), GCAL = 80 };
+                // the protocol's heading and food, and what was eaten on Monday of the shown week
+                ctx.VP_Vorlage.AddObject(new VP_Vorlage_Kommentar { Klient_ID = klientId, Text = "Mittagessen", istUeberschrift = true, Position = 1, istAktiv = true });
+                ctx.VP_Vorlage.AddObject(new VP_Vorlage_Lebensmittel { Klient_ID = klientId, BLS_LebensmittelMenge = suppe, Position = 2, istAktiv = true });
+                ctx.VP_Aufbau.AddObject(new VP_Aufbau { Klient_ID = klientId, BLS_LebensmittelMenge = suppe, Menge = 300, Datum = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7)) });
+                ctx.SaveChanges();
+            }
+            NeuesHauptfenster();
+            OeffneKlientUeberSuche("Planprotokoll");
+            fenster.zeigeSeite(fenster.Verzehrsprotokoll);
+            BeantworteDialoge();
+            antworten["|Verzehrprotokoll_Zu_SpeisenplanZeitraum|"] = f => { ((TextBox)feld(f, "txt_Eingabe")).Text = "I26 Protokollplan"; Klicke(f, "Übernehmen"); };
+            Klicke("Speisenplan aus Verzehrprotokol");
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                fenster.SpeisenplanSuche.SpeisenplanSucheFunctionPointer.DynamicInvoke(ctx.Speisenplan.Single(p => p.Name == "I26 Protokollplan").SP_ID);
+            ActiveGrid grid = (ActiveGrid)fenster.Speisenplanverwaltung.Controls.Find("gv_Speisenplan", true).Single();
+            // each row with its parent row; the total is its own sum and holds the soup's 240 kcal
+            Assert.Equal(new[] { "Referenzwerte -", "Gesamtsumme -", "Mittagessen 1", "Linsensuppe 1" },
+                grid.Rows.Cast<DataGridViewRow>().Select(r => ((ActiveGrid.ActiveGridRow)r.DataBoundItem).Bezeichnung + " " + (r.Tag == null ? "-" : ((DataGridViewRow)r.Tag).Index.ToString())));
+            Assert.True(((ActiveGrid.ActiveGridRow)grid.Rows[1].DataBoundItem).IstSummenzeile);
+            Assert.Equal(240, ((ActiveGrid.ActiveGridRow)grid.Rows[1].DataBoundItem).GCAL);
+        }
+
+        [Fact]
         public void Sitzungsprotokoll_ohne_Vorlage_meldet_die_fehlende_Vorlage()
         {
             AnlegenKlient("Sitzende");

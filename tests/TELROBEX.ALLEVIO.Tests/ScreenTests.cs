@@ -164,8 +164,8 @@ namespace TELROBEX.ALLEVIO.Tests
             {
                 var speisenplan = new Speisenplan { Name = "Woche 1", Sammlungs_ID = sammlungID, Zeitstempel = DateTime.Now, PersonenAnzahl = 1, Dauer_Tage = 1, Verpflegung_ID = 1 };
                 speisenplan.SP_Aufbau.Add(new SP_Aufbau_Kommentar { Text = "Gesamtsumme", istUeberschrift = true, Position = 1, SP_Aufbau_Parent_ID = 0 });
-                speisenplan.SP_Aufbau.Add(new SP_Aufbau_Kommentar { Text = "Montag", istUeberschrift = true, Zeilentyp = (int)Sonderzeile.Typ.Tag, Position = 2, SP_Aufbau_Parent_ID = 4 });
-                speisenplan.SP_Aufbau.Add(new SP_Aufbau_Lebensmittel { LM_ID = rezeptID, Menge = 300, Position = 3, SP_Aufbau_Parent_ID = 4 });
+                speisenplan.SP_Aufbau.Add(new SP_Aufbau_Kommentar { Text = "Montag", istUeberschrift = true, Zeilentyp = (int)Sonderzeile.Typ.Tag, Position = 2, SP_Aufbau_Parent_ID = 1 });
+                speisenplan.SP_Aufbau.Add(new SP_Aufbau_Lebensmittel { LM_ID = rezeptID, Menge = 300, Position = 3, SP_Aufbau_Parent_ID = 2 });
                 speisenplan.SP_Aufbau.Add(new SP_Aufbau_Kommentar { Text = "Summe Montag", istUeberschrift = true, Zeilentyp = (int)Sonderzeile.Typ.Tag, Position = 4, SP_Aufbau_Parent_ID = 1 });
                 ctx.Speisenplan.AddObject(speisenplan);
                 ctx.SaveChanges();
