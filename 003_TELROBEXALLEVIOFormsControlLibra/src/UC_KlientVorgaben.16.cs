@@ -40,6 +40,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 geschlecht = klient.IstMaennlich ? "m" : "w";
                 cbProteinvorgabe_Ueberwachen.Checked = klient.Proteinvorgabe_Ueberwachen;
                 cbProteinvorgabe_Ueberwachen.ForeColor = klient.Proteinvorgabe_Ueberwachen ? System.Drawing.Color.Green : System.Drawing.Color.Red;
+                // die Diäten des Klienten (Kategorien 22 und 2), wie speichernAttribute sie aus der Liste speichert
+                uC_AuswahlListeDiaet.Items.Clear();
+                uC_AuswahlListeDiaet.Items.AddRange(contextVorgaben.Klient_AttributMenge.Where(a => a.Kontakt_ID == kontakt_ID && (a.AttributMenge.Kategorie_ID == 22 || a.AttributMenge.Kategorie_ID == 2)).Select(a => a.AttributMenge.Attributname).ToArray());
 
                 vorgaben = contextVorgaben.Klient_Energievorgaben.Where(vg => vg.Klient_ID == kontakt_ID && vg.Klient_Auswertungsdatum <= datum).OrderByDescending(vg => vg.Klient_Auswertungsdatum).FirstOrDefault();
                 kinder = contextVorgaben.KontaktMenge_Kind.Where(k => k.Kontakt_ID == kontakt_ID).FirstOrDefault();

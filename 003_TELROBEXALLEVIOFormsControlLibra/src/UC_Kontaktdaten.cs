@@ -179,9 +179,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
                 checked_ok = this.validiereControls(this);
 
-                // Existing clients refresh the page at once. New clients are refreshed only after
-                // saving.
-                if (!neudaten)
+                // Existing clients refresh the page at once, and only when the check passed. New
+                // clients are refreshed only after saving.
+                if (!neudaten && checked_ok)
                 {
                     if (!aktualisierungen.Contains(Aktualisieren.Klientdaten))
                         aktualisierungen.Add(Aktualisieren.Klientdaten);
@@ -291,6 +291,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             aktualisiereSeiteFunctionPointer = this.AktualisiereSeiteFunctionPointer
                         };
                         grundparameter.ShowDialog(this.uc_KlientVorgabe);
+                        grundparameter.Dispose();
                     }
 
                     if (aktualisierungen.Contains(Aktualisieren.Klientdaten) == false)

@@ -397,6 +397,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 sammlung_ID = Convert.ToInt32(form.cbSammlungen.SelectedValue);
             }
 
+            form.Dispose();
             return ret;
         }
 

@@ -449,6 +449,43 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
+        public void Grundparameter_eines_neuen_Klienten_werden_nach_dem_Speichern_freigegeben()
+        {
+            NeuesHauptfenster();
+            BeantworteDialoge();
+            Form grundparameter = null;
+            antworten["|Grundparameter|"] = f =>
+            {
+                grundparameter = f;
+                ((TextBox)feld(f, "txt_Gewicht")).Text = "68";
+                ((TextBox)feld(f, "txt_Groesse")).Text = "170";
+                ((TextBox)feld(f, "txt_PAL")).Text = "1,4";
+                Klicke(f, "Speichern");
+            };
+            Menue("Datei", "Neuer Klient");
+            ((TextBox)feld(fenster.Kontaktdaten, "txtNachname")).Text = "Freigegebene";
+            fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+            // disposed here, not later by Mono's finalizer thread (where its date picker ended the program)
+            Assert.True(grundparameter.IsDisposed);
+        }
+
+        [Fact]
+        public void Geleerter_Nachname_wird_abgelehnt_und_nicht_gespeichert()
+        {
+            int klientId = AnlegenKlient("Namensfrau");
+            NeuesHauptfenster();
+            OeffneKlientUeberSuche("Namensfrau");
+            TextBox nachname = (TextBox)feld(fenster.Kontaktdaten, "txtNachname");
+            nachname.Text = string.Empty;
+            nachname.DataBindings[0].WriteValue(); // as on leaving the box
+            fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+            Assert.Equal("Dies ist kein gültiger Nachname.", ((ErrorProvider)feld(fenster.Kontaktdaten, "errorProvider_Kontaktdaten")).GetError(nachname));
+            // the pages were not refreshed, so the targets screen saved nothing of the refused client
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.Equal("Namensfrau", ctx.KontaktMenge.OfType<Klient>().Single(k => k.Kontakt_ID == klientId).Nachname);
+        }
+
+        [Fact]
         public void Klientensuche_nimmt_nur_gewaehlte_Merkmale_in_den_Filter()
         {
             NeuesHauptfenster();
@@ -537,6 +574,19 @@ namespace TELROBEX.ALLEVIO.Tests
             // "VP exportieren" and the plan analyses read the schema chosen on the analysis page, which was never shown
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
                 Assert.Equal(Queries.gibAnzeigeOptionen(ctx, SystemVariablen.Benutzer_ID).Standardtabellenschema, fenster.Analyse.SchemaID);
+        }
+
+        [Fact]
+        public void Zeitraum_des_Speisenplans_aus_dem_Verzehrprotokoll_wird_nach_dem_Schliessen_freigegeben()
+        {
+            AnlegenKlient("Zeitraeumerin");
+            NeuesHauptfenster();
+            OeffneKlientUeberSuche("Zeitraeumerin");
+            fenster.zeigeSeite(fenster.Verzehrsprotokoll);
+            List<Form> gezeigt = new List<Form>();
+            dialogSchliesser.Tick += (s, e) => gezeigt.AddRange(Application.OpenForms.Cast<Form>().Where(f => f.Modal));
+            fenster.Verzehrsprotokoll.verzehrZuSpeisenplan(); // as the tool-strip button "Speisenplan aus Verzehrprotokol"
+            Assert.True(Assert.Single(gezeigt.Distinct()).IsDisposed);
         }
 
         [Fact]

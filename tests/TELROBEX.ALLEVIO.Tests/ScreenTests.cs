@@ -364,6 +364,32 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
+        public void DiaetlisteZeigtUndSpeichertNurDieDiaetenDesGezeigtenKlienten()
+        {
+            int mitDiaet = NeueKlientin("Purinarme"), ohneDiaet = NeueKlientin("Diaetlose");
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                // eine Diät, wie Vorgaben sie für die erste Klientin gespeichert haben
+                ctx.Klient_AttributMenge.AddObject(new Klient_Attribut { Kontakt_ID = mitDiaet, AttributMenge = new Attribut { Attributname = "Purinarm", Attributschluessel = 220000, Kategorie_ID = 22 } });
+                ctx.SaveChanges();
+            }
+            var klientContext = Klient();
+            klientContext.Kontakt_ID = mitDiaet;
+            using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New(), klientContext))
+            using (Form form = Zeigen(vorgaben))
+            {
+                var diaetliste = Steuerelement<UC_AuswahlListe>(vorgaben, "uC_AuswahlListeDiaet");
+                Assert.Equal(new[] { "Purinarm" }, diaetliste.Items.Cast<string>());
+                // die nächste Klientin, wie die Suche sie öffnet und die Seite Vorgaben sie zeigt (und speichert)
+                klientContext.Kontakt_ID = ohneDiaet;
+                vorgaben.zeigeVorgaben();
+                Assert.Empty(diaetliste.Items);
+            }
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.Equal(new int?[] { mitDiaet }, ctx.Klient_AttributMenge.Where(a => a.AttributMenge.Attributname == "Purinarm").Select(a => a.Kontakt_ID).ToArray());
+        }
+
+        [Fact]
         public void EigenerRuheenergieverbrauchWirdInEinerNeuenSeiteWiederGezeigt()
         {
             var klientContext = Klient();
