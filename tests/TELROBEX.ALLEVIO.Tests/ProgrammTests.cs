@@ -581,6 +581,43 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
+        public void Grundparameter_eines_neuen_Klienten_werden_nach_dem_Speichern_freigegeben()
+        {
+            NeuesHauptfenster();
+            BeantworteDialoge();
+            Form grundparameter = null;
+            antworten["|Grundparameter|"] = f =>
+            {
+                grundparameter = f;
+                ((TextBox)feld(f, "txt_Gewicht")).Text = "68";
+                ((TextBox)feld(f, "txt_Groesse")).Text = "170";
+                ((TextBox)feld(f, "txt_PAL")).Text = "1,4";
+                Klicke(f, "Speichern");
+            };
+            Menue("Datei", "Neuer Klient");
+            ((TextBox)feld(fenster.Kontaktdaten, "txtNachname")).Text = "Freigegebene";
+            fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+            // disposed here, not later by Mono's finalizer thread (where its date picker ended the program)
+            Assert.True(grundparameter.IsDisposed);
+        }
+
+        [Fact]
+        public void Geleerter_Nachname_wird_abgelehnt_und_nicht_gespeichert()
+        {
+            int klientId = AnlegenKlient("Namensfrau");
+            NeuesHauptfenster();
+            OeffneKlientUeberSuche("Namensfrau");
+            TextBox nachname = (TextBox)feld(fenster.Kontaktdaten, "txtNachname");
+            nachname.Text = string.Empty;
+            nachname.DataBindings[0].WriteValue(); // as on leaving the box
+            fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+            Assert.Equal("Dies ist kein gültiger Nachname.", ((ErrorProvider)feld(fenster.Kontaktdaten, "errorProvider_Kontaktdaten")).GetError(nachname));
+            // the pages were not refreshed, so the targets screen saved nothing of the refused client
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.Equal("Namensfrau", ctx.KontaktMenge.OfType<Klient>().Single(k => k.Kontakt_ID == klientId).Nachname);
+        }
+
+        [Fact]
         public void Klientensuche_nimmt_nur_gewaehlte_Merkmale_in_den_Filter()
         {
             NeuesHauptfenster();
@@ -692,8 +729,10 @@ namespace TELROBEX.ALLEVIO.Tests
             OeffneKlientUeberSuche("Planprotokoll");
             fenster.zeigeSeite(fenster.Verzehrsprotokoll);
             BeantworteDialoge();
-            antworten["|Verzehrprotokoll_Zu_SpeisenplanZeitraum|"] = f => { ((TextBox)feld(f, "txt_Eingabe")).Text = "I26 Protokollplan"; Klicke(f, "Übernehmen"); };
+            Form zeitraum = null;
+            antworten["|Verzehrprotokoll_Zu_SpeisenplanZeitraum|"] = f => { zeitraum = f; ((TextBox)feld(f, "txt_Eingabe")).Text = "I26 Protokollplan"; Klicke(f, "Übernehmen"); };
             Klicke("Speisenplan aus Verzehrprotokol");
+            Assert.True(zeitraum.IsDisposed); // the period dialog holds a date picker: released after it closed
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
                 fenster.SpeisenplanSuche.SpeisenplanSucheFunctionPointer.DynamicInvoke(ctx.Speisenplan.Single(p => p.Name == "I26 Protokollplan").SP_ID);
             ActiveGrid grid = (ActiveGrid)fenster.Speisenplanverwaltung.Controls.Find("gv_Speisenplan", true).Single();
