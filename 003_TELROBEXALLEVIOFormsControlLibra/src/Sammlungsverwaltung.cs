@@ -31,6 +31,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         private bool mCanSave;
 
         private List<LM_Sammlung> mLM_SammlungList;
+        private object angezeigteSammlung;
 
         #endregion
 
@@ -365,6 +366,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             hauptgruppe = new BLS_Hauptgruppe() { LM_HGruppe_Bez = "&", LM_HgruppeName = "Sonstige " + txt_Sammlungsname.Text } ;     // Hauptgruppe wird mit "Sonstige" und dem Sammlungsnamen definiert
 
             this.neuerDatensatz = true;
+            this.angezeigteSammlung = this.bindingSource_Sammlung.DataSource;
             this.bindingSource_Sammlung.DataSource = lm_sammlung;
             setElementeFuerBearbeitung();
             this.txt_Sammlungsname.Focus();
@@ -372,9 +374,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
         private void btn_Abbrechen_Click(object sender, EventArgs e)
         {
-            // A new record is given up and the list's collection shown again, so the next save is that one's.
+            // A new record is given up and the collection shown before Neu shown again, so the next
+            // save is that one's (under Mono the list has no selected item after a save or a type change).
+            if (this.neuerDatensatz)
+                this.bindingSource_Sammlung.DataSource = angezeigteSammlung;
             this.neuerDatensatz = false;
-            lb_Sammlungen_SelectedIndexChanged(sender, e);
             setElementeFuerAnzeige();
         }
 

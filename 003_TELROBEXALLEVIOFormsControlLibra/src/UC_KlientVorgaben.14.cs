@@ -213,7 +213,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         private void tabControl1_Deselecting(object sender, TabControlCancelEventArgs e)
         {
             //Es müssen die Logikchecks der alten Daten erfolgen, um die Werte für die Algorithmen der Folgeseiten bereitzustellen zu können. 
-            if (pruefen_Daten(tabControl1.SelectedTab.Name) == false)
+            // Mono raises Deselecting with no page selected when a page before the selected one is removed: nothing to check.
+            if (tabControl1.SelectedTab != null && pruefen_Daten(tabControl1.SelectedTab.Name) == false)
             {
                 DialogResult button = MessageBox.Show("Die eingegebenen Daten sind unvollständig oder fehlerhaft. Möchten Sie diese korrigieren?", "Hinweis", MessageBoxButtons.YesNo, MessageBoxIcon.Hand);
                 if (button == DialogResult.Yes)

@@ -14,8 +14,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
 
         public void zeige_Referenzwerte(bool EigeneVorgabenLaden) {
             dictReferenzwerte.Clear();
-            // Without both weight and age nothing is recalculated and the grid and context keep
-            // their previous rows, although dictReferenzwerte has already been emptied.
+            // Without both weight and age nothing is recalculated and the grid and context are
+            // emptied, so no rows of the client shown before remain.
             if (parametertab.ContainsKey(ParEnum.P_Allg_Körpergewicht_kg) && parametertab.ContainsKey(ParEnum.P_Allg_Alter_Jahr)) { 
                 // Clearing only when own values are reloaded; a plain refresh keeps diets and own
                 // values already held in verzehrvorgaben.
@@ -108,6 +108,13 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
                 // visible there without reassignment.
                 klientContext.DictReferenzen=dictKlientContextReferenzwerte;
                 klientContext.DictGrenzwerte=dictKlientContextGrenzwerte;
+            }
+            else
+            {
+                verzehrvorgaben.Clear();
+                gv_Referenzwerte.Rows.Clear();
+                dictKlientContextGrenzwerte.Clear();
+                dictKlientContextReferenzwerte.Clear();
             }
         }
 

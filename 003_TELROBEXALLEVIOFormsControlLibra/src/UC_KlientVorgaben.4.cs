@@ -48,35 +48,38 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             bool warSenior = dtp_Value >= klient.Geburtstag.AddYears(18);
 
             // Each value is attempted even after an earlier one fails; success only records that
-            // something was not saved.
-            if (!wertEintragen(ParEnum.P_Allg_Körpergröße_cm,
+            // something was not saved. Without weight or height (basic parameters not entered) no
+            // parameter is written, as speichern_Energievorgaben writes no energy targets then.
+            bool ohneGrundparameter = gridRow[VorgabenEnum.Gewicht].Cells[ES_Wert.Index].Value.ToString() == string.Empty
+                || gridRow[VorgabenEnum.Körpergröße].Cells[ES_Wert.Index].Value.ToString() == string.Empty;
+            if (!ohneGrundparameter && !wertEintragen(ParEnum.P_Allg_Körpergröße_cm,
                     dtp_Value,
                     Convert.ToDouble(gridRow[VorgabenEnum.Körpergröße].Cells[ES_Wert.Index].Value)))
                 success = false;
 
-            if (!wertEintragen(ParEnum.P_Allg_Körpergewicht_kg,
+            if (!ohneGrundparameter && !wertEintragen(ParEnum.P_Allg_Körpergewicht_kg,
                    dtp_Value,
                    Convert.ToDouble(gridRow[VorgabenEnum.Gewicht].Cells[ES_Wert.Index].Value)))
                 success = false;
 
             // BMI is stored only when the date is on or after the 18th birthday.
-            if (warSenior && !wertEintragen(ParEnum.P_Allg_BMI,
+            if (!ohneGrundparameter && warSenior && !wertEintragen(ParEnum.P_Allg_BMI,
                    dtp_Value,
                    Convert.ToDouble(gridRow[VorgabenEnum.BMI].Cells[ES_Wert.Index].Value)))
                 success = false;
 
             // PAL is skipped while the date falls inside the first year of life.
-            if (!warSaug && !wertEintragen(ParEnum.P_Allg_PAL,
+            if (!ohneGrundparameter && !warSaug && !wertEintragen(ParEnum.P_Allg_PAL,
                    dtp_Value,
                    Convert.ToDouble(gridRow[VorgabenEnum.PAL].Cells[ES_Wert.Index].Value)))
                 success = false;
 
-            if (!wertEintragen(ParEnum.Tagesenergieumsatz_kcal,
+            if (!ohneGrundparameter && !wertEintragen(ParEnum.Tagesenergieumsatz_kcal,
                    dtp_Value,
                    Convert.ToDouble(gridRow[VorgabenEnum.Energierichtwert_kcal].Cells[ES_Wert.Index].Value)))
                 success = false;
 
-            if (!wertEintragen(ParEnum.P_Allg_Ziel_Energierichtwert_kcal,
+            if (!ohneGrundparameter && !wertEintragen(ParEnum.P_Allg_Ziel_Energierichtwert_kcal,
                    dtp_Value,
                    Convert.ToDouble(gridRow[VorgabenEnum.Zielenergierichtwert_kcal].Cells[ES_Wert.Index].Value)))
                 success = false;

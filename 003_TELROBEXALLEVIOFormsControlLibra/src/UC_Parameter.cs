@@ -593,9 +593,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     .Where(k => k.Kontakt_ID == klientContext.Kontakt_ID)
                     .FirstOrDefault();
 
-            // These casts expect age and PAL value to be present in the client's parameter table.
+            // The age is always in the client's parameter table; a PAL value not entered yet
+            // (basic parameters not entered) looks up the reference values without one.
             alter = (Int32)klientContext.ParaTab[ParEnum.P_Allg_Alter_Jahr];
-            pal = (Double?)klientContext.ParaTab[ParEnum.P_Allg_PAL];
+            pal = klientContext.ParaTab.ContainsKey(ParEnum.P_Allg_PAL) ? (Double?)klientContext.ParaTab[ParEnum.P_Allg_PAL] : null;
 
             String kennung = ((Parameter)cb_Parameter.SelectedItem).Kennung;
 

@@ -96,7 +96,7 @@ namespace TELROBEX.ALLEVIO
             };
             eintrag(menueDatei, "Beenden", Close);
 
-            eintrag(menueAuswertung, "Referenzwerte zum Datum", () =>
+            ToolStripMenuItem referenzwerteZumDatum = eintrag(menueAuswertung, "Referenzwerte zum Datum", () =>
             {
                 Dictionary<string, double> referenzwerte = null;
                 DateTime bezugsdatum = DateTime.Today;
@@ -106,6 +106,9 @@ namespace TELROBEX.ALLEVIO
                 klientContext.DictReferenzen = referenzwerte;
                 zeigeSeite(Analyse);
             });
+            // die Referenzwerte eines Klienten: erst mit einem geöffneten Klienten
+            referenzwerteZumDatum.Enabled = false;
+            klientSeitenMenue.Add(referenzwerteZumDatum);
             eintrag(menueAuswertung, "Analyse Speisenplan nach Excel", () =>
             {
                 string ausgabe = Path.Combine(Settings.Default.DokumentenPfad, "Analyse.xlsx");
@@ -144,7 +147,13 @@ namespace TELROBEX.ALLEVIO
             });
             eintrag(menueExtras, "Anzeige-Optionen", () => zeigeDialog(new Anzeige_Optionen(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer }));
             eintrag(menueExtras, "Merkmale", () => zeigeDialog(new Merkmalverwaltung(context) { AktualisiereSeiteFunctionPointer = aktualisierePointer }));
-            eintrag(menueExtras, "Sammlungen", () => zeigeDialog(new Sammlungsverwaltung(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer }));
+            eintrag(menueExtras, "Sammlungen", () =>
+            {
+                // wie die Inhaltsstoff-Schemata mit der ersten Auswahl gezeigt: den Lebensmittelsammlungen
+                Sammlungsverwaltung sammlungen = new Sammlungsverwaltung(context, klientContext) { aktualisiereSeiteFunctionPointer = aktualisierePointer };
+                sammlungen.zeigeSammlung("L");
+                zeigeDialog(sammlungen);
+            });
             eintrag(menueExtras, "Gruppen", () =>
             {
                 // der Dialog zeigt die Gruppen der freien Sammlungen des Benutzers und braucht eine davon

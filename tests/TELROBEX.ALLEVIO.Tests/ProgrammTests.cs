@@ -147,6 +147,17 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
+        public void Referenzwerte_zum_Datum_erst_mit_einem_geoeffneten_Klienten()
+        {
+            AnlegenKlient("Referenzierte");
+            NeuesHauptfenster();
+            ToolStripMenuItem referenzwerte = ((ToolStripMenuItem)feld(fenster, "menueAuswertung")).DropDownItems.Cast<ToolStripMenuItem>().Single(d => d.Text == "Referenzwerte zum Datum");
+            Assert.False(referenzwerte.Enabled);
+            OeffneKlientUeberSuche("Referenzierte");
+            Assert.True(referenzwerte.Enabled);
+        }
+
+        [Fact]
         public void Jede_Seite_oeffnet_fuer_den_Klienten_einer_Erinnerung()
         {
             int klientId = AnlegenKlient("Erinnerte");
@@ -375,29 +386,39 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
-        public void Sammlungen_speichert_nach_einer_abgelehnten_doppelten_Sammlung_und_Abbrechen_die_Aenderung_einer_vorhandenen()
+        public void Sammlungen_oeffnet_mit_den_Lebensmittelsammlungen_und_speichert_nach_einer_abgelehnten_doppelten_die_Aenderung_der_gezeigten()
         {
-            int sammlung = AnlegenSammlung("I25 Vorräte");
+            // with two collections in the list, Mono's list has no selected item after a save
+            AnlegenSammlung("I29 Aufstriche");
             NeuesHauptfenster();
             BeantworteDialoge();
+            string typ = null, gezeigt = null;
             antworten["|Sammlungsverwaltung|"] = f =>
             {
-                ((ComboBox)feld(f, "cb_sammlungstyp")).SelectedIndex = 0; // Lebensmittel
-                ((ListBox)feld(f, "lb_Sammlungen")).SelectedValue = sammlung;
+                typ = ((ComboBox)feld(f, "cb_sammlungstyp")).Text;
+                // a new collection saved with the type the dialog opens with
                 Klicke(f, "Neu");
-                Tippe(f, "txt_Sammlungsname", "I25 Vorräte");
+                Tippe(f, "txt_Sammlungsname", "I29 Brot");
                 Klicke(f, "Speichern");
-                // refused; Abbrechen, then the existing collection's description changed and saved
+                gezeigt = ((TextBox)feld(f, "txt_Sammlungsname")).Text;
+                // the same name again is refused; Abbrechen, then the shown collection's description changed and saved
+                Klicke(f, "Neu");
+                Tippe(f, "txt_Sammlungsname", "I29 Brot");
+                Klicke(f, "Speichern");
                 Klicke(f, "Abbrechen");
                 Klicke(f, "Bearbeiten");
-                Tippe(f, "txt_Beschreibung", "für den Winter");
+                Tippe(f, "txt_Beschreibung", "Brot und Brötchen");
                 Klicke(f, "Speichern");
                 Klicke(f, "Schließen");
             };
             Menue("Extras", "Sammlungen");
+            Assert.Equal("Lebensmittel", typ);
             Assert.Contains(geschlosseneDialoge, d => d.Contains("Es ist bereits eine Sammlung mit diesem Namen vorhanden."));
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
-                Assert.Equal("I25 Vorräte/für den Winter", ctx.LM_Sammlung.Where(l => l.SammlungName == "I25 Vorräte").ToList().Select(l => l.SammlungName + "/" + l.Bemerkung).Single());
+            {
+                Assert.Equal("L", ctx.LM_Sammlung.Single(l => l.SammlungName == "I29 Brot").Typ);
+                Assert.Equal("Brot und Brötchen", ctx.LM_Sammlung.Single(l => l.SammlungName == gezeigt).Bemerkung);
+            }
         }
 
         [Fact]
@@ -453,9 +474,9 @@ namespace TELROBEX.ALLEVIO.Tests
                 ((ComboBox)feld(fenster.Kontaktdaten, "cbAnrede")).SelectedItem = "Frau";
                 fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
                 Assert.True(gespeichert());
-                // then the basic parameters of the new client; cancelled, they leave it without height and weight, which the
-                // targets screen cannot save when it updates for the new client (its error, the client stays saved)
-                Assert.Equal(new[] { "Standardparameter-Anlage", "Fehler" }, geschlosseneDialoge.Select(d => d.Split('|')[0]));
+                // then the basic parameters of the new client; cancelled, they leave it without height and weight, and the
+                // targets screen saves none when it updates for the new client (no error)
+                Assert.Equal(new[] { "Standardparameter-Anlage" }, geschlosseneDialoge.Select(d => d.Split('|')[0]));
             }
             finally
             {
@@ -615,6 +636,41 @@ namespace TELROBEX.ALLEVIO.Tests
             // the pages were not refreshed, so the targets screen saved nothing of the refused client
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
                 Assert.Equal("Namensfrau", ctx.KontaktMenge.OfType<Klient>().Single(k => k.Kontakt_ID == klientId).Nachname);
+        }
+
+        [Fact]
+        public void Neuer_Klient_ohne_Grundparameter_wechselt_die_Seite_ohne_Werte_und_Referenzwerte_des_vorigen()
+        {
+            int gemessene = AnlegenKlient("Gemessene");
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                // a client of 65 years and over (no other test's) with a D-A-CH reference for her group: a row on Vorgaben
+                ctx.KontaktMenge.OfType<Klient>().Single(k => k.Kontakt_ID == gemessene).Geburtstag = new DateTime(1950, 1, 1);
+                ctx.DACH_ReferenzMenge.AddObject(new DACH_ReferenzMenge { DACH_Gruppe_ID = ctx.DACH_GruppeMenge.Single(g => g.DACH_Kurzbezeichnung == "E4").DACH_Gruppe_ID, Land = "D", Inhaltstoff_ID = "MNA", Menge = 1500, Einheit = "mg", Bezug = "MR" });
+                ctx.SaveChanges();
+            }
+            NeuesHauptfenster();
+            BeantworteDialoge();
+            OeffneKlientUeberSuche("Gemessene");
+            fenster.zeigeSeite(fenster.KlientVorgaben);
+            DataGridView referenzwerte = (DataGridView)feld(fenster.KlientVorgaben, "gv_Referenzwerte");
+            Assert.NotEqual(0, referenzwerte.Rows.Count);
+            // the basic parameters that the first save asks for are not entered
+            antworten["|Grundparameter|"] = f => Klicke(f, "Abbrechen");
+            antworten["wirklich abbrechen"] = f => Klicke(f, "Yes");
+            Menue("Datei", "Neuer Klient");
+            ((TextBox)feld(fenster.Kontaktdaten, "txtNachname")).Text = "Ungemessene";
+            fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+            Assert.True(fenster.zeigeSeite(fenster.Parameter));
+            Assert.True(fenster.zeigeSeite(fenster.KlientVorgaben));
+            Assert.Equal(0, referenzwerte.Rows.Count);
+            Assert.DoesNotContain(geschlosseneDialoge, d => d.Contains("Fehler aufgetreten"));
+            // no height, weight or energy stored for her
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                int klientId = ctx.KontaktMenge.OfType<Klient>().Single(k => k.Nachname == "Ungemessene").Kontakt_ID;
+                Assert.False(ctx.Klient_TerminMenge.OfType<Klient_Parameter>().Any(p => p.Kontakt_ID == klientId));
+            }
         }
 
         [Fact]

@@ -335,9 +335,12 @@ namespace TELROBEX.ALLEVIO.Tests
                 Zeile(vorgaben, "gv_Energieaufteilung_Fette", "gesättigte FS").Cells["FetteEnergie_Prozent"].Value = 8.0;
                 Zeile(vorgaben, "gv_Omega_Saeuren", "Linolsäure").Cells["OmegaEnergie_Prozent"].Value = 3.0;
                 Steuerelement<CheckBox>(vorgaben, "cbProteinvorgabe_Ueberwachen").Checked = true;
-                // der nächste Klient, wie ihn die Suche öffnet und die Seite Vorgaben ihn zeigt
+                TabControl register = Steuerelement<TabControl>(vorgaben, "tabControl1");
+                register.SelectedTab = register.TabPages["tabPageEnergieaufteilung"];
+                // der nächste Klient, wie ihn die Suche öffnet und die Seite Vorgaben ihn zeigt: ohne Sport fällt die Seite Sportrechner vor der gezeigten weg
                 klientContext.Kontakt_ID = zweiter;
                 vorgaben.zeigeVorgaben();
+                Assert.Equal("tabPageEnergieaufteilung", register.SelectedTab.Name);
                 Assert.Equal(new object[] { "nein", "ja", "nein", 0.0 }, zeilen.Select(z => Zeile(vorgaben, "gv_Energiebilanz", z).Cells["ES_Wert"].Value).ToArray());
                 // die Aufteilung eines neuen Bildschirms, die Überwachung wie bei der Klientin gespeichert
                 var aufteilung = new[] { Tuple.Create("gv_Energieaufteilung_Allg", "Protein", "Energie_Prozent", "istFixiert"), Tuple.Create("gv_Energieaufteilung_Allg", "Fett", "Energie_Prozent", "istFixiert"),
