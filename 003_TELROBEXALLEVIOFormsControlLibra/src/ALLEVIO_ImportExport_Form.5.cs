@@ -157,7 +157,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                                         //bestimmt das parent-Lebensmittel
                                         lmInAufbau = deserializeObject.LebensmittelInRezept.Where(l => l.LM_ID == lmOverride.LM_ID).FirstOrDefault(); //Lebensmittelmenge
                                         
-                                        if (lmInAufbau.Rezept != null)
+                                        if (lmInAufbau.IstRezept)
                                         {
                                             // A nested recipe is imported by a recursive call.
                                             // This call writes its own result into the same
@@ -206,9 +206,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
                                         if (lmInAufbau.IstRezept)
                                         {
-                                            // For a plain food row, the IstRezept flag decides
-                                            // whether to recurse. The override branch checks for
-                                            // an attached Rezept instead.
+                                            // For a plain food row, as for an override row, the
+                                            // IstRezept flag decides whether to recurse.
                                             parentElement = importRezept(lmInAufbau);
                                         }
                                         else

@@ -126,7 +126,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
                 // The exact type is compared, so an override row never takes the plain food
                 // branch. Here the lookup goes by LM_ID, and for overrides by LMO_ID and then
-                // the LM_Schluessel of the base food.
+                // the LM_ID of the variation.
                 if(SP_Aufbau_LM_AusExport.GetType() == typeof(SP_Aufbau_Lebensmittel))
                 {
                     lebensmittel_AusExport = deserializeObject.LebensmittelInSpeisenplan
@@ -136,10 +136,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 else if(SP_Aufbau_LM_AusExport.GetType() == typeof(SP_Aufbau_LebensmittelOverride))
                 {
                     LMO_AusExport = deserializeObject.LebensmittelOverrideInSpeisenplan
-                                    .Where(a => a.LMO_ID == ((SP_Aufbau_LebensmittelOverride)SP_Aufbau_LM_AusExport).BLS_LebensmittelOverride.LMO_ID)
+                                    .Where(a => a.LMO_ID == ((SP_Aufbau_LebensmittelOverride)SP_Aufbau_LM_AusExport).LMO_ID)
                                     .FirstOrDefault();
                     lebensmittel_AusExport = deserializeObject.LebensmittelInSpeisenplan
-                                    .Where(a => a.LM_Schluessel == LMO_AusExport.BLS_LebensmittelMenge.LM_Schluessel)
+                                    .Where(a => a.LM_ID == LMO_AusExport.LM_ID)
                                     .FirstOrDefault();
                 }   
                 

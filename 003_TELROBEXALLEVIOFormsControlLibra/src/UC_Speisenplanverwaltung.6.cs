@@ -206,6 +206,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             {
                 return new SP_Aufbau_Lebensmittel { LM_ID = agr.LM_ID.Value, Menge = agr.Menge, Position = row.Index, SP_Aufbau_Parent_ID = parent };
             }
+            // a row without a colour (the empty row of a new block) is shown white, and is stored so
+            Color hintergrund = agr.BackgroundColor.IsEmpty ? Color.White : agr.BackgroundColor;
             return new SP_Aufbau_Kommentar
             {
                 Text = agr.Bezeichnung,
@@ -214,9 +216,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 AnteilTageszufuhr = agr.AnteilTageszufuhr,
                 istFettSchrift = (agr.Style & FontStyle.Bold) != 0,
                 istKursivSchrift = (agr.Style & FontStyle.Italic) != 0,
-                Hintergrund_R = agr.BackgroundColor.R,
-                Hintergrund_G = agr.BackgroundColor.G,
-                Hintergrund_B = agr.BackgroundColor.B,
+                Hintergrund_R = hintergrund.R,
+                Hintergrund_G = hintergrund.G,
+                Hintergrund_B = hintergrund.B,
                 Vordergrund_R = agr.ForegroundColor.R,
                 Vordergrund_G = agr.ForegroundColor.G,
                 Vordergrund_B = agr.ForegroundColor.B,

@@ -42,6 +42,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             this.contextVerzehrsprotokoll = context;
             this.klientContext = klientcontext;
             InitializeComponent();
+            // own binding context: Mono's grid resets its marked row when the main window takes the page out
+            BindingContext = new BindingContext();
         }
 
         /// <summary>
@@ -120,7 +122,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             try
             {
                 contextVerzehrsprotokoll.SaveChanges();
-                zeigeLebensmittel(false);
+                zeigeLebensmittel(true);
             }
             catch (Exception ex)
             {

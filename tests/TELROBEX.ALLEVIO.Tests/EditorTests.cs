@@ -2,6 +2,7 @@
 // blocks and count in their sums (a saved lunch reaches the canteen document), a food added to a recipe lands after the marked row, a new recipe is saved, the food editor shows a food's nutrients.
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -104,6 +105,8 @@ namespace TELROBEX.ALLEVIO.Tests
                 plan.zeige_Speisenplan(sp_ID);
                 var grid = (ActiveGrid)plan.Controls.Find("gv_Speisenplan", true).Single();
                 Assert.Equal(erwartet, Zeilen(grid, elternUndKcal));
+                // the empty rows below the total and the day are white, as before the save
+                Assert.Equal(new[] { Color.White.ToArgb(), Color.White.ToArgb() }, new[] { 2, 9 }.Select(i => grid.Rows[i].DefaultCellStyle.BackColor.ToArgb()));
                 Assert.Equal(new[] { "3 Montag Tag", "5 Frühstück Mahlzeit", "7 Summe Frühstück Mahlzeit", "8 Summe Montag Tag" },
                     Zeilen(grid, (r, z) => z.ZeilenTyp).Where(z => z.EndsWith(" Tag") || z.EndsWith(" Mahlzeit")));
             }

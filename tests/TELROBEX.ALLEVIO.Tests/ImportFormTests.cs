@@ -180,6 +180,12 @@ namespace TELROBEX.ALLEVIO.Tests
                 foreach (string zutat in new[] { "Hafer", "Apfel" })
                     rezept.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_Lebensmittel { Position = rezept.Rezept.RZ_Aufbau.Count + 1, Menge = 100,
                         BLS_LebensmittelMenge = new BLS_LM_Inhaltstoffe { LM_Schluessel = "L26", LM_Name = "I26 " + zutat, LM_Sammlung = untergruppen[0].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[0], GP = 100, GP_Einheit = rezept.GP_Einheit, GCAL = 50 } });
+                // issue 30: a variation of a recipe (Nussmus of Hafer) as the third ingredient
+                var mus = new BLS_LM_Inhaltstoffe { LM_Schluessel = "R26", LM_Name = "I26 Nussmus", IstRezept = true, LM_Sammlung = untergruppen[1].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[1], GP = 100, GP_Einheit = rezept.GP_Einheit, GCAL = 50,
+                    Rezept = new Rezept { PersonenAnzahl = 1, Beschreibung = "", Gesamtgewicht = 100, Datum = DateTime.Now } };
+                mus.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_Lebensmittel { Position = 1, Menge = 100, BLS_LebensmittelMenge = ((RZ_Aufbau_Lebensmittel)rezept.Rezept.RZ_Aufbau.First()).BLS_LebensmittelMenge });
+                rezept.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_LebensmittelOverride { Position = 3, Menge = 1, BLS_LebensmittelMenge = mus,
+                    BLS_LebensmittelOverride = new BLS_LebensmittelOverride { BLS_LebensmittelMenge = mus, LM_Name = "I26 Löffel", GP = 20, GP_Einheit = rezept.GP_Einheit } });
                 ctx.BLS_LebensmittelMenge.AddObject(rezept);
                 ctx.SaveChanges();
                 rezept_ID = rezept.LM_ID;
@@ -197,7 +203,8 @@ namespace TELROBEX.ALLEVIO.Tests
             {
                 BLS_LM_Inhaltstoffe rezept = ctx.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>().Single(l => l.LM_Name == "I26 Müsli");
                 Assert.True(rezept.IstRezept, string.Join(" / ", protokolle));
-                Assert.Equal(new[] { "I26 Hafer", "I26 Apfel" }, ctx.RZ_Aufbau.OfType<RZ_Aufbau_Lebensmittel>().Where(a => a.LM_ID == rezept.LM_ID).OrderBy(a => a.Position).Select(a => a.BLS_LebensmittelMenge.LM_Name).ToArray());
+                Assert.Equal(new[] { "I26 Hafer", "I26 Apfel", "I26 Nussmus" }, ctx.RZ_Aufbau.OfType<RZ_Aufbau_Lebensmittel>().Where(a => a.LM_ID == rezept.LM_ID).OrderBy(a => a.Position).Select(a => a.BLS_LebensmittelMenge.LM_Name).ToArray());
+                Assert.True(ctx.RZ_Aufbau.OfType<RZ_Aufbau_LebensmittelOverride>().Single(a => a.LM_ID == rezept.LM_ID).BLS_LebensmittelMenge.IstRezept);
             }
             File.Delete(datei);
         }
@@ -208,6 +215,7 @@ namespace TELROBEX.ALLEVIO.Tests
             SystemVariablen.Benutzer_ID = 1;
             int[] gruppen = ProgrammTests.AnlegenSammlungen("I26 Woche");
             int sp_ID;
+            List<int> lm_IDs;
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
                 var untergruppen = ctx.BLS_UntergruppeMenge.Where(u => gruppen.Contains(u.LM_Ugruppe_ID)).OrderBy(u => u.LM_Ugruppe_ID).ToList();
@@ -215,9 +223,14 @@ namespace TELROBEX.ALLEVIO.Tests
                 foreach (string name in new[] { "I26 Brot", "I26 Käse" })
                     plan.SP_Aufbau.Add(new SP_Aufbau_Lebensmittel { Menge = 50, Position = plan.SP_Aufbau.Count + 1, SP_Aufbau_Parent_ID = 0,
                         BLS_LebensmittelMenge = new BLS_LM_Inhaltstoffe { LM_Schluessel = "S26", LM_Name = name, LM_Sammlung = untergruppen[0].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[0], GP = 100, GP_Einheit = ctx.GP_Einheit.First(), GCAL = 200 } });
+                // issue 30: a variation row (Käse by the piece of 150 g) besides the plain rows
+                BLS_LM_Inhaltstoffe kaese = ((SP_Aufbau_Lebensmittel)plan.SP_Aufbau.Last()).BLS_LebensmittelMenge as BLS_LM_Inhaltstoffe;
+                plan.SP_Aufbau.Add(new SP_Aufbau_LebensmittelOverride { Menge = 2, Position = 3, SP_Aufbau_Parent_ID = 0, BLS_LebensmittelMenge = kaese,
+                    BLS_LebensmittelOverride = new BLS_LebensmittelOverride { BLS_LebensmittelMenge = kaese, LM_Name = "I26 Stück", GP = 150, GP_Einheit_ID = kaese.GP_Einheit.GP_Einheit_ID } });
                 ctx.Speisenplan.AddObject(plan);
                 ctx.SaveChanges();
                 sp_ID = plan.SP_ID;
+                lm_IDs = plan.SP_Aufbau.OfType<SP_Aufbau_Lebensmittel>().Select(a => a.LM_ID).Distinct().ToList();
             }
             string datei = Path.Combine(Path.GetTempPath(), "ALLEVIO-" + Guid.NewGuid() + ".NWBSP");
             var kontext = new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1, Rollen_ID = 2 };
@@ -225,14 +238,19 @@ namespace TELROBEX.ALLEVIO.Tests
             {
                 new ALLEVIO_Export(ctx, kontext).allevioExportieren(datei, "Speisenplan", string.Empty, string.Empty, "it.SP_ID = " + sp_ID);
                 Assert.True(Loeschfunktionen.löscheSPliste(ctx, new List<int> { sp_ID }));
+                Assert.True(Loeschfunktionen.löscheNahrungListe(ctx, lm_IDs));
             }
 
             List<string> protokolle = Importieren(kontext, "Speisenplan", true, datei, "Speisenpläne", plaene => { });
+            Assert.DoesNotContain("Fehlerhafter Speisenplan", string.Join(" / ", protokolle));
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
                 Speisenplan plan = ctx.Speisenplan.SingleOrDefault(p => p.Name == "I26 Woche");
                 Assert.True(plan != null, string.Join(" / ", protokolle));
-                Assert.Equal(new[] { "I26 Brot", "I26 Käse" }, ctx.SP_AufbauMenge.OfType<SP_Aufbau_Lebensmittel>().Where(a => a.SP_ID == plan.SP_ID).OrderBy(a => a.Position).Select(a => a.BLS_LebensmittelMenge.LM_Name).ToArray());
+                Assert.Equal(new[] { "I26 Brot", "I26 Käse", "I26 Käse" }, ctx.SP_AufbauMenge.OfType<SP_Aufbau_Lebensmittel>().Where(a => a.SP_ID == plan.SP_ID).OrderBy(a => a.Position).Select(a => a.BLS_LebensmittelMenge.LM_Name).ToArray());
+                var variation = ctx.SP_AufbauMenge.OfType<SP_Aufbau_LebensmittelOverride>().Single(a => a.SP_ID == plan.SP_ID);
+                Assert.Equal(new object[] { 2.0, "I26 Stück", 150.0, variation.LM_ID }, new object[] { variation.Menge, variation.BLS_LebensmittelOverride.LM_Name, variation.BLS_LebensmittelOverride.GP, variation.BLS_LebensmittelOverride.LM_ID });
+                Assert.DoesNotContain(variation.LM_ID, lm_IDs);
             }
             File.Delete(datei);
         }

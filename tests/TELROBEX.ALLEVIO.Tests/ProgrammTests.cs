@@ -799,6 +799,61 @@ namespace TELROBEX.ALLEVIO.Tests
             Assert.Equal(240, ((ActiveGrid.ActiveGridRow)grid.Rows[1].DataBoundItem).GCAL);
         }
 
+        /// <summary>A protocol of a heading and two foods, opened on its page in the main window.</summary>
+        private DataGridView ProtokollImHauptfenster(string nachname, out int klientId, out int salatId)
+        {
+            klientId = AnlegenKlient(nachname);
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var bls = ctx.LM_Sammlung.First(s => s.Typ == "B");
+                var ug = new BLS_Untergruppe { LM_UgruppeName = "Obst", LM_UGruppe_Bez = "F1", LM_Sammlung = bls,
+                    BLS_HauptgruppeMenge = new BLS_Hauptgruppe { LM_HgruppeName = "Obst", LM_HGruppe_Bez = "F", LM_Sammlung_ID = bls.LM_Sammlung_ID } };
+                Func<string, string, BLS_LM_Inhaltstoffe> lm = (schluessel, name) => new BLS_LM_Inhaltstoffe { LM_Schluessel = schluessel, LM_Name = name, LM_Sammlung = bls, BLS_UntergruppeMenge = ug, GP = 100, GP_Einheit = ctx.GP_Einheit.First() };
+                var salat = lm("F300000", "Obstsalat");
+                ctx.VP_Vorlage.AddObject(new VP_Vorlage_Kommentar { Klient_ID = klientId, Text = "Frühstück", istUeberschrift = true, Position = 1, istAktiv = true });
+                ctx.VP_Vorlage.AddObject(new VP_Vorlage_Lebensmittel { Klient_ID = klientId, BLS_LebensmittelMenge = lm("F100000", "Apfel"), Position = 2, istAktiv = true });
+                ctx.VP_Vorlage.AddObject(new VP_Vorlage_Lebensmittel { Klient_ID = klientId, BLS_LebensmittelMenge = lm("F200000", "Birne"), Position = 3, istAktiv = true });
+                ctx.SaveChanges();
+                salatId = salat.LM_ID;
+            }
+            NeuesHauptfenster();
+            OeffneKlientUeberSuche(nachname);
+            fenster.zeigeSeite(fenster.Verzehrsprotokoll);
+            Application.DoEvents();
+            return (DataGridView)fenster.Verzehrsprotokoll.Controls.Find("gv_Verzehrprotokoll", true).Single();
+        }
+
+        private static string[] Zeilen(DataGridView grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Lebensmittel"].Value)).ToArray();
+        }
+
+        [Fact]
+        public void Ueberschrift_ueber_einem_Lebensmittel_steht_sofort_ueber_ihm()
+        {
+            int klientId, salatId;
+            DataGridView grid = ProtokollImHauptfenster("Ueberschriftprotokoll", out klientId, out salatId);
+            grid.CurrentCell = grid.Rows[0].Cells["Lebensmittel"];
+            fenster.Verzehrsprotokoll.einfuegen_DataObject(new DataObject(new UniversalCopyPasteObject(0, 0, "Mittagessen", 3)));
+            Assert.Equal(new[] { "Frühstück", "Mittagessen", "Apfel", "Birne" }, Zeilen(grid));
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.Equal(new[] { 1, 2, 3, 4 }, ctx.VP_Vorlage.Where(v => v.Klient_ID == klientId).OrderBy(v => v.Position).Select(v => v.Position).ToArray());
+        }
+
+        [Fact]
+        public void Lebensmittel_aus_der_Suche_kommt_unter_die_vor_der_Suche_markierte_Zeile()
+        {
+            int klientId, salatId;
+            DataGridView grid = ProtokollImHauptfenster("Suchprotokoll", out klientId, out salatId);
+            grid.CurrentCell = grid.Rows[2].Cells["Lebensmittel"];
+            fenster.zeigeSeite(fenster.LMSuche);
+            Application.DoEvents();
+            fenster.GetType().GetMethod("lmSuche_Uebertragen", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(fenster, new object[] { null, new LebensmittelEventArgs(new UniversalCopyPasteObjects { new UniversalCopyPasteObject(salatId, 0, "Obstsalat", 1) }) });
+            fenster.zeigeSeite(fenster.Verzehrsprotokoll);
+            Assert.Equal(new[] { "Frühstück", "Apfel", "Birne", "Obstsalat" }, Zeilen(grid));
+        }
+
         [Fact]
         public void Sitzungsprotokoll_ohne_Vorlage_meldet_die_fehlende_Vorlage()
         {
