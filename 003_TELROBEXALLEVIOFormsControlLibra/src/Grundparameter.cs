@@ -59,6 +59,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             this.klientContext = klientContext;
 
             InitializeComponent();
+            // Abbrechen closes only on Yes (btn_Abbrechen_Click); as the cancel button it was given DialogResult Cancel,
+            // which ends the dialog whatever is answered.
+            btn_Abbrechen.DialogResult = DialogResult.None;
         }
 
         /// <summary>

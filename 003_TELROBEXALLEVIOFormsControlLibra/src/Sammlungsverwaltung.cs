@@ -102,8 +102,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         {
             lb_Sammlungen.Enabled = true;
             // Bearbeiten and Löschen need a selected collection, so they are enabled only when the
-            // list has entries. In both branches the name and description boxes end up read-only.
-            if(lb_Sammlungen.Items.Count>0)
+            // list has entries (counted on its source: Mono's list holds no items before its handle
+            // exists). In both branches the name and description boxes end up read-only.
+            if(bindingSource_SammlungListbox.Count>0)
             {
                 btn_loeschen.Enabled = true;
                 btn_Neu.Enabled = true;

@@ -106,6 +106,13 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     makeCellWritable(gridRow[VorgabenEnum.Protein].Cells[istFixiert.Index], true);
                     makeCellWritable(gridRow[VorgabenEnum.Fett].Cells[istFixiert.Index], true);
                     makeCellWritable(gridRow[VorgabenEnum.Kohlenhydrat].Cells[istFixiert.Index], true);
+                    // nor its split, which berechnenAlles writes again only with a weight and a target energy
+                    foreach (VorgabenEnum zeile in new[] { VorgabenEnum.Protein, VorgabenEnum.Fett, VorgabenEnum.Kohlenhydrat })
+                        gridRow[zeile].Cells[Gewicht.Index].Value = gridRow[zeile].Cells[Energie_kcal.Index].Value = 0;
+                    foreach (VorgabenEnum zeile in new[] { VorgabenEnum.mehrfach_unge_Fette, VorgabenEnum.einfach_unge_Fette, VorgabenEnum.gesaettigte_Fette })
+                        gridRow[zeile].Cells[FetteGewicht.Index].Value = gridRow[zeile].Cells[FetteEnergie_kcal.Index].Value = 0;
+                    foreach (VorgabenEnum zeile in new[] { VorgabenEnum.Linolsaeure, VorgabenEnum.Linolensaeure })
+                        gridRow[zeile].Cells[OmegaGewicht.Index].Value = gridRow[zeile].Cells[OmegaEnergie_kcal.Index].Value = 0;
                 }
 
                 zeigeKind_Info();

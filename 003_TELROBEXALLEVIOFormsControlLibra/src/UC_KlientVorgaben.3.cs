@@ -104,10 +104,6 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
 
                 }
             }
-                // The context receives the same dictionary instances, so later edits to them are
-                // visible there without reassignment.
-                klientContext.DictReferenzen=dictKlientContextReferenzwerte;
-                klientContext.DictGrenzwerte=dictKlientContextGrenzwerte;
             }
             else
             {
@@ -116,6 +112,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
                 dictKlientContextGrenzwerte.Clear();
                 dictKlientContextReferenzwerte.Clear();
             }
+            // The context receives the same dictionary instances, so later edits to them are
+            // visible there without reassignment; emptied, they replace the references to a date
+            // taken for the client shown before.
+            klientContext.DictReferenzen=dictKlientContextReferenzwerte;
+            klientContext.DictGrenzwerte=dictKlientContextGrenzwerte;
         }
 
         public void aktualisiereAbhaengigeReferenzen() {

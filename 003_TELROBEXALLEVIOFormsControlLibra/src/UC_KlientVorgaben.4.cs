@@ -48,10 +48,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             bool warSenior = dtp_Value >= klient.Geburtstag.AddYears(18);
 
             // Each value is attempted even after an earlier one fails; success only records that
-            // something was not saved. Without weight or height (basic parameters not entered) no
-            // parameter is written, as speichern_Energievorgaben writes no energy targets then.
+            // something was not saved. Without weight, height or (past the first year) PAL, the basic parameters, no
+            // parameter is written: the energy values computed from them are empty too.
             bool ohneGrundparameter = gridRow[VorgabenEnum.Gewicht].Cells[ES_Wert.Index].Value.ToString() == string.Empty
-                || gridRow[VorgabenEnum.Körpergröße].Cells[ES_Wert.Index].Value.ToString() == string.Empty;
+                || gridRow[VorgabenEnum.Körpergröße].Cells[ES_Wert.Index].Value.ToString() == string.Empty
+                || !warSaug && gridRow[VorgabenEnum.PAL].Cells[ES_Wert.Index].Value.ToString() == string.Empty;
             if (!ohneGrundparameter && !wertEintragen(ParEnum.P_Allg_Körpergröße_cm,
                     dtp_Value,
                     Convert.ToDouble(gridRow[VorgabenEnum.Körpergröße].Cells[ES_Wert.Index].Value)))

@@ -162,8 +162,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             var klient = contextParameter.KontaktMenge.OfType<Klient>().Where(k => k.Kontakt_ID == klientContext.Kontakt_ID).FirstOrDefault();
 
             // A client counts as pregnant when she is not male, has at least one child recorded,
-            // and child 1 or child 2 has a birth date in the future.
-            if (klient.IstMaennlich == false && klient.KontaktMenge_Kind.Anzahl_Kinder > 0 && (klient.KontaktMenge_Kind.Kind1_Geburtsdatum > DateTime.Now || klient.KontaktMenge_Kind.Kind2_Geburtsdatum > DateTime.Now))
+            // and child 1 or child 2 has a birth date in the future. A client whose targets were never saved has
+            // no children record.
+            if (klient.IstMaennlich == false && klient.KontaktMenge_Kind != null && klient.KontaktMenge_Kind.Anzahl_Kinder > 0 && (klient.KontaktMenge_Kind.Kind1_Geburtsdatum > DateTime.Now || klient.KontaktMenge_Kind.Kind2_Geburtsdatum > DateTime.Now))
             {
                 bIstSchwanger = true;
             }

@@ -390,12 +390,21 @@ namespace TELROBEX.ALLEVIO.Tests
         {
             // with two collections in the list, Mono's list has no selected item after a save
             AnlegenSammlung("I29 Aufstriche");
+            AnlegenSammlung("I34 Dips");
             NeuesHauptfenster();
             BeantworteDialoge();
             string typ = null, gezeigt = null;
+            bool frei = false;
             antworten["|Sammlungsverwaltung|"] = f =>
             {
                 typ = ((ComboBox)feld(f, "cb_sammlungstyp")).Text;
+                // Bearbeiten and Löschen on for the listed collections: one chosen in the list is edited
+                frei = ((Button)feld(f, "btn_Bearbeiten")).Enabled && ((Button)feld(f, "btn_loeschen")).Enabled;
+                ListBox liste = (ListBox)feld(f, "lb_Sammlungen");
+                liste.SelectedItem = liste.Items.Cast<LM_Sammlung>().Single(l => l.SammlungName == "I34 Dips");
+                Klicke(f, "Bearbeiten");
+                Tippe(f, "txt_Beschreibung", "Süßes und Herzhaftes");
+                Klicke(f, "Speichern");
                 // a new collection saved with the type the dialog opens with
                 Klicke(f, "Neu");
                 Tippe(f, "txt_Sammlungsname", "I29 Brot");
@@ -413,9 +422,11 @@ namespace TELROBEX.ALLEVIO.Tests
             };
             Menue("Extras", "Sammlungen");
             Assert.Equal("Lebensmittel", typ);
+            Assert.True(frei);
             Assert.Contains(geschlosseneDialoge, d => d.Contains("Es ist bereits eine Sammlung mit diesem Namen vorhanden."));
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
+                Assert.Equal("Süßes und Herzhaftes", ctx.LM_Sammlung.Single(l => l.SammlungName == "I34 Dips").Bemerkung);
                 Assert.Equal("L", ctx.LM_Sammlung.Single(l => l.SammlungName == "I29 Brot").Typ);
                 Assert.Equal("Brot und Brötchen", ctx.LM_Sammlung.Single(l => l.SammlungName == gezeigt).Bemerkung);
             }
@@ -655,6 +666,8 @@ namespace TELROBEX.ALLEVIO.Tests
             fenster.zeigeSeite(fenster.KlientVorgaben);
             DataGridView referenzwerte = (DataGridView)feld(fenster.KlientVorgaben, "gv_Referenzwerte");
             Assert.NotEqual(0, referenzwerte.Rows.Count);
+            DataGridViewRow protein = ((DataGridView)feld(fenster.KlientVorgaben, "gv_Energieaufteilung_Allg")).Rows[0];
+            Assert.NotEqual(0d, Convert.ToDouble(protein.Cells["Gewicht"].Value));
             // the basic parameters that the first save asks for are not entered
             antworten["|Grundparameter|"] = f => Klicke(f, "Abbrechen");
             antworten["wirklich abbrechen"] = f => Klicke(f, "Yes");
@@ -665,11 +678,72 @@ namespace TELROBEX.ALLEVIO.Tests
             Assert.True(fenster.zeigeSeite(fenster.KlientVorgaben));
             Assert.Equal(0, referenzwerte.Rows.Count);
             Assert.DoesNotContain(geschlosseneDialoge, d => d.Contains("Fehler aufgetreten"));
+            // opened after the other's references to a date were taken for the analysis: none of hers, nor her split
+            OeffneKlientUeberSuche("Gemessene");
+            Assert.True(fenster.zeigeSeite(fenster.Analyse));
+            antworten["Auswahl Zeitpunkt-Referenzwerte"] = f => Klicke(f, "Übernehmen");
+            Menue("Auswertung", "Referenzwerte zum Datum");
+            KlientContext kontext = (KlientContext)feld(fenster, "klientContext");
+            Assert.NotEmpty(kontext.DictReferenzen);
+            OeffneKlientUeberSuche("Ungemessene");
+            Assert.True(fenster.zeigeSeite(fenster.KlientVorgaben));
+            Assert.Empty(kontext.DictReferenzen);
+            Assert.Equal(0d, Convert.ToDouble(protein.Cells["Gewicht"].Value));
             // no height, weight or energy stored for her
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
                 int klientId = ctx.KontaktMenge.OfType<Klient>().Single(k => k.Nachname == "Ungemessene").Kontakt_ID;
                 Assert.False(ctx.Klient_TerminMenge.OfType<Klient_Parameter>().Any(p => p.Kontakt_ID == klientId));
+            }
+        }
+
+        [Fact]
+        public void Grundparameter_bleiben_nach_Nein_offen_und_die_Klientin_ohne_sie_bekommt_ihre_Werte_auf_Parameter_und_Vorgaben()
+        {
+            NeuesHauptfenster();
+            BeantworteDialoge();
+            Form grundparameter = null;
+            bool offenNachNein = false;
+            antworten["|Grundparameter|"] = f => { grundparameter = f; Klicke(f, "Abbrechen"); };
+            antworten["wirklich abbrechen"] = f =>
+            {
+                Klicke(f, "No");
+                Timer danach = new Timer { Interval = 500 };
+                danach.Tick += (s, e) =>
+                {
+                    danach.Dispose();
+                    offenNachNein = grundparameter.Visible;
+                    antworten["wirklich abbrechen"] = g => Klicke(g, "Yes");
+                    Klicke(grundparameter, "Abbrechen");
+                };
+                danach.Start();
+            };
+            Menue("Datei", "Neuer Klient");
+            ((TextBox)feld(fenster.Kontaktdaten, "txtNachname")).Text = "Nachgemessene";
+            ((RadioButton)feld(fenster.Kontaktdaten, "rbFrau")).Checked = true;
+            fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+            Assert.True(offenNachNein);
+            Assert.True(grundparameter.IsDisposed);
+            // height and weight first: Vorgaben without a PAL are saved and left, then the PAL
+            Assert.True(fenster.zeigeSeite(fenster.Parameter));
+            ComboBox auswahl = (ComboBox)feld(fenster.Parameter, "cb_Parameter");
+            foreach (var eingabe in new[] { Tuple.Create("Allg Körpergewicht kg", "60"), Tuple.Create("Allg Körpergröße cm", "160"), Tuple.Create("Allg PAL", "1,4") })
+            {
+                if (eingabe.Item2 == "1,4")
+                {
+                    Assert.True(fenster.zeigeSeite(fenster.KlientVorgaben));
+                    fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+                    Assert.True(fenster.zeigeSeite(fenster.Parameter));
+                }
+                auswahl.SelectedItem = auswahl.Items.Cast<Parameter>().Single(p => p.Name == eingabe.Item1);
+                ((TextBox)feld(fenster.Parameter, "txt_Wert")).Text = eingabe.Item2;
+                fenster.Parameter.GetType().GetMethod("btn_Einfuegen_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fenster.Parameter, new object[] { null, EventArgs.Empty });
+            }
+            Assert.DoesNotContain(geschlosseneDialoge, d => d.Contains("Beim vorbereiten") || d.Contains("correct format"));
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                int klientId = ctx.KontaktMenge.OfType<Klient>().Single(k => k.Nachname == "Nachgemessene").Kontakt_ID;
+                Assert.Equal(23.44, ctx.Klient_TerminMenge.OfType<Klient_Parameter>().Single(p => p.Kontakt_ID == klientId && p.Parameter_ID == 6).Parameter_Wert);
             }
         }
 
