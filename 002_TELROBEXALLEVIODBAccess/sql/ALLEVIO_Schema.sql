@@ -1230,7 +1230,8 @@ INSERT INTO "ParameterMenge" ("Parameter_ID", "Name", "Einheit", "Schluessel", "
 (56, 'tagesReduzierKJoule', '', 6004, 0, 1, 'R_tagesReduzierKJoule'),
 (19, 'Tagesenergieumsatz kcal', 'kcal', 7008, 0, 1, 'Tagesenergieumsatz_kcal');
 INSERT INTO "AttributMenge" ("Attribut_ID", "Attributschluessel", "Attributname", "Kategorie_ID") VALUES (13, NULL, 'Raucher', 1);
-INSERT INTO "LM_Sammlung" ("SammlungName", "Besitzer_ID", "Typ", "Oeffentlich", "Gesperrt", "Zeitstempel") VALUES ('BLS 3.01', 1, 'B', true, true, LOCALTIMESTAMP);
+-- The code knows the BLS collection as number 4 and leaves the plans of collection 5 out of the full export: the user's collections are numbered from 6 (see the sequence below).
+INSERT INTO "LM_Sammlung" ("LM_Sammlung_ID", "SammlungName", "Besitzer_ID", "Typ", "Oeffentlich", "Gesperrt", "Zeitstempel") VALUES (4, 'BLS 3.01', 1, 'B', true, true, LOCALTIMESTAMP);
 -- Untergruppenverwaltung gives each own group main group 21, designation "&", name "Sonstige" (Sammlungsverwaltung's own main group); the BLS import skips "&" and adds its other main groups.
 INSERT INTO "BLS_HauptgruppeMenge" ("LM_Hgruppe_ID", "LM_HgruppeName", "LM_HGruppe_Bez", "LM_Sammlung_ID") VALUES (21, 'Sonstige', '&', (SELECT "LM_Sammlung_ID" FROM "LM_Sammlung" WHERE "Typ" = 'B'));
 INSERT INTO "GP_Einheit" ("EinheitEZ", "EinheitMZ", "Volumen") VALUES ('Portion', 'Portionen', NULL), ('Stück', 'Stück', NULL), ('Scheibe', 'Scheiben', NULL), ('Esslöffel', 'Esslöffel', 15), ('Teelöffel', 'Teelöffel', 5), ('Tasse', 'Tassen', 150), ('Glas', 'Gläser', 200);
@@ -1263,7 +1264,7 @@ DO $$ BEGIN
   PERFORM setval(pg_get_serial_sequence('"Klient_TerminMenge"', 'Klient_Termin_ID'), COALESCE((SELECT max("Klient_Termin_ID") FROM "Klient_TerminMenge"), 0) + 1, false);
   PERFORM setval(pg_get_serial_sequence('"Klient_Referenzwerte"', 'Referenz_Vorgaben_ID'), COALESCE((SELECT max("Referenz_Vorgaben_ID") FROM "Klient_Referenzwerte"), 0) + 1, false);
   PERFORM setval(pg_get_serial_sequence('"LM_Kategorie_Join"', 'LM_Kategorie_Join_ID'), COALESCE((SELECT max("LM_Kategorie_Join_ID") FROM "LM_Kategorie_Join"), 0) + 1, false);
-  PERFORM setval(pg_get_serial_sequence('"LM_Sammlung"', 'LM_Sammlung_ID'), COALESCE((SELECT max("LM_Sammlung_ID") FROM "LM_Sammlung"), 0) + 1, false);
+  PERFORM setval(pg_get_serial_sequence('"LM_Sammlung"', 'LM_Sammlung_ID'), GREATEST((SELECT max("LM_Sammlung_ID") FROM "LM_Sammlung"), 5) + 1, false);
   PERFORM setval(pg_get_serial_sequence('"LM_Suchfilter"', 'Filter_ID'), COALESCE((SELECT max("Filter_ID") FROM "LM_Suchfilter"), 0) + 1, false);
   PERFORM setval(pg_get_serial_sequence('"LM_Vorauswahl"', 'Vorauswahl_ID'), COALESCE((SELECT max("Vorauswahl_ID") FROM "LM_Vorauswahl"), 0) + 1, false);
   PERFORM setval(pg_get_serial_sequence('"BLS_HauptgruppeMenge"', 'LM_Hgruppe_ID'), COALESCE((SELECT max("LM_Hgruppe_ID") FROM "BLS_HauptgruppeMenge"), 0) + 1, false);

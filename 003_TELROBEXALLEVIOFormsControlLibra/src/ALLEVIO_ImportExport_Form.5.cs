@@ -309,7 +309,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             }
 
             // The result is cached even when it is null, so a failed item is stored as well.
-            imported_LM_Rezept_SP_Var_dict[lmRezept_AusExport.LM_ID] = lmRezept;
+            imported_LM_Rezept_SP_Var_dict[lmRezept_AusExport] = lmRezept;
             return lmRezept;
         }
     }

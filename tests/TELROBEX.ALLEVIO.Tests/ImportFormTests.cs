@@ -223,11 +223,19 @@ namespace TELROBEX.ALLEVIO.Tests
                 foreach (string name in new[] { "I26 Brot", "I26 Käse" })
                     plan.SP_Aufbau.Add(new SP_Aufbau_Lebensmittel { Menge = 50, Position = plan.SP_Aufbau.Count + 1, SP_Aufbau_Parent_ID = 0,
                         BLS_LebensmittelMenge = new BLS_LM_Inhaltstoffe { LM_Schluessel = "S26", LM_Name = name, LM_Sammlung = untergruppen[0].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[0], GP = 100, GP_Einheit = ctx.GP_Einheit.First(), GCAL = 200 } });
+                ctx.Speisenplan.AddObject(plan);
+                ctx.SaveChanges();
+                // issue 35: the recipe of a row and the variation of another take the same number
+                ctx.ExecuteStoreCommand("SELECT setval(pg_get_serial_sequence('\"BLS_LebensmittelMenge\"', 'LM_ID'), n), setval(pg_get_serial_sequence('\"BLS_LebensmittelOverride\"', 'LMO_ID'), n) " +
+                    "FROM (SELECT GREATEST(max(\"LM_ID\"), (SELECT max(\"LMO_ID\") FROM \"BLS_LebensmittelOverride\")) AS n FROM \"BLS_LebensmittelMenge\") AS m");
                 // issue 30: a variation row (Käse by the piece of 150 g) besides the plain rows
                 BLS_LM_Inhaltstoffe kaese = ((SP_Aufbau_Lebensmittel)plan.SP_Aufbau.Last()).BLS_LebensmittelMenge as BLS_LM_Inhaltstoffe;
                 plan.SP_Aufbau.Add(new SP_Aufbau_LebensmittelOverride { Menge = 2, Position = 3, SP_Aufbau_Parent_ID = 0, BLS_LebensmittelMenge = kaese,
                     BLS_LebensmittelOverride = new BLS_LebensmittelOverride { BLS_LebensmittelMenge = kaese, LM_Name = "I26 Stück", GP = 150, GP_Einheit_ID = kaese.GP_Einheit.GP_Einheit_ID } });
-                ctx.Speisenplan.AddObject(plan);
+                var brotzeit = new BLS_LM_Inhaltstoffe { LM_Schluessel = "R35", LM_Name = "I35 Brotzeit", IstRezept = true, LM_Sammlung = untergruppen[1].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[1], GP = 50, GP_Einheit = kaese.GP_Einheit, GCAL = 200,
+                    Rezept = new Rezept { PersonenAnzahl = 1, Beschreibung = "", Gesamtgewicht = 50, Datum = DateTime.Now } };
+                brotzeit.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_Lebensmittel { Position = 1, Menge = 50, BLS_LebensmittelMenge = kaese });
+                plan.SP_Aufbau.Add(new SP_Aufbau_Lebensmittel { Menge = 1, Position = 4, SP_Aufbau_Parent_ID = 0, BLS_LebensmittelMenge = brotzeit });
                 ctx.SaveChanges();
                 sp_ID = plan.SP_ID;
                 lm_IDs = plan.SP_Aufbau.OfType<SP_Aufbau_Lebensmittel>().Select(a => a.LM_ID).Distinct().ToList();
@@ -241,13 +249,14 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.True(Loeschfunktionen.löscheNahrungListe(ctx, lm_IDs));
             }
 
-            List<string> protokolle = Importieren(kontext, "Speisenplan", true, datei, "Speisenpläne", plaene => { });
+            // its recipes too, first: the recipe's number is taken before the plan's rows are
+            List<string> protokolle = Importieren(kontext, "Speisenplan", true, datei, "Speisenpläne", plaene => plaene.TreeView.Nodes["Rezepte"].Checked = true);
             Assert.DoesNotContain("Fehlerhafter Speisenplan", string.Join(" / ", protokolle));
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
                 Speisenplan plan = ctx.Speisenplan.SingleOrDefault(p => p.Name == "I26 Woche");
                 Assert.True(plan != null, string.Join(" / ", protokolle));
-                Assert.Equal(new[] { "I26 Brot", "I26 Käse", "I26 Käse" }, ctx.SP_AufbauMenge.OfType<SP_Aufbau_Lebensmittel>().Where(a => a.SP_ID == plan.SP_ID).OrderBy(a => a.Position).Select(a => a.BLS_LebensmittelMenge.LM_Name).ToArray());
+                Assert.Equal(new[] { "I26 Brot", "I26 Käse", "I26 Käse", "I35 Brotzeit" }, ctx.SP_AufbauMenge.OfType<SP_Aufbau_Lebensmittel>().Where(a => a.SP_ID == plan.SP_ID).OrderBy(a => a.Position).Select(a => a.BLS_LebensmittelMenge.LM_Name).ToArray());
                 var variation = ctx.SP_AufbauMenge.OfType<SP_Aufbau_LebensmittelOverride>().Single(a => a.SP_ID == plan.SP_ID);
                 Assert.Equal(new object[] { 2.0, "I26 Stück", 150.0, variation.LM_ID }, new object[] { variation.Menge, variation.BLS_LebensmittelOverride.LM_Name, variation.BLS_LebensmittelOverride.GP, variation.BLS_LebensmittelOverride.LM_ID });
                 Assert.DoesNotContain(variation.LM_ID, lm_IDs);

@@ -219,7 +219,7 @@ namespace TELROBEX.ALLEVIO.Tests
                 int speisenplan;
                 using (ALLEVIO_SQL_DatabaseEntities context = ALLEVIO_SQL_DatabaseEntities.New())
                 {
-                    Speisenplan plan = Speisenplan.CreateSpeisenplan(0, 1, DateTime.Now, 1, 1, 1, 0, "Testplan");
+                    Speisenplan plan = Speisenplan.CreateSpeisenplan(0, context.LM_Sammlung.First(s => s.Typ == "B").LM_Sammlung_ID, DateTime.Now, 1, 1, 1, 0, "Testplan");
                     context.AddToSpeisenplan(plan);
                     context.KontaktMenge.AddObject(new Klient { Anrede = "Frau", Vorname = "Stella", Nachname = "Stapel", Zeitstempel = DateTime.Now, Geburtstag = new DateTime(1980, 1, 1) });
                     context.SaveChanges();

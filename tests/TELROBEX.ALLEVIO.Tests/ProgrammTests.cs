@@ -546,6 +546,48 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
+        public void Eigene_Sammlungen_liegen_hinter_den_Nummern_des_Codes_ihre_Lebensmittel_und_Plaene_werden_exportiert()
+        {
+            // the code knows the BLS collection as 4 and leaves the plans of collection 5 out of the backup
+            int[] gruppen = AnlegenSammlungen("I35");
+            string datei = Path.Combine(Path.GetTempPath(), "ALLEVIO-" + Guid.NewGuid()), lebensmittel = datei + ".NWBLE", sicherung = datei + ".NWBBACKUP";
+            int plaene;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var untergruppen = ctx.BLS_UntergruppeMenge.Where(u => gruppen.Contains(u.LM_Ugruppe_ID)).OrderBy(u => u.LM_Ugruppe_ID).ToList();
+                Assert.All(untergruppen, u => Assert.True(u.LM_Sammlung_ID > 5));
+                foreach (LM_Sammlung sammlung in new[] { ctx.LM_Sammlung.First(s => s.Typ == "B"), untergruppen[0].LM_Sammlung })
+                    ctx.BLS_LebensmittelMenge.AddObject(new BLS_LM_Inhaltstoffe { LM_Schluessel = "I35", LM_Name = "I35 Hirse " + sammlung.Typ, LM_Sammlung = sammlung, BLS_UntergruppeMenge = untergruppen[0], GP = 100, GP_Einheit = ctx.GP_Einheit.First() });
+                ctx.Speisenplan.AddObject(new Speisenplan { Name = "I35 Plan", LM_Sammlung = untergruppen[2].LM_Sammlung, Zeitstempel = DateTime.Now, PersonenAnzahl = 1, Dauer_Tage = 1, Verpflegung_ID = 1, DACH_Gruppe_ID = 1 });
+                ctx.SaveChanges();
+                plaene = ctx.Speisenplan.Count();
+            }
+            NeuesHauptfenster();
+            BeantworteDialoge();
+            // both foods of the search chosen: the BLS food is named and left out, the own one is written
+            fenster.zeigeSeite(fenster.LMSuche);
+            fenster.LMSuche.ZeigeSuche("I35 Hirse");
+            foreach (DataGridViewRow zeile in ((DataGridView)feld(feld(fenster.LMSuche, "gridAnsicht"), "dgvErgebnis")).Rows)
+                zeile.Selected = true;
+            antworten["I35 Hirse B"] = f => Klicke(f, "Yes");
+            antworten["|DialogForm|"] = f => WaehleDatei(f, lebensmittel);
+            Menue("Datei", "Export", "Lebensmittel der Suche");
+            antworten["|DialogForm|"] = f => WaehleDatei(f, sicherung);
+            Menue("Datei", "Export", "Sicherung");
+            try
+            {
+                Assert.Equal(new[] { "I35 Hirse L" }, ((ObjectToSerialize)new Serializer().DeSerializeObject(lebensmittel, (prozent, mitteilung) => { })).Lebensmittel.Select(l => l.LM_Name));
+                // every plan of every own collection
+                Assert.Equal(plaene, ((ObjectToSerialize)new Serializer().DeSerializeObject(sicherung, (prozent, mitteilung) => { })).Speisenplan.Count);
+            }
+            finally
+            {
+                File.Delete(lebensmittel);
+                File.Delete(sicherung);
+            }
+        }
+
+        [Fact]
         public void Menuedialog_wird_nach_dem_Schliessen_freigegeben()
         {
             NeuesHauptfenster();
