@@ -115,6 +115,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 txt_Beschreibung.Enabled = false;
                 btn_Abbrechen.Enabled = false;
                 btn_Bearbeiten.Enabled = true;
+                // The list marks the collection the boxes show, which Löschen takes (Mono's list marks none after it is bound
+                // again or was disabled).
+                if (bindingSource_Sammlung.Current is LM_Sammlung gezeigt)
+                    lb_Sammlungen.SelectedValue = gezeigt.LM_Sammlung_ID;
             }
             else
             {

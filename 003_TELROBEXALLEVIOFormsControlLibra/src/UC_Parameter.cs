@@ -526,6 +526,13 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             }
                         }
                     }
+
+                    // The client's targets (Vorgaben) are recomputed from the new values, as the basic-parameter dialog has them.
+                    if (!aktualisierungen.Contains(Aktualisieren.Parameter))
+                    {
+                        aktualisierungen.Add(Aktualisieren.Parameter);
+                    }
+                    aktualisiereSeiteFunctionPointer.DynamicInvoke(this, aktualisierungen);
                 }
                 catch (Exception ex)
                 {

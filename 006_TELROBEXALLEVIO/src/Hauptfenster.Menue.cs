@@ -40,8 +40,8 @@ namespace TELROBEX.ALLEVIO
             ToolStripMenuItem export = eintrag(menueDatei, "Export", null);
             eintrag(export, "Sicherung", () => exportiere("Sicherung", null));
             eintrag(export, "Klienten der Suche", () => exportiere("Klient", KlientenSuche.klientenAusSuche()));
-            eintrag(export, "Lebensmittel der Suche", () => exportiere("Lebensmittel", LMSuche.erzeugeWhereStringFuerExport()));
-            eintrag(export, "Rezepte der Suche", () => exportiere("Rezept", LMSuche.erzeugeWhereStringFuerExport()));
+            eintrag(export, "Lebensmittel der Suche", () => exportiereAusLMSuche("Lebensmittel"));
+            eintrag(export, "Rezepte der Suche", () => exportiereAusLMSuche("Rezept"));
             eintrag(export, "Speisenpläne der Suche", () => exportiere("Speisenplan", SpeisenplanSuche.speisenplaeneAusSuche()));
             // die Aktionen der Seiten auf ihrem geöffneten Rezept, Speisenplan, Klienten und ihrer Eingabe
             ToolStripMenuItem rezept = eintrag(menueDatei, "Rezept", null);

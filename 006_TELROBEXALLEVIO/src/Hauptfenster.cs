@@ -527,6 +527,22 @@ namespace TELROBEX.ALLEVIO
             }
         }
 
+        /// <summary>Die in der Lebensmittelsuche gewählten Lebensmittel oder Rezepte; eine Auswahl nur aus dem BLS bricht den Export mit ihrer Meldung ab.</summary>
+        private void exportiereAusLMSuche(string sicherungstyp)
+        {
+            string whereString;
+            try
+            {
+                whereString = LMSuche.erzeugeWhereStringFuerExport();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Export", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            exportiere(sicherungstyp, whereString);
+        }
+
         /// <summary>Die Analyse der gezeigten Woche des Verzehrprotokolls nach Excel, mit einer Vorlage.</summary>
         private void verzehrprotokollExportieren()
         {

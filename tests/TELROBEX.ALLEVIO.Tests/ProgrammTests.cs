@@ -388,9 +388,10 @@ namespace TELROBEX.ALLEVIO.Tests
         [Fact]
         public void Sammlungen_oeffnet_mit_den_Lebensmittelsammlungen_und_speichert_nach_einer_abgelehnten_doppelten_die_Aenderung_der_gezeigten()
         {
-            // with two collections in the list, Mono's list has no selected item after a save
+            // with several collections in the list, Mono's list has no selected item after a save
             AnlegenSammlung("I29 Aufstriche");
             AnlegenSammlung("I34 Dips");
+            AnlegenSammlung("I38 Reste");
             NeuesHauptfenster();
             BeantworteDialoge();
             string typ = null, gezeigt = null;
@@ -418,6 +419,12 @@ namespace TELROBEX.ALLEVIO.Tests
                 Klicke(f, "Bearbeiten");
                 Tippe(f, "txt_Beschreibung", "Brot und Brötchen");
                 Klicke(f, "Speichern");
+                // Löschen right after a save deletes the collection the boxes show
+                liste.SelectedItem = liste.Items.Cast<LM_Sammlung>().Single(l => l.SammlungName == "I38 Reste");
+                Klicke(f, "Bearbeiten");
+                Klicke(f, "Speichern");
+                antworten["wirklich löschen"] = g => Klicke(g, "Yes");
+                Klicke(f, "Löschen");
                 Klicke(f, "Schließen");
             };
             Menue("Extras", "Sammlungen");
@@ -429,6 +436,7 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.Equal("Süßes und Herzhaftes", ctx.LM_Sammlung.Single(l => l.SammlungName == "I34 Dips").Bemerkung);
                 Assert.Equal("L", ctx.LM_Sammlung.Single(l => l.SammlungName == "I29 Brot").Typ);
                 Assert.Equal("Brot und Brötchen", ctx.LM_Sammlung.Single(l => l.SammlungName == gezeigt).Bemerkung);
+                Assert.False(ctx.LM_Sammlung.Any(l => l.SammlungName == "I38 Reste"));
             }
         }
 
@@ -575,11 +583,17 @@ namespace TELROBEX.ALLEVIO.Tests
             }
             NeuesHauptfenster();
             BeantworteDialoge();
-            // both foods of the search chosen: the BLS food is named and left out, the own one is written
+            // only the BLS food chosen: the program's message; both chosen: the BLS food is named and left out, the own one is written
             fenster.zeigeSeite(fenster.LMSuche);
-            fenster.LMSuche.ZeigeSuche("I35 Hirse");
-            foreach (DataGridViewRow zeile in ((DataGridView)feld(feld(fenster.LMSuche, "gridAnsicht"), "dgvErgebnis")).Rows)
-                zeile.Selected = true;
+            foreach (string suche in new[] { "I35 Hirse B", "I35 Hirse" })
+            {
+                fenster.LMSuche.ZeigeSuche(suche);
+                foreach (DataGridViewRow zeile in ((DataGridView)feld(feld(fenster.LMSuche, "gridAnsicht"), "dgvErgebnis")).Rows)
+                    zeile.Selected = true;
+                if (suche == "I35 Hirse B")
+                    Menue("Datei", "Export", "Lebensmittel der Suche");
+            }
+            Assert.Contains(geschlosseneDialoge, d => d.Contains("Export abgebrochen da BLS Lebensmittel nicht exportiert werden."));
             antworten["I35 Hirse B"] = f => Klicke(f, "Yes");
             antworten["|DialogForm|"] = f => WaehleDatei(f, lebensmittel);
             Menue("Datei", "Export", "Lebensmittel der Suche");
@@ -782,10 +796,15 @@ namespace TELROBEX.ALLEVIO.Tests
                 fenster.Parameter.GetType().GetMethod("btn_Einfuegen_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fenster.Parameter, new object[] { null, EventArgs.Empty });
             }
             Assert.DoesNotContain(geschlosseneDialoge, d => d.Contains("Beim vorbereiten") || d.Contains("correct format"));
+            // the values entered reach the Vorgaben shown before them
+            Assert.True(fenster.zeigeSeite(fenster.KlientVorgaben));
+            fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
                 int klientId = ctx.KontaktMenge.OfType<Klient>().Single(k => k.Nachname == "Nachgemessene").Kontakt_ID;
                 Assert.Equal(23.44, ctx.Klient_TerminMenge.OfType<Klient_Parameter>().Single(p => p.Kontakt_ID == klientId && p.Parameter_ID == 6).Parameter_Wert);
+                Klient_Energievorgaben vorgaben = ctx.Klient_Energievorgaben.Where(v => v.Klient_ID == klientId).OrderByDescending(v => v.Vorgaben_ID).First();
+                Assert.Equal(new double?[] { 60, 160, 23.44 }, new[] { vorgaben.Klient_Gewicht, vorgaben.Klient_Groesse, vorgaben.Klient_BMI });
             }
         }
 
