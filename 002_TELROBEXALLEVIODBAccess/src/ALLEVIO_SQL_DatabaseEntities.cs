@@ -62,14 +62,15 @@ namespace TELROBEX.ALLEVIO.DB_Access {
               f.p.DeclaringType.Name == entityTypeName &&
               f.p.Name == propertyName &&
               f.p.TypeUsage.EdmType.Name == "String"
-            select f.p.TypeUsage.Facets["MaxLength"].Value;
+            select f.p.TypeUsage.Facets["MaxLength"];
 
             // When no string property matches, for example an unknown entity, an unknown property
             // or a non-string property, the method returns null instead of throwing.
             if (items.Count() > 0) {
                 // Convert.ToInt32 runs on the facet value of the first match only. Counting and
                 // then taking First runs the metadata query twice.
-                return Convert.ToInt32(items.First());
+                Facet facet = items.First();
+                return facet.IsUnbounded ? (int?)null : Convert.ToInt32(facet.Value);
             }
             else { return null; }
         }
@@ -1346,11 +1347,11 @@ namespace TELROBEX.ALLEVIO.DB_Access {
             // runs, so a change made through setConnection applies to the next context created.
             eb.ProviderConnectionString = TELROBEX.ALLEVIO.TELROBEXSystem.Properties.Settings.Default.ALLEVIOConnectionString;
 
-            // A provider string that ends in .sdf, ignoring case and quotes, selects SQL Server
+            // A provider string that names an .sdf file, ignoring case and quotes, selects SQL Server
             // Compact 4.0. Anything else is treated as SQL Server. This check must match the one
             // in setConnection, or a compact file could receive the MultipleActiveResultSets
             // keyword.
-            if (eb.ProviderConnectionString.ToLower().Replace("\"", string.Empty).EndsWith(".sdf")) {
+            if (IsCompactConnectionString(eb.ProviderConnectionString)) {
                 //SQL CE
                 eb.Provider = "System.Data.SqlServerCe.4.0";
                 eb.ProviderConnectionString = eb.ProviderConnectionString;
@@ -1379,7 +1380,7 @@ namespace TELROBEX.ALLEVIO.DB_Access {
             // compact provider has no such keyword, so adding it there would break the connection.
             // The quote removal lets a quoted path such as "C:\x.sdf" still count as a compact
             // file.
-            if (!allevioConnectionString.ToLower().Contains("multipleactiveresultsets") && !allevioConnectionString.ToLower().Replace("\"", string.Empty).EndsWith(".sdf"))
+            if (!allevioConnectionString.ToLower().Contains("multipleactiveresultsets") && !IsCompactConnectionString(allevioConnectionString))
             {
                 // MultipleActiveResultSets muss true sein!
                 int k = allevioConnectionString.LastIndexOf(';');
@@ -1400,6 +1401,11 @@ namespace TELROBEX.ALLEVIO.DB_Access {
             // it, including in later runs of the program.
             TELROBEX.ALLEVIO.TELROBEXSystem.Properties.Settings.Default.ALLEVIOConnectionString = allevioConnectionString;
             TELROBEX.ALLEVIO.TELROBEXSystem.Properties.Settings.Default.Save();
+        }
+
+        internal static bool IsCompactConnectionString(string connectionString)
+        {
+            return connectionString.ToLower().Replace("\"", string.Empty).Split(';').Any(s => s.Trim().EndsWith(".sdf"));
         }
 
         public static ALLEVIO_SQL_DatabaseEntities New()

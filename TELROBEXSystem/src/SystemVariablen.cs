@@ -15,7 +15,7 @@ namespace TELROBEX.ALLEVIO.TELROBEXSystem
             get
             {
                 string verbindung = Properties.Settings.Default.ALLEVIOConnectionString ?? string.Empty;
-                return verbindung.ToLower().Replace("\"", string.Empty).TrimEnd(';', ' ').EndsWith(".sdf");
+                return System.Array.Exists(verbindung.ToLower().Replace("\"", string.Empty).Split(';'), s => s.Trim().EndsWith(".sdf"));
             }
         }
     }
