@@ -58,9 +58,9 @@ namespace TELROBEX.ALLEVIO.DB_Access.Abfragen {
 			IEnumerable<int> rekTMP;
 			
 			foreach (int abhaengigeID in abhaengigeTemp) {
-				// Passing the growing sequence as the visited set keeps deeper levels from
-				// returning IDs already found here.
-				rekTMP = AbhaengigeRekursiv(context, abhaengigeID, abhaengige);
+				// Passing the IDs visited above together with the growing sequence as the visited
+				// set keeps deeper levels from returning IDs already found here or above.
+				rekTMP = AbhaengigeRekursiv(context, abhaengigeID, besuchteIDs.Concat(abhaengige));
 				// Only nonempty results are appended, which keeps the concatenation chain from
 				// growing with empty branches.
 				if (rekTMP.Count() > 0) {
