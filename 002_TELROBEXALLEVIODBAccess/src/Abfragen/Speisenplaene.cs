@@ -60,10 +60,6 @@ namespace TELROBEX.ALLEVIO.DB_Access.Abfragen
         /// <returns>IQueryable<Speisenplan></returns>
         public static IQueryable<Speisenplan> eigeneSP(ALLEVIO_SQL_DatabaseEntities context, int benutzerID)
         {
-            var oeffentlicheSammlungen = context.LM_Sammlung
-                                                .Where(s => s.Oeffentlich == true && (s.Typ == "S" || s.Typ == "V"))
-                                                .Select(s => s.LM_Sammlung_ID);
-
             var eigeneBesondereSammlungen = context
                 .Benutzer_RollenMenge
                 .OfType<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen>()
@@ -74,7 +70,7 @@ namespace TELROBEX.ALLEVIO.DB_Access.Abfragen
                 )
                 .Select(s => s.Sammlung_ID);
 
-            var sammlung_IDs = oeffentlicheSammlungen.Union(eigeneBesondereSammlungen).Distinct().ToList();
+            var sammlung_IDs = eigeneBesondereSammlungen.Distinct().ToList();
             return context.Speisenplan.Where(s => sammlung_IDs.Contains(s.Sammlungs_ID));
         }
 
