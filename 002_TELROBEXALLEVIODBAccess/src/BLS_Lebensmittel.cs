@@ -632,7 +632,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
                         
                         // Trailing zero digits are dropped so small IDs give short keys. Two IDs
                         // that differ only in trailing zero digits would produce the same text.
-                        while (lm_SammlungsschluesselConv[lm_SammlungsschluesselConv.Length - 1] == 'A')
+                        while (lm_SammlungsschluesselConv.Length > 0 && lm_SammlungsschluesselConv[lm_SammlungsschluesselConv.Length - 1] == 'A')
                         {
                             lm_SammlungsschluesselConv = lm_SammlungsschluesselConv.Remove(lm_SammlungsschluesselConv.Length - 1);
                         }
