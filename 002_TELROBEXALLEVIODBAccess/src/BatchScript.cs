@@ -113,9 +113,9 @@ namespace TELROBEX.ALLEVIO.DB_Access
                     String commandString = "RESTORE DATABASE [" + databaseName.Replace("]", "]]") + "] FROM DISK = '" + backupPath.Replace("'", "''") + 
                         "' WITH REPLACE;\r\nGO\r\n";
                     // The restore runs against master because the target database cannot be
-                    // replaced while this connection uses it. The whole string is lowercased so
-                    // the catalog value matches the lowercased name.
-                    String masterConnectionString = connectionString.ToLower().Replace("catalog=" + databaseName.ToLower(), "catalog=master");
+                    // replaced while this connection uses it. Only the catalog is switched; the
+                    // other values, including the password, keep their case.
+                    String masterConnectionString = new SqlConnectionStringBuilder(connectionString) { InitialCatalog = "master" }.ConnectionString;
                     Execute(masterConnectionString, commandString);
 
                     // Nach der Bereitstellung einer Backupdatei muessen wir uns zwangsweise auch registrieren
@@ -139,7 +139,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
         {
             DataSet data = new DataSet();
 
-            if (connectionString.ToLower().Replace("\"", string.Empty).EndsWith(".sdf"))
+            if (ALLEVIO_SQL_DatabaseEntities.IsCompactConnectionString(connectionString))
             {
                 using (var connection = new SqlCeConnection(connectionString))
                 {
@@ -235,7 +235,7 @@ namespace TELROBEX.ALLEVIO.DB_Access
             // maxVersion is returned, regardless of row order.
             string returnvalue = "0.0.0.0";
 
-            if (connectionString.ToLower().Replace("\"", string.Empty).EndsWith(".sdf"))
+            if (ALLEVIO_SQL_DatabaseEntities.IsCompactConnectionString(connectionString))
             {
                 using (var connection = new SqlCeConnection(connectionString))
                 {
