@@ -185,8 +185,8 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 throw new ArgumentException("Die Parameter haben eine unterschiedliche Anzahl an Elementen!");
             }
 
-            // Unlike WhereIn, an empty list here is not skipped and is passed to
-            // BuildWhereInString, which then emits an empty set such as "p IN{}".
+            // Unlike WhereIn, an empty list here is not skipped; it is written as the literal
+            // false (IN) or true (NOT IN) instead of an empty set.
             for(int i = 0; i < items.Length; i++)
             {
                 // beim ersten Mal soll kein OR kommen
@@ -213,7 +213,14 @@ namespace TELROBEX.ALLEVIO.DB_Access
                 // element type, ends in an ArgumentException.
                 if(items[i] is IList<itemType>)
                 {
-                    query_string.Append(BuildWhereInString<itemType>(predicates[i], positiv, identifiers[i], (IList<itemType>) items[i], parameters));
+                    if(((IList<itemType>) items[i]).Count == 0)
+                    {
+                        query_string.Append(positiv ? "false" : "true");
+                    }
+                    else
+                    {
+                        query_string.Append(BuildWhereInString<itemType>(predicates[i], positiv, identifiers[i], (IList<itemType>) items[i], parameters));
+                    }
                 }
                 else
                 {
