@@ -39,7 +39,7 @@ namespace TELROBEX.ALLEVIO.Lib
             foreach (string curPropName in propertyOrFieldName)
             {
                 MemberExpression me = Expression.PropertyOrField(pe, curPropName);
-                UnaryExpression ue = Expression.Quote(me);
+                UnaryExpression ue = Expression.Convert(me, typeof(object));
                 ExpressionList.Add(ue);
             }
 
