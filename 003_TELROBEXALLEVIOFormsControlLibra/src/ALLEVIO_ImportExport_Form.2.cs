@@ -85,11 +85,15 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             BrivoFen.TelrobexLogger.showMessage("Benutzer konnte nicht importiert werden!", "Fehler",
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Asterisk, ex);
+                            var benutzerFehlerStr = "Fehlerhafter Klient: " + vorname + " " + nachname;
+                            if (!elementUnbekanntLMList.Contains(benutzerFehlerStr))
+                            {
+                                elementUnbekanntLMList.Add(benutzerFehlerStr);
+                            }
+                            return;
                         }
 
-                        // If importBenutzer throws, the error is only shown and b1 is still null
-                        // here, so this line throws and that exception leaves pruefe_Klient
-                        // without being recorded in any list.
+                        // Reached only after a successful user import, so b1 is set here.
                         neu_benutzer_id = b1.Kontakt_ID;
                     }
                     else
@@ -164,8 +168,6 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
             //Kind Importieren
             importKind(neuer_klient, klientAusExport);
-            //Klient Parameter Importieren
-            importKlientParameter(neuer_klient, klientAusExport);
             //Klient Attribute Importieren
             importKlientAttribute(neuer_klient, klientAusExport);
             //Klient Energievorgaben Importieren
@@ -177,8 +179,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             //Klient VerzehrProtokoll Importieren
             importKlientVerzehrprotokoll(neuer_klient, klientAusExport);
 
-            // This first save assigns the new client its Kontakt_ID; the meal plan and the role
-            // below need that ID, so this order must be kept.
+            // This first save assigns the new client its Kontakt_ID; the parameters, the meal plan
+            // and the role below need that ID, so this order must be kept.
             try
             {
                 contextExport.SaveChanges();
@@ -190,6 +192,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 // client name.
                 throw new Exception("Fehler beim Import des Klienten  " + neuer_klient.Vorname + " " + neuer_klient.Nachname);
             }
+
+            //Klient Parameter Importieren
+            importKlientParameter(neuer_klient, klientAusExport);
 
             if (klientAusExport.SP_ID != null)
             {
