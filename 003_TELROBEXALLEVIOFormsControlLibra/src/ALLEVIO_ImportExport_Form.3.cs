@@ -10,6 +10,7 @@ using System.Linq.Expressions;
 using System.Linq;
 using System.Collections;
 using System.Data.Entity.Core.Objects.DataClasses;
+using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
 using TELROBEX.ALLEVIO.KVK_EGK;
 using TELROBEX.ALLEVIO.CTAPI;
@@ -39,6 +40,12 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     // Needs at least one attribute in the local table: on an empty set Max yields
                     // null and .Value throws.
                     int? maxAttributSchlussel = contextExport.AttributMenge.Max(key => key.Attributschluessel);
+                    int? maxNeuerSchlussel = contextExport.ObjectStateManager.GetObjectStateEntries(EntityState.Added)
+                        .Select(e => e.Entity).OfType<Attribut>().Max(a => (int?)a.Attributschluessel);
+                    if (maxNeuerSchlussel.HasValue && (!maxAttributSchlussel.HasValue || maxNeuerSchlussel > maxAttributSchlussel))
+                    {
+                        maxAttributSchlussel = maxNeuerSchlussel;
+                    }
                     // A new attribute gets the next free key after the current highest and is
                     // always put into category 20.
                     attributAusKlientImport = new Attribut
@@ -53,7 +60,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 }
                 else
                 {
-                    attributAusKlientImport = contextExport.AttributMenge.Where(a => a.Attribut_ID == attr.Attribut_ID).FirstOrDefault();
+                    attributAusKlientImport = contextExport.AttributMenge.Where(a => a.Attributname == attributAusKlientImport.Attributname).FirstOrDefault();
                 }
 
                 // The link uses the local client ID and the navigation object, so a newly added
@@ -200,6 +207,12 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             {
                                 lebensmittel = contextExport.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>().Where(l => l.LM_Schluessel == lebensmittel_AusExport.LM_Schluessel).FirstOrDefault();
                             }
+                        }
+
+                        if (lebensmittel == null)
+                        {
+                            MessageBox.Show("not found");
+                            continue;
                         }
 
                         // The replacement food is matched against the local food found above, so
