@@ -75,6 +75,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             }
                         }
 
+                        if (neuesLM == null)
+                        {
+                            continue;
+                        }
+
                         // The override is matched or created against the food resolved in the
                         // target database, so its LMO_ID belongs to the target, not to the export
                         // file.
@@ -217,7 +222,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             FaxNr = externerKontaktAusExport.FaxNr,
                             Email = externerKontaktAusExport.Email,
                             Zeitstempel = externerKontaktAusExport.Zeitstempel,
-                            Ext_Kontakte_Kategorie_ID = getKategorieExterneKontakte_ID(externerKontaktAusExport.Ext_Kontakte_Kategorie_ID.Value),
+                            Ext_Kontakte_Kategorie_ID = externerKontaktAusExport.Ext_Kontakte_Kategorie_ID.HasValue ? getKategorieExterneKontakte_ID(externerKontaktAusExport.Ext_Kontakte_Kategorie_ID.Value) : (int?)null,
                             Firma = externerKontaktAusExport.Firma
                         };
                     contextExport.KontaktMenge.AddObject(kontakt);
