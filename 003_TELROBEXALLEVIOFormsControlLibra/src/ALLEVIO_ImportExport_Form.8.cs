@@ -186,7 +186,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             {
                 // A row matches on the backup name and on the first letter of the type label
                 // written in sammlungenZuweisen. For example, "Rezept" matches type R.
-                if (row.Cells["Sicherung"].FormattedValue == sammlungAusExport.SammlungName && (row.Cells["Typ"].Value).ToString().Truncate(1) == sammlungAusExport.Typ) //if dgv==Sammlung && Auswahl==Sammlung
+                if (Equals(row.Cells["Sicherung"].FormattedValue, sammlungAusExport.SammlungName) && (row.Cells["Typ"].Value).ToString().Truncate(1) == sammlungAusExport.Typ) //if dgv==Sammlung && Auswahl==Sammlung
                 {
                     // Rows without a selected program collection are skipped. The first matching
                     // row that has a selection wins.
