@@ -159,9 +159,6 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         {
             gvSammlung.Rows.Clear();
             backgroundWorkerDatenAnzeigen.RunWorkerAsync();
-                lblSicherungstyp.Text = "Sicherungstyp: " + deserializeObject.Sicherungstyp;
-                lblSicherungsdatum.Text = "Sicherungsdatum: " + deserializeObject.Sicherungsdatum;
-                lblAllevioVersion.Text = "ALLEVIO-Version: " + deserializeObject.AllevioVersion;
             imported_LM_Rezept_SP_Var_dict.Clear();
             elementImportiertArchiveList.Clear();
             if (isAdministrativ)
@@ -233,9 +230,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         List<Speisenplan> x = deserializeObject.Speisenplan;
                         Speisenplan speisenplan = x.Where(s => s.SP_ID == Convert.ToInt32(node.Name)).FirstOrDefault();
                         importSpeisenplan(speisenplan);
-                        i++;
                     }
-                    catch (Exception) { }
+                    catch (Exception ex) { MessageBox.Show("Speisenplan " + node.Text + " konnte nicht importiert werden: " + ex.Message, "Import", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+                    i++;
                 }
             }
             if (nodeListKlienten.Count > 0)
@@ -316,6 +313,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 return;
             }
             progressBar1.Value = 0;
+                lblSicherungstyp.Text = "Sicherungstyp: " + deserializeObject.Sicherungstyp;
+                lblSicherungsdatum.Text = "Sicherungsdatum: " + deserializeObject.Sicherungsdatum;
+                lblAllevioVersion.Text = "ALLEVIO-Version: " + deserializeObject.AllevioVersion;
             if (deserializeObject.Sicherungstyp != sicherheitsTyp && sicherheitsTyp != "Sicherung")
             {
                 MessageBox.Show("Keine " + sicherheitsTyp + " vorhanden.", "Import abgebrochen!", MessageBoxButtons.OK, MessageBoxIcon.Error);
