@@ -42,11 +42,20 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         }
         private void btnVorlageVorschau_Click(object sender, EventArgs e)
         {
+            if (lb_Vorlagen.SelectedValue == null)
+            {
+                return;
+            }
             IQueryable<VorlagenMenge> vorlagenMenge_Quey =
                 from vl in this.contextAuswertungszeitraum.VorlagenMenge
                 where vl.Vorlage_ID == (int)lb_Vorlagen.SelectedValue
                 select vl;
-            Process.Start(OeffnenDokument(vorlagenMenge_Quey.FirstOrDefault().Inhalt, vorlagenMenge_Quey.FirstOrDefault().Dateiname));
+            VorlagenMenge vorlage = vorlagenMenge_Quey.FirstOrDefault();
+            if (vorlage == null)
+            {
+                return;
+            }
+            Process.Start(OeffnenDokument(vorlage.Inhalt, vorlage.Dateiname));
         }
         private void Auswertung_Speisenplan_Load(object sender, EventArgs e)
         {
@@ -101,6 +110,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         private void btnUebernehmen_Click(object sender, EventArgs e)
         {
             btnAbbrechen.Text = "Abbrechen";
+            if (lb_Vorlagen.SelectedValue == null)
+            {
+                MessageBox.Show("Es ist keine Vorlage ausgewählt.");
+                return;
+            }
             // Must run first, because generation and export read the template from the temporary
             // path set here.
             HoleVorlagePfad();
