@@ -41,11 +41,17 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             this.ausgabePfad = ausgabe_Pfad;
 
             DialogResult dlgResult = base.ShowDialog();
+            ausgabe_Pfad = this.ausgabePfad;
             return dlgResult;
         }
 
         private void btnUebernehmen_Click(object sender, EventArgs e)
         {
+            if (lb_Vorlagen.SelectedValue == null)
+            {
+                MessageBox.Show("Es ist keine Vorlage ausgewählt.");
+                return;
+            }
             // The template is written to the temp folder before the save dialog, so a failure
             // there surfaces before a path is chosen.
             holeVorlagePfad();
@@ -68,12 +74,13 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 // when a contact was given; otherwise it is exported for the plan alone.
                 if (sp.GV_Bereich_ID == 0 && kontaktID != 0)
                 {
-                    AusleitungsHelper.AusleitungAnalyseSpeisenplan(this.schemaID, this.kontaktID, this.sp_ID, DateTime.Now, this.gesamtsumme, this.vorlagePfad, this.ausgabePfad);
+                    AusleitungsHelper.AusleitungAnalyseSpeisenplan(this.schemaID, this.kontaktID, this.sp_ID, this.referenzDatum, this.gesamtsumme, this.vorlagePfad, this.ausgabePfad);
                 }
                 else
                 {
                     AusleitungsHelper.AusleitungAnalyseSpeisenplan(this.schemaID, this.sp_ID, this.gesamtsumme, this.vorlagePfad, this.ausgabePfad);
                 }
+                this.DialogResult = DialogResult.OK;
                 this.Close();
             }
         }
@@ -130,6 +137,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
         private void btnVorlageVorschau_Click(object sender, EventArgs e)
         {
+            if (lb_Vorlagen.SelectedValue == null)
+            {
+                return;
+            }
             var dokument = contextAuswertungszeitraum.VorlagenMenge.Where(vl => vl.Vorlage_ID == (Int32)lb_Vorlagen.SelectedValue);
             System.Diagnostics.Process.Start(oeffnenDokument(dokument.FirstOrDefault().Inhalt, dokument.FirstOrDefault().Dateiname));
         }

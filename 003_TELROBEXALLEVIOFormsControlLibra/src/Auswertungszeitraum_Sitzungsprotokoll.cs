@@ -188,6 +188,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     // Client and user ids come from klientContext, while the file name above uses
                     // this.klient.
                     TELROBEX.ALLEVIO.Lib.AusleitungSitzungprotokoll.AusleitungSitzungprotokollKlient(klientContext.Kontakt_ID, klientContext.Benutzer_ID, ansprechpartner, dpVon.Value, dpBis.Value, vorlagePfad, this.ausgabePfad);
+                    this.DialogResult = DialogResult.OK;
                     this.Close();
                 }
 
@@ -232,6 +233,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
         private void btnVorlageVorschau_Click(object sender, EventArgs e)
         {
+            if (lb_Vorlagen.SelectedValue == null)
+            {
+                return;
+            }
             var vorlagenMenge = this.contextAuswertungszeitraum.VorlagenMenge;
             var vorlage = from vl in vorlagenMenge
                           where vl.Vorlage_ID == (int)lb_Vorlagen.SelectedValue
