@@ -59,6 +59,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
         private void btnUebernehmen_Click(object sender, EventArgs e)
         {
+            if (lb_Vorlagen.SelectedValue == null)
+            {
+                MessageBox.Show("Es ist keine Vorlage ausgewählt.");
+                return;
+            }
             // The template is written to Temp before the save dialog, so a locked copy aborts
             // before the user picks an output path.
             holeVorlagePfad();
@@ -86,6 +91,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 }
                 AusleitungsHelper.AusleitungAnalyseSpeisenplan(schemaID, klientContext.Kontakt_ID, sp_ID, refDatum, gesamtsumme, vorlagePfad, ausgabePfad);
 
+                DialogResult = DialogResult.OK;
                 Close();
             }
         }
@@ -140,6 +146,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
         private void btnVorlageVorschau_Click(object sender, EventArgs e)
         {
+            if (lb_Vorlagen.SelectedValue == null)
+            {
+                return;
+            }
             IQueryable<VorlagenMenge> query = contextAuswertungszeitraum.VorlagenMenge.Where(vl => vl.Vorlage_ID == (int)lb_Vorlagen.SelectedValue);
             // This opens the temp copy in its associated program. While it stays open, exporting
             // with the same template fails in oeffnenDokument.
