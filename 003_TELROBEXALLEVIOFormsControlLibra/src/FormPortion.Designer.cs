@@ -87,6 +87,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             this.btn_Abbrechen.Size = new System.Drawing.Size(87, 35);
             this.btn_Abbrechen.TabIndex = 8;
             this.btn_Abbrechen.Text = "Abbrechen";
+            this.btn_Abbrechen.CausesValidation = false;
             this.btn_Abbrechen.UseVisualStyleBackColor = true;
             this.btn_Abbrechen.Click += new System.EventHandler(this.btn_Abbrechen_Click);
             // 
@@ -279,8 +280,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 else
                 {
                     errorProvider_FormPortion.SetError(texteingabe, null);
-                    txb_Portion.Focus();
-                    btn_OK.Enabled = true;
+                    btn_OK.Enabled = string.IsNullOrEmpty(errorProvider_FormPortion.GetError(txb_Portion));
                 }
             }
             else
@@ -316,7 +316,6 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 else
                 {
                     errorProvider_FormPortion.SetError(texteingabe, null);
-                    this.txb_Personen.Focus();
                     btn_OK.Enabled = true;
                 }
             }
