@@ -650,7 +650,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             else
             {
                 // An empty PAL field is allowed, since PAL is only saved when filled in.
-                ep_StandardParams.SetError(c, string.Empty);
+                ep_StandardParams.SetError(this.splitContainer1, string.Empty);
             }
         }
 
