@@ -74,10 +74,15 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
         private void btnUebernehmen_Click(object sender, EventArgs e)
         {
+            if (cbVorlagen.SelectedValue == null)
+            {
+                MessageBox.Show("Es ist keine Vorlage ausgewählt.");
+                return;
+            }
             placeholderWithValuesDict.Clear();
 
             // -1 is the prompt entry, so only real plans are filled in.
-            if ((int)cbMenue1.SelectedValue > -1)
+            if (cbMenue1.SelectedValue != null && (int)cbMenue1.SelectedValue > -1)
             {
                 fillDictionaryWithPlaceholdersAndValues((int)cbMenue1.SelectedValue);
                 fillDictionaryWithPlaceholdersAndValuesMenue((int)cbMenue1.SelectedValue, 1);
@@ -87,14 +92,14 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 // Dictionary.Add would reject.
                 datumFlag = false;
             }
-            if ((int)cbMenue2.SelectedValue > -1)
+            if (cbMenue2.SelectedValue != null && (int)cbMenue2.SelectedValue > -1)
             {
                 fillDictionaryWithPlaceholdersAndValues((int)cbMenue2.SelectedValue);
                 fillDictionaryWithPlaceholdersAndValuesMenue((int)cbMenue2.SelectedValue, 2);
 
                 datumFlag = false;
             }
-            if ((int)cbMenue3.SelectedValue > -1)
+            if (cbMenue3.SelectedValue != null && (int)cbMenue3.SelectedValue > -1)
             {
                 fillDictionaryWithPlaceholdersAndValues((int)cbMenue3.SelectedValue);
                 fillDictionaryWithPlaceholdersAndValuesMenue((int)cbMenue3.SelectedValue, 3);
