@@ -141,6 +141,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         /// </summary>
         private void btnLoeschen_Click(object sender, EventArgs e)
         {
+            if (listBox1.SelectedItem == null)
+            {
+                return;
+            }
             // Vorhandene Kontakte aus ausgewählter Kategorie holen
             IQueryable<Externe_Kontakte> vorhandene_kontakte = contextTemporary.KontaktMenge.OfType<Externe_Kontakte>().Where(ek => ek.Ext_Kontakte_Kategorie_ID == ((Kategorie_ExterneKontakte)(listBox1.SelectedItem)).Kategorie_ID);
 
