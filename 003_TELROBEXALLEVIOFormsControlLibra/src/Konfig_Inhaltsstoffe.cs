@@ -149,16 +149,16 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
                 int position = 1;
                 foreach (string inhKuerzel in aliasse) {
                     TempAnzeige temp = new TempAnzeige { Position = position };
-                    listInhAnzeige.Add(temp);
 
                     var inh = this.contextTemporary.BLS_InhaltstoffMenge.Where(i => i.Inh_Buchstaben == inhKuerzel).FirstOrDefault();
                     if (inh != null) {
+                        listInhAnzeige.Add(temp);
                         temp.Name = inh.Inh_Name;
                         temp.Kuerzel = inh.Inh_Buchstaben;
                         temp.Einheit = inh.Telrobex_Einheit ?? "";
                         temp.Nachkomma = inh.Telrobex_Nachkomma ?? 0;
+                        position++;
                     }
-                    position++;
                 }
             }
             #endregion
@@ -338,8 +338,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
             // would change the collection being enumerated.
             foreach (DataGridViewRow row in deleteRows) {
                 // For an existing schema, the matching display entity is marked deleted in
-                // contextTemporary right away. It only reaches the database on the next
-                // SaveChanges.
+                // contextTemporary right away. It reaches the database when this schema is saved;
+                // Abbrechen discards it.
                 if (!neuerDatensatz) {
                     string kuerzel = row.Cells["Kuerzel_Zugw"].Value.ToString();
                     int konfigId = (int)gv_Schema.SelectedRows[0].Cells["Konfig_ID"].Value;
@@ -459,7 +459,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
                                             select inh).FirstOrDefault();
 
                     // Position -1 is only a placeholder. The renumbering below overwrites it.
-                    DataGridViewRow newRow = getDataGridViewRow(-1, inha.Inh_Buchstaben, inha.Inh_Name, inha.Telrobex_Einheit, inha.Telrobex_Nachkomma ?? 0);
+                    DataGridViewRow newRow = getDataGridViewRow(-1, inha.Inh_Buchstaben, inha.Inh_Name, inha.Telrobex_Einheit ?? "", inha.Telrobex_Nachkomma ?? 0);
                     gv_Zugewiesene_Inh.Rows.Insert(rowIdx, newRow);
 
                     // Merken damit nachher mit "selektiert" auftaucht
@@ -655,7 +655,6 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
                         inhanz.Faktor = TelrobexFormat.berechneFaktor(einheit, inh.Inh_Einheit);
                     }
 
-                    this.neuerDatensatz = false;
                 }
                 #endregion
 
@@ -783,6 +782,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
             // afterwards so that other windows read the stored rows rather than stale cached ones.
             try {
                 this.contextTemporary.SaveChanges();
+                this.neuerDatensatz = false;
                 zeigeSchemas(schemaEintrag.Inhaltstoff_Konfig_ID);
                 //Context in der Appl. aktualisieren
                 this.contextApplication.Refresh(RefreshMode.StoreWins, this.contextApplication.Inhaltsstoff_Konfig);
@@ -796,6 +796,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
                 
                 MessageBox.Show("Das Schema wurde erfolgreich gespeichert!", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             } catch (Exception exception) {
+                if (this.neuerDatensatz) {
+                    verwerfeEintraege(EntityState.Added);
+                }
                 BrivoFen.TelrobexLogger.showMessage("Beim Speichern des Schemas ist ein Fehler aufgetreten!", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, exception);
             }
             #endregion
@@ -803,7 +806,14 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
 
 
         private void btn_Abbrechen_Click(object sender, EventArgs e) {
+            verwerfeEintraege(EntityState.Deleted);
             zeigeSchemas(null);
+        }
+
+        private void verwerfeEintraege(EntityState zustand) {
+            foreach (ObjectStateEntry eintrag in this.contextTemporary.ObjectStateManager.GetObjectStateEntries(zustand).Where(en => !en.IsRelationship).ToList()) {
+                this.contextTemporary.Detach(eintrag.Entity);
+            }
         }
 
         private void btn_Loeschen_Click(object sender, EventArgs e) {
@@ -1030,8 +1040,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
             var inhName = new List<String>();
 
             int gewählteInhKonfigID = -1;
-            if (this.gv_Schema.SelectedRows != null) {
+            if (this.gv_Schema.SelectedRows.Count > 0) {
                 gewählteInhKonfigID = (int)gv_Schema.SelectedRows[0].Cells["Konfig_ID"].Value;
+            } else {
+                return;
             }
             var vorlage = (from standard in this.contextTemporary.Inhaltsstoff_Konfig
                            where standard.Inhaltstoff_Konfig_ID == gewählteInhKonfigID
