@@ -382,7 +382,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche
                 tblEingabe.ColumnStyles[1].Width = 100;
                 tblEingabe.ColumnStyles[2].Width = 0;
             }
-            scAufteilung.SplitterDistance = tblEingabe.Size.Height;
+            scAufteilung_SizeChanged(sender, e);
             tblEingabe.ResumeLayout();
         }
 
