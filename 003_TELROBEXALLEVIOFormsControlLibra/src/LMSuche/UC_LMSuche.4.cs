@@ -374,7 +374,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche
                 // Suppresses the search that clearing the text would trigger, so exactly one
                 // search runs below with the new configuration.
                 this.sucheNachFilterWahl = false; //Änderung abfangen
+                this.aktiveFilterWahl = false;
                 this.cmbVorlage.Text = "";
+                this.aktiveFilterWahl = true;
 
                 this.sucheNachFilterWahl = true; //einschalten für Vorlagenänderung
                 starteSuche();
