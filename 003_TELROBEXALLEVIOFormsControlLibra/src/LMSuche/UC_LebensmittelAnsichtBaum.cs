@@ -389,6 +389,13 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche
 					return;
 				}
 
+			if (knoten.Tag is int && knoten.Parent != null && knoten.Parent.Tag is BLS_LM_Inhaltstoffe)
+				if (!nurMarkierte || knoten.Checked)
+				{
+					lebensmittelListe.Add(knoten.Parent.Tag as BLS_LM_Inhaltstoffe);
+					return;
+				}
+
 			foreach (TreeNode kindKnoten in knoten.Nodes)
 			{
 				gibAusgewaehlteLebensmittel(ref lebensmittelListe, kindKnoten, nurMarkierte);
