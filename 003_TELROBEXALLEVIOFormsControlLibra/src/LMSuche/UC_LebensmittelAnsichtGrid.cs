@@ -356,6 +356,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche
             {
                 auswahl = schemas.Where(schema => schema.Inhaltstoff_Konfig_ID == benutzer.Suche_Standard_Schema).FirstOrDefault();
             }
+            else if (auswahl is Inhaltsstoff_Konfig)
+            {
+                var auswahlID = ((Inhaltsstoff_Konfig)auswahl).Inhaltstoff_Konfig_ID;
+                auswahl = schemas.Where(schema => schema.Inhaltstoff_Konfig_ID == auswahlID).FirstOrDefault();
+            }
 
             if (auswahl != null && cmbNaehrstoffschema.Items.Contains(auswahl))
             {
