@@ -64,9 +64,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     return blob;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Null signals any read failure. Callers then skip setting Inhalt.
+                // Null signals any read failure. Callers then stop without saving.
+                BrivoFen.TelrobexLogger.showMessage("Die Datei konnte nicht gelesen werden.",
+                    "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Warning, ex);
                 return null;
             }
         }
@@ -87,7 +89,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 FileInfo fi = new FileInfo(Environment.ExpandEnvironmentVariables(@"%Temp%\" + dokumentname + ".odt"));
 
                 /// Datei beschreiben
-                BinaryWriter sw = new BinaryWriter(fi.OpenWrite());
+                BinaryWriter sw = new BinaryWriter(fi.Open(FileMode.Create, FileAccess.Write));
                 sw.Write(documentarray);
                 sw.Close();
                 return fi.FullName;
@@ -157,6 +159,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         if (die_Frage == DialogResult.Yes)
                         {
                             blob = leseDokument(openFileDialog_Vorlage.FileName);
+                            if (blob == null)
+                                return;
                             if (blob != null)
                             {
                                 // Every row with this Dateiname is overwritten, whatever its
@@ -190,6 +194,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     else
                     {
                         blob = leseDokument(openFileDialog_Vorlage.FileName);
+                        if (blob == null)
+                            return;
                         if (blob != null)
                         {
                             // The name is derived as above. Kategorie "R" is what makes the row
