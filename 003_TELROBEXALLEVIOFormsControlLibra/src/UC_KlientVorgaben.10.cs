@@ -180,7 +180,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
                         } else if ((bool)gridRow[VorgabenEnum.mehrfach_unge_Fette].Cells[istFetteFixiert.Index].Value) {
                             bestimmeFetteEnergieaufteilung(VorgabenEnum.mehrfach_unge_Fette);
                         } else if ((bool)gridRow[VorgabenEnum.gesaettigte_Fette].Cells[istFetteFixiert.Index].Value) {
-                            bestimmeFetteEnergieaufteilung(VorgabenEnum.mehrfach_unge_Fette);
+                            bestimmeFetteEnergieaufteilung(VorgabenEnum.gesaettigte_Fette);
                         } else {
                             bestimmeFetteEnergieaufteilung(VorgabenEnum.Fett);
                         }
