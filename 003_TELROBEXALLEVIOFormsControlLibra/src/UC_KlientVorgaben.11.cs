@@ -430,11 +430,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             double maxprozent = 100;
             if ((bool)gridRow[VorgabenEnum.Kohlenhydrat].Cells[istFixiert.Index].Value && VorgabenEnum.Kohlenhydrat != vorgabe) // istFixiert
                 if (string.IsNullOrEmpty(gridRow[VorgabenEnum.Kohlenhydrat].Cells[Energie_Prozent.Index].ErrorText))
-                    maxprozent = maxprozent - (double)gridRow[VorgabenEnum.Kohlenhydrat].Cells[Energie_Prozent.Index].Value;
+                    maxprozent = maxprozent - Convert.ToDouble(gridRow[VorgabenEnum.Kohlenhydrat].Cells[Energie_Prozent.Index].Value);
 
             if ((bool)gridRow[VorgabenEnum.Fett].Cells[istFixiert.Index].Value && VorgabenEnum.Fett != vorgabe) // istFixiert
                 if (string.IsNullOrEmpty(gridRow[VorgabenEnum.Fett].Cells[Energie_Prozent.Index].ErrorText))
-                    maxprozent = maxprozent - (double)gridRow[VorgabenEnum.Fett].Cells[Energie_Prozent.Index].Value;
+                    maxprozent = maxprozent - Convert.ToDouble(gridRow[VorgabenEnum.Fett].Cells[Energie_Prozent.Index].Value);
 
             if ((bool)gridRow[VorgabenEnum.Protein].Cells[istFixiert.Index].Value && VorgabenEnum.Protein != vorgabe) // istFixiert
                 if (string.IsNullOrEmpty(gridRow[VorgabenEnum.Protein].Cells[Energie_Prozent.Index].ErrorText))
@@ -457,15 +457,15 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 maxprozent = Convert.ToDouble(gridRow[VorgabenEnum.Fett].Cells[Energie_Prozent.Index].Value);
                 if ((bool)gridRow[VorgabenEnum.gesaettigte_Fette].Cells[istFetteFixiert.Index].Value && VorgabenEnum.gesaettigte_Fette != vorgabe) // istFixiert
                     if (string.IsNullOrEmpty(gridRow[VorgabenEnum.gesaettigte_Fette].Cells[FetteEnergie_Prozent.Index].ErrorText))
-                        maxprozent = maxprozent - (double)gridRow[VorgabenEnum.gesaettigte_Fette].Cells[FetteEnergie_Prozent.Index].Value;
+                        maxprozent = maxprozent - Convert.ToDouble(gridRow[VorgabenEnum.gesaettigte_Fette].Cells[FetteEnergie_Prozent.Index].Value);
 
                 if ((bool)gridRow[VorgabenEnum.einfach_unge_Fette].Cells[istFetteFixiert.Index].Value && VorgabenEnum.einfach_unge_Fette != vorgabe) // istFixiert
                     if (string.IsNullOrEmpty(gridRow[VorgabenEnum.einfach_unge_Fette].Cells[FetteEnergie_Prozent.Index].ErrorText))
-                        maxprozent = maxprozent - (double)gridRow[VorgabenEnum.einfach_unge_Fette].Cells[FetteEnergie_Prozent.Index].Value;
+                        maxprozent = maxprozent - Convert.ToDouble(gridRow[VorgabenEnum.einfach_unge_Fette].Cells[FetteEnergie_Prozent.Index].Value);
 
                 if ((bool)gridRow[VorgabenEnum.mehrfach_unge_Fette].Cells[istFetteFixiert.Index].Value && VorgabenEnum.mehrfach_unge_Fette != vorgabe) // istFixiert
                     if (string.IsNullOrEmpty(gridRow[VorgabenEnum.mehrfach_unge_Fette].Cells[FetteEnergie_Prozent.Index].ErrorText))
-                        maxprozent = maxprozent - (double)gridRow[VorgabenEnum.mehrfach_unge_Fette].Cells[FetteEnergie_Prozent.Index].Value;
+                        maxprozent = maxprozent - Convert.ToDouble(gridRow[VorgabenEnum.mehrfach_unge_Fette].Cells[FetteEnergie_Prozent.Index].Value);
             }
             return maxprozent;
         }
