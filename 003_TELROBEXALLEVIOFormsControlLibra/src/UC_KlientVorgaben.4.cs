@@ -194,7 +194,15 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 klientContext.ParaTab[par.Key] = par.Value; 
             }
 
-            contextVorgaben.SaveChanges();
+            try
+            {
+                contextVorgaben.SaveChanges();
+            }
+            catch (Exception ex)
+            {
+                BrivoFen.TelrobexLogger.showMessage("Beim Speichern der Klientenvorgaben trat ein Fehler auf.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, ex);
+                return false;
+            }
 
             return true;
         }
