@@ -10,7 +10,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         /// <summary>
         /// Übernehmen der veränderten Energievorgaben in den Datenkontext
         /// </summary>
-        /// <returns>immer true</returns>
+        /// <returns>true, außer bei einer Sportdauer, die keine ganze Zahl ist</returns>
         private bool speichern_Energievorgaben()
         {
             // The picker value goes through ToShortDateString and back, which drops the time of
@@ -28,6 +28,13 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             } 
             
             
+            if (!istGanzzahlOderLeer(txt_Dauer_Sport1.Text) || !istGanzzahlOderLeer(txt_Dauer_Sport2.Text)
+                || !istGanzzahlOderLeer(txt_Dauer_Sport3.Text) || !istGanzzahlOderLeer(txt_Dauer_Sport4.Text))
+            {
+                MessageBox.Show("Die Dauer einer Sportart muss eine ganze Zahl sein.");
+                return false;
+            }
+
             // A cached record for another evaluation date is dropped, so the edits create a new
             // record for the picked date instead of overwriting the old one.
             if (vorgaben != null && vorgaben.Klient_Auswertungsdatum != dt) vorgaben = null;
@@ -82,8 +89,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
             vorgaben.Klient_Gewichtsklasse_Used = gridRow[VorgabenEnum.Gewichtsklasse_geaendert].Cells[ES_Wert.Index].Value.ToString() == "ja";
             vorgaben.Klient_Sport_Used = gridRow[VorgabenEnum.extra_Sportrechnung].Cells[ES_Wert.Index].Value.ToString() == "ja";
-            // The duration fields accept any text, and text that is not a whole number throws
-            // FormatException here, after earlier fields have already been changed.
+            // The duration fields accept any text; it was checked above to be a whole number
+            // before any field was changed.
             vorgaben.Sportart1_Dauer = string.IsNullOrWhiteSpace(txt_Dauer_Sport1.Text) ? null : (int?)Convert.ToInt32(txt_Dauer_Sport1.Text);
             vorgaben.Sportart2_Dauer = string.IsNullOrWhiteSpace(txt_Dauer_Sport2.Text) ? null : (int?)Convert.ToInt32(txt_Dauer_Sport2.Text);
             vorgaben.Sportart3_Dauer = string.IsNullOrWhiteSpace(txt_Dauer_Sport3.Text) ? null : (int?)Convert.ToInt32(txt_Dauer_Sport3.Text);
@@ -171,6 +178,12 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             txt_GespeichertAm.Text = vorgaben.Klient_Auswertungsdatum.Value.ToShortDateString();
 
             return true;
+        }
+
+        private static bool istGanzzahlOderLeer(string text)
+        {
+            int wert;
+            return string.IsNullOrWhiteSpace(text) || int.TryParse(text, out wert);
         }
     }
 }
