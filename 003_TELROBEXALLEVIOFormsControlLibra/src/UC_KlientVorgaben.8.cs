@@ -206,9 +206,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 }
 
                 // Only one allowance applies, the larger one, and never the sum of both. On a tie
-                // child 1 wins. This also holds when both are 0, so child 1's label is kept if it
-                // has one.
-                if (kcal1 >= kcal2)
+                // child 1 wins if it has a phase, also when both are 0; otherwise child 2's phase
+                // and label are used.
+                if (kcal1 > kcal2 || (kcal1 == kcal2 && mz1 != string.Empty))
                 {
                     kcal = kcal1;
                     mz = mz1;
@@ -303,7 +303,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
                 // The client's stored parameters only change when the chosen date is today. Other
                 // dates only affect this view.
-                if (dp_Vorgaben.Value == DateTime.Today)
+                if (dp_Vorgaben.Value.Date == DateTime.Today)
                 {
 
 
