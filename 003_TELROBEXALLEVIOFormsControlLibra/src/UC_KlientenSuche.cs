@@ -246,7 +246,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
                 // After a delete, the search is rerun in the mode that matches the visible panel,
                 // so the grid drops the removed rows.
-                if (!this.splitContainer1.Panel2Collapsed)
+                if (!this.splitContainerSuche.Panel1Collapsed)
                     this.btnSuche_Click(this, new EventArgs());
                 else
                     this.btnErweiterteSuche_Click(this, new EventArgs());
@@ -306,9 +306,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     // all of the user's clients are listed, up to the cap.
                     if (!String.IsNullOrWhiteSpace(txtSuche.Text))
                     {
-                        // The text is wrapped in % wildcards and passed as a parameter, so it
+                        // The word is wrapped in % wildcards and passed as a parameter, so it
                         // matches anywhere inside each listed column.
-                        suchParameter.Add(new ObjectParameter("suchwort", "%" + txtSuche.Text + "%"));
+                        suchParameter.Add(new ObjectParameter("suchwort", "%" + s + "%"));
                         suchExtension = string.Empty;
                         suchExtension = "it.Vorname LIKE @suchwort OR it.Nachname LIKE @suchwort OR it.Geburtsname LIKE @suchwort OR it.Strasse LIKE @suchwort OR it.Adresszusatz LIKE @suchwort OR it.PLZ LIKE @suchwort OR it.Ort LIKE @suchwort OR it.Versicherungs_Nr LIKE @suchwort OR it.Krankenkasse LIKE @suchwort";
                     }
@@ -464,9 +464,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 {
                     if (whereClause.Length > 0)
                         whereClause += " AND ";
-                    // The maximum age N becomes a birthday after the day N years ago. With N = 40,
-                    // a client exactly 40 today does not match.
-                    var datum = DateTime.Today.AddYears(-int.Parse(txtAlterBis.Text));
+                    // The maximum age N becomes a birthday after the day N + 1 years ago. With N = 40,
+                    // a client who is 40 today still matches.
+                    var datum = DateTime.Today.AddYears(-int.Parse(txtAlterBis.Text) - 1);
                     whereClause += string.Format(tiAlter + " > DATETIME'{0:0000}-{1:00}-{2:00} 00:00:00'", datum.Year, datum.Month, datum.Day);
                 }
 
