@@ -732,6 +732,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             catch (Exception ef)
             {
                 BrivoFen.TelrobexLogger.showMessage("Fehler:" + ef.Message, "Lebensmittel konnte nicht gespeichert werden.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, ef);
+                return false;
             }
             aendernDaten = false;
             neuerDatensatz = false;
