@@ -365,6 +365,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     }
 
                     contextOverride.SaveChanges();
+                    erfolg = true;
                 }
 
             }
@@ -383,8 +384,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         /// </summary>
         private void loesche_Override()
         {
-            // Works only with exactly one selected row.
-            if (this.gv_Override.SelectedRows.Count != 1)
+            // Works only with exactly one selected variation while the control is editable.
+            if (this.gv_Override.SelectedRows.Count != 1 || readOnlyExtern || readOnlyIntern || !rb_Override.Checked)
                 return;
 
                 int lmo_id = (int)this.gv_Override.SelectedRows[0].Cells["LMO_ID"].Value;
@@ -466,6 +467,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     Overrides = lmz.BLS_LebensmittelOverride.ToList();
                 else
                     Overrides = new List<BLS_LebensmittelOverride>();
+
+                if (lmz == null)
+                    return;
 
                 int benutzer_Id = SystemVariablen.Benutzer_ID;
                 // Obere Tabelle readonly schalten, falls Benutzer nicht Admin oder Kommissionsmitglied dieser Sammlung ist
