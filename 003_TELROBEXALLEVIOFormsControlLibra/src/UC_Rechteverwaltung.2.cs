@@ -14,7 +14,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         /// <summary>
         /// Lists clients for the owner chosen in cb_KlientBesitzer. For an existing user it lists
         /// the clients held in role 2. For id 0 it lists the clients no one holds in role 2. Any
-        /// exception is only logged as a warning, so the grid keeps its old rows.
+        /// exception is logged as a warning, and the grid and klienten_query are cleared.
         /// </summary>
         private void zeigeKlienten()
         {
@@ -88,6 +88,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             catch (Exception e)
             {
                 BrivoFen.TelrobexLogger.getInstance().logWarning(e.Message);
+                klienten_query = null;
+                gv_Klienten.Rows.Clear();
             }
         }
 
