@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
 using System.Xml.Serialization;
 using System.Linq.Expressions;
@@ -179,8 +180,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
                 try
                 {
-                    // If saving fails, the message is shown and the method returns false, but the
-                    // deletions stay marked in the context.
+                    // If saving fails, the message is shown, the deletions are taken back in the
+                    // context and the method returns false.
                     contextRezeptverwaltung.SaveChanges();
                     // Pop out
                     System.Windows.Forms.MessageBox.Show("Das Rezept wurde erfolgreich gelöscht.", "Fehler",
@@ -189,6 +190,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 }
                 catch (Exception e)
                 {
+                    foreach (var entry in contextRezeptverwaltung.ObjectStateManager.GetObjectStateEntries(EntityState.Deleted).OrderBy(en => en.IsRelationship).ToList())
+                    {
+                        entry.ChangeState(EntityState.Unchanged);
+                    }
                     // Pop out
                     BrivoFen.TelrobexLogger.showMessage("Rezept konnte nicht gelöscht werden. (" + e.Message + ")", "Fehler",
                                              MessageBoxButtons.OK, MessageBoxIcon.Asterisk, e);
