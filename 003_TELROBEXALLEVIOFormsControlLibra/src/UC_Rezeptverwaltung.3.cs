@@ -406,6 +406,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 // Builds the filter as one Entity SQL string of ORed "it.LM_Sammlung_ID = n"
                 // terms, kept only for collections where the current user holds role 2 or 3. With
                 // matches on 4 and 9 it reads "it.LM_Sammlung_ID = 4 OR it.LM_Sammlung_ID = 9".
+                if (eSQL.Length == 0) { return new List<LM_Sammlung>(); }
                 return contextRezeptverwaltung.LM_Sammlung.Where(eSQL).ToList();
             }
         }
