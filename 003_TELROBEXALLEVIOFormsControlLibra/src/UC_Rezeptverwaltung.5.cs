@@ -128,7 +128,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
                 // A valid person count must not exceed the total amount, so each person gets at
                 // least one unit. For example, 5 persons with a total of 3 is rejected.
-                if (Int32.TryParse(control.Text, out personen) && personen != 0)
+                if (Int32.TryParse(control.Text, out personen) && personen > 0)
                 {
                     double gesamtmenge = Convert.ToDouble(txt_Gesamtmenge.Text);
                     if (personen > gesamtmenge)
@@ -376,6 +376,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     else if (menge < 0.001)
                     {
                         menge = 0.001;
+                        this.activeRezeptGrid.CurrentCell.Value = menge;
                     }
                 }
                 else
