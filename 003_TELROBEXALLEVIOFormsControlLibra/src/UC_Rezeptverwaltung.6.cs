@@ -216,9 +216,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         {
             if ((e.Button & MouseButtons.Left) == MouseButtons.Left)
             {
-                // If the mouse moves within the rectangle, start the drag.
+                // If the mouse moves outside the rectangle, start the drag.
                 if (dragBoxFromMouseDown != Rectangle.Empty &&
-                    dragBoxFromMouseDown.Contains(e.X, e.Y))
+                    !dragBoxFromMouseDown.Contains(e.X, e.Y))
                 {
                     //DragDropTest
                     activeRezeptGrid.DoDragDrop(activeRezeptGrid.Rows[rowIndexFromMouseDown],
@@ -365,9 +365,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 {
                     var menge = Convert.ToDouble(row.Cells[mengeDataGridViewTextBoxColumn.Index].Value);
                     // Each quantity is scaled by the ratio of new to old total weight, e.g. 250 g
-                    // in a 1000 g recipe becomes 375 g when the total changes to 1500 g. An old
-                    // total of 0 makes the ratio infinite or NaN.
-                    row.Cells[mengeDataGridViewTextBoxColumn.Index].Value = Math.Round(menge * (form_Portion.Gesamtgewicht / gesamtgewichtAlt), 1);
+                    // in a 1000 g recipe becomes 375 g when the total changes to 1500 g. With an
+                    // old total of 0 there is no ratio, so the quantity is left as it is.
+                    if (gesamtgewichtAlt != 0)
+                        row.Cells[mengeDataGridViewTextBoxColumn.Index].Value = Math.Round(menge * (form_Portion.Gesamtgewicht / gesamtgewichtAlt), 1);
                 }
                 // Rounding to one decimal matches the precision of the scaled row quantities, so
                 // the stored total and the grid show the same scale.
@@ -389,7 +390,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             {
                 // Zero persons would give no valid quantity per person, so the count is reset to
                 // 1, which raises this handler again.
-                if (Convert.ToInt32(txt_Personen.Text) == 0)
+                if (!Int32.TryParse(txt_Personen.Text, out int personenEingabe))
+                    return;
+                if (personenEingabe == 0)
                 {
                     MessageBox.Show("Keine Berechnung bei 0 Personen möglich!");
                     txt_Personen.Text = "1";
