@@ -151,10 +151,12 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         {
             DataObject sonderzeileObjekt = null;
 
-            // Only the ID decides the packing, not Zeilentyp. Any row with an ID from 4 to 9 goes
+            // The ID decides the packing, except that a KOMMENTAR row always goes out as itself.
+            // Any other row with an ID from 4 to 9 goes
             // out as a "Woche" block, one with 12 or 13 as a "Tag" block, and all others as the
             // row itself. The argument must not be null, or reading ID throws.
-            if ((sonderzeile.ID >= 4) && (sonderzeile.ID <= 9))
+            if ((sonderzeile.ID >= 4) && (sonderzeile.ID <= 9) &&
+                (sonderzeile.Zeilentyp != TELROBEX.ALLEVIO.Lib.Sonderzeile.Typ.Kommentar))
             {
                 Lib.Sonderzeilen sonderzeilen = new Lib.Sonderzeilen(sonderzeile.Zeilentyp, "Woche");
                 sonderzeileObjekt = new DataObject(sonderzeilen);
@@ -176,7 +178,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         private void dg_Sonderzeilen_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // The DataObject is only built when someone has subscribed.
-            if (BubbleClick != null)
+            if (BubbleClick != null && e.RowIndex >= 0)
             {
                 DataObject obj = dataObjectAusSonderzeile(dg_Sonderzeilen.Rows[e.RowIndex].DataBoundItem as TELROBEX.ALLEVIO.Lib.Sonderzeile);
 
