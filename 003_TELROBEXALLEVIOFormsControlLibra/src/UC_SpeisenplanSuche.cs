@@ -217,7 +217,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
                 foreach (int id in deleteIds)
                 {
-                    bool loesch_erfolg = Loeschfunktionen.löscheSPliste(contextSpeisenplanSuche, deleteIds);
+                    bool loesch_erfolg = Loeschfunktionen.löscheSPliste(contextSpeisenplanSuche, new List<Int32> { id });
                     if (loesch_erfolg == false)
                         fehler++;
                     else
@@ -596,7 +596,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
         private void gv_Speisenplaene_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Enter)
+            if (e.KeyCode == Keys.Enter && gv_Speisenplaene.SelectedRows.Count > 0)
             {
                 // Enter opens the first selected row only.
                 SpeisenplanSucheFunctionPointer.DynamicInvoke((Int32)gv_Speisenplaene.SelectedRows[0].Cells[colSpeisenplan_ID.Index].Value);
