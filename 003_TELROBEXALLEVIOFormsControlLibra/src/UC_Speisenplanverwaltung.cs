@@ -129,11 +129,18 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             }
             set
             {
-                Referenzwerte.Clear();
+                // The values go into row 0, unscaled by the factors, so the getter reads them back.
+                Dictionary<string, double> referenz = new BLS_LM_Inhaltstoffe().NewInhaltstoffeDictionary();
                 foreach (KeyValuePair<string, double> kvp in value)
                 {
-                    Referenzwerte[kvp.Key] = kvp.Value;
+                    referenz[kvp.Key] = kvp.Value;
                 }
+                foreach (KeyValuePair<string, double> kvp in gv_Speisenplan.konfigVector)
+                {
+                    referenz[kvp.Key] = referenz[kvp.Key] / kvp.Value;
+                }
+                ((ActiveGrid.ActiveGridRow)gv_Speisenplan.Rows[0].DataBoundItem).InhaltstoffeSetzen(referenz);
+                gv_Speisenplan.InvalidateRow(0);
             }
         }
 
