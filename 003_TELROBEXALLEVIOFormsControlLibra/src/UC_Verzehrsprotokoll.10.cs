@@ -14,13 +14,14 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
         private void gv_Verzehrprotokoll_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (gv_Verzehrprotokoll.SelectedCells[Mo.Index].IsInEditMode ||
-               gv_Verzehrprotokoll.SelectedCells[Di.Index].IsInEditMode ||
-               gv_Verzehrprotokoll.SelectedCells[Mi.Index].IsInEditMode ||
-               gv_Verzehrprotokoll.SelectedCells[Do.Index].IsInEditMode ||
-               gv_Verzehrprotokoll.SelectedCells[Fr.Index].IsInEditMode ||
-               gv_Verzehrprotokoll.SelectedCells[Sa.Index].IsInEditMode ||
-               gv_Verzehrprotokoll.SelectedCells[So.Index].IsInEditMode ||
+            if ((gv_Verzehrprotokoll.IsCurrentCellInEditMode &&
+               (gv_Verzehrprotokoll.CurrentCell.ColumnIndex == Mo.Index ||
+               gv_Verzehrprotokoll.CurrentCell.ColumnIndex == Di.Index ||
+               gv_Verzehrprotokoll.CurrentCell.ColumnIndex == Mi.Index ||
+               gv_Verzehrprotokoll.CurrentCell.ColumnIndex == Do.Index ||
+               gv_Verzehrprotokoll.CurrentCell.ColumnIndex == Fr.Index ||
+               gv_Verzehrprotokoll.CurrentCell.ColumnIndex == Sa.Index ||
+               gv_Verzehrprotokoll.CurrentCell.ColumnIndex == So.Index)) ||
                gv_Verzehrprotokoll.SelectedRows.Count > 1)
             {
                 // The outer array is the delegate's argument list: an array holding the action
