@@ -64,7 +64,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 }
 
 
-                if (rb_proPortion.Checked == true)
+                if (rb_proPortion.Checked == true && lmMenge != 0)
                 {
                     // In per-portion mode the logged grams are shown as a count of portions,
                     // rounded to one decimal: 300 g against a 150 g portion gives 2.0.
