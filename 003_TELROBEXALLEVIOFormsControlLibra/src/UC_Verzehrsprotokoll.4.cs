@@ -100,6 +100,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             // The null check also passes when only aufbauWerte is set, but both are assigned
             // together in the LM_Temp branch, so vorlagenNr is non-null whenever this block runs.
             if (aufbauWerte != null || vorlagenNr != null){
+                foreach (var wert in aufbauWerte.ToList())
+                {
+                    localContext.VP_Vorlage_LM_Temp_Werte.DeleteObject(wert);
+                }
                 foreach (var eintrag in vorlagenNr)
                 {
                     localContext.VP_Vorlage.DeleteObject(eintrag);
