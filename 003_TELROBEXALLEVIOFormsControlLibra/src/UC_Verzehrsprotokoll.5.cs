@@ -223,10 +223,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                                        orderby v.Position
                                        select v).ToList();
 
-                    // The new row is stored at position, yet the lookup uses position - 1, and the
-                    // grid row is placed at that index as well. First() throws if no entry has
+                    // The new row is stored at position and is looked up with that value; the
+                    // grid row is placed at index position - 1. First() throws if no entry has
                     // that position, and the exception is reported through the catch below.
-                    Queries.VorlageLebensmittelOverride vorlage = lmVorlagen_List.Where(v => v.Position == position - 1).First();
+                    Queries.VorlageLebensmittelOverride vorlage = lmVorlagen_List.Where(v => v.Position == position).First();
 
                     DataGridViewRow row = insertRowAtIndex(position - 1, new DataGridViewRow());
                     setRowData(row, vorlage);
