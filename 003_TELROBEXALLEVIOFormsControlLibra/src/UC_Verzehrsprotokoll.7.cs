@@ -23,8 +23,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     // The list is reloaded from the context before the lookup, so the overview
                     // gets the current override values rather than those loaded with the grid.
                     lmVorlagen_List = Queries.VorlagenLebensmittelMitOverrides(contextVerzehrsprotokoll, klientContext.Kontakt_ID).OrderBy(v => v.Position).ToList();
-                    Queries.VorlageLebensmittelOverride lmVorlage = lmVorlagen_List.Where(l => l.LM_ID == Convert.ToInt32(gv_Verzehrprotokoll.Rows[e.RowIndex].Cells[LM_ID.Index].Value)).First();
-                    if (gv_Verzehrprotokoll.Rows[e.RowIndex].Cells[LM_ID.Index].Value != null && (Int32)gv_Verzehrprotokoll.Rows[e.RowIndex].Cells[LM_ID.Index].Value != 0)
+                    Queries.VorlageLebensmittelOverride lmVorlage = lmVorlagen_List.Where(l => l.LM_ID == Convert.ToInt32(gv_Verzehrprotokoll.Rows[e.RowIndex].Cells[LM_ID.Index].Value)).FirstOrDefault();
+                    if (lmVorlage != null && gv_Verzehrprotokoll.Rows[e.RowIndex].Cells[LM_ID.Index].Value != null && (Int32)gv_Verzehrprotokoll.Rows[e.RowIndex].Cells[LM_ID.Index].Value != 0)
                     {
                         Double Menge;
                         // In portion mode the weekly sum counts portions, so it is turned into
@@ -257,6 +257,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         /// </summary>
         private void deleteAndInsertRowInPositionAfterDrop(Int32 rowIndexOfItemUnderMouseToDrop)
         {
+            // A drop outside any row counts as a drop on the last row.
+            if (rowIndexOfItemUnderMouseToDrop == -1 || rowIndexOfItemUnderMouseToDrop > gv_Verzehrprotokoll.Rows.Count)
+            {
+                rowIndexOfItemUnderMouseToDrop = (gv_Verzehrprotokoll.Rows.Count - 1);
+            }
             DataGridViewRow rowToMove = gv_Verzehrprotokoll.Rows[rowIndexFromMouseDown];
             DataGridViewRow rowToMoveDown = gv_Verzehrprotokoll.Rows[rowIndexOfItemUnderMouseToDrop];
             // The dragged row is removed before it is reinserted, so the target index refers to
