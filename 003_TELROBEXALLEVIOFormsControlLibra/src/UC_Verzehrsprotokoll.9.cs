@@ -53,6 +53,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             // Read-only cells are never written back, even though the factor was already computed.
             if (cell.ReadOnly) return;
 
+            if (gv_Verzehrprotokoll.Rows[e.RowIndex].Tag == null) return;
+
             if (gv_Verzehrprotokoll.Rows[e.RowIndex].Tag.GetType() == typeof(VP_Vorlage_Kommentar))
             {
                 // An emptied comment cell keeps the previous comment text in the database.
@@ -134,7 +136,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
                 //IF EXISTS aufbau LEBENSMITTEL UPDATE ohne override. ELSE INSERT
                 var aufbaue = (vorlage.LMO_ID == null) ?
-                        contextVerzehrsprotokoll.VP_Aufbau.Where(v => v.LM_ID == vorlage.LM_ID && v.Klient_ID == klientContext.Kontakt_ID && v.Datum == tag)
+                        contextVerzehrsprotokoll.VP_Aufbau.Where(v => !(v is VP_AufbauOverride) && v.LM_ID == vorlage.LM_ID && v.Klient_ID == klientContext.Kontakt_ID && v.Datum == tag)
                     :
                         contextVerzehrsprotokoll.VP_Aufbau.OfType<VP_AufbauOverride>().Where(v => v.Klient_ID == klientContext.Kontakt_ID && v.LM_ID == vorlage.LM_ID && v.LMO_ID == vorlage.LMO_ID && v.Datum == tag);
 
