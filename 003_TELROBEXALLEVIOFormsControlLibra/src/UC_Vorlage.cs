@@ -331,7 +331,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         public Image byteArrayToImage(byte[] byteArrayIn)
         {
             MemoryStream ms = new MemoryStream(byteArrayIn);
-            Image retImg = Image.FromStream(ms, true);
+            Image retImg;
+            using (Image streamImg = Image.FromStream(ms, true))
+            {
+                retImg = new Bitmap(streamImg);
+            }
             ms.Close();
             return retImg;
         }
@@ -370,15 +374,14 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             if (!Directory.Exists(rootDirectory))
             {
                 Directory.CreateDirectory(rootDirectory);
+            }
 
-                // The child directory is checked and created only when the root did not exist yet;
-                // for an existing root it is left untouched.
-                if (childDirectory != null)
+            // The child directory is checked and created whether or not the root existed before.
+            if (childDirectory != null)
+            {
+                if (!Directory.Exists(childDirectory))
                 {
-                    if (!Directory.Exists(childDirectory))
-                    {
-                        Directory.CreateDirectory(childDirectory);
-                    }
+                    Directory.CreateDirectory(childDirectory);
                 }
             }
         }
@@ -418,7 +421,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             // shell; the printer name is passed as its argument, so the printer chosen in printDoc
             // decides the target.
             p.StartInfo.Verb = "PrintTo";
-            p.StartInfo.Arguments = printDoc.PrinterSettings.PrinterName;
+            p.StartInfo.Arguments = "\"" + printDoc.PrinterSettings.PrinterName + "\"";
             p.Start();
             // Blocks the calling thread, usually the UI thread, until the program that handles the
             // file exits.
