@@ -324,7 +324,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         {
             var tage =
                 contextVerzehrZuSpeisenplanZeitraum.VP_Aufbau.Where(
-                    v => v.Datum >= dpVon.Value && v.Datum <= dpBis.Value).
+                    v => v.Klient_ID == klientContext.Kontakt_ID && v.Datum >= dpVon.Value && v.Datum <= dpBis.Value && v.Menge != null).
                     Select(s => s.Datum).ToList();
             var list = new List<string>();
 
@@ -344,7 +344,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             verzehrBeginn = dpVon.Value;
             var tage =
                 contextVerzehrZuSpeisenplanZeitraum.VP_Aufbau.Where(
-                    v => v.Datum >= dpVon.Value && v.Datum <= dpBis.Value).
+                    v => v.Klient_ID == klientContext.Kontakt_ID && v.Datum >= dpVon.Value && v.Datum <= dpBis.Value && v.Menge != null).
                     Select(s => s.Datum).ToList();
             var list = new List<string>();
 
@@ -378,7 +378,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             // Counts distinct dates in the client's log between both picker values, inclusive,
             // that have a non-null Menge. For example, five entries spread over three dates gives
             // 3.
-            anzahlTage = context.VP_Aufbau.Where(p => p.Klient_ID == klientContext.Kontakt_ID && p.Datum >= form.dpVon.Value && p.Datum <= form.dpBis.Value && p.Menge != null).Select(d => d.Datum).Distinct().Count();
+            anzahlTage = context.VP_Aufbau.Where(p => p.Klient_ID == klientContext.Kontakt_ID && p.Datum >= form.dpVon.Value && p.Datum <= form.dpBis.Value && p.Menge != null).Select(d => EntityFunctions.TruncateTime(d.Datum)).Distinct().Count();
             form.txtAnzahlTage.Text = anzahlTage.ToString();
 
             // Only collections of type "S" that are not marked as blocked are offered.
