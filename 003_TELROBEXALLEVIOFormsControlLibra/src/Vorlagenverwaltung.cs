@@ -85,6 +85,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             if (kategorie != null)
             {
                 cb_VorlagenAsuwahl.SelectedItem = kategorie;
+                kategorie = null;
             }
             string katKuerzel = string.Empty;
             if (cb_VorlagenAsuwahl.SelectedItem != null)
@@ -254,6 +255,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         private void btn_Vorlage_Export_Click(object sender, EventArgs e)
         {
             string fileName;
+            if (lb_Rezeptvorlagen.SelectedValue == null)
+                return;
             IQueryable<VorlagenMenge> vorlage = contextVorlagen.VorlagenMenge.Where(vl => vl.Vorlage_ID == ((int)lb_Rezeptvorlagen.SelectedValue));
             fileName = oeffnenDokument(vorlage.FirstOrDefault().Inhalt, vorlage.FirstOrDefault().Dateiname);
             if (fileName != null)
