@@ -435,7 +435,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 }
             }
 
-            ladeAusZusatzstoff();    // im Fall, dass der neue Zusatzstoff verworfen wird, sollen die alten Daten neu geladen werden
+            if (Zustand == Zustandswert.NEU)
+            {
+                ausgewaehlterZusatzstoff = null;
+            }
+            ladeAusZusatzstoff();    // im Fall, dass der neue Zusatzstoff verworfen wird, werden die Felder geleert, sonst die alten Daten neu geladen
             Zustand = Zustandswert.ANZEIGE;
             return true;
         }
