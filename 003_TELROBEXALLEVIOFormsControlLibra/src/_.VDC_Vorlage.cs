@@ -159,15 +159,17 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 if (kinder.Kind2_Geburtsdatum != Convert.ToDateTime(gridRow[VorgabenEnum.Kind_2_Geburtsdatum].Cells[ES_Wert_Kind.Index].Value))
                     return true;
 
-                // These assignments write the breastfeeding flags and contact ID into kinder
-                // instead of comparing them. So breastfeeding changes never make this method
-                // return true. They are only copied when every check above found no difference,
-                // because any earlier difference returns first.
-                kinder.Kontakt_ID = klientContext.Kontakt_ID;
-                kinder.Kind1_Teilstillen_ab_4 = gridRow[VorgabenEnum.Kind_1_Teilstillen_ab_Monat4].Cells[ES_Wert_Kind.Index].Value.ToString() == "ja";
-                kinder.Kind1_Vollstillen_bis_4 = gridRow[VorgabenEnum.Kind_1_Vollstillen_bis_Monat4].Cells[ES_Wert_Kind.Index].Value.ToString() == "ja";
-                kinder.Kind2_Teilstillen_ab_4 = gridRow[VorgabenEnum.Kind_2_Teilstillen_ab_Monat4].Cells[ES_Wert_Kind.Index].Value.ToString() == "ja";
-                kinder.Kind2_Vollstillen_bis_4 = gridRow[VorgabenEnum.Kind_2_Vollstillen_bis_Monat4].Cells[ES_Wert_Kind.Index].Value.ToString() == "ja";
+                // The breastfeeding flags and contact ID are compared with the stored kinder data.
+                if (kinder.Kontakt_ID != klientContext.Kontakt_ID)
+                    return true;
+                if (kinder.Kind1_Teilstillen_ab_4 != (gridRow[VorgabenEnum.Kind_1_Teilstillen_ab_Monat4].Cells[ES_Wert_Kind.Index].Value.ToString() == "ja"))
+                    return true;
+                if (kinder.Kind1_Vollstillen_bis_4 != (gridRow[VorgabenEnum.Kind_1_Vollstillen_bis_Monat4].Cells[ES_Wert_Kind.Index].Value.ToString() == "ja"))
+                    return true;
+                if (kinder.Kind2_Teilstillen_ab_4 != (gridRow[VorgabenEnum.Kind_2_Teilstillen_ab_Monat4].Cells[ES_Wert_Kind.Index].Value.ToString() == "ja"))
+                    return true;
+                if (kinder.Kind2_Vollstillen_bis_4 != (gridRow[VorgabenEnum.Kind_2_Vollstillen_bis_Monat4].Cells[ES_Wert_Kind.Index].Value.ToString() == "ja"))
+                    return true;
             }
 
             // Vorgabewerte
