@@ -310,7 +310,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
                             list_lebensmittelInVP.Add(lebensmittel);
                         }
                     }
-                    if (whereString != null)
+                    if (whereString != null && klientVPVorlage == list_klient[list_klient.Count - 1])
                     {
                         string prettyFilter = whereString;
                         if (list_SpeisenplaeneDerKlienten.Count > 0)
@@ -482,7 +482,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
                 list_Speisenplan.AddRange(contextALLEVIO_ImportExport.Speisenplan.Where(whereString).ToList());
                 list_SP_Kommentar.AddRange(contextALLEVIO_ImportExport.SP_AufbauMenge.OfType<SP_Aufbau_Kommentar>().Where(whereString).ToList());
                 list_SP_Lebensmittel.AddRange(contextALLEVIO_ImportExport.SP_AufbauMenge.OfType<SP_Aufbau_Lebensmittel>().Where(whereString).ToList());
-                list_AufbauLebensmittel_Override.AddRange(contextALLEVIO_ImportExport.SP_AufbauMenge.OfType<SP_Aufbau_LebensmittelOverride>().ToList());
+                list_AufbauLebensmittel_Override.AddRange(contextALLEVIO_ImportExport.SP_AufbauMenge.OfType<SP_Aufbau_LebensmittelOverride>().Where(whereString).ToList());
             }
             else
             {
@@ -522,7 +522,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
                 }
             }
 
-            if (list_lebensmittelInSpeisenplan.Count > 0)
+            if (list_lebensmittelInSpeisenplan.Count > 0 && (this.objToSerialize.Sicherungstyp != "Sicherung" || whereString != null))
             {
                 whereString = generateWherStringToGetLebensmittelFromUeberelement(list_lebensmittelInSpeisenplan);
                 this.exportRezept();
