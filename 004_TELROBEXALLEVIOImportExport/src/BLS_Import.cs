@@ -499,7 +499,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
                                 einheit = gpEinheit;
                             if (bls != null)
                             {
-                                bls.GP = Convert.ToDouble(mengenAngabe[3]);
+                                bls.GP = Convert.ToDouble(mengenAngabe[3], Importculture);
                                 bls.GP_Einheit = einheit;
                             }
                         }
