@@ -77,7 +77,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
                                             Attribut_ID = attributId.Value,
                                             Inhaltsstoff_Kuerzel = records[2][j].Trim(),
                                             Bezug = records[4][j].Trim(),
-                                            Vorgabewert = double.Parse(records[i][j].Trim())
+                                            Vorgabewert = double.Parse(records[i][j].Trim(), myci)
                                         };
                                         etitiy_sql.DiaetVorgabe.AddObject(d_neu);
                                     }
