@@ -29,8 +29,8 @@ namespace TELROBEX.ALLEVIO.ImportExport
 
                     if (dokument != null)
                     {
-                        // The oeffentlich parameter is not used here; every imported template is
-                        // stored with Oeffentlich set to true.
+                        // The template is stored with the visibility given by the oeffentlich
+                        // parameter.
                         VorlagenMenge dvMenge = new VorlagenMenge()
                         {
                             Dateiname = dokumentname,
@@ -39,7 +39,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
                             Kategorie = kategorie,
                             ZeitStempel = Convert.ToDateTime(DateTime.Now.ToShortDateString()),
 
-                            Oeffentlich = true,
+                            Oeffentlich = oeffentlich,
                             Gesperrt = gesperrt
                         };
 
