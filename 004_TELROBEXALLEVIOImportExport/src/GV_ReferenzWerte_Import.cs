@@ -77,7 +77,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
                             {
                                 // Columns 2 to 42 are parsed with German culture, so "1,5" gives
                                 // 1.5. An empty or non-numeric cell, or a missing column, throws
-                                // and drops the whole row.
+                                // and aborts the import before anything is saved.
                                 GV_Referenzwerte referenzwert = new GV_Referenzwerte()
                                 {
                                     GV_Referenz_ID = GV_Referenzwert_ID,
@@ -136,6 +136,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
                             }
                             catch (Exception)
                             {
+                                throw;
                             }
                         }
  
