@@ -271,10 +271,10 @@ namespace TELROBEX.ALLEVIO.ImportExport
 							.ToDictionary(x => x.Kennung + "." + x.Klasse, x => x.Leer);
 						var leereWerte = leereRichtwerte.ToDictionary(pair => pair.Key, pair => (object)pair.Value);
 
-						// Any key already in referenzwerte that also appears among the empty
-						// defaults makes ToDictionary throw. The same applies on the next line
-						// against parameterWerte.
-						referenzwerte = referenzwerte.Concat(leereWerte).ToDictionary(x => x.Key, x => x.Value);
+						// Empty defaults are only added for keys not already in referenzwerte.
+						// On the next line, a key of referenzwerte that also appears in
+						// parameterWerte makes ToDictionary throw.
+						referenzwerte = referenzwerte.Concat(leereWerte.Where(x => !referenzwerte.ContainsKey(x.Key))).ToDictionary(x => x.Key, x => x.Value);
 						parameterWerte = parameterWerte.Concat(referenzwerte).ToDictionary(x => x.Key, x => x.Value);
 
 						var valuesToInsert = new List<Dictionary<string, object>>();
@@ -823,6 +823,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
 			System.IO.FileInfo imgFile = new System.IO.FileInfo(imgName);
 			System.IO.MemoryStream memStream = new System.IO.MemoryStream(imageByte);
 			memStream.Write(imageByte, 0, imageByte.Length);
+			memStream.Position = 0;
 
 			System.Drawing.Image img = System.Drawing.Image.FromStream(memStream);
 			img.Save(imgFile.FullName, System.Drawing.Imaging.ImageFormat.Jpeg);
