@@ -243,11 +243,14 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         BrivoFen.TelrobexLogger.showMessage(ex.Message,"Vorgang abgebrochen!",System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error,ex);
                     }
 
-                    // Only that first client is actually printed; later clients without e-mail are
-                    // counted but not sent to the printer.
-                    if (!isPrintSettingsSet && (kontakt.Email == null || !kontakt.Email.Contains("@")))
+                    // The printer dialog is shown once per run; every client without e-mail is then
+                    // sent to the chosen printer.
+                    if (kontakt.Email == null || !kontakt.Email.Contains("@"))
                     {
-                        printDoc = getPrintDocumentAfterSettingsSet(out print);
+                        if (!isPrintSettingsSet)
+                        {
+                            printDoc = getPrintDocumentAfterSettingsSet(out print);
+                        }
                         if (print)
                         {
                             isPrintSettingsSet = true;
@@ -345,9 +348,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             anhang.Close();
             }
             catch (Exception ex) {
-                // The error entry casts the client object through Klient to Kontakt, so it needs a
-                // Klient instance; any other object makes this handler throw too.
-                fehlerListeEmailBrief.Add("Klient " + ((TELROBEX.ALLEVIO.DB_Access.Kontakt)((TELROBEX.ALLEVIO.DB_Access.Klient)klient)).Kontakt_ID + " " + ((TELROBEX.ALLEVIO.DB_Access.Kontakt)((TELROBEX.ALLEVIO.DB_Access.Klient)klient)).Vorname + " " + ((TELROBEX.ALLEVIO.DB_Access.Kontakt)((TELROBEX.ALLEVIO.DB_Access.Klient)klient)).Nachname + " -> Fehler beim versenden der Email (" + ex.Message + ")");
+                // The error entry casts the client object to Kontakt, as the send code above does.
+                fehlerListeEmailBrief.Add("Klient " + ((TELROBEX.ALLEVIO.DB_Access.Kontakt)klient).Kontakt_ID + " " + ((TELROBEX.ALLEVIO.DB_Access.Kontakt)klient).Vorname + " " + ((TELROBEX.ALLEVIO.DB_Access.Kontakt)klient).Nachname + " -> Fehler beim versenden der Email (" + ex.Message + ")");
                 BrivoFen.TelrobexLogger.getInstance().logWarning(ex.ToString());
                 // Undoes the increment made by the caller, so mailZähler only counts sends that
                 // went through.
