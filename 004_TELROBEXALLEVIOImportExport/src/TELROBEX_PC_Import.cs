@@ -653,6 +653,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
                         // failure is rethrown with the client's name, which ends this client
                         // record.
                         char[] chars = speisenplanString.ToCharArray();
+                        speisenplanString = string.Empty;
                         DecodeTELROBEX64 decoder = new DecodeTELROBEX64(chars);
                         byte[] data = decoder.GetDecoded();
                         speisenplan.Read(data);
