@@ -379,7 +379,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
         /// Parses the whole buffer into the fields and into zeilen. It returns true or throws. If
         /// the first pass fails, reading restarts at the CLOGFONT marker (case 2) and then at the
         /// CObArray marker (case 3). Each restart skips the earlier sections, which keep whatever
-        /// they held. zeilen is not cleared, so calling Read twice or retrying appends more lines.
+        /// they held. zeilen is not cleared, so calling Read twice appends more lines.
         /// </summary>
         public bool Read(byte[] readBuffer)
         {
@@ -387,6 +387,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
             readPos = 0;
 
             int trycount = 1;
+            int zeilenStart = zeilen.Count;
 
             while (trycount > 0)
             {
@@ -529,6 +530,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
                     // Every failure raises trycount, so each restart point is tried only once. A
                     // fourth failure ends reading with an exception.
                     trycount++;
+                    zeilen.RemoveRange(zeilenStart, zeilen.Count - zeilenStart);
                     //Versuchen den Beginn des Speisenplans? zu finden :-J
                     if (trycount == 2)
                     {
