@@ -170,7 +170,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
                                 {
                                     baseFoodOverride = new BLS_LebensmittelOverride();
                                     baseFoodOverride.BLS_LebensmittelMenge = baseFood;
-                                    baseFoodOverride.LM_Name = lines[i][0];
+                                    baseFoodOverride.LM_Name = nameString;
                                     baseFoodOverride.GP_Einheit = servingInfo;
                                     baseFoodOverride.GP = servingSize;
                                     overrideList.Add(baseFoodOverride);
