@@ -667,7 +667,7 @@ namespace TELROBEX.ALLEVIO.Lib
             agr.Menge = menge;
             // The portion count follows from the kept amount. Example: 150 g with a 50 g portion
             // gives 3. A null gp gives a null Portion.
-            agr.Portion = menge / gp;
+            agr.Portion = menge / agr.Gp;
             agr.Einheit = einheit;
             if (inhaltsstoffe != null)
             {
@@ -1164,7 +1164,7 @@ namespace TELROBEX.ALLEVIO.Lib
             public void vervollstaendigeInhaltsstoffe(Dictionary<string, double> konfigVector)
             {
                 double pz_K, pz_B, pz_F, pz_FP, pz_FU, pz_FS, pz_F182, pz_F183, pz_KD, pz_KDS, pz_KM, pz_KMD, pz_KA;
-                PE = PK = PB = PKB = PF = PFP = PFU = PFS = PF182 = PF183 = null;
+                PE = PK = PB = PKB = PF = PFP = PFU = PFS = PF182 = PF183 = PKD = PKDS = PKM = PKMD = null;
                 // PK soll auch ohne Berücksichtigung Ballaststoffe gerechnet werden
                 pz_K = ZK != null ? (konfigVector.ContainsKey("ZK") ? konfigVector["ZK"] : 1) * (double)ZK : 0;
                 pz_B = ZB != null ? (konfigVector.ContainsKey("ZB") ? konfigVector["ZB"] : 1) * (double)ZB : 0;
