@@ -243,7 +243,17 @@ namespace TELROBEX.ALLEVIO.Lib
                                 selectRow(aktionsliste[aktionspointer].StartIndex);
                                 // Undo applies 1/Faktor - 1 as a relative change: a logged factor
                                 // of 1.5 gives -1/3, so 150 g becomes 150 + 150 * (-1/3) = 100 g.
-                                korrigiereInhaltsstoffe(1 / aktionsliste[aktionspointer].Faktor - 1, this.Rows[aktionsliste[aktionspointer].StartIndex], (ActiveRezeptGridRow)this.Rows[aktionsliste[aktionspointer].StartIndex].DataBoundItem);
+                                // A logged factor of 0 restores the kept amount and portion instead.
+                                if (aktionsliste[aktionspointer].Faktor == 0)
+                                {
+                                    ActiveRezeptGridRow ziel = (ActiveRezeptGridRow)this.Rows[aktionsliste[aktionspointer].StartIndex].DataBoundItem;
+                                    ziel.Menge = aktionsliste[aktionspointer].AktuelleGridRow.Menge;
+                                    ziel.Portion = aktionsliste[aktionspointer].AktuelleGridRow.Portion;
+                                }
+                                else
+                                {
+                                    korrigiereInhaltsstoffe(1 / aktionsliste[aktionspointer].Faktor - 1, this.Rows[aktionsliste[aktionspointer].StartIndex], (ActiveRezeptGridRow)this.Rows[aktionsliste[aktionspointer].StartIndex].DataBoundItem);
+                                }
                             }
                             break;
                         case "Remove":
@@ -368,6 +378,7 @@ namespace TELROBEX.ALLEVIO.Lib
             // Heading rows, rows without a food ID and read-only columns are never rescaled or
             // logged.
             ActiveRezeptGridRow row = (ActiveRezeptGridRow)this.Rows[e.RowIndex].DataBoundItem;
+            ActiveRezeptGridRow vorher = null;
 
             if (!((ActiveRezeptGridRow)this.Rows[e.RowIndex].DataBoundItem).IstUeberschrift)
             {
@@ -404,6 +415,12 @@ namespace TELROBEX.ALLEVIO.Lib
                                 // both stay proportional. An old amount of 0 makes the factor
                                 // infinite or NaN.
                                 faktor = eingabewert / (double)mengeAlt;
+
+                                // A factor of 0 cannot be reversed, so the old values are kept for undo.
+                                if (faktor == 0)
+                                {
+                                    vorher = new ActiveRezeptGridRow { Menge = mengeAlt, Portion = row.Portion };
+                                }
 
                                 row.Portion = (double?)faktor * row.Portion;
 
@@ -448,7 +465,7 @@ namespace TELROBEX.ALLEVIO.Lib
                     // factor at 1, so nothing is logged.
                     if (faktor != 1)
                     {
-                        notifyAction(e.RowIndex, faktor, "Modify", (ActiveRezeptGridRow)this.Rows[e.RowIndex].DataBoundItem);
+                        notifyAction(e.RowIndex, faktor, "Modify", vorher ?? (ActiveRezeptGridRow)this.Rows[e.RowIndex].DataBoundItem);
                     }
                 }
             }
