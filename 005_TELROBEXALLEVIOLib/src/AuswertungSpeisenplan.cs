@@ -77,10 +77,10 @@ namespace TELROBEX.ALLEVIO.Lib
                     continue;
 
                 analyseEintrag = analyseEintrags.Where(x => x.Name == inhKuerzel).FirstOrDefault();
-                if (analyseEintrag.Name.Contains(inhKuerzel) == false)
+                if (analyseEintrag == null || analyseEintrag.Name.Contains(inhKuerzel) == false)
                 {
                     inh_VerzehrMengeGut.Add(inhKuerzel + "." + inhEinheitBst);
-                    break;
+                    continue;
                 }
 
 
@@ -88,11 +88,10 @@ namespace TELROBEX.ALLEVIO.Lib
                 switch (inhEinheitBst)
                 {
                     case "RO":  // Verzehr unter Referenz ist gut.
-                        bla = analyseEintrag.RohMenge;
+                        bla = analyseEintrag.RohReferenz;
 
-                        // For these codes, a non-positive intake makes the reference the limit.
-                        // That intake then compares against its own reference, so it can only be
-                        // rated adequate.
+                        // For these codes, a non-positive reference stays the limit.
+                        // Such a section is then rated adequate.
                         if (bla <= 0 && ("GCAL" == inhKuerzel || "GJ" == inhKuerzel || "GCALZB" == inhKuerzel || "GJZB" == inhKuerzel || "ZE" == inhKuerzel || "MNA" == inhKuerzel))
                         {
                             bla = analyseEintrag.RohReferenz;
@@ -177,7 +176,8 @@ namespace TELROBEX.ALLEVIO.Lib
                 }
             }
 
-            // This works on the static lists.
+            // The cleanup works on the static lists, so the returned list becomes the static one first.
+            AuswertungSpeisenplan.inh_VerzehrMengeGut = inh_VerzehrMengeGut;
             bereinigeVerzehrMengeGutListe();
         }
 
