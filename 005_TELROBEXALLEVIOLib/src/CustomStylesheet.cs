@@ -299,9 +299,8 @@ namespace TELROBEX.ALLEVIO.Lib {
         }
 
         /// <summary>
-        /// The match covers the number format, font, fill, border and style ids only. Alignment and
-        /// the apply flags are not compared, so the first stored format with these ids is returned
-        /// whatever alignment was requested.
+        /// The match covers the number format, font, fill, border and style ids and the horizontal
+        /// alignment. The apply flags are not compared.
         /// </summary>
         private int findCellFormat(CellFormat cellFormat) {
             int cellFormatCount = -1;
@@ -310,7 +309,9 @@ namespace TELROBEX.ALLEVIO.Lib {
                 // directly.
                 cellFormatCount = this.CellFormats.ChildElements.OfType<CellFormat>().ToList().
                     FindIndex(o => o.NumberFormatId.Value == cellFormat.NumberFormatId.Value && o.FontId.Value == cellFormat.FontId.Value &&
-                    o.FillId.Value == cellFormat.FillId.Value && o.BorderId.Value == cellFormat.BorderId.Value && o.FormatId.Value == cellFormat.FormatId.Value);
+                    o.FillId.Value == cellFormat.FillId.Value && o.BorderId.Value == cellFormat.BorderId.Value && o.FormatId.Value == cellFormat.FormatId.Value &&
+                    ((o.Alignment == null && cellFormat.Alignment == null) || (o.Alignment != null && cellFormat.Alignment != null &&
+                    (o.Alignment.Horizontal == null ? "" : o.Alignment.Horizontal.Value.ToString()) == (cellFormat.Alignment.Horizontal == null ? "" : cellFormat.Alignment.Horizontal.Value.ToString()))));
             }
             return cellFormatCount;
         }
@@ -352,8 +353,8 @@ namespace TELROBEX.ALLEVIO.Lib {
                  ((b.DiagonalBorder == null && border.DiagonalBorder == null) || (b.DiagonalBorder != null && border.DiagonalBorder != null &&
                   ((b.DiagonalBorder.Style == null && border.DiagonalBorder.Style == null) || (b.DiagonalBorder.Style != null && border.DiagonalBorder.Style != null &&
                    (b.DiagonalBorder.Style.Value).ToString() == (border.DiagonalBorder.Style.Value).ToString() &&
-                   (b.DiagonalDown.Value).ToString() == (border.DiagonalDown.Value).ToString() &&
-                   (b.DiagonalUp.Value).ToString() == (border.DiagonalUp.Value).ToString())))) &&
+                   (b.DiagonalDown != null && b.DiagonalDown.Value) == (border.DiagonalDown != null && border.DiagonalDown.Value) &&
+                   (b.DiagonalUp != null && b.DiagonalUp.Value) == (border.DiagonalUp != null && border.DiagonalUp.Value))))) &&
                  ((b.EndBorder == null && border.EndBorder == null) || (b.EndBorder != null && border.EndBorder != null &&
                   ((b.EndBorder.Style == null && border.EndBorder.Style == null) || (b.EndBorder.Style != null && border.EndBorder.Style != null &&
                    (b.EndBorder.Style.Value).ToString() == (border.EndBorder.Style.Value).ToString())))) &&
