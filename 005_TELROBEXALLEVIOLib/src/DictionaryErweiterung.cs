@@ -51,8 +51,8 @@ namespace TELROBEX.ALLEVIO.Lib
 		
 		private static bool equalObjects<valueType>(valueType left, valueType right)
 		{
-			// Throws when left is null.
-			return left.Equals(right);
+			// A null value is equal only to another null value.
+			return EqualityComparer<valueType>.Default.Equals(left, right);
 		}
 	}
 }
