@@ -23,9 +23,9 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport
         private const string STANDARD_SERIENBRIEF_VORLAGE = "Serienbrief.docx";
         private const string STANDARD_MENUEPLAN_VORLAGE = "Menüplan 5 Tage.docx";
         /// <summary>
-        /// This default names an .odt file although the other defaults and the suffix are .docx.
+        /// This default names a .docx file like the other defaults and the suffix.
         /// </summary>
-        private const string STANDARD_REZEPTBROSCHUERE_VORLAGE = "Inhaltsverzeichnis Rezeptbuch.odt";
+        private const string STANDARD_REZEPTBROSCHUERE_VORLAGE = "Inhaltsverzeichnis Rezeptbuch.docx";
         private const string STANDARD_EINKAUFSLISTE_VORLAGE = "Einkaufsliste.docx";
         private const string STANDARD_REZEPT_DOKUMENT_VORLAGE = "Rezept.docx";
 
