@@ -96,7 +96,7 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
                 // children with Id values "3", "x" and "12" give 12, and no numeric Id gives 0.
                 return element
                            .OfType<T>()
-                           .Where(child => (uint.TryParse(((StringValue)idProperty.GetValue(child, null)).Value, out id)))
+                           .Where(child => (idProperty.GetValue(child, null) != null && uint.TryParse(((StringValue)idProperty.GetValue(child, null)).Value, out id)))
                            .Select(child => (uint?)id)
                            .Max() ?? (uint)0;
             }
