@@ -201,8 +201,10 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
             CheckState();
 
             // The source is opened read-only, and the merge only reads from it.
-            SpreadsheetDocument source = SpreadsheetDocument.Open(sourcePath, false);
-            return Merge(source);
+            using (SpreadsheetDocument source = SpreadsheetDocument.Open(sourcePath, false))
+            {
+                return Merge(source);
+            }
         }
 
         /// <summary>
@@ -448,7 +450,10 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
             // Matching uses only Text, not the other child content of an item.
             foreach (SharedStringItem item in target)
             {
-                stringsLookupTable.Add(item.Text.Text, index);
+                if (item.Text != null && item.Text.Text != null && !stringsLookupTable.ContainsKey(item.Text.Text))
+                {
+                    stringsLookupTable.Add(item.Text.Text, index);
+                }
                 index++;
             }
 
