@@ -176,8 +176,10 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
         {
             CheckState();
             // The source is opened read-only, so the merge only reads from it.
-            WordprocessingDocument source = WordprocessingDocument.Open(sourcePath, false);
-            return this.Merge(source);
+            using (WordprocessingDocument source = WordprocessingDocument.Open(sourcePath, false))
+            {
+                return this.Merge(source);
+            }
         }
 
         /// <summary>
@@ -295,6 +297,7 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
                     this.MergeFootnotesPart(target.MainDocumentPart, source.MainDocumentPart, out footnotesIndexAssociation);
                     this.MergeWordprocessingCommentsPart(target.MainDocumentPart, source.MainDocumentPart, out commentIndexAssociation);
                     MergeDocument(target.MainDocumentPart, source.MainDocumentPart, imagePartIndexAssociation, embeddedObjectPartIndexAssociation, embeddedPackagePartIndexAssociation, headerPartIndexAssociation, footerPartIndexAssociation, out bodyElements);
+                    ReallocateFootnoteAndCommentReferences(bodyElements, footnotesIndexAssociation, commentIndexAssociation);
 
                     // The headers come first, then the body, then the footers. This is the order
                     // of the returned list only, not of the places in the package.
@@ -308,6 +311,28 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
         }
 
         #region Merge Auxiliary Stuff
+
+        private void ReallocateFootnoteAndCommentReferences(IList<OpenXmlElement> elements, IDictionary<long, long> footnotesIndexAssociation, IDictionary<uint, uint> commentIndexAssociation)
+        {
+            foreach (OpenXmlElement element in elements)
+            {
+                foreach (FootnoteReference footnoteReference in element.Descendants<FootnoteReference>().ToList())
+                {
+                    long newFootnoteId;
+                    if (footnoteReference.Id != null && footnoteReference.Id.HasValue && footnotesIndexAssociation.TryGetValue(footnoteReference.Id.Value, out newFootnoteId))
+                        footnoteReference.Id.Value = newFootnoteId;
+                }
+
+                foreach (OpenXmlElement commentElement in element.Descendants().Where(e => e is CommentRangeStart || e is CommentRangeEnd || e is CommentReference).ToList())
+                {
+                    StringValue commentId = commentElement is CommentRangeStart ? ((CommentRangeStart)commentElement).Id
+                        : commentElement is CommentRangeEnd ? ((CommentRangeEnd)commentElement).Id : ((CommentReference)commentElement).Id;
+                    uint previousCommentId, newCommentId;
+                    if (commentId != null && uint.TryParse(commentId.Value, out previousCommentId) && commentIndexAssociation.TryGetValue(previousCommentId, out newCommentId))
+                        commentId.Value = newCommentId.ToString();
+                }
+            }
+        }
 
         /// <summary>
         /// Verbindet die <see cref="ThemePart"/>-Ressourcen.
@@ -553,8 +578,8 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
         private void MergeFootnotes(FootnotesPart target, FootnotesPart source, out IDictionary<long, long> footnotesIndexAssociation)
         {
             // Every source footnote, including the separator entries, is cloned with the next
-            // number after the target maximum. Body references are not rewritten with this map
-            // here.
+            // number after the target maximum. Body references are rewritten with this map
+            // after the body has been merged.
             long maxId = this.GetMaxFootnoteId(target.Footnotes);
 
             footnotesIndexAssociation = new Dictionary<long, long>();
