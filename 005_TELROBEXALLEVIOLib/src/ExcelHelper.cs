@@ -59,6 +59,7 @@ namespace TELROBEX.ALLEVIO.Lib
                 WorkbookStylesPart sp = spreadSheet.WorkbookPart.AddNewPart<WorkbookStylesPart>();
 
                 styles = new CustomStylesheet();
+                cellFormat_Dict.Clear();
                 
                 appendStyleSheetGridView(styles, gridView);
                 styles.Save(sp);
@@ -159,7 +160,7 @@ namespace TELROBEX.ALLEVIO.Lib
             //$B$3
             string[] cellReference = rezeptSaveName.InnerText.Split('!');
 
-            tableName = cellReference[0];
+            tableName = cellReference[0].Trim('\'').Replace("''", "'");
 
             string[] spaltenIntRow = cellReference[1].Split('$');
 
@@ -308,17 +309,19 @@ namespace TELROBEX.ALLEVIO.Lib
             // Falls die Spalte nicht exisitert, wird diese erstellt!
             else
             {
+                Cell refCell = null;
                 foreach (Cell cell in row.Elements<Cell>())
                 {
                     if (string.Compare(cell.CellReference.Value, cellReference, true) > 0)
                     {
+                        refCell = cell;
                         break;
                     }
                 }
 
                 //Erzeuge eine neue Cell, mit einem Standartstyle
                 Cell newCell = new Cell() { CellReference = cellReference };
-                row.Append(newCell);
+                row.InsertBefore(newCell, refCell);
 
                 //übernimmt den Style-Mode, Colomn wird nicht beachtet.
                 switch (inheritStyleMode)
@@ -864,15 +867,24 @@ namespace TELROBEX.ALLEVIO.Lib
                 }
             }
 
-            // The header style is built from the first grid cell. This needs the grid to have at
-            // least one row and one column.
-            cell = gridView.Rows[0].Cells[0];
+            // The header style is built from the first grid cell, or from the grid's default cell
+            // style when the grid has no rows.
+            DataGridViewCellStyle headerStyle;
+            if (grdrow > 0)
+            {
+                cell = gridView.Rows[0].Cells[0];
+                headerStyle = cell.InheritedStyle;
+            }
+            else
+            {
+                headerStyle = new DataGridViewCellStyle(gridView.DefaultCellStyle);
+            }
             //definiere die Besonderen Überschriftinformationen
 
             System.Drawing.Font font_Arial = new System.Drawing.Font("Arial", 11);
 
             //Workaround mit Font und Format stacked eventuell, erfüllt kein Farben, somit ignoriert?
-            style_id_Ueberschrift = customStyles.appendCellFormat(cell.InheritedStyle.Format = string.Empty, cell.InheritedStyle.ForeColor = System.Drawing.Color.Black, cell.InheritedStyle.BackColor = System.Drawing.Color.DarkGray, cell.InheritedStyle.Font = font_Arial, cell.InheritedStyle.Alignment, border);
+            style_id_Ueberschrift = customStyles.appendCellFormat(headerStyle.Format = string.Empty, headerStyle.ForeColor = System.Drawing.Color.Black, headerStyle.BackColor = System.Drawing.Color.DarkGray, headerStyle.Font = font_Arial, headerStyle.Alignment, border);
         }
 
         #endregion
