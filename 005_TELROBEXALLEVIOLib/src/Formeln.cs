@@ -16,9 +16,10 @@ namespace TELROBEX.ALLEVIO.Lib
         /// <param name="e"></param>
         public static void Berechnen_Empfehlen(ParameterTabelle p, ref ParameterTabelle e)
         {
-            // The steps run in this order because berechnenGewicht reads P_Allg_BMI from p, not
-            // from e, so p must already carry a BMI or the chain throws at the second step.
+            // berechnenGewicht reads P_Allg_BMI from p, not from e, so the BMI just computed is
+            // copied into p before it.
             berechnenBMI(p, ref e);
+            p[ParEnum.P_Allg_BMI] = e[ParEnum.P_Allg_BMI];
             berechnenGewicht(p, ref e);
             bestimmenBMIGruppe(p, ref e);
             bestimmenDACHGruppe(p, ref e);
@@ -68,10 +69,6 @@ namespace TELROBEX.ALLEVIO.Lib
         /// there.
         /// </summary>
         static BMIkategorie bmiGruppe = BMIkategorie.untergewichtig;
-        /// <summary>
-        /// A single context is created once for the whole process and reused by every sport lookup.
-        /// </summary>
-        static ALLEVIO_SQL_DatabaseEntities contextFormeln = ALLEVIO_SQL_DatabaseEntities.New();
 
         /// <summary>
         /// Berechnung BMI aus Körpergröße und Körpergewicht
@@ -574,9 +571,9 @@ namespace TELROBEX.ALLEVIO.Lib
             {
                 zielbmi = (double)p[ParEnum.R_zielBMI];
                 zielgewicht = zielbmi * größe * größe;
-                // The daily saving is read from the kJ key here but divided into the same
-                // 7000-per-kilogram total as in the kcal branch.
-                tageswert = (double)p[ParEnum.R_tagesReduzierKJoule];
+                // The daily saving is read from the kJ key here and converted to kcal before it is
+                // divided into the same 7000-per-kilogram total as in the kcal branch.
+                tageswert = berech_Kj_zuKcal((double)p[ParEnum.R_tagesReduzierKJoule]);
                 differenzgewicht = gewicht - zielgewicht;
                 double tagesverbrauch = differenzgewicht * 7000;
                 anzTage = tagesverbrauch / tageswert;
@@ -894,13 +891,15 @@ namespace TELROBEX.ALLEVIO.Lib
             {
                 gewicht = (double)p[ParEnum.P_Allg_Körpergewicht_kg];
             }
+            ALLEVIO_SQL_DatabaseEntities kontext = null;
             try
             {
+                kontext = ALLEVIO_SQL_DatabaseEntities.New();
                 // Only rows stored for a body weight of exactly 100 kg are joined; the
                 // per-kilogram rate is scaled from that reference weight below.
-                var para = from param in contextFormeln.ParameterMenge
+                var para = from param in kontext.ParameterMenge
                            where param.Schluessel == schluessel
-                           join sport in contextFormeln.Sport_EnergieverbrauchMenge
+                           join sport in kontext.Sport_EnergieverbrauchMenge
                            on param.Parameter_ID equals sport.Parameter_ID
                            where sport.Gewicht_kg == 100.0
                            select new
@@ -937,6 +936,13 @@ namespace TELROBEX.ALLEVIO.Lib
                 // Any failure, including the database query, is reported as a TelrobexException;
                 // the original exception text is not passed on.
                 throw new BrivoFen.TelrobexException("Der Berechnung der Energie hat einen Fehler verursacht.", false, BrivoFen.TelrobexException.ERRORCODES.ERROR);
+            }
+            finally
+            {
+                if (kontext != null)
+                {
+                    kontext.Dispose();
+                }
             }
             return Convert.ToInt32(verbrauch);                      
         }
