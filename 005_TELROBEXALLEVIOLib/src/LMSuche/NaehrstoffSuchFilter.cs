@@ -46,8 +46,9 @@ namespace TELROBEX.ALLEVIO.Lib.LMSuche
 				}
 				else
 				{
-					this.Menge = value.aus(this.Einheit, this.Menge);
+					double neueMenge = value.aus(this.Einheit, this.Menge);
 					this.einheit = value;
+					this.Menge = neueMenge;
 				}
 			}
 		}
