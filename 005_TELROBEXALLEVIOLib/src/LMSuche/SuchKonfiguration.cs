@@ -368,6 +368,7 @@ namespace TELROBEX.ALLEVIO.Lib.LMSuche
 							{
 								unzulaessigeSuchfilter.Add(suchfilter);
 							}
+							suchfilter.Bezug = value;
 						}
 					}
 					// Removal happens after the loop, because removing from a list while
