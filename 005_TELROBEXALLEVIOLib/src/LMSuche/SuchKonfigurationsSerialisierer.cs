@@ -741,8 +741,8 @@ namespace TELROBEX.ALLEVIO.Lib.LMSuche
             // A missing amount reads as 0, so a bare "Naehrstoffe" line gets an amount of 0.
             double menge = leseKommaZahl(cursor);
             cursor.ueberspringeZeichen(WHITESPACE_ZEICHEN);
-            // An unknown or missing unit falls back to grams. This means a bare "Naehrstoffe" line
-            // is read back as a weight reference of 0 g.
+            // An unknown or missing unit gives null. This means a bare "Naehrstoffe" line
+            // is read back as a filter without a reference.
             Einheit filterEinheit = leseBezugsEinheit(cursor);
             if (filterEinheit is GewichtsEinheit)
             {
@@ -1059,19 +1059,19 @@ namespace TELROBEX.ALLEVIO.Lib.LMSuche
         /// </summary>
         /// <param name="cursor">Freigegebener Cursor</param>
         /// <returns>Die gelesene Bezugseinheit oder, wenn kein gültige Bezugseinheit erkannt wurde,
-        /// die Filtereinheit Gramm.</returns>
+        /// null.</returns>
         private Einheit leseBezugsEinheit(StringCursor cursor)
         {
             // The character set includes "Port." so that the portion symbol written by
             // naehrstoffeAnhaengen can be read back.
             Einheit einheit = EinheitenFabrik.Instanz.getEinheit(cursor.gibZeichenUndWeiter(BEZUGS_EINHEITEN_ZEICHEN));
-            // Any other unit, or none at all, falls back to grams, so a nutrient heading always
-            // ends up with a reference of some kind.
+            // Any other unit, or none at all, gives null, so a nutrient heading without a valid
+            // unit ends up with no reference.
             if (einheit is GewichtsEinheit || einheit is EnergieEinheit || einheit is Portion)
             {
                 return einheit;
             }
-            return Gramm.Instanz;
+            return null;
         }
         /// <summary>
         /// Liest ein Nährstoffkürzel aus dem Puffer
