@@ -322,10 +322,10 @@ namespace TELROBEX.ALLEVIO.Lib.NaehrstoffRechner
             // BE and energy are set after the nutrients because the unspecified parts are taken as
             // the difference from what the children already give. Both keys "GKB" and "GJZB" must
             // be present in the input.
-            setBE(naehrstoffe["GKB"]);
+            setBE(naehrstoffe["GKB"] * MengeInStandardEinheit / STANDARD_GESAMTGEWICHT);
             // The imported energy is treated as kJ and converted into the current energy unit
             // before the unspecified rest is worked out.
-            setEnergie(EnergieEinheit.aus(KiloJoule.Instanz, naehrstoffe["GJZB"]));
+            setEnergie(EnergieEinheit.aus(KiloJoule.Instanz, naehrstoffe["GJZB"] * MengeInStandardEinheit / STANDARD_GESAMTGEWICHT));
             BerechnungsModus = modus;
         }
 
