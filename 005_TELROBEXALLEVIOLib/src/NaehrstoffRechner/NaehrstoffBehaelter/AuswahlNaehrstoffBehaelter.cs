@@ -74,7 +74,8 @@ namespace TELROBEX.ALLEVIO.Lib.NaehrstoffRechner.NaehrstoffBehaelter
 
             // The container's sub-amount is the active nutrient's weighted amount in the
             // container's own unit.
-            UntergeordneteMenge = Einheit.aus(aktiverNaehrstoff.Einheit, aktiverNaehrstoff.Menge * aktiverNaehrstoff.MengenFaktor);            
+            if (aktiverNaehrstoff != null)
+                UntergeordneteMenge = Einheit.aus(aktiverNaehrstoff.Einheit, aktiverNaehrstoff.Menge * aktiverNaehrstoff.MengenFaktor);            
         }
 
 
