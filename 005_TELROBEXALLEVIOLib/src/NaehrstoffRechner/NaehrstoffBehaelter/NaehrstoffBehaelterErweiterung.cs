@@ -36,7 +36,7 @@ namespace TELROBEX.ALLEVIO.Lib.NaehrstoffRechner.NaehrstoffBehaelter
 			}
 		}
 		
-		public virtual double UnspezifizierteMenge
+		public override double UnspezifizierteMenge
 		{
 			// Unspecified part is the total minus the sum of the sub-nutrients.
 			get { return Menge - UntergeordneteMenge; }
@@ -49,7 +49,7 @@ namespace TELROBEX.ALLEVIO.Lib.NaehrstoffRechner.NaehrstoffBehaelter
 						case BerechnungsModus.ABSOLUT:
 							// In absolute mode the total becomes the sub-nutrients plus the new
 							// unspecified part.
-							Behaelter.Menge = UntergeordneteMenge + value;
+							Behaelter.Menge = Behaelter.Einheit.aus(Einheit, UntergeordneteMenge + value);
 							break;
 						case BerechnungsModus.MENGE_PROPORTIONAL:
 							// An unspecified part at or above the container amount sets all
