@@ -28,7 +28,7 @@ namespace TELROBEX.ALLEVIO.Lib
                 // no valid LCID.
                 if (cul.LCID != 0x007F && !cul.IsNeutralCulture && (cul.CultureTypes & CultureTypes.UserCustomCulture) != CultureTypes.UserCustomCulture)
                 {
-					regionInfo = new RegionInfo(cul.LCID);
+					regionInfo = new RegionInfo(cul.Name);
 					// Several cultures share one region (for example, two languages in one
 					// country), so display names would otherwise repeat.
 					if (!laender.Contains(regionInfo.DisplayName))              // Filter out the Duplicates
