@@ -242,7 +242,8 @@ namespace TELROBEX.ALLEVIO.Lib
                 }
 
                 // Die umzurechnenden Inhaltsstoffe in eine eigene Hilfsvariable packen
-                BLS_LM_Inhaltstoffe umrechnen = bls_lm as BLS_LM_Inhaltstoffe;
+                BLS_LM_Inhaltstoffe umrechnen = new BLS_LM_Inhaltstoffe();
+                umrechnen.Hinzurechnen(1, bls_lm as BLS_LM_Inhaltstoffe);
 
                 // Bezug der Mengen auf die gewünschte Eingabe.
                 switch (bezugsmenge)
