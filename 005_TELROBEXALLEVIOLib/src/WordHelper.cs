@@ -218,6 +218,8 @@ namespace TELROBEX.ALLEVIO.Lib
                 {
 
                 }
+            }
+            {
                 try
                 {
                     if (!string.IsNullOrEmpty(tempFileName))
@@ -549,11 +551,11 @@ namespace TELROBEX.ALLEVIO.Lib
 
             if (singleDrawing != null)
             {
-                System.Drawing.Image patientImage = image;
+                System.Drawing.Image patientImage = new Bitmap(image) { Tag = image.Tag };
                 String strRelId = "default value";
                 A.Blip blip = null;
                 // An image is replaced only when its Tag is set. Otherwise the drawing stays
-                // unchanged, but the image is still disposed below.
+                // unchanged, but the copy is still disposed below.
                 if (patientImage.Tag != null)
                 {
                     blip = singleDrawing.Descendants<A.Blip>().First();
@@ -603,8 +605,8 @@ namespace TELROBEX.ALLEVIO.Lib
                     }
                 }
 
-                // The passed image is always disposed when a drawing was found. The caller's
-                // Bitmap can no longer be used after this.
+                // A working copy of the passed image is always disposed when a drawing was found.
+                // The caller's Bitmap stays usable.
                 patientImage.Dispose();
             }
 
