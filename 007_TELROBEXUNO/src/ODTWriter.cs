@@ -282,14 +282,16 @@ namespace TELROBEX.UNO
                                 progress(prozent, infoLabel);
 
                             //Serienbriefe nicht beim letzten Durchlauf angehängen
-                            if (prozent != 100)
+                            // With a content template, step 3 inserts the next copy instead.
+                            if (inhaltVorlagenPfad == null && dict != listDict[listDict.Count - 1])
                             {
                                 XTextDocument xTextDocument = (XTextDocument)xComponent;
                                 XText xText = xTextDocument.getText();
                                 XTextCursor xTextCursor = xText.createTextCursor();
                                 XDocumentInsertable xInsertEndDocument =
                                     (XDocumentInsertable)xTextCursor;
-                                xTextCursor.gotoEnd(true);
+                                xTextCursor.gotoEnd(false);
+                                xInsertEndDocument.insertDocumentFromURL(sUrl, loadProps);
                             }
 
                         }
@@ -504,6 +506,7 @@ namespace TELROBEX.UNO
             if (((XTextSectionsSupplier)xComponent).getTextSections().hasElements())
                 returnValue = ((XTextSectionsSupplier)xComponent).getTextSections().getElementNames();
 
+            xComponent.dispose();
             return returnValue;
         }
 
@@ -575,10 +578,13 @@ namespace TELROBEX.UNO
                     xPropSetImage.setPropertyValue("GraphicURL",
                         new uno.Any(urlImagePath.Replace("\\", "/")));
 
-                    xPropSetImage.setPropertyValue("Width",
-                        new uno.Any(ProportionallyResizeBitmap(image, iHeight, iHeight).Width));
-                    xPropSetImage.setPropertyValue("Height",
-                        new uno.Any(ProportionallyResizeBitmap(image, iHeight, iHeight).Height));
+                    using (Bitmap resized = ProportionallyResizeBitmap(image, iHeight, iHeight))
+                    {
+                        xPropSetImage.setPropertyValue("Width",
+                            new uno.Any(resized.Width));
+                        xPropSetImage.setPropertyValue("Height",
+                            new uno.Any(resized.Height));
+                    }
 
                     image.Tag.ToString();
 
