@@ -158,6 +158,12 @@ namespace TELROBEX.ALLEVIO.KVK_EGK
 
             ushort servicetag;
 
+            krankenKassenName = krankenKassenNummer = versichertennummer = versichertenstatus = null;
+            titel = vorname = versionVD = nachname = geburtsdatum = strasseHausNr = null;
+            wohnsitzLaenderCode = postleitzahl = ortsname = gueltigkeitsDatum = namensZusatz = null;
+            vorsatzwort = geschlecht = versicherungsschutzBeginn = versicherungsschutzEnde = null;
+            statusVD = timestampVD = null;
+
             // One buffer serves every command, so each response overwrites the previous one. EF.VD
             // is read with a 5000-byte limit to match its size.
             byte[] responsedata = new byte[5000];
@@ -224,8 +230,8 @@ namespace TELROBEX.ALLEVIO.KVK_EGK
                     {
                         throw new Exception("Fehler des Kartenterminals (READ BINARY-Template)");
                     }
-                    // Lc is the template length from the byte after the 0x60 tag; only the first
-                    // length byte is read here.
+                    // Lc is the template length from the byte after the 0x60 tag; the long
+                    // form is resolved below.
                     short Lc = responsedata[1];
 
                     int index;
@@ -235,14 +241,16 @@ namespace TELROBEX.ALLEVIO.KVK_EGK
                     }
                     else
                     {
-                        // For lengths above 0x7F the length is taken as spanning two bytes, so the
-                        // first field starts one byte later than in the short form.
-                        index = 3; // die zwei Bytes für TxLen werden im index berücksichtigt (+2)
+                        // For lengths above 0x7F the low bits give the number of following length
+                        // bytes, so the first field starts after them.
+                        int n = Lc & 0x7F;
+                        Lc = 0;
+                        for (int i = 0; i < n; i++) Lc = (short)(Lc * 256 + responsedata[2 + i]);
+                        index = 2 + n; // die Bytes für TxLen werden im index berücksichtigt
                     }
-                    // The bound 3 + Lc assumes the one-byte length form (tag at 0, length at 1,
-                    // data from 2); with a two-byte length the loop may stop before the last field
-                    // or read one byte past it.
-                    while (index < 3 + Lc)
+                    // The loop ends where the template data ends.
+                    int ende = index + Lc;
+                    while (index < ende)
                     {
                         switch (responsedata[index])
                         {
@@ -329,7 +337,7 @@ namespace TELROBEX.ALLEVIO.KVK_EGK
                         vorsatzwort = pd.Versicherter.Person.Vorsatzwort;
                         // A birth date stored as YYYYMMDD is rewritten to DDMMYYYY, for example
                         // 19800115 becomes 15011980. Any other length leaves geburtsdatum
-                        // unchanged from an earlier read.
+                        // empty.
                         if (pd.Versicherter.Person.Geburtsdatum.Length == 8)
                         {
                             geburtsdatum = pd.Versicherter.Person.Geburtsdatum.Substring(6, 2) +
