@@ -44,6 +44,52 @@ namespace TELROBEX.ALLEVIO.Tests
             }
         }
 
+        private static int NeuerKlient(string vorname, string nachname, DateTime geburtstag)
+        {
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var klient = new Klient { Anrede = "Frau", Vorname = vorname, Nachname = nachname, Zeitstempel = DateTime.Now, Geburtstag = geburtstag };
+                ctx.KontaktMenge.AddObject(klient);
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = (int)Enums.Benutzerrollen.Mitarbeiter, Benutzer_ID = 1, KontaktMenge_Klient = klient });
+                ctx.SaveChanges();
+                return klient.Kontakt_ID;
+            }
+        }
+
+        [Fact]
+        public void SchnellsucheMitVorUndNachnameFindetDenKlienten()
+        {
+            int klientId = NeuerKlient("Ilse", "Zweiwort", new DateTime(1980, 1, 1));
+            using (var suche = new UC_KlientenSuche(ALLEVIO_SQL_DatabaseEntities.New(), new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1 }) { SetToolstripStatusFunctionPointer = new Action<object[], bool>((namen, frei) => { }) })
+            using (var form = new Form { Width = 1000, Height = 700 })
+            {
+                form.Controls.Add(suche);
+                form.Show(); // the search shows its hint for no hits beside its button
+                ((TextBox)suche.Controls.Find("txtSuche", true).Single()).Text = "Ilse Zweiwort";
+                suche.starteSucheGlobal();
+                var treffer = (List<Klient>)((DataGridView)suche.Controls.Find("gvSuche", true).Single()).DataSource;
+                Assert.Equal(new[] { klientId }, treffer.Select(k => k.Kontakt_ID));
+            }
+        }
+
+        [Fact]
+        public void ErweiterteSucheMitHoechstalterFindetKlientenDiesesAlters()
+        {
+            int vierzig = NeuerKlient("Eva", "Altersgrenze", DateTime.Today.AddYears(-40).AddMonths(-6));
+            NeuerKlient("Eva", "Altersgrenze", DateTime.Today.AddYears(-42));
+            using (var suche = new UC_KlientenSuche(ALLEVIO_SQL_DatabaseEntities.New(), new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1 }) { SetToolstripStatusFunctionPointer = new Action<object[], bool>((namen, frei) => { }) })
+            using (var form = new Form { Width = 1000, Height = 700 })
+            {
+                form.Controls.Add(suche);
+                form.Show(); // the search shows its hint for no hits beside its button
+                ((TextBox)suche.Controls.Find("txtNachname", true).Single()).Text = "Altersgrenze";
+                ((TextBox)suche.Controls.Find("txtAlterBis", true).Single()).Text = "40";
+                suche.starteSucheErweitert();
+                var treffer = (List<Klient>)((DataGridView)suche.Controls.Find("gvSuche", true).Single()).DataSource;
+                Assert.Equal(new[] { vierzig }, treffer.Select(k => k.Kontakt_ID));
+            }
+        }
+
         [Fact]
         public void SpeisenplanFuerSeniorenZeigtDieAltersgruppeDerGemeinschaftsverpflegung()
         {

@@ -109,6 +109,66 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
+        public void AbhaengigeLebensmittelBeiGegenseitigenRezeptenEnden()
+        {
+            int teigId, sauerteigId;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var sammlung = ctx.LM_Sammlung.First(s => s.Typ == "B");
+                var hg = new BLS_Hauptgruppe { LM_HgruppeName = "Teige", LM_HGruppe_Bez = "T", LM_Sammlung_ID = sammlung.LM_Sammlung_ID };
+                var ug = new BLS_Untergruppe { LM_UgruppeName = "Sauerteige", LM_UGruppe_Bez = "T1", BLS_HauptgruppeMenge = hg, LM_Sammlung = sammlung };
+                var teig = new BLS_LM_Inhaltstoffe { LM_Schluessel = "R000002", LM_Name = "Teig", IstRezept = true, LM_Sammlung = sammlung, BLS_UntergruppeMenge = ug, GP = 100 };
+                var sauerteig = new BLS_LM_Inhaltstoffe { LM_Schluessel = "R000003", LM_Name = "Sauerteig", IstRezept = true, LM_Sammlung = sammlung, BLS_UntergruppeMenge = ug, GP = 100 };
+                teig.Rezept = new Rezept { PersonenAnzahl = 1, Beschreibung = "Teig" };
+                sauerteig.Rezept = new Rezept { PersonenAnzahl = 1, Beschreibung = "Sauerteig" };
+                // each recipe holds the other as an ingredient
+                teig.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_Lebensmittel { Position = 1, Menge = 100, BLS_LebensmittelMenge = sauerteig });
+                sauerteig.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_Lebensmittel { Position = 1, Menge = 10, BLS_LebensmittelMenge = teig });
+                ctx.BLS_LebensmittelMenge.AddObject(teig);
+                ctx.BLS_LebensmittelMenge.AddObject(sauerteig);
+                ctx.SaveChanges();
+                teigId = teig.LM_ID;
+                sauerteigId = sauerteig.LM_ID;
+            }
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var suche = System.Threading.Tasks.Task.Run(() => DB_Access.Abfragen.Lebensmittel.IDsAbhaengiger(ctx, teigId).ToList());
+                Assert.True(suche.Wait(TimeSpan.FromSeconds(30)), "IDsAbhaengiger endet nicht");
+                Assert.Equal(new[] { teigId, sauerteigId }, suche.Result);
+            }
+        }
+
+        [Fact]
+        public void EigeneSpeisenplaeneOhneOeffentlicheSammlungenAndererBenutzer()
+        {
+            int eigenerPlanId, fremderPlanId;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var eigene = new LM_Sammlung { SammlungName = "Eigene Pläne", Besitzer_ID = 1, Typ = "S", Oeffentlich = false, Zeitstempel = DateTime.Now };
+                var fremde = new LM_Sammlung { SammlungName = "Fremde Pläne", Besitzer_ID = 2, Typ = "S", Oeffentlich = true, Zeitstempel = DateTime.Now };
+                ctx.LM_Sammlung.AddObject(eigene);
+                ctx.LM_Sammlung.AddObject(fremde);
+                ctx.SaveChanges();
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen { Benutzer_ID = 1, Rollen_ID = 2, Sammlung_ID = eigene.LM_Sammlung_ID });
+                var eigenerPlan = new Speisenplan { Name = "Eigene Woche", LM_Sammlung = eigene, Zeitstempel = DateTime.Now, PersonenAnzahl = 1, Dauer_Tage = 7 };
+                var fremderPlan = new Speisenplan { Name = "Fremde Woche", LM_Sammlung = fremde, Zeitstempel = DateTime.Now, PersonenAnzahl = 1, Dauer_Tage = 7 };
+                ctx.Speisenplan.AddObject(eigenerPlan);
+                ctx.Speisenplan.AddObject(fremderPlan);
+                ctx.SaveChanges();
+                eigenerPlanId = eigenerPlan.SP_ID;
+                fremderPlanId = fremderPlan.SP_ID;
+            }
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var eigeneIds = DB_Access.Abfragen.Speisenplaene.eigeneSP(ctx, 1).Select(s => s.SP_ID).ToList();
+                Assert.Contains(eigenerPlanId, eigeneIds);
+                Assert.DoesNotContain(fremderPlanId, eigeneIds);
+                // the public plan stays visible among the accessible ones
+                Assert.Contains(fremderPlanId, DB_Access.Abfragen.Speisenplaene.mitZugriffsrecht(ctx, 1).Select(s => s.SP_ID).ToList());
+            }
+        }
+
+        [Fact]
         public void SetConnectionBehaeltVerbindungUndSetztMultipleActiveResultSets()
         {
             string vorher = Settings.Default.ALLEVIOConnectionString;

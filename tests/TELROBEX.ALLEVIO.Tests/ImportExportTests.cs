@@ -100,8 +100,11 @@ namespace TELROBEX.ALLEVIO.Tests
             string werte = string.Join(";", Enumerable.Range(2, 41).Select(i => i + ",5")), datei = Path.Combine(verzeichnis, "gv.csv");
             File.WriteAllText(datei, "Kopf\r\nKopf\r\nKopf\r\n1010101;Alt;" + werte + "\r\n", Encoding.UTF7);
             GV_ReferenzWerte_Import.import(datei);
-            File.WriteAllText(datei, "Kopf\r\nKopf\r\nKopf\r\n1021403;Kantine;" + werte + "\r\n2030702;Fehler;x;" + werte + "\r\n", Encoding.UTF7);
+            File.WriteAllText(datei, "Kopf\r\nKopf\r\nKopf\r\n1021403;Kantine;" + werte + "\r\n", Encoding.UTF7);
             GV_ReferenzWerte_Import.import(datei);
+            // a row that does not parse stops the import, and the table stays as it was
+            File.WriteAllText(datei, "Kopf\r\nKopf\r\nKopf\r\n1010101;Alt;" + werte + "\r\n2030702;Fehler;x;" + werte + "\r\n", Encoding.UTF7);
+            Assert.Throws<FormatException>(() => GV_ReferenzWerte_Import.import(datei));
 
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
@@ -206,6 +209,36 @@ namespace TELROBEX.ALLEVIO.Tests
                 new object[] { gelesen.Anrede, gelesen.Vorname, gelesen.Nachname, gelesen.Strasse, gelesen.PLZ, gelesen.Ort, gelesen.Geburtstag, gelesen.IstMaennlich });
             Assert.Equal(klientId, Assert.Single(sicherung.Benutzer_Klienten_Rollen).Klient_ID);
             Assert.Equal("Termin", Assert.Single(sicherung.Erinnerungen).Text);
+        }
+
+        [Fact]
+        public void KlientExportMehrererKlientenSchreibtJedenSpeisenplanEinmal()
+        {
+            var klientIds = new List<int>();
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var sammlung = new LM_Sammlung { SammlungName = "Klientenpläne", Besitzer_ID = 1, Typ = "S", Oeffentlich = false, Zeitstempel = DateTime.Now };
+                foreach (string name in new[] { "Erster", "Zweiter" })
+                {
+                    var plan = new Speisenplan { Name = "Plan " + name, LM_Sammlung = sammlung, Zeitstempel = DateTime.Now, PersonenAnzahl = 1, Dauer_Tage = 1, Verpflegung_ID = 1, DACH_Gruppe_ID = 1 };
+                    ctx.Speisenplan.AddObject(plan);
+                    ctx.SaveChanges();
+                    var klient = new Klient { Anrede = "Frau", Vorname = "Plan", Nachname = name, Strasse = "Weg 1", PLZ = "12345", Ort = "Bergen", Zeitstempel = DateTime.Now, Geburtstag = new DateTime(1980, 1, 1), SP_ID = plan.SP_ID };
+                    ctx.KontaktMenge.AddObject(klient);
+                    ctx.SaveChanges();
+                    klientIds.Add(klient.Kontakt_ID);
+                }
+            }
+            string datei = Path.Combine(verzeichnis, "klienten.alv");
+
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                new ALLEVIO_Export(ctx, null).allevioExportieren(datei, "Klient", "Test", null, "it.Kontakt_ID = " + klientIds[0] + " OR it.Kontakt_ID = " + klientIds[1]);
+            }
+            var sicherung = (ObjectToSerialize)new Serializer().DeSerializeObject(datei, delegate { });
+
+            Assert.Equal(2, sicherung.Klient.Count);
+            Assert.Equal(new[] { "Plan Erster", "Plan Zweiter" }, sicherung.Speisenplan.Select(s => s.Name).OrderBy(n => n));
         }
 
         [Fact]

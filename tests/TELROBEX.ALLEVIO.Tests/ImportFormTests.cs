@@ -167,6 +167,97 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
+        public void AttributeDesKlientenFindenIhrenNamenUndNeueBekommenJeEinenSchluessel()
+        {
+            SystemVariablen.Benutzer_ID = 1;
+            int klientId, nussfreiId;
+            string[] namen = { "B41 Glutenfrei", "B41 Nussfrei", "B41 Vegan" };
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var admin = ctx.KontaktMenge.OfType<Benutzer>().First(b => b.Kontakt_ID == 1);
+                var klient = new Klient { Anrede = "Herr", Vorname = "Anton", Nachname = "Attributimport", Zeitstempel = DateTime.Now, Geburtstag = new DateTime(1975, 1, 2), IstMaennlich = true };
+                ctx.KontaktMenge.AddObject(klient);
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, KontaktMenge_Klient = klient });
+                foreach (string name in namen)
+                    ctx.Klient_AttributMenge.AddObject(new Klient_Attribut { AttributMenge = new Attribut { Attributname = name, Attributschluessel = 20950, Kategorie_ID = 2 }, Klient = klient });
+                ctx.SaveChanges();
+                klientId = klient.Kontakt_ID;
+            }
+            string datei = Path.Combine(Path.GetTempPath(), "ALLEVIO-" + Guid.NewGuid() + ".NWBKL");
+            var kontext = new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1, Rollen_ID = 2 };
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                new ALLEVIO_Export(ctx, kontext).allevioExportieren(datei, "Klient", string.Empty, string.Empty, "it.Kontakt_ID = " + klientId);
+                Assert.True(Loeschfunktionen.löscheKlientliste(ctx, new List<int> { klientId }));
+                // the target knows two of them not at all and Nussfrei under another number
+                foreach (Attribut attribut in ctx.AttributMenge.Where(a => namen.Contains(a.Attributname)).ToList())
+                    ctx.AttributMenge.DeleteObject(attribut);
+                var nussfrei = new Attribut { Attributname = "B41 Nussfrei", Attributschluessel = 20951, Kategorie_ID = 2 };
+                ctx.AttributMenge.AddObject(nussfrei);
+                ctx.SaveChanges();
+                nussfreiId = nussfrei.Attribut_ID;
+            }
+
+            Importieren(kontext, "Klient", false, datei, "Klienten", klienten => { });
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                Klient klient = ctx.KontaktMenge.OfType<Klient>().Single(k => k.Nachname == "Attributimport");
+                var attribute = ctx.Klient_AttributMenge.Where(a => a.Kontakt_ID == klient.Kontakt_ID)
+                    .Select(a => new { a.Attribut_ID, a.AttributMenge.Attributname, a.AttributMenge.Attributschluessel }).ToList();
+                Assert.Equal(namen, attribute.Select(a => a.Attributname).OrderBy(n => n));
+                Assert.Equal(nussfreiId, attribute.Single(a => a.Attributname == "B41 Nussfrei").Attribut_ID);
+                Assert.Equal(3, attribute.Select(a => a.Attributschluessel).Distinct().Count());
+            }
+            File.Delete(datei);
+        }
+
+        [Fact]
+        public void KlientKommtOhneDieVariationEinesLebensmittelsAnDasDasZielNichtKennt()
+        {
+            SystemVariablen.Benutzer_ID = 1;
+            int klientId, quarkId, joghurtId;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var admin = ctx.KontaktMenge.OfType<Benutzer>().First(b => b.Kontakt_ID == 1);
+                var klient = new Klient { Anrede = "Frau", Vorname = "Vera", Nachname = "Variationsimport", Zeitstempel = DateTime.Now, Geburtstag = new DateTime(1982, 4, 3), IstMaennlich = false };
+                ctx.KontaktMenge.AddObject(klient);
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_Klienten_Rollen { Rollen_ID = 2, KontaktMenge_Benutzer = admin, KontaktMenge_Klient = klient });
+                var bls = ctx.LM_Sammlung.First(s => s.Typ == "B");
+                var hg = new BLS_Hauptgruppe { LM_HgruppeName = "Milch", LM_HGruppe_Bez = "M", LM_Sammlung_ID = bls.LM_Sammlung_ID };
+                var ug = new BLS_Untergruppe { LM_UgruppeName = "Quark", LM_UGruppe_Bez = "M8", BLS_HauptgruppeMenge = hg, LM_Sammlung = bls };
+                var einheit = ctx.GP_Einheit.First();
+                var joghurt = new BLS_LM_Inhaltstoffe { LM_Schluessel = "M910041", LM_Name = "Joghurt B41", LM_Sammlung = bls, BLS_UntergruppeMenge = ug, GP = 150, GP_Einheit = einheit, GCAL = 60 };
+                var quark = new BLS_LM_Inhaltstoffe { LM_Schluessel = "M810041", LM_Name = "Quark B41", LM_Sammlung = bls, BLS_UntergruppeMenge = ug, GP = 100, GP_Einheit = einheit, GCAL = 70 };
+                klient.VP_Vorlage.Add(new VP_Vorlage_Lebensmittel { BLS_LebensmittelMenge = joghurt, Position = 1, istAktiv = true });
+                klient.VP_Vorlage.Add(new VP_Vorlage_LebensmittelOverride { BLS_LebensmittelMenge = quark, Position = 2, istAktiv = true,
+                    BLS_LebensmittelOverride = new BLS_LebensmittelOverride { BLS_LebensmittelMenge = quark, LM_Name = "Becher", GP = 250, GP_Einheit = einheit } });
+                ctx.SaveChanges();
+                klientId = klient.Kontakt_ID;
+                quarkId = quark.LM_ID;
+                joghurtId = joghurt.LM_ID;
+            }
+            string datei = Path.Combine(Path.GetTempPath(), "ALLEVIO-" + Guid.NewGuid() + ".NWBKL");
+            var kontext = new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1, Rollen_ID = 2 };
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                new ALLEVIO_Export(ctx, kontext).allevioExportieren(datei, "Klient", string.Empty, string.Empty, "it.Kontakt_ID = " + klientId);
+                Assert.True(Loeschfunktionen.löscheKlientliste(ctx, new List<int> { klientId }));
+                // the target's BLS holds the quark under another key
+                ctx.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>().Single(l => l.LM_ID == quarkId).LM_Schluessel = "M810042";
+                ctx.SaveChanges();
+            }
+
+            List<string> protokolle = Importieren(kontext, "Klient", false, datei, "Klienten", klienten => { });
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                Klient klient = ctx.KontaktMenge.OfType<Klient>().SingleOrDefault(k => k.Nachname == "Variationsimport");
+                Assert.True(klient != null, string.Join(" / ", protokolle));
+                Assert.Equal(new[] { joghurtId }, ctx.VP_Vorlage.OfType<VP_Vorlage_Lebensmittel>().Where(v => v.Klient_ID == klient.Kontakt_ID).Select(v => v.LM_ID).ToArray());
+            }
+            File.Delete(datei);
+        }
+
+        [Fact]
         public void ExportiertesRezeptKommtAlsRezeptMitSeinenZutatenAn()
         {
             SystemVariablen.Benutzer_ID = 1;

@@ -124,6 +124,34 @@ namespace TELROBEX.ALLEVIO.Tests
             Assert.Equal("AOK Berlin", kvk.KrankenKassenName);
         }
 
+        [Fact]
+        public void KVK_mit_ueber_127_Bytes_Daten_wird_bis_zum_letzten_Feld_eingelesen()
+        {
+            // a template longer than 127 bytes gives its length as 81 and one length byte
+            MemoryStream felder = new MemoryStream();
+            foreach (string feld in new[] { "\x80" + "Allgemeine Ortskrankenkasse", "\x82" + "123456789012", "\x85Hans-Joachim Friedrich", "\x87Mustermann-Schulze",
+                "\x89Lange Strasse 123", "\x8B" + "12345", "\x8C" + "Frankfurt am Main", "\x88" + "15011980" })
+            {
+                felder.WriteByte((byte)feld[0]);
+                felder.WriteByte((byte)(feld.Length - 1));
+                felder.Write(Encoding.ASCII.GetBytes(feld.Substring(1)), 0, feld.Length - 1);
+            }
+            MemoryStream speicher = new MemoryStream();
+            speicher.WriteByte(0x60);
+            speicher.WriteByte(0x81);
+            speicher.WriteByte((byte)felder.Length);
+            felder.WriteTo(speicher);
+            MemoryStream karte = new MemoryStream();
+            Datei(karte, 0, speicher.ToArray());
+            File.WriteAllBytes(kartendatei, karte.ToArray());
+
+            KVK kvk = NeuesTerminal();
+            kvk.Einlesen();
+            Assert.Equal("Allgemeine Ortskrankenkasse", kvk.KrankenKassenName);
+            Assert.Equal("Frankfurt am Main", kvk.Ortsname);
+            Assert.Equal("15011980", kvk.Geburtsdatum);
+        }
+
         [Theory]
         [InlineData("http://ws.gematik.de/fa/vsdm/vsd/v5.2", 2, null, "1225")]
         [InlineData("http://ws.gematik.de/fa/vsdm/vsd/v5.2", 2, "20271231", "1227")]

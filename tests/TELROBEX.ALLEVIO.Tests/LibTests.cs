@@ -142,6 +142,16 @@ namespace TELROBEX.ALLEVIO.Tests
             Assert.Equal(24 * 17, KiloJoule.Instanz.aus(rezept["KMD"].EnergieEinheit, rezept["KMD"].Energie), 6);
             Assert.Equal(2, rezept["KMD"].Broteinheiten, 9);
             Assert.Equal(-24, ((SummenNaehrstoff)rezept["ZK"]).UnspezifizierteMenge, 6);
+
+            // with the 24 g as all its carbohydrates, read back from its own export per 100 g, the
+            // 200 g keep their bread units and energy
+            ((SummenNaehrstoff)rezept["ZK"]).UnspezifizierteMenge = 0;
+            ((SummenNaehrstoff)rezept["ZKZB"]).UnspezifizierteMenge = 0;
+            Assert.Equal(2, rezept.Broteinheiten, 9);
+            double energie = rezept.Energie;
+            rezept.importNaehrstoffe(rezept.exportNaehrstoffe());
+            Assert.Equal(2, rezept.Broteinheiten, 9);
+            Assert.Equal(energie, rezept.Energie, 6);
         }
 
         [Fact]
@@ -151,6 +161,9 @@ namespace TELROBEX.ALLEVIO.Tests
             NaehrstoffSuchFilter filter = new NaehrstoffSuchFilter(eiweiss, NaehrstoffSuchFilter.GROESSER, new NaehrstoffFilterGewichtsBezug(250, Gramm.Instanz));
             filter.Einheit = MilliGramm.Instanz;
             filter.Menge = 500;
+            // another unit keeps the limit: 500 mg are 0,5 g
+            filter.Einheit = Gramm.Instanz;
+            Assert.Equal(0.5, filter.Menge, 9);
             Assert.Throws<ArgumentOutOfRangeException>(() => filter.Menge = -1);
             Assert.Throws<ArgumentException>(() => filter.Vergleich = "=>");
 

@@ -934,6 +934,70 @@ namespace TELROBEX.ALLEVIO.Tests
             Assert.Equal(240, ((ActiveGrid.ActiveGridRow)grid.Rows[1].DataBoundItem).GCAL);
         }
 
+        [Fact]
+        public void Zeitraum_fuer_den_Speisenplan_zaehlt_die_Tage_des_Klienten_einmal()
+        {
+            int klientId = AnlegenKlient("Tageprotokoll");
+            int nachbarId = AnlegenKlient("Tagenachbarin");
+            DateTime montag = new DateTime(2018, 6, 4);
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var bls = ctx.LM_Sammlung.First(s => s.Typ == "B");
+                var ug = new BLS_Untergruppe { LM_UgruppeName = "Brot", LM_UGruppe_Bez = "T1", LM_Sammlung = bls,
+                    BLS_HauptgruppeMenge = new BLS_Hauptgruppe { LM_HgruppeName = "Backwaren", LM_HGruppe_Bez = "T", LM_Sammlung_ID = bls.LM_Sammlung_ID } };
+                var brot = new BLS_LM_Inhaltstoffe { LM_Schluessel = "T270000", LM_Name = "Vollkornbrot", LM_Sammlung = bls, BLS_UntergruppeMenge = ug, GP = 50, GP_Einheit = ctx.GP_Einheit.First() };
+                ctx.VP_Vorlage.AddObject(new VP_Vorlage_Lebensmittel { Klient_ID = klientId, BLS_LebensmittelMenge = brot, Position = 1, istAktiv = true });
+                // breakfast and lunch on Monday, and another client's bread on Tuesday and Wednesday
+                ctx.VP_Aufbau.AddObject(new VP_Aufbau { Klient_ID = klientId, BLS_LebensmittelMenge = brot, Menge = 50, Datum = montag.AddHours(8) });
+                ctx.VP_Aufbau.AddObject(new VP_Aufbau { Klient_ID = klientId, BLS_LebensmittelMenge = brot, Menge = 100, Datum = montag.AddHours(12) });
+                ctx.VP_Aufbau.AddObject(new VP_Aufbau { Klient_ID = nachbarId, BLS_LebensmittelMenge = brot, Menge = 50, Datum = montag.AddDays(1) });
+                ctx.VP_Aufbau.AddObject(new VP_Aufbau { Klient_ID = nachbarId, BLS_LebensmittelMenge = brot, Menge = 50, Datum = montag.AddDays(2) });
+                ctx.SaveChanges();
+            }
+            NeuesHauptfenster();
+            OeffneKlientUeberSuche("Tageprotokoll");
+            fenster.zeigeSeite(fenster.Verzehrsprotokoll);
+            BeantworteDialoge();
+            string beimOeffnen = null, nachAenderung = null;
+            antworten["|Verzehrprotokoll_Zu_SpeisenplanZeitraum|"] = f =>
+            {
+                TextBox tage = (TextBox)feld(f, "txtAnzahlTage");
+                beimOeffnen = tage.Text;
+                ((DateTimePicker)feld(f, "dpBis")).Value = montag.AddDays(5);
+                nachAenderung = tage.Text;
+                Klicke(f, "Abbrechen");
+            };
+            Klicke("Speisenplan aus Verzehrprotokol");
+            Assert.Equal("1", beimOeffnen);
+            Assert.Equal("1", nachAenderung);
+        }
+
+        [Fact]
+        public void Eigenes_Lebensmittel_mit_Mengen_von_null_wird_geloescht()
+        {
+            int klientId = AnlegenKlient("Eigenprotokoll");
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                // an own food with a 0 typed in for one day
+                var eigenes = new VP_Vorlage_LM_Temp { Klient_ID = klientId, LM_Name = "Müsli (80 g)", Position = 1, istAktiv = true };
+                eigenes.VP_Vorlage_LM_Temp_Werte.Add(new VP_Vorlage_LM_Temp_Werte { Menge = 0, Datum = DateTime.Today });
+                ctx.VP_Vorlage.AddObject(eigenes);
+                ctx.SaveChanges();
+            }
+            NeuesHauptfenster();
+            OeffneKlientUeberSuche("Eigenprotokoll");
+            fenster.zeigeSeite(fenster.Verzehrsprotokoll);
+            Application.DoEvents();
+            DataGridView grid = (DataGridView)fenster.Verzehrsprotokoll.Controls.Find("gv_Verzehrprotokoll", true).Single();
+            grid.CurrentCell = grid.Rows[0].Cells["Lebensmittel"];
+            BeantworteDialoge();
+            antworten["wirklich löschen"] = f => Klicke(f, "Yes");
+            fenster.Verzehrsprotokoll.loeschenLebensmittel();
+            Assert.Empty(Zeilen(grid));
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.False(ctx.VP_Vorlage.Any(v => v.Klient_ID == klientId));
+        }
+
         /// <summary>A protocol of a heading and two foods, opened on its page in the main window.</summary>
         private DataGridView ProtokollImHauptfenster(string nachname, out int klientId, out int salatId)
         {

@@ -488,6 +488,35 @@ namespace TELROBEX.ALLEVIO.Tests
             }
         }
 
+        [Fact]
+        public void AufNullAusgeglicheneUndFixierteKohlenhydrateLassenDemProteinDenRest()
+        {
+            var klientContext = Klient();
+            klientContext.Kontakt_ID = NeueKlientin("Fixiert");
+            using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New(), klientContext))
+            using (Form form = Zeigen(vorgaben))
+            {
+                Steuerelement<TabControl>(vorgaben, "tabControl1").SelectedTab = Steuerelement<TabPage>(vorgaben, "tabPageEnergieaufteilung");
+                var grid = Steuerelement<DataGridView>(vorgaben, "gv_Energieaufteilung_Allg");
+                DataGridViewCell fett = Zeile(vorgaben, "gv_Energieaufteilung_Allg", "Fett").Cells["Energie_Prozent"];
+                // 90 % fat, validated as after the user's entry, leaves no room for carbohydrate: the split sets it to 0
+                fett.Value = 90.0;
+                typeof(UC_KlientVorgaben).GetMethod("gv_Energieaufteilung_Allg_CellValidated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(vorgaben, new object[] { grid, new DataGridViewCellEventArgs(fett.ColumnIndex, fett.RowIndex) });
+                DataGridViewRow kohlenhydrate = Zeile(vorgaben, "gv_Energieaufteilung_Allg", "Kohlenhydrate");
+                Assert.Equal(0.0, Convert.ToDouble(kohlenhydrate.Cells["Energie_Prozent"].Value));
+                kohlenhydrate.Cells["istFixiert"].Value = true;
+                // protein may now take up to 100 %: the entry is checked against that limit
+                DataGridViewCell protein = Zeile(vorgaben, "gv_Energieaufteilung_Allg", "Protein").Cells["Energie_Prozent"];
+                grid.CurrentCell = protein;
+                Assert.True(grid.BeginEdit(false));
+                grid.EditingControl.Text = "20";
+                Assert.True(grid.EndEdit());
+                Assert.Equal("", protein.ErrorText);
+                Assert.Equal(20.0, Convert.ToDouble(protein.Value));
+            }
+        }
+
         private static List<ActiveGrid.ActiveGridRow> Zeilen(ActiveGrid grid)
         {
             return grid.Rows.Cast<DataGridViewRow>().Select(r => (ActiveGrid.ActiveGridRow)r.DataBoundItem).ToList();

@@ -118,6 +118,35 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
+        public void AbgebrochenesEntfernenEinesNaehrstoffsWirdMitEinemAnderenSchemaNichtGespeichert()
+        {
+            using (var dialog = new Konfig_Inhaltsstoffe(ALLEVIO_SQL_DatabaseEntities.New(), new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1 }) { aktualisiereSeiteFunctionPointer = aktualisieren })
+            {
+                dialog.Show();
+                dialog.zeigeSchemas(null);
+                Action<string> neuesSchema = name =>
+                {
+                    Klick(dialog, "btn_NeuAnlage");
+                    Ctl(dialog, "txt_Schema_Ausgabe").Text = name;
+                    Waehle(dialog, "gv_Verfuegbare_Inh", "Kuerzel_Verf", "ZE");
+                    Klick(dialog, "btn_Hinzufuegen");
+                    Klick(dialog, "btn_Speichern");
+                };
+                neuesSchema("B41 Schema");
+                // the schema is opened, its nutrient removed and the change given up; then another schema is saved
+                DataGridViewRow zeile = Waehle(dialog, "gv_Schema", "Namen", "B41 Schema");
+                dialog.GetType().GetMethod("gv_Schema_CellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(dialog, new object[] { null, new DataGridViewCellMouseEventArgs(0, zeile.Index, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
+                Waehle(dialog, "gv_Zugewiesene_Inh", "Kuerzel_Zugw", "ZE");
+                Klick(dialog, "btn_Entfernen");
+                Klick(dialog, "btn_Abbrechen");
+                neuesSchema("B41 Zweites");
+            }
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.Equal(new[] { "ZE" }, ctx.Inhaltsstoff_Anzeige.Where(a => a.Inhaltsstoff_Konfig.Schema_Name == "B41 Schema").Select(a => a.Inh_Kuerzel).ToArray());
+        }
+
+        [Fact]
         public void NeueErinnerungWirdMitTextUndDatumGespeichertUndAngezeigt()
         {
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())

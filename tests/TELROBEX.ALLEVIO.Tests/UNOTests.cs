@@ -114,5 +114,19 @@ namespace TELROBEX.ALLEVIO.Tests
             Assert.Equal("Inhaltsverzeichnis", absaetze[0]);
             Assert.Equal(new[] { "Apfelkuchen", "Brotsalat" }, absaetze.Where(a => a.Contains(", {<[")).Select(a => a.Split(',')[0]));
         }
+
+        [Fact]
+        public void ODTWriter_schreibt_ohne_Inhaltsvorlage_je_Datensatz_einen_Brief()
+        {
+            string vorlage = SchreibeVorlage("Serienbrief.odt", "<text:p>{<[Name Klient]>}</text:p>");
+            var briefe = new List<Dictionary<string, object>>();
+            foreach (string name in new[] { "Erika Mustermann", "Hans Müller", "Berta Brief" })
+                briefe.Add(new Dictionary<string, object> { { "Name Klient", name } });
+
+            string ausgabe = Path.Combine(ordner, "Serienbriefe.odt");
+            ODTWriter.exportODT_AusVorlage(null, vorlage, ausgabe, null, briefe, null);
+
+            Assert.Equal(new[] { "Erika Mustermann", "Hans Müller", "Berta Brief" }, Absaetze(Lesen(ausgabe)));
+        }
     }
 }
