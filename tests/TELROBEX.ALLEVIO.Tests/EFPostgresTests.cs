@@ -10,7 +10,7 @@ using Xunit;
 
 namespace TELROBEX.ALLEVIO.Tests
 {
-    /// <summary>The program's data access through ALLEVIO_SQL_DatabaseEntities on PostgreSQL (issue 5).</summary>
+    /// <summary>The program's data access through ALLEVIO_SQL_DatabaseEntities on PostgreSQL.</summary>
     [Collection("Datenbank")]
     public class EFPostgresTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace TELROBEX.ALLEVIO.Tests
 {
-    /// <summary>Helpers and controls of part 003 that the screens call (issue 11).</summary>
+    /// <summary>Helpers and controls of part 003 that the screens call.</summary>
     [Collection("Datenbank")]
     public class FormsHelperTests
     {

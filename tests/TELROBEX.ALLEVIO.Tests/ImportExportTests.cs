@@ -13,7 +13,7 @@ using Xunit;
 
 namespace TELROBEX.ALLEVIO.Tests
 {
-    /// <summary>Part 004: reference data import, the older version's import and the backup export (issue 8).</summary>
+    /// <summary>Part 004: reference data import, the older version's import and the backup export.</summary>
     [Collection("Datenbank")]
     public class ImportExportTests : IDisposable
     {

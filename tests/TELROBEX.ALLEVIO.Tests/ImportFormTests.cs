@@ -1,4 +1,4 @@
-// Tests of branch importform: a client exported to a file is imported back through ALLEVIO_ImportExport_Form (issue 8); the client, menu plan and food searches without a chosen filter find everything.
+// Tests of the import form: a client exported to a file is imported back through ALLEVIO_ImportExport_Form; the client, menu plan and food searches without a chosen filter find everything.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -271,7 +271,7 @@ namespace TELROBEX.ALLEVIO.Tests
                 foreach (string zutat in new[] { "Hafer", "Apfel" })
                     rezept.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_Lebensmittel { Position = rezept.Rezept.RZ_Aufbau.Count + 1, Menge = 100,
                         BLS_LebensmittelMenge = new BLS_LM_Inhaltstoffe { LM_Schluessel = "L26", LM_Name = "I26 " + zutat, LM_Sammlung = untergruppen[0].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[0], GP = 100, GP_Einheit = rezept.GP_Einheit, GCAL = 50 } });
-                // issue 30: a variation of a recipe (Nussmus of Hafer) as the third ingredient
+                // a variation of a recipe (Nussmus of Hafer) as the third ingredient
                 var mus = new BLS_LM_Inhaltstoffe { LM_Schluessel = "R26", LM_Name = "I26 Nussmus", IstRezept = true, LM_Sammlung = untergruppen[1].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[1], GP = 100, GP_Einheit = rezept.GP_Einheit, GCAL = 50,
                     Rezept = new Rezept { PersonenAnzahl = 1, Beschreibung = "", Gesamtgewicht = 100, Datum = DateTime.Now } };
                 mus.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_Lebensmittel { Position = 1, Menge = 100, BLS_LebensmittelMenge = ((RZ_Aufbau_Lebensmittel)rezept.Rezept.RZ_Aufbau.First()).BLS_LebensmittelMenge });
@@ -316,10 +316,10 @@ namespace TELROBEX.ALLEVIO.Tests
                         BLS_LebensmittelMenge = new BLS_LM_Inhaltstoffe { LM_Schluessel = "S26", LM_Name = name, LM_Sammlung = untergruppen[0].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[0], GP = 100, GP_Einheit = ctx.GP_Einheit.First(), GCAL = 200 } });
                 ctx.Speisenplan.AddObject(plan);
                 ctx.SaveChanges();
-                // issue 35: the recipe of a row and the variation of another take the same number
+                // the recipe of a row and the variation of another take the same number
                 ctx.ExecuteStoreCommand("SELECT setval(pg_get_serial_sequence('\"BLS_LebensmittelMenge\"', 'LM_ID'), n), setval(pg_get_serial_sequence('\"BLS_LebensmittelOverride\"', 'LMO_ID'), n) " +
                     "FROM (SELECT GREATEST(max(\"LM_ID\"), (SELECT max(\"LMO_ID\") FROM \"BLS_LebensmittelOverride\")) AS n FROM \"BLS_LebensmittelMenge\") AS m");
-                // issue 30: a variation row (Käse by the piece of 150 g) besides the plain rows
+                // a variation row (Käse by the piece of 150 g) besides the plain rows
                 BLS_LM_Inhaltstoffe kaese = ((SP_Aufbau_Lebensmittel)plan.SP_Aufbau.Last()).BLS_LebensmittelMenge as BLS_LM_Inhaltstoffe;
                 plan.SP_Aufbau.Add(new SP_Aufbau_LebensmittelOverride { Menge = 2, Position = 3, SP_Aufbau_Parent_ID = 0, BLS_LebensmittelMenge = kaese,
                     BLS_LebensmittelOverride = new BLS_LebensmittelOverride { BLS_LebensmittelMenge = kaese, LM_Name = "I26 Stück", GP = 150, GP_Einheit_ID = kaese.GP_Einheit.GP_Einheit_ID } });

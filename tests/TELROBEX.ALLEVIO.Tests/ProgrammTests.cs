@@ -503,7 +503,7 @@ namespace TELROBEX.ALLEVIO.Tests
             }
         }
 
-        #region Issue 18
+        #region Start, Sicherung und Dialoge des Hauptfensters
 
         [Fact]
         public void Start_setzt_Temp_fuer_die_Vorlagen_der_Exporte()
@@ -635,7 +635,7 @@ namespace TELROBEX.ALLEVIO.Tests
 
         #endregion
 
-        #region Issue 20
+        #region Neuer Klient, Grundparameter, Klientensuche
 
         [Fact]
         public void Neuer_Klient_wird_mit_Land_gespeichert_und_die_Seite_verlassen()
@@ -838,7 +838,7 @@ namespace TELROBEX.ALLEVIO.Tests
 
         #endregion
 
-        #region Issue 18 Zusatzstoffe
+        #region Zusatzstoffe
 
         [Fact]
         public void Zusatzstoffe_zeigt_das_gespeicherte_Allergen_und_wird_freigegeben()
@@ -868,7 +868,7 @@ namespace TELROBEX.ALLEVIO.Tests
 
         #endregion
 
-        #region Issue 22
+        #region Verzehrprotokoll und Speisenplan-Editor
 
         [Fact]
         public void Verzehrprotokoll_mit_Zeilen_gibt_den_Speisenplan_frei_und_die_nie_gezeigte_Analyse_ist_fuer_die_Exporte_bereit()
@@ -1078,7 +1078,7 @@ namespace TELROBEX.ALLEVIO.Tests
 
         #endregion
 
-        #region Issue 19
+        #region Aktionen der Menüs
 
         private readonly Dictionary<string, Action<Form>> antworten = new Dictionary<string, Action<Form>>();
 

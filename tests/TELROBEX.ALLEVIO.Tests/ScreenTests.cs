@@ -1,5 +1,5 @@
-// Tests of part 003 (screens of issue 10): the screens open with their controls, a consumption protocol keeps the amounts
-// entered per weekday, a menu plan keeps a recipe placed in a day block; issue 20: the parameters give BMI, WHR and the
+// Tests of part 003 (screens): the screens open with their controls, a consumption protocol keeps the amounts
+// entered per weekday, a menu plan keeps a recipe placed in a day block; the parameters give BMI, WHR and the
 // daily energy, the targets screen computes a reduction, offers the diets of the age group, drops the previous client's
 // targets, energy split and sport calculation, shows a saved own resting energy again in a new page, checks a protein
 // entry in g/kg against the target energy and saves it, and shows its grids and diet list in full height.

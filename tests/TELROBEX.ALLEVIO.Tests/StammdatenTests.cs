@@ -1,4 +1,4 @@
-// Tests of issue 21: characteristics, own nutrient schemas, reminders, external contacts and the administrator's food import, in the dialogs and
+// Tests of characteristics, own nutrient schemas, reminders, external contacts and the administrator's food import, in the dialogs and
 // screens the main window opens.
 using System;
 using System.Collections.Generic;
