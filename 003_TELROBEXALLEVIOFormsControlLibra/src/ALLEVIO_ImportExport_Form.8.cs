@@ -218,7 +218,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 {
                     // Only the listed fields are copied. The key of the new scheme is not taken
                     // from the export.
-                    Energieschema ensch = new Energieschema()
+                    Energieschema schema = new Energieschema()
                     {
                         Schema_Name = energieSchemaAusExport.Schema_Name,
                         Protein_Prozent = energieSchemaAusExport.Protein_Prozent,
@@ -228,7 +228,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         Protein_in_Gramm = energieSchemaAusExport.Protein_in_Gramm,
                         DACH_Gruppe_ID = energieSchemaAusExport.DACH_Gruppe_ID
                     };
-                    contextExport.Energieschema.AddObject(ensch);
+                    contextExport.Energieschema.AddObject(schema);
                 }
             }
             // One SaveChanges writes all added schemes together with any other pending changes in

@@ -453,20 +453,20 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
         private void fillDictionaryWithPlaceholdersAndEmptyValues()
         {
-            foreach (string bla in (List<object>)Platzhalter.PlatzhalterKantinenplanMenue1())
+            foreach (string platzhalter in (List<object>)Platzhalter.PlatzhalterKantinenplanMenue1())
             {
-                if (!placeholderWithValuesDict.ContainsKey(bla))
-                    placeholderWithValuesDict.Add(bla, "Delete");
+                if (!placeholderWithValuesDict.ContainsKey(platzhalter))
+                    placeholderWithValuesDict.Add(platzhalter, "Delete");
             }
-            foreach (string bla in (List<object>)Platzhalter.PlatzhalterKantinenplanMenue2())
+            foreach (string platzhalter in (List<object>)Platzhalter.PlatzhalterKantinenplanMenue2())
             {
-                if (!placeholderWithValuesDict.ContainsKey(bla))
-                    placeholderWithValuesDict.Add(bla, "Delete");
+                if (!placeholderWithValuesDict.ContainsKey(platzhalter))
+                    placeholderWithValuesDict.Add(platzhalter, "Delete");
             }
-            foreach (string bla in (List<object>)Platzhalter.PlatzhalterKantinenplanMenue3())
+            foreach (string platzhalter in (List<object>)Platzhalter.PlatzhalterKantinenplanMenue3())
             {
-                if (!placeholderWithValuesDict.ContainsKey(bla))
-                    placeholderWithValuesDict.Add(bla, "Delete");
+                if (!placeholderWithValuesDict.ContainsKey(platzhalter))
+                    placeholderWithValuesDict.Add(platzhalter, "Delete");
             }
         }
 

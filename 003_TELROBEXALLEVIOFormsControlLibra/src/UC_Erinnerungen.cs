@@ -387,8 +387,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         foreach (DataGridViewRow row in gv_Erinnerungen.SelectedRows)
                         {
 
-                            Klient_Erinnerung kerin = (Klient_Erinnerung)row.DataBoundItem;
-                            int eid = kerin.Erinnerung_ID;
+                            Klient_Erinnerung klientErinnerung = (Klient_Erinnerung)row.DataBoundItem;
+                            int eid = klientErinnerung.Erinnerung_ID;
                             erins.Add(eid);
 
                         }
@@ -396,8 +396,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         {
                             // Each entry is reloaded by ID from the context; if none matches,
                             // FirstOrDefault gives null.
-                            Erinnerung delerin = contextErinnerung.ErinnerungMenge.Where(e => e.Erinnerung_ID == erin).FirstOrDefault();
-                            contextErinnerung.DeleteObject(delerin);
+                            Erinnerung zuLoeschen = contextErinnerung.ErinnerungMenge.Where(e => e.Erinnerung_ID == erin).FirstOrDefault();
+                            contextErinnerung.DeleteObject(zuLoeschen);
                         }
 
                         // One SaveChanges for all selected rows, so either all deletions reach the

@@ -19,7 +19,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
             // The flag is saved and set before anything else, because writing the istFixiert
             // values below raises CellValueChanged again. The guard at the top then ignores those
             // nested calls. The finally block restores the saved state even after an exception.
-            bool vorzeichen_event = this.disable_event;
+            bool alt_disable_event = this.disable_event;
             this.disable_event = true;
             try
             {
@@ -79,7 +79,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
             }
             finally
             {
-                this.disable_event = vorzeichen_event;
+                this.disable_event = alt_disable_event;
             }            
         }
 
@@ -89,7 +89,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
                 return;
             if (e.RowIndex < 0)
                 return;
-            bool vorzeichen_event = this.disable_event;
+            bool alt_disable_event = this.disable_event;
             this.disable_event = true;
             try
             {
@@ -144,7 +144,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
             }
             finally
             {
-                this.disable_event = vorzeichen_event;
+                this.disable_event = alt_disable_event;
             }            
         }
 
@@ -153,7 +153,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
             Control txt = (Control)sender;
             if (disable_event == true)
                 return;
-            bool vorzeichen_event = this.disable_event;
+            bool alt_disable_event = this.disable_event;
             this.disable_event = true;
             try
             {
@@ -170,7 +170,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
             }
             finally
             {
-                this.disable_event = vorzeichen_event;
+                this.disable_event = alt_disable_event;
             }            
         }
 
@@ -180,7 +180,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
                 return;
             if (e.RowIndex < 0)
                 return;
-            bool vorzeichen_event = this.disable_event;
+            bool alt_disable_event = this.disable_event;
             this.disable_event = true;
             try
             {
@@ -205,7 +205,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
             }
             finally
             {
-                this.disable_event = vorzeichen_event;
+                this.disable_event = alt_disable_event;
             }            
         }
 
@@ -215,7 +215,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
                 return;
             if (e.RowIndex < 0)
                 return;
-            bool vorzeichen_event = this.disable_event;
+            bool alt_disable_event = this.disable_event;
             this.disable_event = true;
             try
             {
@@ -239,7 +239,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
             }
             finally
             {
-                this.disable_event = vorzeichen_event;
+                this.disable_event = alt_disable_event;
             }            
         }
 
@@ -247,7 +247,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
         {
             if (disable_event == true)
                 return;
-            bool vorzeichen_event = this.disable_event;
+            bool alt_disable_event = this.disable_event;
             this.disable_event = true;
             try
             {
@@ -290,7 +290,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
             }
             finally
             {
-                this.disable_event = vorzeichen_event;
+                this.disable_event = alt_disable_event;
             }            
         }
 
@@ -298,7 +298,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
         {
             if (disable_event == true)
                 return;
-            bool vorzeichen_event = this.disable_event;
+            bool alt_disable_event = this.disable_event;
             this.disable_event = true;
             try
             {
@@ -313,7 +313,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
             }
             finally
             {
-                this.disable_event = vorzeichen_event;
+                this.disable_event = alt_disable_event;
             }            
         }
 
@@ -321,7 +321,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
         {
             if (disable_event == true)
                 return;
-            bool vorzeichen_event = this.disable_event;
+            bool alt_disable_event = this.disable_event;
             this.disable_event = true;
             try
             {
@@ -334,7 +334,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
             }
             finally
             {
-                this.disable_event = vorzeichen_event;
+                this.disable_event = alt_disable_event;
             }            
         }
 
@@ -342,7 +342,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
         {
             if (disable_event == true)
                 return;
-            bool vorzeichen_event = this.disable_event;
+            bool alt_disable_event = this.disable_event;
             this.disable_event = true;
             try
             {
@@ -355,7 +355,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
             }
             finally
             {
-                this.disable_event = vorzeichen_event;
+                this.disable_event = alt_disable_event;
             }            
         }
 
@@ -363,7 +363,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
         {
             if (disable_event == true)
                 return;
-            bool vorzeichen_event = this.disable_event;
+            bool alt_disable_event = this.disable_event;
             this.disable_event = true;
             try
             {
@@ -376,7 +376,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
             }
             finally
             {
-                this.disable_event = vorzeichen_event;
+                this.disable_event = alt_disable_event;
             }            
         }
 
@@ -384,7 +384,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
         {
             if (disable_event == true)
                 return;
-            bool vorzeichen_event = this.disable_event;
+            bool alt_disable_event = this.disable_event;
             this.disable_event = true;
             try
             {
@@ -398,7 +398,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
             }
             finally
             {
-                this.disable_event = vorzeichen_event;
+                this.disable_event = alt_disable_event;
             }            
         }
 

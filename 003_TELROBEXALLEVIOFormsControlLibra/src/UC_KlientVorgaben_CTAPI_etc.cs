@@ -104,7 +104,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             // Grid cells are filled below while cell events are suppressed. The previous flag is
             // restored in finally, so a nested caller that had already disabled events keeps them
             // disabled.
-            bool ee_prev = this.disable_event;
+            bool alt_disable_event = this.disable_event;
             this.disable_event = true;
             try
             {
@@ -189,7 +189,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             }
             finally
             {
-                this.disable_event = ee_prev;
+                this.disable_event = alt_disable_event;
             }
         }
 
@@ -241,14 +241,14 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         }
         public void zeige_Schemaverwaltung()
         {
-            Energieschema_Verwaltung esvw = new Energieschema_Verwaltung(contextVorgaben, klientContext);
+            Energieschema_Verwaltung schemaverwaltung = new Energieschema_Verwaltung(contextVorgaben, klientContext);
 
             double protein_wert = Convert.ToDouble(gridRow[VorgabenEnum.Protein].Cells[this.Energie_Prozent.Index].Value);
             double fett_wert = Convert.ToDouble(gridRow[VorgabenEnum.Fett].Cells[this.Energie_Prozent.Index].Value);
             double kh_wert = Convert.ToDouble(gridRow[VorgabenEnum.Kohlenhydrat].Cells[this.Energie_Prozent.Index].Value);
 
             // The dialog may change the three percentages through the ref parameters.
-            DialogResult res = esvw.ShowDialog(ref protein_wert, ref fett_wert, ref kh_wert);
+            DialogResult res = schemaverwaltung.ShowDialog(ref protein_wert, ref fett_wert, ref kh_wert);
             // The changed values are written back only when the dialog did not return Cancel.
             if (DialogResult.Cancel != res)
             {

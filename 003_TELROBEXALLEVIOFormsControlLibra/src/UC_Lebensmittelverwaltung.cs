@@ -667,16 +667,16 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         // The additive with Kennziffer 7, flagged as allergen and not
                         // user-defined, is attached only when KDL is at least 1. The Contains
                         // check keeps it from being attached twice on repeated saves.
-                        Zusatzstoffe zsta = contextLMverwaltung.Zusatzstoffe
+                        Zusatzstoffe zusatzstoff = contextLMverwaltung.Zusatzstoffe
                             .Where(z => z.Kennziffer == 7 && z.Ist_Allergen == true && z.Ist_Benutzerdefiniert == false)
                             .FirstOrDefault();
 
                         uC_Naehrstoffverwaltung.schreibeWerteInLebensmittel();
                         try
                         {
-                            if (lebensmittel.KDL >= 1 && zsta != null && !lebensmittel.Zusatzstoffe.Contains(zsta))
+                            if (lebensmittel.KDL >= 1 && zusatzstoff != null && !lebensmittel.Zusatzstoffe.Contains(zusatzstoff))
                             {
-                                lebensmittel.Zusatzstoffe.Add(zsta);
+                                lebensmittel.Zusatzstoffe.Add(zusatzstoff);
                             }
 
                             // An InvalidOperationException from the recursive recalculation
@@ -692,9 +692,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             return false;
                         }
                     }
-                    catch (Exception edsf)
+                    catch (Exception ex)
                     {
-                        BrivoFen.TelrobexLogger.showMessage("Hinweis: " + edsf.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, edsf);
+                        BrivoFen.TelrobexLogger.showMessage("Hinweis: " + ex.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, ex);
                     }
                 }
                 if (txt_name.Text != string.Empty)
@@ -770,7 +770,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
             // Distinct is needed because a user holding both role 2 and role 3 in one collection
             // would otherwise get that collection twice.
-            var bsrs = contextLMverwaltung.Benutzer_RollenMenge.OfType<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen>()
+            var sammlungsRollen = contextLMverwaltung.Benutzer_RollenMenge.OfType<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen>()
                 .Where(
                     brbs => brbs.Benutzer_ID == benutzer_Id &&
                         (brbs.Rollen_ID == 2 || brbs.Rollen_ID == 3) &&
@@ -778,7 +778,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     !brbs.LM_Sammlung.Gesperrt
                     ).Select(brbs => brbs.LM_Sammlung).Distinct();
 
-            return bsrs.OrderBy(brbs => brbs.SammlungName).ToList();
+            return sammlungsRollen.OrderBy(brbs => brbs.SammlungName).ToList();
         }
         //</summary>
         // aktuelle Auswahl in den Groupboxen SelectedValue

@@ -179,18 +179,18 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 if (besitzer_id != 0)
                 {
                     //Herausfinden welche Vorlagen - IDs der ausgewählte Benutzer besitzt
-                    var querybr = from b in contextRechteverwaltung.Benutzer_RollenMenge.OfType<Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen>()
+                    var vorlagenRollen = from b in contextRechteverwaltung.Benutzer_RollenMenge.OfType<Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen>()
                                   where b.Benutzer_ID == besitzer_id
                                      && b.Rollen_ID == 2
                                   select b;
                     // An owner with no owner-role rows would otherwise produce an empty filter
                     // string, so the grid is cleared instead of querying.
-                    if (querybr.Count() > 0)
+                    if (vorlagenRollen.Count() > 0)
                     {                        
                         vorlagen_where = string.Empty;
                         // Each row enumerated here runs the owner-role query again against the
                         // database, on top of the Count() call above.
-                        foreach (Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen vor in querybr)
+                        foreach (Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen vor in vorlagenRollen)
                         {
                             if (vorlagen_where.Length > 0)
                                 vorlagen_where += " OR ";

@@ -22,19 +22,19 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             // wenn der neue Name mit einem der vorhandenen Namen übereinstimmt, zeige Fehlermeldung
             //Select Gruppe Name
             var betriebssamml = Queries.sucheSammlungen(contextRezeptverwaltung,klientcontext.Benutzer_ID,false,"R").ToList();
-            var samlstr = string.Empty;
+            var sammlungsFilter = string.Empty;
             foreach (LM_Sammlung blssamml in betriebssamml)
             {
                 // The marker text appears only after the first clause has been added, so no OR
                 // comes before the first clause.
-                if (samlstr.Contains("it.LM_Sammlung_ID"))
+                if (sammlungsFilter.Contains("it.LM_Sammlung_ID"))
                 {
-                    samlstr += " OR ";
+                    sammlungsFilter += " OR ";
                 }
                 // Each collection adds one clause that matches the new name inside that collection
                 // but excludes the current name, so confirming the unchanged name is not reported
                 // as a duplicate; from the second collection on, the clauses are joined with OR.
-                samlstr += " it.LM_Name = '" + TelrobexFormat.FormatSQL(eargs.Eingabe) +
+                sammlungsFilter += " it.LM_Name = '" + TelrobexFormat.FormatSQL(eargs.Eingabe) +
                             "' AND it.LM_Sammlung_ID = " + blssamml.LM_Sammlung_ID + " AND  it.LM_Name <> '" + TelrobexFormat.FormatSQL(aktuelRezeptName) + "'";
             }
 
@@ -45,7 +45,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 eargs.Cancel = true;
                 return;
             }
-            else if (contextRezeptverwaltung.BLS_LebensmittelMenge.Where(samlstr).Count() > 0)
+            else if (contextRezeptverwaltung.BLS_LebensmittelMenge.Where(sammlungsFilter).Count() > 0)
             {
                 eargs.Fehlertext = "Name des Rezepts existiert bereits. Bitte geben Sie einen anderen Namen ein.";
                 eargs.Cancel = true;

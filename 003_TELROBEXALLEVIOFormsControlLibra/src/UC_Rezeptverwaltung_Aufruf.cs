@@ -114,10 +114,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         public override Boolean speichern_Daten()
         {
             // Abfragen, wenn Rezept schongespeichert, da das Speichern Auswirkungen auf alle Abhängikeiten hat
-            System.Windows.Forms.DialogResult popres = abhaengigkeiten.fuerLebensmittel(bls_rezept.LM_ID, "Von diesem Rezept gibt es folgende Abhängigkeiten:", "Das Speichern dieses Rezeptes hat Auswirkungen auf alle Abhängigkeiten!\n\nSie können das Rezept mit der \"Speichern unter\" Schaltfläche auch als neue Kopie ohne Auswirkungen auf die Abhängigkeiten speichern.\n\nSoll das Rezept dennoch gespeichert werden?");
+            System.Windows.Forms.DialogResult antwort = abhaengigkeiten.fuerLebensmittel(bls_rezept.LM_ID, "Von diesem Rezept gibt es folgende Abhängigkeiten:", "Das Speichern dieses Rezeptes hat Auswirkungen auf alle Abhängigkeiten!\n\nSie können das Rezept mit der \"Speichern unter\" Schaltfläche auch als neue Kopie ohne Auswirkungen auf die Abhängigkeiten speichern.\n\nSoll das Rezept dennoch gespeichert werden?");
             // Answering No cancels the save before anything is changed. The caller can then use
             // "Speichern unter" to save a copy instead.
-            if (popres == DialogResult.No)
+            if (antwort == DialogResult.No)
             {
                 return false;
             }

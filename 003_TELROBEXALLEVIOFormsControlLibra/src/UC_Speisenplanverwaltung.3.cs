@@ -560,8 +560,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 {
                     DataGridViewColumn col = gv_Speisenplan.Columns[headername];
                     col.Visible = false;
-                    EntityCollection<TELROBEX.ALLEVIO.DB_Access.Inhaltsstoff_Anzeige> ians = inh_konfig.Inhaltsstoff_Anzeige;
-                    Inhaltsstoff_Anzeige ia = ians.Where(ian => ian.Inh_Kuerzel == kuerzel).FirstOrDefault();
+                    EntityCollection<TELROBEX.ALLEVIO.DB_Access.Inhaltsstoff_Anzeige> inhaltsstoffAnzeigen = inh_konfig.Inhaltsstoff_Anzeige;
+                    Inhaltsstoff_Anzeige ia = inhaltsstoffAnzeigen.Where(ian => ian.Inh_Kuerzel == kuerzel).FirstOrDefault();
                     if (ia != null)
                     {
                         col.HeaderText = kuerzel + "\n[" + ia.Inh_Einheit + "]";

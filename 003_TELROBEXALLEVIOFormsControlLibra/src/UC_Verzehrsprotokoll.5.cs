@@ -194,8 +194,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
                 // Every row at or after the insert position is moved down by one to free that
                 // slot. The shift is saved in the same SaveChanges as the new row.
-                var vorlago = from r in contextVerzehrsprotokoll.VP_Vorlage where r.Klient_ID == klientContext.Kontakt_ID && r.Position >= position select r;
-                foreach (var result in vorlago)
+                var vorlagen = from r in contextVerzehrsprotokoll.VP_Vorlage where r.Klient_ID == klientContext.Kontakt_ID && r.Position >= position select r;
+                foreach (var result in vorlagen)
                 {
                     result.Position = result.Position + 1;
                 }

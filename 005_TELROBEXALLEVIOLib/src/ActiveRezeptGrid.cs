@@ -143,7 +143,7 @@ namespace TELROBEX.ALLEVIO.Lib
             if (sourceIndex != destIndex)
             {
                 // das zu bewegende Element speichern
-                ActiveRezeptGridRow srazc = (ActiveRezeptGridRow)this.Rows[sourceIndex].DataBoundItem;
+                ActiveRezeptGridRow quellZeile = (ActiveRezeptGridRow)this.Rows[sourceIndex].DataBoundItem;
 
                 // Removal is logged as its own action, and the clone below is logged as an Add, so
                 // a move takes two undo steps.
@@ -161,7 +161,7 @@ namespace TELROBEX.ALLEVIO.Lib
 
                 //Annahme: removeActiveGridRow macht ein notifyaction das undo muss aber cloneaktive nicht, daher
                 //so gemacht und logaktion vorher nicht auf false setzten
-                cloneActiveGridRow(srazc);
+                cloneActiveGridRow(quellZeile);
             }
         }
 

@@ -376,7 +376,7 @@ namespace TELROBEX.ALLEVIO.Lib
 
                 //Rows["ReferenzText"] = "Referenz: " || Sollte mit 1 addiert werden, sollten felder bis
                 //Zum Inhalt besetzt werden.
-                int liastzeile = InhaltRows.Count;
+                int letzteZeile = InhaltRows.Count;
                 uint iRow = 0;
 
                 //Referenz
@@ -597,7 +597,7 @@ namespace TELROBEX.ALLEVIO.Lib
                 int columnInt = (ColumnIndex(columnName) - 1);
 
                 uint iRow = rowNr;
-                int liastzeile = InhaltRows.Count;
+                int letzteZeile = InhaltRows.Count;
 
                 //Zeilen Header Formatieren
                 //Der Header in der ersten Zeile muss gesondert behandelt werden.
@@ -739,11 +739,11 @@ namespace TELROBEX.ALLEVIO.Lib
             //paste the data into the workbook
 
             //Start at zero, or at the first 'Not Null' value
-            int I_grwt = 0;
+            int ersteZeile = 0;
 
             //Beginnt erzeuge mit allen RowInstanzen
 
-            for (int gridrowint = gridview.Rows.Count, i = I_grwt; i < gridrowint; i++)
+            for (int gridrowint = gridview.Rows.Count, i = ersteZeile; i < gridrowint; i++)
             {
                 // Row 1 holds the headers, so grid row i is written to sheet row i + 2.
                 rowIndex = rowIndex + 1;

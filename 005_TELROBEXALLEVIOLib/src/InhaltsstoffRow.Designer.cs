@@ -5,7 +5,7 @@ namespace TELROBEX.ALLEVIO.Lib {
     
     [global::System.Serializable()]
     public partial class InhaltsstoffRow : global::System.ComponentModel.INotifyPropertyChanged {
-        private global::System.ComponentModel.PropertyChangedEventHandler hm;
+        private global::System.ComponentModel.PropertyChangedEventHandler propertyChanged;
         
         private double? _GCAL;
         private double? _GJ;
@@ -168,29 +168,29 @@ namespace TELROBEX.ALLEVIO.Lib {
 
         public event global::System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
-                global::System.ComponentModel.PropertyChangedEventHandler h = this.hm;
+                global::System.ComponentModel.PropertyChangedEventHandler h = this.propertyChanged;
                 global::System.ComponentModel.PropertyChangedEventHandler h1;
                 do {
                     h1 = h;
                     global::System.ComponentModel.PropertyChangedEventHandler h2 = ((global::System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Combine(h1, value)));
-                    h = global::System.Threading.Interlocked.CompareExchange(ref this.hm, h2, h1);
+                    h = global::System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, h2, h1);
                 } while (((object)h != (object)h1));
             }
             remove {
-                global::System.ComponentModel.PropertyChangedEventHandler h = this.hm;
+                global::System.ComponentModel.PropertyChangedEventHandler h = this.propertyChanged;
                 global::System.ComponentModel.PropertyChangedEventHandler h1;
                 do {
                     h1 = h;
                     global::System.ComponentModel.PropertyChangedEventHandler h2 = ((global::System.ComponentModel.PropertyChangedEventHandler)(global::System.Delegate.Remove(h1, value)));
-                    h = global::System.Threading.Interlocked.CompareExchange(ref this.hm, h2, h1);
+                    h = global::System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, h2, h1);
                 } while (((object)h != (object)h1));
             }
         }
         private void NotifyPropertyChanged(string name)
         {
-            if ((this.hm != null))
+            if ((this.propertyChanged != null))
             {
-                this.hm(this, new global::System.ComponentModel.PropertyChangedEventArgs(name));
+                this.propertyChanged(this, new global::System.ComponentModel.PropertyChangedEventArgs(name));
             }
         }
 

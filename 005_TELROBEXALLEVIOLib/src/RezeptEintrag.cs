@@ -297,11 +297,11 @@ namespace TELROBEX.ALLEVIO.Lib
                 neuerAuftrag["Anzahl"] = gw / dbLebensmittelPortion;
                 neuerAuftrag["Portion"] = dbLebensmittelPortion;
                 neuerAuftrag["Menge"] = gw;
-                foreach (Inhaltsstoff_Anzeige insp in InhListe)
+                foreach (Inhaltsstoff_Anzeige inhaltsstoff in InhListe)
                 {
                     // Each shown nutrient is divided by its display factor. The Inh_Kuerzel must
                     // be a key in the dictionary, or a KeyNotFoundException is thrown.
-                    neuerAuftrag[insp.Inh_Kuerzel] = umgerechneteInh[insp.Inh_Kuerzel] / insp.Faktor;
+                    neuerAuftrag[inhaltsstoff.Inh_Kuerzel] = umgerechneteInh[inhaltsstoff.Inh_Kuerzel] / inhaltsstoff.Faktor;
                 }
 
                 // Für jede Zutat müssen die Allergenkennzeichen eingeteilt sein (wie bei den Inhaltstoffen)

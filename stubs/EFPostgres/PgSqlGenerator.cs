@@ -19,16 +19,16 @@ namespace EFPostgres
     internal sealed class PgSqlGenerator
     {
         /// <summary>A scalar SQL expression (Sql) or a row of named members (Kids).</summary>
-        private sealed class N
+        private sealed class SqlNode
         {
             public string Sql;
-            public List<KeyValuePair<string, N>> Kids;
-            public static N Leaf(string sql) { return new N { Sql = sql }; }
-            public static N Row() { return new N { Kids = new List<KeyValuePair<string, N>>() }; }
-            public N Add(string name, N kid) { Kids.Add(new KeyValuePair<string, N>(name, kid)); return this; }
-            public N Get(string name) { return Kids.First(k => k.Key == name).Value; }
-            public IEnumerable<N> Leaves() { return Kids == null ? new[] { this } : Kids.SelectMany(k => k.Value.Leaves()); }
-            public N Map(Func<string, string> f)
+            public List<KeyValuePair<string, SqlNode>> Kids;
+            public static SqlNode Leaf(string sql) { return new SqlNode { Sql = sql }; }
+            public static SqlNode Row() { return new SqlNode { Kids = new List<KeyValuePair<string, SqlNode>>() }; }
+            public SqlNode Add(string name, SqlNode kid) { Kids.Add(new KeyValuePair<string, SqlNode>(name, kid)); return this; }
+            public SqlNode Get(string name) { return Kids.First(k => k.Key == name).Value; }
+            public IEnumerable<SqlNode> Leaves() { return Kids == null ? new[] { this } : Kids.SelectMany(k => k.Value.Leaves()); }
+            public SqlNode Map(Func<string, string> f)
             {
                 if (Kids == null) return Leaf(f(Sql));
                 var r = Row();
@@ -41,12 +41,12 @@ namespace EFPostgres
         private sealed class Rel
         {
             public string From;
-            public N Shape;
+            public SqlNode Shape;
             public List<KeyValuePair<string, bool>> Order = new List<KeyValuePair<string, bool>>();
         }
 
         private readonly NpgsqlCommand command;
-        private readonly Dictionary<string, N> scope = new Dictionary<string, N>();
+        private readonly Dictionary<string, SqlNode> scope = new Dictionary<string, SqlNode>();
         private int names;
 
         private PgSqlGenerator(NpgsqlCommand command) { this.command = command; }
@@ -227,15 +227,15 @@ namespace EFPostgres
                         scope[g.Input.GroupVariableName] = scope[g.Input.VariableName];
                         var props = ((RowType)((CollectionType)g.ResultType.EdmType).TypeUsage.EdmType).Properties;
                         var items = new List<string>();
-                        var shape = N.Row();
+                        var shape = SqlNode.Row();
                         var keys = g.Keys.Select(k => Scalar(k).Sql).ToList();
                         int i = 0;
-                        foreach (var k in keys) shape.Add(props[i++].Name, Columns(N.Leaf(k), items));
+                        foreach (var k in keys) shape.Add(props[i++].Name, Columns(SqlNode.Leaf(k), items));
                         foreach (DbAggregate agg in g.Aggregates)
                         {
                             var fa = (DbFunctionAggregate)agg;
                             string args = (fa.Distinct ? "DISTINCT " : "") + string.Join(", ", fa.Arguments.Select(x => Scalar(x).Sql));
-                            shape.Add(props[i++].Name, Columns(N.Leaf("CAST(" + Aggregate(fa.Function.Name) + "(" + args + ") AS " + PgType(fa.ResultType) + ")"), items));
+                            shape.Add(props[i++].Name, Columns(SqlNode.Leaf("CAST(" + Aggregate(fa.Function.Name) + "(" + args + ") AS " + PgType(fa.ResultType) + ")"), items));
                         }
                         return new Rel { From = Select(items, input.From + " AS " + a, keys.Count == 0 ? "" : " GROUP BY " + string.Join(", ", keys)), Shape = shape };
                     }
@@ -256,7 +256,7 @@ namespace EFPostgres
                 case DbExpressionKind.NewInstance:
                     {
                         // a collection written out, e.g. the single row under a query without FROM
-                        N shape = null;
+                        SqlNode shape = null;
                         var selects = new List<string>();
                         foreach (var element in ((DbNewInstanceExpression)e).Arguments)
                         {
@@ -278,13 +278,13 @@ namespace EFPostgres
         private Rel Combine(string[] variables, string from)
         {
             var items = new List<string>();
-            var shape = N.Row();
+            var shape = SqlNode.Row();
             foreach (var v in variables) shape.Add(v, Columns(scope[v], items));
             return new Rel { From = Select(items, from, ""), Shape = shape };
         }
 
         /// <summary>Adds "expr AS cN" items for every leaf of the value and returns its shape of column names.</summary>
-        private N Columns(N value, List<string> items)
+        private SqlNode Columns(SqlNode value, List<string> items)
         {
             return value.Map(sql => { string c = Column(); items.Add(sql + " AS " + Q(c)); return c; });
         }
@@ -309,10 +309,10 @@ namespace EFPostgres
         // SQL Server sorts NULL as the smallest value
         private static string Direction(bool descending) { return descending ? " DESC NULLS LAST" : " ASC NULLS FIRST"; }
 
-        private static N ScanShape(EntitySetBase set)
+        private static SqlNode ScanShape(EntitySetBase set)
         {
-            var row = N.Row();
-            foreach (var p in set.ElementType.Members.OfType<EdmProperty>()) row.Add(p.Name, N.Leaf(p.Name));
+            var row = SqlNode.Row();
+            foreach (var p in set.ElementType.Members.OfType<EdmProperty>()) row.Add(p.Name, SqlNode.Leaf(p.Name));
             return row;
         }
 
@@ -326,16 +326,16 @@ namespace EFPostgres
 
         // ---------- scalars ----------
 
-        private N Scalar(DbExpression e)
+        private SqlNode Scalar(DbExpression e)
         {
             switch (e.ExpressionKind)
             {
                 case DbExpressionKind.Constant:
-                    return N.Leaf(Parameter(((DbConstantExpression)e).Value, e.ResultType));
+                    return SqlNode.Leaf(Parameter(((DbConstantExpression)e).Value, e.ResultType));
                 case DbExpressionKind.Null:
                     return NullOf(e.ResultType);
                 case DbExpressionKind.ParameterReference:
-                    return N.Leaf("@" + ((DbParameterReferenceExpression)e).ParameterName);
+                    return SqlNode.Leaf("@" + ((DbParameterReferenceExpression)e).ParameterName);
                 case DbExpressionKind.VariableReference:
                     return scope[((DbVariableReferenceExpression)e).VariableName];
                 case DbExpressionKind.Property:
@@ -356,16 +356,16 @@ namespace EFPostgres
                 case DbExpressionKind.Multiply: return Arithmetic(e, " * ");
                 case DbExpressionKind.Divide: return Arithmetic(e, " / ");
                 case DbExpressionKind.Modulo: return Arithmetic(e, " % ");
-                case DbExpressionKind.UnaryMinus: return N.Leaf("(-" + Scalar(((DbArithmeticExpression)e).Arguments[0]).Sql + ")");
-                case DbExpressionKind.Not: return N.Leaf("(NOT " + Scalar(((DbNotExpression)e).Argument).Sql + ")");
+                case DbExpressionKind.UnaryMinus: return SqlNode.Leaf("(-" + Scalar(((DbArithmeticExpression)e).Arguments[0]).Sql + ")");
+                case DbExpressionKind.Not: return SqlNode.Leaf("(NOT " + Scalar(((DbNotExpression)e).Argument).Sql + ")");
                 case DbExpressionKind.IsNull:
-                    return N.Leaf("(" + string.Join(" AND ", Scalar(((DbIsNullExpression)e).Argument).Leaves().Select(l => l.Sql + " IS NULL")) + ")");
+                    return SqlNode.Leaf("(" + string.Join(" AND ", Scalar(((DbIsNullExpression)e).Argument).Leaves().Select(l => l.Sql + " IS NULL")) + ")");
                 case DbExpressionKind.Like:
                     {
                         var l = (DbLikeExpression)e;
                         // SQL Server compares case-insensitively and has no default escape character
                         string escape = l.Escape.ExpressionKind == DbExpressionKind.Null ? "''" : Scalar(l.Escape).Sql;
-                        return N.Leaf("(" + Scalar(l.Argument).Sql + " ILIKE " + Scalar(l.Pattern).Sql + " ESCAPE " + escape + ")");
+                        return SqlNode.Leaf("(" + Scalar(l.Argument).Sql + " ILIKE " + Scalar(l.Pattern).Sql + " ESCAPE " + escape + ")");
                     }
                 case DbExpressionKind.Case:
                     {
@@ -373,16 +373,16 @@ namespace EFPostgres
                         return Case(c.When.Select(w => Scalar(w).Sql).ToList(), c.Then.Select(Scalar).ToList(), Scalar(c.Else));
                     }
                 case DbExpressionKind.Cast:
-                    return N.Leaf("CAST(" + Scalar(((DbCastExpression)e).Argument).Sql + " AS " + PgType(e.ResultType) + ")");
+                    return SqlNode.Leaf("CAST(" + Scalar(((DbCastExpression)e).Argument).Sql + " AS " + PgType(e.ResultType) + ")");
                 case DbExpressionKind.In:
                     {
                         var i = (DbInExpression)e;
-                        return N.Leaf("(" + Scalar(i.Item).Sql + " IN (" + string.Join(", ", i.List.Select(x => Scalar(x).Sql)) + "))");
+                        return SqlNode.Leaf("(" + Scalar(i.Item).Sql + " IN (" + string.Join(", ", i.List.Select(x => Scalar(x).Sql)) + "))");
                     }
                 case DbExpressionKind.IsEmpty:
                     {
                         var input = Relation(((DbIsEmptyExpression)e).Argument);
-                        return N.Leaf("(NOT EXISTS (SELECT 1 FROM " + input.From + " AS " + Alias() + "))");
+                        return SqlNode.Leaf("(NOT EXISTS (SELECT 1 FROM " + input.From + " AS " + Alias() + "))");
                     }
                 case DbExpressionKind.Element:
                     {
@@ -396,47 +396,47 @@ namespace EFPostgres
                     {
                         var ni = (DbNewInstanceExpression)e;
                         var members = ((StructuralType)ni.ResultType.EdmType).Members.OfType<EdmProperty>().ToList();
-                        var row = N.Row();
+                        var row = SqlNode.Row();
                         for (int i = 0; i < ni.Arguments.Count; i++) row.Add(members[i].Name, Scalar(ni.Arguments[i]));
                         return row;
                     }
                 case DbExpressionKind.Function:
-                    return N.Leaf(Function((DbFunctionExpression)e));
+                    return SqlNode.Leaf(Function((DbFunctionExpression)e));
                 default:
                     throw new NotSupportedException("PostgreSQL provider: expression " + e.ExpressionKind);
             }
         }
 
         /// <summary>A CASE per column where the branches are rows.</summary>
-        private static N Case(List<string> when, List<N> then, N otherwise)
+        private static SqlNode Case(List<string> when, List<SqlNode> then, SqlNode otherwise)
         {
             if (otherwise.Kids != null)
             {
-                var row = N.Row();
+                var row = SqlNode.Row();
                 foreach (var k in otherwise.Kids) row.Add(k.Key, Case(when, then.Select(t => t.Get(k.Key)).ToList(), k.Value));
                 return row;
             }
             var sb = new StringBuilder("CASE");
             for (int i = 0; i < when.Count; i++) sb.Append(" WHEN ").Append(when[i]).Append(" THEN ").Append(then[i].Sql);
-            return N.Leaf(sb.Append(" ELSE ").Append(otherwise.Sql).Append(" END").ToString());
+            return SqlNode.Leaf(sb.Append(" ELSE ").Append(otherwise.Sql).Append(" END").ToString());
         }
 
-        private N Binary(DbExpression e, string op)
+        private SqlNode Binary(DbExpression e, string op)
         {
             var b = (DbBinaryExpression)e;
-            return N.Leaf("(" + Scalar(b.Left).Sql + op + Scalar(b.Right).Sql + ")");
+            return SqlNode.Leaf("(" + Scalar(b.Left).Sql + op + Scalar(b.Right).Sql + ")");
         }
 
-        private N Arithmetic(DbExpression e, string op)
+        private SqlNode Arithmetic(DbExpression e, string op)
         {
             var a = ((DbArithmeticExpression)e).Arguments;
-            return N.Leaf("(" + Scalar(a[0]).Sql + op + Scalar(a[1]).Sql + ")");
+            return SqlNode.Leaf("(" + Scalar(a[0]).Sql + op + Scalar(a[1]).Sql + ")");
         }
 
-        private N NullOf(TypeUsage type)
+        private SqlNode NullOf(TypeUsage type)
         {
-            if (type.EdmType is PrimitiveType) return N.Leaf("CAST(NULL AS " + PgType(type) + ")");
-            var row = N.Row();
+            if (type.EdmType is PrimitiveType) return SqlNode.Leaf("CAST(NULL AS " + PgType(type) + ")");
+            var row = SqlNode.Row();
             foreach (var p in ((StructuralType)type.EdmType).Members.OfType<EdmProperty>()) row.Add(p.Name, NullOf(p.TypeUsage));
             return row;
         }
