@@ -98,7 +98,7 @@ var joinResult = from lmRezept in lebensmittelRezeptAufbaus
                 // exception, and that value is written into GP. For example 450 g over 3 persons
                 // gives 150.
                 ppmg_Personen = gesamtmenge / personen;
-                gesamtmenge = Math.Round(gesamtmenge, (int)2);
+                gesamtmenge = Math.Round(gesamtmenge, 2);
 
 
                 // The total is only written when it differs or is still null, so an unchanged
