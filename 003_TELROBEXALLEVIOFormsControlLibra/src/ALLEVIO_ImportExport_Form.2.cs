@@ -262,7 +262,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             Benutzer_Klienten_Rollen rolle = new Benutzer_Klienten_Rollen()
             {
                 Klient_ID = klient.Kontakt_ID,
-                Rollen_ID = 2,
+                Rollen_ID = TelrobexConstants.BESITZER_ROLLE,
                 Benutzer_ID = benutzer_ID
             };
             contextExport.Benutzer_RollenMenge.AddObject(rolle);

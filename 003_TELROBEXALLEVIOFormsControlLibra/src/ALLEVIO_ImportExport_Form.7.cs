@@ -335,7 +335,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 // The owner role is read from the roles in the export, and its Rollen_ID is used
                 // for the local assignment.
                 TELROBEX.ALLEVIO.Lib.Rollen rolle = deserializeObject.BenutzerRollen
-                                                .Where(r => r.Rollen_ID == 2)
+                                                .Where(r => r.Rollen_ID == TelrobexConstants.BESITZER_ROLLE)
                                                 .FirstOrDefault();
 
                 // Referencing neueSammlung attaches this role row, so the single SaveChanges below

@@ -65,7 +65,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 // This needs a role entry with RolleID 1 or 2 for the current Benutzer_ID in the
                 // export. The filter pins BenutzerID, so the value taken is always
                 // klientContext.Benutzer_ID itself.
-                int benutzerIDAusExport = deserializeObject.BenutzerRollen.Where(r => (r.BenutzerID == klientContext.Benutzer_ID && r.Rollen_ID == 1) || (r.BenutzerID == klientContext.Benutzer_ID && r.Rollen_ID == 2)).FirstOrDefault().BenutzerID; 
+                int benutzerIDAusExport = deserializeObject.BenutzerRollen.Where(r => (r.BenutzerID == klientContext.Benutzer_ID && r.Rollen_ID == TelrobexConstants.ADMINISTRATOR_ROLLE) || (r.BenutzerID == klientContext.Benutzer_ID && r.Rollen_ID == TelrobexConstants.BESITZER_ROLLE)).FirstOrDefault().BenutzerID; 
                 Benutzer benutzerAusExport = deserializeObject.Benutzer.Where(b => b.Kontakt_ID == benutzerIDAusExport).FirstOrDefault();
                 // Without the user in the export (a food, recipe or menu plan file holds no users), the current context user is used.
                 if(benutzerAusExport==null)

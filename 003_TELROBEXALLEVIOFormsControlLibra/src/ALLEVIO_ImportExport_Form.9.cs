@@ -126,7 +126,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 };
                 contextExport.VorlagenMenge.AddObject(vorlage);
                 contextExport.SaveChanges();
-                contextExport.Benutzer_RollenMenge.AddObject(new Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen { Benutzer_ID = benutzer.Kontakt_ID, Vorlagen_ID = vorlage.Vorlage_ID, Rollen_ID = 2 });
+                contextExport.Benutzer_RollenMenge.AddObject(new Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen { Benutzer_ID = benutzer.Kontakt_ID, Vorlagen_ID = vorlage.Vorlage_ID, Rollen_ID = TelrobexConstants.BESITZER_ROLLE });
             }
             contextExport.SaveChanges();
         }

@@ -26,7 +26,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             List<LM_Sammlung> sammlungen = context.LM_Sammlung
                 .Where(s => s.Typ == sammlungsTyp || (sammlungsTyp == "S" && s.Typ == "V"))
                 .OrderBy(s => s.SammlungName).ToList()
-                .Where(s => s.Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen.Any(r => r.Benutzer_ID == klientContext.Benutzer_ID && (r.Rollen_ID == 2 || r.Rollen_ID == 3)))
+                .Where(s => s.Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen.Any(r => r.Benutzer_ID == klientContext.Benutzer_ID && (r.Rollen_ID == TelrobexConstants.BESITZER_ROLLE || r.Rollen_ID == TelrobexConstants.MITWIRKEN_ROLLE)))
                 .ToList();
 
             if (sammlungen.Count == 0)

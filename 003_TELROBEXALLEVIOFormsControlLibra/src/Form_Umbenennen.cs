@@ -39,7 +39,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             {
                 // A collection counts only if the current user holds role 2 or 3 on it. Only
                 // whether the resulting text is empty is checked below.
-                if (sammlung.Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen.Any(s => (s.Benutzer_ID == klientContext.Benutzer_ID && s.Rollen_ID == 2) || (s.Benutzer_ID == klientContext.Benutzer_ID && s.Rollen_ID == 3)))
+                if (sammlung.Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen.Any(s => (s.Benutzer_ID == klientContext.Benutzer_ID && s.Rollen_ID == TelrobexConstants.BESITZER_ROLLE) || (s.Benutzer_ID == klientContext.Benutzer_ID && s.Rollen_ID == TelrobexConstants.MITWIRKEN_ROLLE)))
                 {
                     if (whereauswahl.Length > 0)
                     {

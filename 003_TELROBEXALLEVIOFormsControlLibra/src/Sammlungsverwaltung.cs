@@ -160,7 +160,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             return contextTemporary.LM_Sammlung
                 .Join(from b in contextTemporary.Benutzer_RollenMenge.OfType<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen>()
                                                                          where b.Benutzer_ID == this.klientcontext.Benutzer_ID
-                                                                         && b.Rollen_ID == 2
+                                                                         && b.Rollen_ID == TelrobexConstants.BESITZER_ROLLE
                                                                          select b, lms => lms.LM_Sammlung_ID, rolle => rolle.Sammlung_ID, (lms, rolle) => new {lms, rolle})
                                                    .Where(paar => paar.lms.Typ == sammlungstyp)
                                                    .Select(paar => paar.lms);
@@ -211,7 +211,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     // The role row uses the same Rollen_ID 2 that GetSammlungByType and
                     // GetLMSamelungByName filter on. If the two values differ, a newly created
                     // collection never shows up in the list.
-                    br.Rollen_ID = 2;
+                    br.Rollen_ID = TelrobexConstants.BESITZER_ROLLE;
                     br.Sammlung_ID = lm_sammlung.LM_Sammlung_ID;
                     contextTemporary.Benutzer_RollenMenge.AddObject(br);
                 }
@@ -330,7 +330,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             return contextTemporary.LM_Sammlung
                 .Join(from b in contextTemporary.Benutzer_RollenMenge.OfType<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen>()
                                                                          where b.Benutzer_ID == this.klientcontext.Benutzer_ID
-                                                                         && b.Rollen_ID == 2
+                                                                         && b.Rollen_ID == TelrobexConstants.BESITZER_ROLLE
                                                                          select b, sammlung => sammlung.LM_Sammlung_ID, rolle => rolle.Sammlung_ID, (sammlung, rolle) => new {sammlung, rolle})
                 .Where(paar => paar.sammlung.SammlungName == sammlungName)
                 .Select(paar => paar.sammlung).SingleOrDefault();
@@ -579,7 +579,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
                 Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen br = new Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen();
                 br.Benutzer_ID = klientcontext.Benutzer_ID;
-                br.Rollen_ID = 2;
+                br.Rollen_ID = TelrobexConstants.BESITZER_ROLLE;
                 br.Sammlung_ID = lm_sammlung.LM_Sammlung_ID;
                 this.contextTemporary.Benutzer_RollenMenge.AddObject(br);
 

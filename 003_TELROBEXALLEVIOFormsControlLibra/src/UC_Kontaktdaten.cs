@@ -67,7 +67,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 this.uC_AuswahlListeMerkmal.Items.AddRange(auswahlListeAttribute);
 
                 // Role 4 is shown as read-only in the heading.
-                if (this.klientContext.Rollen_ID != 4)
+                if (this.klientContext.Rollen_ID != TelrobexConstants.LESEN_ROLLE)
                     this.lbl_Kontaktdaten.Text = "Kontaktdaten  " + query.FirstOrDefault().Vorname + " " + query.FirstOrDefault().Nachname;
 
                 else
@@ -118,7 +118,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             {
                 Benutzer_ID = this.klientContext.Benutzer_ID,
                 Klient_ID = 0,
-                Rollen_ID = 2
+                Rollen_ID = TelrobexConstants.BESITZER_ROLLE
             };
 
             this.contextKontaktdaten.KontaktMenge.AddObject(this.klient);
@@ -229,7 +229,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     // below are keyed by that ID, so this save must come before them.
                     this.contextKontaktdaten.SaveChanges();
                     this.klientContext.Kontakt_ID = (this.klientBindingSource.Current as Klient).Kontakt_ID;
-                    this.klientContext.Rollen_ID = 2;
+                    this.klientContext.Rollen_ID = TelrobexConstants.BESITZER_ROLLE;
 
                     // This query is lazy and runs again at each use, so the check in the loop
                     // below also sees rows that were just deleted.
@@ -529,7 +529,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             {
                 Benutzer_ID = this.klientContext.Benutzer_ID,
                 Klient_ID = 0,
-                Rollen_ID = 2
+                Rollen_ID = TelrobexConstants.BESITZER_ROLLE
             };
 
             this.contextKontaktdaten.KontaktMenge.AddObject(this.klient);

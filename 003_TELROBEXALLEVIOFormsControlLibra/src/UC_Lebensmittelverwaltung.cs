@@ -341,7 +341,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             bindingSourceLebensmittel.DataSource = lebensmittel;
 
             aendernDaten = lebensmittel.LM_Sammlung.Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen.Any(
-                brbs => brbs.Benutzer_ID == SystemVariablen.Benutzer_ID && (brbs.Rollen_ID == 2 || brbs.Rollen_ID == 3));
+                brbs => brbs.Benutzer_ID == SystemVariablen.Benutzer_ID && (brbs.Rollen_ID == TelrobexConstants.BESITZER_ROLLE || brbs.Rollen_ID == TelrobexConstants.MITWIRKEN_ROLLE));
 
             ist_Bls = lebensmittel.LM_Sammlung.Typ == "B";
             aendernDaten = aendernDaten && (!ist_Bls && !lebensmittel.LM_Sammlung.Gesperrt);
@@ -773,7 +773,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             var sammlungsRollen = contextLMverwaltung.Benutzer_RollenMenge.OfType<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen>()
                 .Where(
                     brbs => brbs.Benutzer_ID == benutzer_Id &&
-                        (brbs.Rollen_ID == 2 || brbs.Rollen_ID == 3) &&
+                        (brbs.Rollen_ID == TelrobexConstants.BESITZER_ROLLE || brbs.Rollen_ID == TelrobexConstants.MITWIRKEN_ROLLE) &&
                     brbs.LM_Sammlung.Typ == "L" &&
                     !brbs.LM_Sammlung.Gesperrt
                     ).Select(brbs => brbs.LM_Sammlung).Distinct();

@@ -474,7 +474,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 int benutzer_Id = SystemVariablen.Benutzer_ID;
                 // Obere Tabelle readonly schalten, falls Benutzer nicht Admin oder Kommissionsmitglied dieser Sammlung ist
                 this.ReadOnlyIntern = !lmz.LM_Sammlung.Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen.Any(brbs =>
-                    (brbs.Benutzer_ID == benutzer_Id) && (brbs.Rollen_ID == 3 || brbs.Rollen_ID == 2)) || 
+                    (brbs.Benutzer_ID == benutzer_Id) && (brbs.Rollen_ID == TelrobexConstants.MITWIRKEN_ROLLE || brbs.Rollen_ID == TelrobexConstants.BESITZER_ROLLE)) || 
                     (rb_Lebensmittel.Checked && lmz.LM_Sammlung.Gesperrt);
 
                 if (rb_Lebensmittel.Checked)

@@ -26,7 +26,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 if (idBenutzer != 0) {
                     // Rollen_ID 2 is the adviser role, as the comment says.
                     var benRolle = from c in contextRechteverwaltung.Benutzer_RollenMenge.OfType<Benutzer_Klienten_Rollen>()
-                                   where c.Benutzer_ID == idBenutzer && c.Rollen_ID == 2 // 2 steht für Berater!
+                                   where c.Benutzer_ID == idBenutzer && c.Rollen_ID == TelrobexConstants.BESITZER_ROLLE // 2 steht für Berater!
                                    select c;
                     // An empty OR condition would be invalid Entity SQL, so zero links clear the
                     // grid here instead.
@@ -69,7 +69,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     // wenn ein neuer Benutzer angelegt wird
                     var besitzer_query = (from klient in contextRechteverwaltung.KontaktMenge.OfType<Klient>()
                                           join br in contextRechteverwaltung.Benutzer_RollenMenge.OfType<Benutzer_Klienten_Rollen>() on klient.Kontakt_ID equals br.Klient_ID
-                                          where br.Rollen_ID == 2
+                                          where br.Rollen_ID == TelrobexConstants.BESITZER_ROLLE
                                           select new { klient, br })
                                         .Select(dt => dt.klient.Kontakt_ID).ToList();
 

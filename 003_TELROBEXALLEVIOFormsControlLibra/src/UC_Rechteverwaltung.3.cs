@@ -26,7 +26,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 if (benutzer_id != 0)
                 {
                     var query_benutzer = from b in this.contextRechteverwaltung.Benutzer_RollenMenge.OfType<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen>()
-                                         where b.Benutzer_ID == benutzer_id && b.Rollen_ID == 2
+                                         where b.Benutzer_ID == benutzer_id && b.Rollen_ID == TelrobexConstants.BESITZER_ROLLE
                                          select b;
 
                     if (query_benutzer.Count() > 0)
@@ -67,7 +67,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     var besitzer_query2 = from sb in contextRechteverwaltung.LM_Sammlung
                                           join br in contextRechteverwaltung.Benutzer_RollenMenge.OfType<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen>()
                                           on sb.LM_Sammlung_ID equals br.Sammlung_ID
-                                          where br.Rollen_ID == 2
+                                          where br.Rollen_ID == TelrobexConstants.BESITZER_ROLLE
                                           select sb.LM_Sammlung_ID;
 
                     // Materialized first so that Contains runs against an in-memory list, which

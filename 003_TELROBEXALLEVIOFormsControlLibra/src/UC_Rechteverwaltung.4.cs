@@ -94,18 +94,18 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             // grants contribute and read, role 4 grants read only. Each role row
                             // raises every right it implies, so the counts add up across all
                             // selected entries.
-                            if (row.Rollen_ID == 2)
+                            if (row.Rollen_ID == TelrobexConstants.BESITZER_ROLLE)
                             {
                                 liCountR++;
                                 liCountW++;
                                 liCountS++;
                             }
-                            else if (row.Rollen_ID == 3)
+                            else if (row.Rollen_ID == TelrobexConstants.MITWIRKEN_ROLLE)
                             {
                                 liCountW++;
                                 liCountS++;
                             }
-                            else if (row.Rollen_ID == 4)
+                            else if (row.Rollen_ID == TelrobexConstants.LESEN_ROLLE)
                                 liCountS++;
                         }
                     }

@@ -358,13 +358,13 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     // columns 1 to 3 of the grid; each lookup returns null when the user does not
                     // hold that role.
                     Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen eigentuemer_alt_db = (from r in contextRechteverwaltung.Benutzer_RollenMenge.OfType<Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen>()
-                                                                                        where r.Benutzer_ID == benutzerVorlage.benutzer_id && r.Vorlagen_ID == vorlage.vorlagen_id && r.Rollen_ID == 2
+                                                                                        where r.Benutzer_ID == benutzerVorlage.benutzer_id && r.Vorlagen_ID == vorlage.vorlagen_id && r.Rollen_ID == TelrobexConstants.BESITZER_ROLLE
                                                                                         select r).FirstOrDefault();
                     Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen mitwirken_alt_db = (from r in contextRechteverwaltung.Benutzer_RollenMenge.OfType<Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen>()
-                                                                                      where r.Benutzer_ID == benutzerVorlage.benutzer_id && r.Vorlagen_ID == vorlage.vorlagen_id && r.Rollen_ID == 3
+                                                                                      where r.Benutzer_ID == benutzerVorlage.benutzer_id && r.Vorlagen_ID == vorlage.vorlagen_id && r.Rollen_ID == TelrobexConstants.MITWIRKEN_ROLLE
                                                                                       select r).FirstOrDefault();
                     Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen lesen_alt_db = (from r in contextRechteverwaltung.Benutzer_RollenMenge.OfType<Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen>()
-                                                                                  where r.Benutzer_ID == benutzerVorlage.benutzer_id && r.Vorlagen_ID == vorlage.vorlagen_id && r.Rollen_ID == 4
+                                                                                  where r.Benutzer_ID == benutzerVorlage.benutzer_id && r.Vorlagen_ID == vorlage.vorlagen_id && r.Rollen_ID == TelrobexConstants.LESEN_ROLLE
                                                                                   select r).FirstOrDefault();
                     bool? eigentuemer_neu = getCurrentState(row.Cells[VL_Eigentuemer.Name]);
                     bool? mitwirken_neu = getCurrentState(row.Cells[VL_Mitwirken.Name]);

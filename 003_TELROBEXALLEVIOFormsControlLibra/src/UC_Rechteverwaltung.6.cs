@@ -135,7 +135,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
             // Role 1 is left out of the role list, so it can never be assigned from this panel.
             var query_rollen = from rechte in contextRechteverwaltung.RollenMenge
-                                where rechte.Rollen_ID != 1 //ALLEVIO Admin (ID 1) auslassen
+                                where rechte.Rollen_ID != TelrobexConstants.ADMINISTRATOR_ROLLE //ALLEVIO Admin (ID 1) auslassen
                                 orderby rechte.Name
                                 select rechte;
 

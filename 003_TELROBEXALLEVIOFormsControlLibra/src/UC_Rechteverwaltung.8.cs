@@ -91,9 +91,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 {
                     int benutzer_id = (int)row.Cells[Benutzer_ID.Name].Value;
                     var rollen = contextRechteverwaltung.Benutzer_RollenMenge.OfType<Benutzer_Klienten_Rollen>().Where(r => r.Benutzer_ID == benutzer_id && r.Klient_ID == klient_id).ToList();
-                    speichere_Daten(getCurrentState(row.Cells[Eigentuemer.Name]), rollen.FirstOrDefault(r => r.Rollen_ID == 2),
-                        getCurrentState(row.Cells[Mitwirken.Name]), rollen.FirstOrDefault(r => r.Rollen_ID == 3),
-                        getCurrentState(row.Cells[Lesen.Name]), rollen.FirstOrDefault(r => r.Rollen_ID == 4),
+                    speichere_Daten(getCurrentState(row.Cells[Eigentuemer.Name]), rollen.FirstOrDefault(r => r.Rollen_ID == TelrobexConstants.BESITZER_ROLLE),
+                        getCurrentState(row.Cells[Mitwirken.Name]), rollen.FirstOrDefault(r => r.Rollen_ID == TelrobexConstants.MITWIRKEN_ROLLE),
+                        getCurrentState(row.Cells[Lesen.Name]), rollen.FirstOrDefault(r => r.Rollen_ID == TelrobexConstants.LESEN_ROLLE),
                         new Benutzer_Klienten_Rollen() { Benutzer_ID = benutzer_id, Klient_ID = klient_id });
                 }
             }
@@ -123,9 +123,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 {
                     int benutzer_id = (int)row.Cells[SM_Benutzer_ID.Name].Value;
                     var rollen = contextRechteverwaltung.Benutzer_RollenMenge.OfType<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen>().Where(r => r.Benutzer_ID == benutzer_id && r.Sammlung_ID == sammlung_id).ToList();
-                    speichere_Daten(getCurrentState(row.Cells[SM_Eigentuemer.Name]), rollen.FirstOrDefault(r => r.Rollen_ID == 2),
-                        getCurrentState(row.Cells[SM_Mitwirken.Name]), rollen.FirstOrDefault(r => r.Rollen_ID == 3),
-                        getCurrentState(row.Cells[SM_Lesen.Name]), rollen.FirstOrDefault(r => r.Rollen_ID == 4),
+                    speichere_Daten(getCurrentState(row.Cells[SM_Eigentuemer.Name]), rollen.FirstOrDefault(r => r.Rollen_ID == TelrobexConstants.BESITZER_ROLLE),
+                        getCurrentState(row.Cells[SM_Mitwirken.Name]), rollen.FirstOrDefault(r => r.Rollen_ID == TelrobexConstants.MITWIRKEN_ROLLE),
+                        getCurrentState(row.Cells[SM_Lesen.Name]), rollen.FirstOrDefault(r => r.Rollen_ID == TelrobexConstants.LESEN_ROLLE),
                         new Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen() { Benutzer_ID = benutzer_id, Sammlung_ID = sammlung_id });
                 }
             }

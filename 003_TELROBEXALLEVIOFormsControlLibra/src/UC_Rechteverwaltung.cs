@@ -181,7 +181,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     //Herausfinden welche Vorlagen - IDs der ausgewählte Benutzer besitzt
                     var vorlagenRollen = from b in contextRechteverwaltung.Benutzer_RollenMenge.OfType<Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen>()
                                   where b.Benutzer_ID == besitzer_id
-                                     && b.Rollen_ID == 2
+                                     && b.Rollen_ID == TelrobexConstants.BESITZER_ROLLE
                                   select b;
                     // An owner with no owner-role rows would otherwise produce an empty filter
                     // string, so the grid is cleared instead of querying.
@@ -227,7 +227,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     // The IDs of owned templates are loaded into memory so the next query can
                     // exclude them; a template appears here once for each owner row it has.
                     var besitzer_query = (from h  in sqlquery
-                                        where h.br.Rollen_ID == 2
+                                        where h.br.Rollen_ID == TelrobexConstants.BESITZER_ROLLE
                                         select h.vorlage.Vorlage_ID).ToList();
 
                     // The in-memory ID list is sent to the database as part of the query, so its

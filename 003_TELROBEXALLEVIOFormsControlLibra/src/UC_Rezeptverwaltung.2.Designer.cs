@@ -6,7 +6,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
     {
         bool Benutzer_Recept(TELROBEX.ALLEVIO.DB_Access.Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen s)
         {
-            if (s.Benutzer_ID == klientcontext.Benutzer_ID && s.Rollen_ID == 2 || s.Benutzer_ID == klientcontext.Benutzer_ID && s.Rollen_ID == 3)
+            if (s.Benutzer_ID == klientcontext.Benutzer_ID && s.Rollen_ID == TELROBEX.ALLEVIO.DB_Access.TelrobexConstants.BESITZER_ROLLE || s.Benutzer_ID == klientcontext.Benutzer_ID && s.Rollen_ID == TELROBEX.ALLEVIO.DB_Access.TelrobexConstants.MITWIRKEN_ROLLE)
             {
                 return true;
             }

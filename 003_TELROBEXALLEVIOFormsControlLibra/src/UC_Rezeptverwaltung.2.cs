@@ -96,7 +96,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             LM_Sammlung betrieb = (from sammlung in contextRezeptverwaltung.LM_Sammlung
                                    join r in contextRezeptverwaltung.Benutzer_RollenMenge.OfType<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen>()
                                    on sammlung.LM_Sammlung_ID equals r.Sammlung_ID
-                                   where sammlung.Typ == "R" && r.Benutzer_ID == this.klientcontext.Benutzer_ID && (r.Rollen_ID == 2 || r.Rollen_ID == 3) && sammlung.LM_Sammlung_ID == samung
+                                   where sammlung.Typ == "R" && r.Benutzer_ID == this.klientcontext.Benutzer_ID && (r.Rollen_ID == TelrobexConstants.BESITZER_ROLLE || r.Rollen_ID == TelrobexConstants.MITWIRKEN_ROLLE) && sammlung.LM_Sammlung_ID == samung
                                    select sammlung).FirstOrDefault();
            
             if (betrieb != null)

@@ -393,7 +393,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 foreach (var singlesammlung in result)
                 { 
                     var order = (from r in singlesammlung.Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen
-                                 where (((r.Benutzer_ID == klientcontext.Benutzer_ID) && (r.Rollen_ID == 2)) || ((r.Benutzer_ID == klientcontext.Benutzer_ID) && (r.Rollen_ID == 3))) // admin or editor?                              
+                                 where (((r.Benutzer_ID == klientcontext.Benutzer_ID) && (r.Rollen_ID == TelrobexConstants.BESITZER_ROLLE)) || ((r.Benutzer_ID == klientcontext.Benutzer_ID) && (r.Rollen_ID == TelrobexConstants.MITWIRKEN_ROLLE))) // admin or editor?                              
                                  select r);
 
                     if (order.Any())

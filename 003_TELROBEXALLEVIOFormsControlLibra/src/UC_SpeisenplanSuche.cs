@@ -185,7 +185,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     var briO =
                         (from r in brs
                          where r.Benutzer_ID == contextKlient.Benutzer_ID
-                         && r.Rollen_ID == 2
+                         && r.Rollen_ID == TelrobexConstants.BESITZER_ROLLE
                          select r
                        );
                     // Deletion is refused unless the current user has role 2 for that collection.

@@ -244,7 +244,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             // Renaming is allowed only for users who hold role 2 or 3 in the collection the plan
             // belongs to.
             var berechtigung = contextSpeisenplan.Benutzer_RollenMenge.OfType<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen>().Where(sp => sp.Sammlung_ID == speisenplan.Sammlungs_ID);
-            berechtigung = berechtigung.Where(r => r.Benutzer_ID == klientcontext.Benutzer_ID && (r.Rollen_ID == 2 || r.Rollen_ID == 3));
+            berechtigung = berechtigung.Where(r => r.Benutzer_ID == klientcontext.Benutzer_ID && (r.Rollen_ID == TelrobexConstants.BESITZER_ROLLE || r.Rollen_ID == TelrobexConstants.MITWIRKEN_ROLLE));
             if (!berechtigung.Any())
             {
                 MessageBox.Show("Der Speisenplan kann nicht umbenannt werden.\r\n Sie müssen mindestens die Mitwirkrechte auf den Speisenplan haben, um ihn umbenennen zu können.", "Warnung", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -382,7 +382,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 return;
             }
             // Role 4 is treated as read-only access to the client, and assignment is refused.
-            if (klientcontext.Rollen_ID == 4)
+            if (klientcontext.Rollen_ID == TelrobexConstants.LESEN_ROLLE)
             {
                 MessageBox.Show("Der Speisenplan kann dem Klient '" + klient.Vorname + " " + klient.Nachname + "' nicht zugewiesen werden, da Sie auf den Klient nur die Leserechte besitzen.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;

@@ -108,7 +108,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         /// </summary>
         private void einfuegenUeberschrift(int position, string text)
         {
-            if (klientContext.Rollen_ID == 4)
+            if (klientContext.Rollen_ID == TelrobexConstants.LESEN_ROLLE)
             {
                 return;
             }

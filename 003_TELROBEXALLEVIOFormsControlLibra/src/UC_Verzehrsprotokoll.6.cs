@@ -28,7 +28,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         /// </summary>
         private bool einfuegenLebensmittel(int position, int lmID)
         {
-            if (klientContext.Rollen_ID == 4) // Ausbilder
+            if (klientContext.Rollen_ID == TELROBEX.ALLEVIO.DB_Access.TelrobexConstants.LESEN_ROLLE) // Ausbilder
             {
                 return false;
             }

@@ -162,7 +162,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             else if (((DataObject)e.Data).GetDataPresent(typeof(DataGridViewRow).ToString(), false) && (rowIndexFromMouseDown + rowIndexOfItemUnderMouseToDrop) > 0)
             {
                 // Users with role 4 cannot reorder rows; the drop has no effect for them.
-                if (klientContext.Rollen_ID == 4) 
+                if (klientContext.Rollen_ID == TelrobexConstants.LESEN_ROLLE) 
                 {
                     return;
                 }

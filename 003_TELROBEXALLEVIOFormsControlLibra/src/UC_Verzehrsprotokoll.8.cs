@@ -103,7 +103,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         {
             // Users with Rollen_ID 4 may only view the log, so every editable column is locked
             // regardless of the row.
-            if (klientContext.Rollen_ID == 4)
+            if (klientContext.Rollen_ID == TelrobexConstants.LESEN_ROLLE)
             {
                 Aktiv.ReadOnly = true;
                 Lebensmittel.ReadOnly = true;

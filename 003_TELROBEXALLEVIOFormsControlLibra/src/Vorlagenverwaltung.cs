@@ -425,7 +425,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                             new Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen()
                                 {
                                     Benutzer_ID = contextKlient.Benutzer_ID,
-                                    Rollen_ID = 2,
+                                    Rollen_ID = TelrobexConstants.BESITZER_ROLLE,
                                     Vorlagen_ID = vorlage.Vorlage_ID
                                 };
                         contextVorlagen.Benutzer_RollenMenge.AddObject(v);

@@ -49,7 +49,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
                         Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen newBenutzerRolle = new Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen();
 
                         newBenutzerRolle.Benutzer_ID = besitzer_id;
-                        newBenutzerRolle.Rollen_ID = 2;
+                        newBenutzerRolle.Rollen_ID = TelrobexConstants.BESITZER_ROLLE;
                         newBenutzerRolle.VorlagenMenge = dvMenge;
                         try
                         {

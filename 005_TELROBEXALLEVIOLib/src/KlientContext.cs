@@ -104,7 +104,7 @@ namespace TELROBEX.ALLEVIO.Lib
                 // is not consulted.
                 var ListeRolle = context.Benutzer_RollenMenge.
                                            OfType<Benutzer_Allgemein_Rollen>().
-                                           Where(admin => admin.Benutzer_ID == Benutzer_ID && admin.Rollen_ID == 1).
+                                           Where(admin => admin.Benutzer_ID == Benutzer_ID && admin.Rollen_ID == TelrobexConstants.ADMINISTRATOR_ROLLE).
                                            ToList();
 
                 return ListeRolle.Count==0 ? false : true;

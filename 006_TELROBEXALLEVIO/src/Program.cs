@@ -77,7 +77,7 @@ namespace TELROBEX.ALLEVIO
             Benutzer benutzer = context.KontaktMenge.OfType<Benutzer>().FirstOrDefault(b => b.Windows_Auth && b.Benutzername == windowsUser);
             if (benutzer != null)
                 return benutzer.Kontakt_ID;
-            return context.Benutzer_RollenMenge.OfType<Benutzer_Allgemein_Rollen>().Where(r => r.Rollen_ID == 1)
+            return context.Benutzer_RollenMenge.OfType<Benutzer_Allgemein_Rollen>().Where(r => r.Rollen_ID == TelrobexConstants.ADMINISTRATOR_ROLLE)
                 .OrderBy(r => r.Benutzer_ID).Select(r => r.Benutzer_ID).First();
         }
     }

@@ -27,7 +27,7 @@ namespace TELROBEX.ALLEVIO.DB_Access.Abfragen
             // Only role IDs 2, 3 and 4 give access. There is no Distinct here, so a client linked
             // to the user by several matching role rows appears once per row.
             return from klient in context.Benutzer_RollenMenge.OfType<Benutzer_Klienten_Rollen>()
-                   where klient.Benutzer_ID == benutzerID && (klient.Rollen_ID == 2 || klient.Rollen_ID == 3 || klient.Rollen_ID == 4)
+                   where klient.Benutzer_ID == benutzerID && (klient.Rollen_ID == TelrobexConstants.BESITZER_ROLLE || klient.Rollen_ID == TelrobexConstants.MITWIRKEN_ROLLE || klient.Rollen_ID == TelrobexConstants.LESEN_ROLLE)
                    select klient.KontaktMenge_Klient;
         }
 

@@ -41,7 +41,7 @@ namespace TELROBEX.ALLEVIO.DB_Access.Abfragen
             return context.LM_Sammlung.Where(sammlung => sammlung.Typ == "B" || sammlung.Oeffentlich).Union(
                     context.Benutzer_RollenMenge.OfType<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen>()
                         .Where(sammlung => sammlung.Benutzer_ID == benutzerID
-                            && (sammlung.Rollen_ID == 2 || sammlung.Rollen_ID == 3 || sammlung.Rollen_ID == 4)
+                            && (sammlung.Rollen_ID == TelrobexConstants.BESITZER_ROLLE || sammlung.Rollen_ID == TelrobexConstants.MITWIRKEN_ROLLE || sammlung.Rollen_ID == TelrobexConstants.LESEN_ROLLE)
                             && sammlungsTypen.Contains(sammlung.LM_Sammlung.Typ))
                         .Select(sammlung => sammlung.LM_Sammlung)
                         );
@@ -73,7 +73,7 @@ namespace TELROBEX.ALLEVIO.DB_Access.Abfragen
             return context.LM_Sammlung.Where(sammlung => sammlung.Typ == "B" || sammlung.Oeffentlich).Select(sammlung => sammlung.LM_Sammlung_ID).Union(
                     context.Benutzer_RollenMenge.OfType<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen>()
                         .Where(sammlung => sammlung.Benutzer_ID == benutzerID
-                            && (sammlung.Rollen_ID == 2 || sammlung.Rollen_ID == 3 || sammlung.Rollen_ID == 4)
+                            && (sammlung.Rollen_ID == TelrobexConstants.BESITZER_ROLLE || sammlung.Rollen_ID == TelrobexConstants.MITWIRKEN_ROLLE || sammlung.Rollen_ID == TelrobexConstants.LESEN_ROLLE)
                             && (sammlung.LM_Sammlung.Typ == "L" || sammlung.LM_Sammlung.Typ == "R"))
                         .Select(sammlung => sammlung.LM_Sammlung.LM_Sammlung_ID)
                         );
@@ -107,7 +107,7 @@ namespace TELROBEX.ALLEVIO.DB_Access.Abfragen
                     sammlung.Besitzer_ID == benutzerID
                     ||
                     sammlung.Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen.Any(
-                            rolle => rolle.Benutzer_ID == benutzerID && (rolle.Rollen_ID == 2 || rolle.Rollen_ID == 3)
+                            rolle => rolle.Benutzer_ID == benutzerID && (rolle.Rollen_ID == TelrobexConstants.BESITZER_ROLLE || rolle.Rollen_ID == TelrobexConstants.MITWIRKEN_ROLLE)
                         )
                 )
             );
@@ -144,7 +144,7 @@ namespace TELROBEX.ALLEVIO.DB_Access.Abfragen
                     sammlung.Besitzer_ID == benutzerID
                     ||
                     sammlung.Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen.Any(
-                            rolle => rolle.Benutzer_ID == benutzerID && (rolle.Rollen_ID == 2 || rolle.Rollen_ID == 3)
+                            rolle => rolle.Benutzer_ID == benutzerID && (rolle.Rollen_ID == TelrobexConstants.BESITZER_ROLLE || rolle.Rollen_ID == TelrobexConstants.MITWIRKEN_ROLLE)
                         )
                 )
             );

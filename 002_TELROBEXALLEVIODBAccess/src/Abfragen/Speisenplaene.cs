@@ -39,7 +39,7 @@ namespace TELROBEX.ALLEVIO.DB_Access.Abfragen
                 .Benutzer_RollenMenge
                 .OfType<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen>()
                 .Where(s => ((s.Benutzer_ID == benutzerID
-                  && (s.Rollen_ID == 2 || s.Rollen_ID == 3 || s.Rollen_ID == 4))
+                  && (s.Rollen_ID == TelrobexConstants.BESITZER_ROLLE || s.Rollen_ID == TelrobexConstants.MITWIRKEN_ROLLE || s.Rollen_ID == TelrobexConstants.LESEN_ROLLE))
                   || s.LM_Sammlung.Oeffentlich == true)
                   && (s.LM_Sammlung.Typ == "S" || s.LM_Sammlung.Typ == "V"))
                 .Select(s => s.Sammlung_ID);
@@ -64,7 +64,7 @@ namespace TELROBEX.ALLEVIO.DB_Access.Abfragen
                 .Benutzer_RollenMenge
                 .OfType<Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen>()
                 .Where(s => s.Benutzer_ID == benutzerID
-                    && (s.Rollen_ID == 2
+                    && (s.Rollen_ID == TelrobexConstants.BESITZER_ROLLE
                         && (s.LM_Sammlung.Typ == "S" || s.LM_Sammlung.Typ == "V")
                     )
                 )

@@ -51,9 +51,9 @@ namespace TELROBEX.ALLEVIO.DB_Access.Abfragen {
                         vorlage.Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen.Any(rolle =>
                             rolle.Benutzer_ID == benutzerId &&
                             (
-                                rolle.Rollen_ID == 2 ||
-                                rolle.Rollen_ID == 3 ||
-                                rolle.Rollen_ID == 4
+                                rolle.Rollen_ID == TelrobexConstants.BESITZER_ROLLE ||
+                                rolle.Rollen_ID == TelrobexConstants.MITWIRKEN_ROLLE ||
+                                rolle.Rollen_ID == TelrobexConstants.LESEN_ROLLE
                             )
                         )
                     )
@@ -96,8 +96,8 @@ namespace TELROBEX.ALLEVIO.DB_Access.Abfragen {
                         vorlage.Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen.Any(rolle =>
                             rolle.Benutzer_ID == benutzerId &&
                             (
-                                rolle.Rollen_ID == 2 ||
-                                rolle.Rollen_ID == 3
+                                rolle.Rollen_ID == TelrobexConstants.BESITZER_ROLLE ||
+                                rolle.Rollen_ID == TelrobexConstants.MITWIRKEN_ROLLE
                             )
                         )
                     )
@@ -139,7 +139,7 @@ namespace TELROBEX.ALLEVIO.DB_Access.Abfragen {
                         vorlage.Benutzer_RollenMenge_Benutzer_Vorlagen_Rollen.Any(rolle =>
                             rolle.Benutzer_ID == benutzerId &&
                             (
-                                rolle.Rollen_ID == 2
+                                rolle.Rollen_ID == TelrobexConstants.BESITZER_ROLLE
                             )
                         )
                     )

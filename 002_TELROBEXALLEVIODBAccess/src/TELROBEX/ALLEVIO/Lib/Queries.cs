@@ -480,7 +480,7 @@ namespace TELROBEX.ALLEVIO.Lib
             // In this check, role ID 1 counts as administrator.
             Benutzer_Allgemein_Rollen benutzerAllgRolle =
                 (from admin in dbContext.Benutzer_RollenMenge.OfType<Benutzer_Allgemein_Rollen>()
-                 where admin.Benutzer_ID == benutzer_id && admin.Rollen_ID == 1
+                 where admin.Benutzer_ID == benutzer_id && admin.Rollen_ID == TelrobexConstants.ADMINISTRATOR_ROLLE
                  select admin).FirstOrDefault();
 
             if (benutzerAllgRolle != null)
