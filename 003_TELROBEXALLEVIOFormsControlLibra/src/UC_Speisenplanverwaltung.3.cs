@@ -149,7 +149,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             if ((Dragging) || (DragStartPoint.IsEmpty))
                 return;
             // Check to see if the user moved the threshold amount. If not, bail.
-            if ((Math.Abs(DragStartPoint.X - e.X) < 3) && (Math.Abs(DragStartPoint.Y - e.Y) < 3))
+            if ((Math.Abs(DragStartPoint.X - e.X) < MINIMUM_HORIZONTAL_DRAG_DISTANCE) && (Math.Abs(DragStartPoint.Y - e.Y) < MINIMUM_VERTICAL_DRAG_DISTANCE))
                 return;
             // Get the row they're trying to drag.
 

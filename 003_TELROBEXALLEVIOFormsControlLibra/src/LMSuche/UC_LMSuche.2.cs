@@ -575,9 +575,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche
         {
             this.proWerte = new List<EinheitenWert>
                                 {
-                                    new EinheitenWert(Gramm.Instanz, 100),
-                                    new EinheitenWert(KiloJoule.Instanz, 100),
-                                    new EinheitenWert(Portion.Instanz, 1)
+                                    new EinheitenWert(Gramm.Instanz, STANDARD_PRO_GRAMM),
+                                    new EinheitenWert(KiloJoule.Instanz, STANDARD_PRO_KILOJOULE),
+                                    new EinheitenWert(Portion.Instanz, STANDARD_PRO_PORTION)
                                 };
         }
 

@@ -372,7 +372,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary.LMSuche
             {
                 tblEingabe.ColumnStyles[1].SizeType = SizeType.Absolute;
                 tblEingabe.ColumnStyles[0].Width = 50;
-                tblEingabe.ColumnStyles[1].Width = 800;
+                tblEingabe.ColumnStyles[1].Width = MAXIMALE_BREITE_EINGABE_TEIL;
                 tblEingabe.ColumnStyles[2].Width = 50;
             }
             else
