@@ -49,7 +49,7 @@ namespace TELROBEX.ALLEVIO.Lib
             }
 
 
-            double bla = 0;
+            double referenz = 0;
 
             List<AnalyseEintrag> analyseEintrags = new List<AnalyseEintrag>();
             Dictionary<string, double> einheitenFaktorenDict = new Dictionary<string, double>();
@@ -88,20 +88,20 @@ namespace TELROBEX.ALLEVIO.Lib
                 switch (inhEinheitBst)
                 {
                     case "RO":  // Verzehr unter Referenz ist gut.
-                        bla = analyseEintrag.RohReferenz;
+                        referenz = analyseEintrag.RohReferenz;
 
                         // For these codes, a non-positive reference stays the limit.
                         // Such a section is then rated adequate.
-                        if (bla <= 0 && ("GCAL" == inhKuerzel || "GJ" == inhKuerzel || "GCALZB" == inhKuerzel || "GJZB" == inhKuerzel || "ZE" == inhKuerzel || "MNA" == inhKuerzel))
+                        if (referenz <= 0 && ("GCAL" == inhKuerzel || "GJ" == inhKuerzel || "GCALZB" == inhKuerzel || "GJZB" == inhKuerzel || "ZE" == inhKuerzel || "MNA" == inhKuerzel))
                         {
-                            bla = analyseEintrag.RohReferenz;
+                            referenz = analyseEintrag.RohReferenz;
                         }
 
                         // Referenzwert enthalten
-                        if (bla > 0)
+                        if (referenz > 0)
                         {
                             // Wert über Referenz ist schlecht!
-                            if (analyseEintrag.RohMenge > bla)
+                            if (analyseEintrag.RohMenge > referenz)
                             {
                                 inh_VerzehrMengeSchlecht.Add(inhKuerzel + ".RO");
                                 // A nutrient over the limit gets its reference and intake text set
@@ -122,12 +122,12 @@ namespace TELROBEX.ALLEVIO.Lib
                     // list.
                     case "MR":  // Verzehr unter Referenz ist schlecht.
 
-                        bla = analyseEintrag.RohReferenz;
+                        referenz = analyseEintrag.RohReferenz;
 
                         // Referenzwert enthalten
-                        if (bla > 0)
+                        if (referenz > 0)
                         {
-                            if (analyseEintrag.RohMenge < bla)
+                            if (analyseEintrag.RohMenge < referenz)
                             {
                                 inh_VerzehrMengeSchlecht.Add((inhKuerzel + ".RU"));
                                 inhValuesToSetDict[inhKuerzel + ".RU"] = analyseEintrag.Referenz;
@@ -144,12 +144,12 @@ namespace TELROBEX.ALLEVIO.Lib
                         break;
                     case "RU":  // Verzehr unter Referenz ist schlecht.
 
-                        bla = analyseEintrag.RohReferenz;
+                        referenz = analyseEintrag.RohReferenz;
 
                         // Referenzwert enthalten
-                        if (bla > 0)
+                        if (referenz > 0)
                         {
-                            if (analyseEintrag.RohMenge < bla)
+                            if (analyseEintrag.RohMenge < referenz)
                             {
                                 inh_VerzehrMengeSchlecht.Add((inhKuerzel + ".RU"));
                                 inhValuesToSetDict[inhKuerzel + ".RU"] = analyseEintrag.Referenz;
