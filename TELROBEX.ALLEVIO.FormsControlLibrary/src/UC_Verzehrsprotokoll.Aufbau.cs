@@ -158,7 +158,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             }
         }
 
-        private static class Kliententool_ImportExport
+        private static class Kalenderwoche
         {
             /// <summary>
             /// Sonntag der Woche des Datums, ohne Uhrzeit.

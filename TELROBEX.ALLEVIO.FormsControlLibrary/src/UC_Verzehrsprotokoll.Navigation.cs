@@ -210,7 +210,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 {
                     waehlebaresDatum = contextVerzehrsprotokoll.VP_Aufbau.Where(v => v.Klient_ID == klientContext.Kontakt_ID && v.Datum > VP_WochenEnde).OrderBy(o => o.Datum).FirstOrDefault().Datum;
                     // If nothing later or earlier exists the picker stays where it is.
-                    dpVP.Value = Kliententool_ImportExport.GetLastDayOfWeek(waehlebaresDatum);
+                    dpVP.Value = Kalenderwoche.GetLastDayOfWeek(waehlebaresDatum);
                 }
             }
             else 
@@ -218,7 +218,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 if (contextVerzehrsprotokoll.VP_Aufbau.Any(v => v.Klient_ID == klientContext.Kontakt_ID && v.Datum < VP_WochenAnfang && v.Menge != null))
                 {
                     waehlebaresDatum = contextVerzehrsprotokoll.VP_Aufbau.Where(v => v.Klient_ID == klientContext.Kontakt_ID && v.Datum < VP_WochenAnfang).OrderByDescending(o => o.Datum).FirstOrDefault().Datum;
-                    dpVP.Value = Kliententool_ImportExport.GetLastDayOfWeek(waehlebaresDatum);
+                    dpVP.Value = Kalenderwoche.GetLastDayOfWeek(waehlebaresDatum);
                 }
             }
         }

@@ -216,7 +216,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             lblKalenderWoche.Text = "KW: " + kalenderWoche + " ";
 
             VP_WochenAnfang = GetFirstDayOfWeek(dpVP.Value);
-            VP_WochenEnde = Kliententool_ImportExport.GetLastDayOfWeek(dpVP.Value);
+            VP_WochenEnde = Kalenderwoche.GetLastDayOfWeek(dpVP.Value);
             // The picker is moved to the week's last day, so any day chosen always shows the same
             // week and the week stays in step with VP_WochenEnde.
             dpVP.Value = VP_WochenEnde;
