@@ -261,22 +261,22 @@ namespace TELROBEX.ALLEVIO.Tests
         public void ExportiertesRezeptKommtAlsRezeptMitSeinenZutatenAn()
         {
             SystemVariablen.Benutzer_ID = 1;
-            int[] gruppen = ProgrammTests.AnlegenSammlungen("I26 Müsli");
+            int[] gruppen = ProgrammTests.AnlegenSammlungen("Ausfuhr Müsli");
             int rezept_ID;
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
                 var untergruppen = ctx.BLS_UntergruppeMenge.Where(u => gruppen.Contains(u.LM_Ugruppe_ID)).OrderBy(u => u.LM_Ugruppe_ID).ToList();
-                var rezept = new BLS_LM_Inhaltstoffe { LM_Schluessel = "R26", LM_Name = "I26 Müsli", IstRezept = true, LM_Sammlung = untergruppen[1].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[1], GP = 200, GP_Einheit = ctx.GP_Einheit.First(), GCAL = 50 };
+                var rezept = new BLS_LM_Inhaltstoffe { LM_Schluessel = "R26", LM_Name = "Ausfuhr Müsli", IstRezept = true, LM_Sammlung = untergruppen[1].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[1], GP = 200, GP_Einheit = ctx.GP_Einheit.First(), GCAL = 50 };
                 rezept.Rezept = new Rezept { PersonenAnzahl = 1, Beschreibung = "", Gesamtgewicht = 200, Datum = DateTime.Now };
                 foreach (string zutat in new[] { "Hafer", "Apfel" })
                     rezept.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_Lebensmittel { Position = rezept.Rezept.RZ_Aufbau.Count + 1, Menge = 100,
-                        BLS_LebensmittelMenge = new BLS_LM_Inhaltstoffe { LM_Schluessel = "L26", LM_Name = "I26 " + zutat, LM_Sammlung = untergruppen[0].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[0], GP = 100, GP_Einheit = rezept.GP_Einheit, GCAL = 50 } });
+                        BLS_LebensmittelMenge = new BLS_LM_Inhaltstoffe { LM_Schluessel = "L26", LM_Name = "Ausfuhr " + zutat, LM_Sammlung = untergruppen[0].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[0], GP = 100, GP_Einheit = rezept.GP_Einheit, GCAL = 50 } });
                 // a variation of a recipe (Nussmus of Hafer) as the third ingredient
-                var mus = new BLS_LM_Inhaltstoffe { LM_Schluessel = "R26", LM_Name = "I26 Nussmus", IstRezept = true, LM_Sammlung = untergruppen[1].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[1], GP = 100, GP_Einheit = rezept.GP_Einheit, GCAL = 50,
+                var mus = new BLS_LM_Inhaltstoffe { LM_Schluessel = "R26", LM_Name = "Ausfuhr Nussmus", IstRezept = true, LM_Sammlung = untergruppen[1].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[1], GP = 100, GP_Einheit = rezept.GP_Einheit, GCAL = 50,
                     Rezept = new Rezept { PersonenAnzahl = 1, Beschreibung = "", Gesamtgewicht = 100, Datum = DateTime.Now } };
                 mus.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_Lebensmittel { Position = 1, Menge = 100, BLS_LebensmittelMenge = ((RZ_Aufbau_Lebensmittel)rezept.Rezept.RZ_Aufbau.First()).BLS_LebensmittelMenge });
                 rezept.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_LebensmittelOverride { Position = 3, Menge = 1, BLS_LebensmittelMenge = mus,
-                    BLS_LebensmittelOverride = new BLS_LebensmittelOverride { BLS_LebensmittelMenge = mus, LM_Name = "I26 Löffel", GP = 20, GP_Einheit = rezept.GP_Einheit } });
+                    BLS_LebensmittelOverride = new BLS_LebensmittelOverride { BLS_LebensmittelMenge = mus, LM_Name = "Ausfuhr Löffel", GP = 20, GP_Einheit = rezept.GP_Einheit } });
                 ctx.BLS_LebensmittelMenge.AddObject(rezept);
                 ctx.SaveChanges();
                 rezept_ID = rezept.LM_ID;
@@ -292,9 +292,9 @@ namespace TELROBEX.ALLEVIO.Tests
             List<string> protokolle = Importieren(kontext, "Rezept", true, datei, "Rezepte", rezepte => { });
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
-                BLS_LM_Inhaltstoffe rezept = ctx.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>().Single(l => l.LM_Name == "I26 Müsli");
+                BLS_LM_Inhaltstoffe rezept = ctx.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>().Single(l => l.LM_Name == "Ausfuhr Müsli");
                 Assert.True(rezept.IstRezept, string.Join(" / ", protokolle));
-                Assert.Equal(new[] { "I26 Hafer", "I26 Apfel", "I26 Nussmus" }, ctx.RZ_Aufbau.OfType<RZ_Aufbau_Lebensmittel>().Where(a => a.LM_ID == rezept.LM_ID).OrderBy(a => a.Position).Select(a => a.BLS_LebensmittelMenge.LM_Name).ToArray());
+                Assert.Equal(new[] { "Ausfuhr Hafer", "Ausfuhr Apfel", "Ausfuhr Nussmus" }, ctx.RZ_Aufbau.OfType<RZ_Aufbau_Lebensmittel>().Where(a => a.LM_ID == rezept.LM_ID).OrderBy(a => a.Position).Select(a => a.BLS_LebensmittelMenge.LM_Name).ToArray());
                 Assert.True(ctx.RZ_Aufbau.OfType<RZ_Aufbau_LebensmittelOverride>().Single(a => a.LM_ID == rezept.LM_ID).BLS_LebensmittelMenge.IstRezept);
             }
             File.Delete(datei);
@@ -304,14 +304,14 @@ namespace TELROBEX.ALLEVIO.Tests
         public void ExportierterSpeisenplanKommtMitSeinenZeilenAn()
         {
             SystemVariablen.Benutzer_ID = 1;
-            int[] gruppen = ProgrammTests.AnlegenSammlungen("I26 Woche");
+            int[] gruppen = ProgrammTests.AnlegenSammlungen("Ausfuhr Woche");
             int sp_ID;
             List<int> lm_IDs;
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
                 var untergruppen = ctx.BLS_UntergruppeMenge.Where(u => gruppen.Contains(u.LM_Ugruppe_ID)).OrderBy(u => u.LM_Ugruppe_ID).ToList();
-                var plan = new Speisenplan { Name = "I26 Woche", LM_Sammlung = untergruppen[2].LM_Sammlung, Zeitstempel = DateTime.Now, PersonenAnzahl = 1, Dauer_Tage = 1, Verpflegung_ID = 1, DACH_Gruppe_ID = 1 };
-                foreach (string name in new[] { "I26 Brot", "I26 Käse" })
+                var plan = new Speisenplan { Name = "Ausfuhr Woche", LM_Sammlung = untergruppen[2].LM_Sammlung, Zeitstempel = DateTime.Now, PersonenAnzahl = 1, Dauer_Tage = 1, Verpflegung_ID = 1, DACH_Gruppe_ID = 1 };
+                foreach (string name in new[] { "Ausfuhr Brot", "Ausfuhr Käse" })
                     plan.SP_Aufbau.Add(new SP_Aufbau_Lebensmittel { Menge = 50, Position = plan.SP_Aufbau.Count + 1, SP_Aufbau_Parent_ID = 0,
                         BLS_LebensmittelMenge = new BLS_LM_Inhaltstoffe { LM_Schluessel = "S26", LM_Name = name, LM_Sammlung = untergruppen[0].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[0], GP = 100, GP_Einheit = ctx.GP_Einheit.First(), GCAL = 200 } });
                 ctx.Speisenplan.AddObject(plan);
@@ -322,8 +322,8 @@ namespace TELROBEX.ALLEVIO.Tests
                 // a variation row (Käse by the piece of 150 g) besides the plain rows
                 BLS_LM_Inhaltstoffe kaese = ((SP_Aufbau_Lebensmittel)plan.SP_Aufbau.Last()).BLS_LebensmittelMenge as BLS_LM_Inhaltstoffe;
                 plan.SP_Aufbau.Add(new SP_Aufbau_LebensmittelOverride { Menge = 2, Position = 3, SP_Aufbau_Parent_ID = 0, BLS_LebensmittelMenge = kaese,
-                    BLS_LebensmittelOverride = new BLS_LebensmittelOverride { BLS_LebensmittelMenge = kaese, LM_Name = "I26 Stück", GP = 150, GP_Einheit_ID = kaese.GP_Einheit.GP_Einheit_ID } });
-                var brotzeit = new BLS_LM_Inhaltstoffe { LM_Schluessel = "R35", LM_Name = "I35 Brotzeit", IstRezept = true, LM_Sammlung = untergruppen[1].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[1], GP = 50, GP_Einheit = kaese.GP_Einheit, GCAL = 200,
+                    BLS_LebensmittelOverride = new BLS_LebensmittelOverride { BLS_LebensmittelMenge = kaese, LM_Name = "Ausfuhr Stück", GP = 150, GP_Einheit_ID = kaese.GP_Einheit.GP_Einheit_ID } });
+                var brotzeit = new BLS_LM_Inhaltstoffe { LM_Schluessel = "R35", LM_Name = "Rezeptnummer Brotzeit", IstRezept = true, LM_Sammlung = untergruppen[1].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[1], GP = 50, GP_Einheit = kaese.GP_Einheit, GCAL = 200,
                     Rezept = new Rezept { PersonenAnzahl = 1, Beschreibung = "", Gesamtgewicht = 50, Datum = DateTime.Now } };
                 brotzeit.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_Lebensmittel { Position = 1, Menge = 50, BLS_LebensmittelMenge = kaese });
                 plan.SP_Aufbau.Add(new SP_Aufbau_Lebensmittel { Menge = 1, Position = 4, SP_Aufbau_Parent_ID = 0, BLS_LebensmittelMenge = brotzeit });
@@ -345,11 +345,11 @@ namespace TELROBEX.ALLEVIO.Tests
             Assert.DoesNotContain("Fehlerhafter Speisenplan", string.Join(" / ", protokolle));
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
-                Speisenplan plan = ctx.Speisenplan.SingleOrDefault(p => p.Name == "I26 Woche");
+                Speisenplan plan = ctx.Speisenplan.SingleOrDefault(p => p.Name == "Ausfuhr Woche");
                 Assert.True(plan != null, string.Join(" / ", protokolle));
-                Assert.Equal(new[] { "I26 Brot", "I26 Käse", "I26 Käse", "I35 Brotzeit" }, ctx.SP_AufbauMenge.OfType<SP_Aufbau_Lebensmittel>().Where(a => a.SP_ID == plan.SP_ID).OrderBy(a => a.Position).Select(a => a.BLS_LebensmittelMenge.LM_Name).ToArray());
+                Assert.Equal(new[] { "Ausfuhr Brot", "Ausfuhr Käse", "Ausfuhr Käse", "Rezeptnummer Brotzeit" }, ctx.SP_AufbauMenge.OfType<SP_Aufbau_Lebensmittel>().Where(a => a.SP_ID == plan.SP_ID).OrderBy(a => a.Position).Select(a => a.BLS_LebensmittelMenge.LM_Name).ToArray());
                 var variation = ctx.SP_AufbauMenge.OfType<SP_Aufbau_LebensmittelOverride>().Single(a => a.SP_ID == plan.SP_ID);
-                Assert.Equal(new object[] { 2.0, "I26 Stück", 150.0, variation.LM_ID }, new object[] { variation.Menge, variation.BLS_LebensmittelOverride.LM_Name, variation.BLS_LebensmittelOverride.GP, variation.BLS_LebensmittelOverride.LM_ID });
+                Assert.Equal(new object[] { 2.0, "Ausfuhr Stück", 150.0, variation.LM_ID }, new object[] { variation.Menge, variation.BLS_LebensmittelOverride.LM_Name, variation.BLS_LebensmittelOverride.GP, variation.BLS_LebensmittelOverride.LM_ID });
                 Assert.DoesNotContain(variation.LM_ID, lm_IDs);
             }
             File.Delete(datei);

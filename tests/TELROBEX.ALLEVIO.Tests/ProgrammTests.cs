@@ -339,7 +339,7 @@ namespace TELROBEX.ALLEVIO.Tests
         [Fact]
         public void Gruppen_speichert_eine_neue_Gruppe_auf_der_Datenbank_des_Schemaskripts()
         {
-            int sammlung = AnlegenSammlung("I25 Vorrat");
+            int sammlung = AnlegenSammlung("Bestand Vorrat");
             NeuesHauptfenster();
             BeantworteDialoge();
             antworten["|Untergruppenverwaltung|"] = f =>
@@ -362,7 +362,7 @@ namespace TELROBEX.ALLEVIO.Tests
         [Fact]
         public void Gruppen_benennt_nach_einer_abgelehnten_doppelten_Gruppe_eine_vorhandene_um()
         {
-            int sammlung = AnlegenSammlung("I25 Garten", "Gemüse", "GE", "Obst", "OB");
+            int sammlung = AnlegenSammlung("Bestand Garten", "Gemüse", "GE", "Obst", "OB");
             NeuesHauptfenster();
             BeantworteDialoge();
             antworten["|Untergruppenverwaltung|"] = f =>
@@ -389,9 +389,9 @@ namespace TELROBEX.ALLEVIO.Tests
         public void Sammlungen_oeffnet_mit_den_Lebensmittelsammlungen_und_speichert_nach_einer_abgelehnten_doppelten_die_Aenderung_der_gezeigten()
         {
             // with several collections in the list, Mono's list has no selected item after a save
-            AnlegenSammlung("I29 Aufstriche");
-            AnlegenSammlung("I34 Dips");
-            AnlegenSammlung("I38 Reste");
+            AnlegenSammlung("Neuanlage Aufstriche");
+            AnlegenSammlung("Pflege Dips");
+            AnlegenSammlung("Tilgung Reste");
             NeuesHauptfenster();
             BeantworteDialoge();
             string typ = null, gezeigt = null;
@@ -402,25 +402,25 @@ namespace TELROBEX.ALLEVIO.Tests
                 // Bearbeiten and Löschen on for the listed collections: one chosen in the list is edited
                 frei = ((Button)feld(f, "btn_Bearbeiten")).Enabled && ((Button)feld(f, "btn_loeschen")).Enabled;
                 ListBox liste = (ListBox)feld(f, "lb_Sammlungen");
-                liste.SelectedItem = liste.Items.Cast<LM_Sammlung>().Single(l => l.SammlungName == "I34 Dips");
+                liste.SelectedItem = liste.Items.Cast<LM_Sammlung>().Single(l => l.SammlungName == "Pflege Dips");
                 Klicke(f, "Bearbeiten");
                 Tippe(f, "txt_Beschreibung", "Süßes und Herzhaftes");
                 Klicke(f, "Speichern");
                 // a new collection saved with the type the dialog opens with
                 Klicke(f, "Neu");
-                Tippe(f, "txt_Sammlungsname", "I29 Brot");
+                Tippe(f, "txt_Sammlungsname", "Neuanlage Brot");
                 Klicke(f, "Speichern");
                 gezeigt = ((TextBox)feld(f, "txt_Sammlungsname")).Text;
                 // the same name again is refused; Abbrechen, then the shown collection's description changed and saved
                 Klicke(f, "Neu");
-                Tippe(f, "txt_Sammlungsname", "I29 Brot");
+                Tippe(f, "txt_Sammlungsname", "Neuanlage Brot");
                 Klicke(f, "Speichern");
                 Klicke(f, "Abbrechen");
                 Klicke(f, "Bearbeiten");
                 Tippe(f, "txt_Beschreibung", "Brot und Brötchen");
                 Klicke(f, "Speichern");
                 // Löschen right after a save deletes the collection the boxes show
-                liste.SelectedItem = liste.Items.Cast<LM_Sammlung>().Single(l => l.SammlungName == "I38 Reste");
+                liste.SelectedItem = liste.Items.Cast<LM_Sammlung>().Single(l => l.SammlungName == "Tilgung Reste");
                 Klicke(f, "Bearbeiten");
                 Klicke(f, "Speichern");
                 antworten["wirklich löschen"] = g => Klicke(g, "Yes");
@@ -433,10 +433,10 @@ namespace TELROBEX.ALLEVIO.Tests
             Assert.Contains(geschlosseneDialoge, d => d.Contains("Es ist bereits eine Sammlung mit diesem Namen vorhanden."));
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
-                Assert.Equal("Süßes und Herzhaftes", ctx.LM_Sammlung.Single(l => l.SammlungName == "I34 Dips").Bemerkung);
-                Assert.Equal("L", ctx.LM_Sammlung.Single(l => l.SammlungName == "I29 Brot").Typ);
+                Assert.Equal("Süßes und Herzhaftes", ctx.LM_Sammlung.Single(l => l.SammlungName == "Pflege Dips").Bemerkung);
+                Assert.Equal("L", ctx.LM_Sammlung.Single(l => l.SammlungName == "Neuanlage Brot").Typ);
                 Assert.Equal("Brot und Brötchen", ctx.LM_Sammlung.Single(l => l.SammlungName == gezeigt).Bemerkung);
-                Assert.False(ctx.LM_Sammlung.Any(l => l.SammlungName == "I38 Reste"));
+                Assert.False(ctx.LM_Sammlung.Any(l => l.SammlungName == "Tilgung Reste"));
             }
         }
 
@@ -568,7 +568,7 @@ namespace TELROBEX.ALLEVIO.Tests
         public void Eigene_Sammlungen_liegen_hinter_den_Nummern_des_Codes_ihre_Lebensmittel_und_Plaene_werden_exportiert()
         {
             // the code knows the BLS collection as 4 and leaves the plans of collection 5 out of the backup
-            int[] gruppen = AnlegenSammlungen("I35");
+            int[] gruppen = AnlegenSammlungen("Rezeptnummer");
             string datei = Path.Combine(Path.GetTempPath(), "ALLEVIO-" + Guid.NewGuid()), lebensmittel = datei + ".NWBLE", sicherung = datei + ".NWBBACKUP";
             int plaene;
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
@@ -576,8 +576,8 @@ namespace TELROBEX.ALLEVIO.Tests
                 var untergruppen = ctx.BLS_UntergruppeMenge.Where(u => gruppen.Contains(u.LM_Ugruppe_ID)).OrderBy(u => u.LM_Ugruppe_ID).ToList();
                 Assert.All(untergruppen, u => Assert.True(u.LM_Sammlung_ID > 5));
                 foreach (LM_Sammlung sammlung in new[] { ctx.LM_Sammlung.First(s => s.Typ == "B"), untergruppen[0].LM_Sammlung })
-                    ctx.BLS_LebensmittelMenge.AddObject(new BLS_LM_Inhaltstoffe { LM_Schluessel = "I35", LM_Name = "I35 Hirse " + sammlung.Typ, LM_Sammlung = sammlung, BLS_UntergruppeMenge = untergruppen[0], GP = 100, GP_Einheit = ctx.GP_Einheit.First() });
-                ctx.Speisenplan.AddObject(new Speisenplan { Name = "I35 Plan", LM_Sammlung = untergruppen[2].LM_Sammlung, Zeitstempel = DateTime.Now, PersonenAnzahl = 1, Dauer_Tage = 1, Verpflegung_ID = 1, DACH_Gruppe_ID = 1 });
+                    ctx.BLS_LebensmittelMenge.AddObject(new BLS_LM_Inhaltstoffe { LM_Schluessel = "I35", LM_Name = "Rezeptnummer Hirse " + sammlung.Typ, LM_Sammlung = sammlung, BLS_UntergruppeMenge = untergruppen[0], GP = 100, GP_Einheit = ctx.GP_Einheit.First() });
+                ctx.Speisenplan.AddObject(new Speisenplan { Name = "Rezeptnummer Plan", LM_Sammlung = untergruppen[2].LM_Sammlung, Zeitstempel = DateTime.Now, PersonenAnzahl = 1, Dauer_Tage = 1, Verpflegung_ID = 1, DACH_Gruppe_ID = 1 });
                 ctx.SaveChanges();
                 plaene = ctx.Speisenplan.Count();
             }
@@ -585,23 +585,23 @@ namespace TELROBEX.ALLEVIO.Tests
             BeantworteDialoge();
             // only the BLS food chosen: the program's message; both chosen: the BLS food is named and left out, the own one is written
             fenster.zeigeSeite(fenster.LMSuche);
-            foreach (string suche in new[] { "I35 Hirse B", "I35 Hirse" })
+            foreach (string suche in new[] { "Rezeptnummer Hirse B", "Rezeptnummer Hirse" })
             {
                 fenster.LMSuche.ZeigeSuche(suche);
                 foreach (DataGridViewRow zeile in ((DataGridView)feld(feld(fenster.LMSuche, "gridAnsicht"), "dgvErgebnis")).Rows)
                     zeile.Selected = true;
-                if (suche == "I35 Hirse B")
+                if (suche == "Rezeptnummer Hirse B")
                     Menue("Datei", "Export", "Lebensmittel der Suche");
             }
             Assert.Contains(geschlosseneDialoge, d => d.Contains("Export abgebrochen da BLS Lebensmittel nicht exportiert werden."));
-            antworten["I35 Hirse B"] = f => Klicke(f, "Yes");
+            antworten["Rezeptnummer Hirse B"] = f => Klicke(f, "Yes");
             antworten["|DialogForm|"] = f => WaehleDatei(f, lebensmittel);
             Menue("Datei", "Export", "Lebensmittel der Suche");
             antworten["|DialogForm|"] = f => WaehleDatei(f, sicherung);
             Menue("Datei", "Export", "Sicherung");
             try
             {
-                Assert.Equal(new[] { "I35 Hirse L" }, ((ObjectToSerialize)new Serializer().DeSerializeObject(lebensmittel, (prozent, mitteilung) => { })).Lebensmittel.Select(l => l.LM_Name));
+                Assert.Equal(new[] { "Rezeptnummer Hirse L" }, ((ObjectToSerialize)new Serializer().DeSerializeObject(lebensmittel, (prozent, mitteilung) => { })).Lebensmittel.Select(l => l.LM_Name));
                 // every plan of every own collection
                 Assert.Equal(plaene, ((ObjectToSerialize)new Serializer().DeSerializeObject(sicherung, (prozent, mitteilung) => { })).Speisenplan.Count);
             }
@@ -902,7 +902,7 @@ namespace TELROBEX.ALLEVIO.Tests
         [Fact]
         public void Speisenplan_aus_dem_Verzehrprotokoll_zeigt_im_Editor_seine_Zeilen_unter_der_Gesamtsumme()
         {
-            AnlegenSammlungen("I26 Protokoll");
+            AnlegenSammlungen("Ausfuhr Protokoll");
             int klientId = AnlegenKlient("Planprotokoll");
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
@@ -921,11 +921,11 @@ namespace TELROBEX.ALLEVIO.Tests
             fenster.zeigeSeite(fenster.Verzehrsprotokoll);
             BeantworteDialoge();
             Form zeitraum = null;
-            antworten["|Verzehrprotokoll_Zu_SpeisenplanZeitraum|"] = f => { zeitraum = f; ((TextBox)feld(f, "txt_Eingabe")).Text = "I26 Protokollplan"; Klicke(f, "Übernehmen"); };
+            antworten["|Verzehrprotokoll_Zu_SpeisenplanZeitraum|"] = f => { zeitraum = f; ((TextBox)feld(f, "txt_Eingabe")).Text = "Ausfuhr Protokollplan"; Klicke(f, "Übernehmen"); };
             Klicke("Speisenplan aus Verzehrprotokol");
             Assert.True(zeitraum.IsDisposed); // the period dialog holds a date picker: released after it closed
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
-                fenster.SpeisenplanSuche.SpeisenplanSucheFunctionPointer.DynamicInvoke(ctx.Speisenplan.Single(p => p.Name == "I26 Protokollplan").SP_ID);
+                fenster.SpeisenplanSuche.SpeisenplanSucheFunctionPointer.DynamicInvoke(ctx.Speisenplan.Single(p => p.Name == "Ausfuhr Protokollplan").SP_ID);
             ActiveGrid grid = (ActiveGrid)fenster.Speisenplanverwaltung.Controls.Find("gv_Speisenplan", true).Single();
             // each row with its parent row; the total is its own sum and holds the soup's 240 kcal
             Assert.Equal(new[] { "Referenzwerte -", "Gesamtsumme -", "Mittagessen 1", "Linsensuppe 1" },
@@ -1192,15 +1192,15 @@ namespace TELROBEX.ALLEVIO.Tests
         [Fact]
         public void Lebensmittelaktionen_verteilen_ausgleichen_kopieren_aendern_und_variieren()
         {
-            int untergruppe = AnlegenSammlungen("I19 Obst")[0];
+            int untergruppe = AnlegenSammlungen("Sichtung Obst")[0];
             NeuesHauptfenster();
             BeantworteDialoge();
             antworten["|LM_Override_Eingabe|"] = f => { ((TextBox)feld(f, "txt_Name")).Text = "Schälchen"; ((TextBox)feld(f, "txt_Portion")).Text = "125"; Klicke(f, "OK"); };
             Menue("Datei", "Neues Lebensmittel");
             UC_Lebensmittelverwaltung lm = fenster.Lebensmittelverwaltung;
-            ((TextBox)feld(lm, "txt_name")).Text = "I19 Apfelmus";
-            ((ComboBox)feld(lm, "cb_sammlg")).SelectedIndex = ((ComboBox)feld(lm, "cb_sammlg")).FindStringExact("I19 Obst L");
-            ((ComboBox)feld(lm, "cb_Hauptgruppe")).SelectedIndex = ((ComboBox)feld(lm, "cb_Hauptgruppe")).FindStringExact("I19 Obst");
+            ((TextBox)feld(lm, "txt_name")).Text = "Sichtung Apfelmus";
+            ((ComboBox)feld(lm, "cb_sammlg")).SelectedIndex = ((ComboBox)feld(lm, "cb_sammlg")).FindStringExact("Sichtung Obst L");
+            ((ComboBox)feld(lm, "cb_Hauptgruppe")).SelectedIndex = ((ComboBox)feld(lm, "cb_Hauptgruppe")).FindStringExact("Sichtung Obst");
             ((ComboBox)feld(lm, "cb_Untergruppe")).SelectedValue = untergruppe;
             ((TextBox)feld(lm, "txt_menge")).Text = "100";
             ((ComboBox)feld(lm, "cb_Porteinheit")).SelectedIndex = 0;
@@ -1223,20 +1223,20 @@ namespace TELROBEX.ALLEVIO.Tests
 
             // a copy of it as the template of a second food, in the same group
             Klicke("Kopie als Vorlage");
-            ((TextBox)feld(lm, "txt_name")).Text = "I19 Birnenmus";
+            ((TextBox)feld(lm, "txt_name")).Text = "Sichtung Birnenmus";
             fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
             // the copy, saved read-only, is changed
             Klicke("Lebensmittel ändern");
-            ((TextBox)feld(lm, "txt_name")).Text = "I19 Birnenmus fein";
+            ((TextBox)feld(lm, "txt_name")).Text = "Sichtung Birnenmus fein";
             fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
             Register(lm, "tabPageZusatzstoffe");
             Klicke("Neue Variation");
 
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
-                var apfel = ctx.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>().Single(l => l.LM_Name == "I19 Apfelmus");
+                var apfel = ctx.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>().Single(l => l.LM_Name == "Sichtung Apfelmus");
                 Assert.Equal(new[] { 30.0, 70.0 }, new[] { apfel.ZK, apfel.ZW });
-                var birne = ctx.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>().Single(l => l.LM_Name == "I19 Birnenmus fein");
+                var birne = ctx.BLS_LebensmittelMenge.OfType<BLS_LM_Inhaltstoffe>().Single(l => l.LM_Name == "Sichtung Birnenmus fein");
                 Assert.Equal(new[] { 30.0, untergruppe }, new[] { birne.ZK, birne.LM_Ugruppe_ID });
                 Assert.Equal(125, ctx.BLS_LebensmittelOverride.Single(o => o.LM_ID == birne.LM_ID && o.LM_Name == "Schälchen").GP);
             }
@@ -1272,7 +1272,7 @@ namespace TELROBEX.ALLEVIO.Tests
         [Fact]
         public void Rezeptaktionen_rechnen_um_benennen_um_kopieren_exportieren_und_loeschen()
         {
-            string ordner = Path.Combine(Path.GetTempPath(), "I19Rezept");
+            string ordner = Path.Combine(Path.GetTempPath(), "SichtungRezept");
             Directory.CreateDirectory(ordner);
             string excel = Path.Combine(ordner, "Obstsalat.xlsx"), vorlage = Path.Combine(ordner, "Vorlage.xlsx");
             // a recipe Excel template ("Rezept Excel Export") naming the title cells
@@ -1286,11 +1286,11 @@ namespace TELROBEX.ALLEVIO.Tests
             }
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
-                ctx.VorlagenMenge.AddObject(new VorlagenMenge { Dateiname = "I19Rezept.xlsx", Inhalt = File.ReadAllBytes(vorlage), Kategorie = "C", ZeitStempel = DateTime.Now, Besitzer_ID = 1, Oeffentlich = true });
+                ctx.VorlagenMenge.AddObject(new VorlagenMenge { Dateiname = "SichtungRezept.xlsx", Inhalt = File.ReadAllBytes(vorlage), Kategorie = "C", ZeitStempel = DateTime.Now, Besitzer_ID = 1, Oeffentlich = true });
                 ctx.SaveChanges();
             }
             NeuesHauptfenster();
-            UC_Rezeptverwaltung rezept = OeffneRezept("I19 Obstsalat");
+            UC_Rezeptverwaltung rezept = OeffneRezept("Sichtung Obstsalat");
             int rezept_ID = (int)feld(rezept, "rezept_id");
             BeantworteDialoge();
             Assert.True(DateiMenueFrei("Rezept"));
@@ -1305,13 +1305,13 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.Equal(400, gespeichert.Gesamtgewicht);
             }
 
-            antworten["|Form_Umbenennen|"] = f => { ((TextBox)feld(f, "txt_Eingabe")).Text = "I19 Obstsalat bunt"; Klicke(f, "Speichern"); };
+            antworten["|Form_Umbenennen|"] = f => { ((TextBox)feld(f, "txt_Eingabe")).Text = "Sichtung Obstsalat bunt"; Klicke(f, "Speichern"); };
             Menue("Datei", "Rezept", "Umbenennen");
             antworten["|Form_Speichern_Unter|"] = f =>
             {
-                ((TextBox)feld(f, "txt_Eingabe")).Text = "I19 Obstsalat Kopie";
+                ((TextBox)feld(f, "txt_Eingabe")).Text = "Sichtung Obstsalat Kopie";
                 foreach (ComboBox liste in new[] { (ComboBox)feld(f, "cb_Sammlung"), (ComboBox)feld(f, "cb_Untergruppe") })
-                    liste.SelectedIndex = liste.FindStringExact("I19 Obstsalat R");
+                    liste.SelectedIndex = liste.FindStringExact("Sichtung Obstsalat R");
                 Klicke(f, "Speichern");
             };
             Menue("Datei", "Rezept", "Speichern unter");
@@ -1321,17 +1321,17 @@ namespace TELROBEX.ALLEVIO.Tests
             Menue("Datei", "Rezept", "Nach Excel");
             Form auswahl = Application.OpenForms.OfType<Vorlagen_Auswahl_RezeptExcel>().Single();
             ListBox vorlagen = (ListBox)feld(auswahl, "lb_Vorlagen");
-            vorlagen.SelectedIndex = vorlagen.FindStringExact("I19Rezept.xlsx");
+            vorlagen.SelectedIndex = vorlagen.FindStringExact("SichtungRezept.xlsx");
             Klicke(auswahl, "Erstellen");
             auswahl.Close();
             using (var zip = new System.IO.Compression.ZipArchive(File.OpenRead(excel)))
             using (var blatt = new StreamReader(zip.GetEntry("xl/worksheets/sheet1.xml").Open()))
-                Assert.Contains("I19 Obstsalat Kopie", blatt.ReadToEnd());
+                Assert.Contains("Sichtung Obstsalat Kopie", blatt.ReadToEnd());
 
             antworten["wirklich löschen"] = f => Klicke(f, "Yes");
             Menue("Datei", "Rezept", "Löschen");
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
-                Assert.Equal(new[] { "I19 Obstsalat bunt" }, ctx.BLS_LebensmittelMenge.Where(l => l.IstRezept && l.LM_Name.StartsWith("I19 Obstsalat")).Select(l => l.LM_Name).ToArray());
+                Assert.Equal(new[] { "Sichtung Obstsalat bunt" }, ctx.BLS_LebensmittelMenge.Where(l => l.IstRezept && l.LM_Name.StartsWith("Sichtung Obstsalat")).Select(l => l.LM_Name).ToArray());
             Assert.Same(fenster.LMSuche, feld(fenster, "aktiveSeite"));
             Assert.False(DateiMenueFrei("Rezept"));
             Directory.Delete(ordner, true);
@@ -1340,9 +1340,9 @@ namespace TELROBEX.ALLEVIO.Tests
         [Fact]
         public void Rezeptdokument_schreibt_das_geoeffnete_Rezept_nach_der_unter_Rezeptvorlagen_importierten_Vorlage()
         {
-            string ordner = Path.Combine(Path.GetTempPath(), "I26Rezept");
+            string ordner = Path.Combine(Path.GetTempPath(), "AusfuhrRezept");
             Directory.CreateDirectory(ordner);
-            string vorlage = Path.Combine(ordner, "I26Rezeptblatt.odt"), dokument = Path.Combine(ordner, "Dokument.odt");
+            string vorlage = Path.Combine(ordner, "AusfuhrRezeptblatt.odt"), dokument = Path.Combine(ordner, "Dokument.odt");
             // an ODT template with the recipe's name and the two tables the export fills
             Func<string, string> tabelle = name => "<table:table table:name=\"" + name + "\"><table:table-column table:number-columns-repeated=\"4\"/>"
                 + string.Concat(Enumerable.Repeat("<table:table-row>" + string.Concat(Enumerable.Repeat("<table:table-cell><text:p/></table:table-cell>", 4)) + "</table:table-row>", 2)) + "</table:table>";
@@ -1358,7 +1358,7 @@ namespace TELROBEX.ALLEVIO.Tests
                 ctx.SaveChanges();
             }
             NeuesHauptfenster();
-            OeffneRezept("I26 Obstsalat");
+            OeffneRezept("Ausfuhr Obstsalat");
             BeantworteDialoge();
             antworten["|Rezeptvorlagen_Verwaltung|"] = f => { Klicke(f, "Vorlage importieren"); f.Close(); };
             antworten["|DialogForm|"] = f => WaehleDatei(f, vorlage);
@@ -1369,21 +1369,21 @@ namespace TELROBEX.ALLEVIO.Tests
             Assert.Equal("Rezept.odt", vorgeschlagen);
             using (var zip = System.IO.Compression.ZipFile.OpenRead(dokument))
             using (var inhalt = new StreamReader(zip.GetEntry("content.xml").Open()))
-                Assert.Contains("I26 Obstsalat", inhalt.ReadToEnd());
+                Assert.Contains("Ausfuhr Obstsalat", inhalt.ReadToEnd());
             Directory.Delete(ordner, true);
         }
 
         [Fact]
         public void Speisenplanaktionen_benennen_um_kopieren_weisen_zu_exportieren_und_schliessen()
         {
-            int[] gruppen = AnlegenSammlungen("I19 Plan");
+            int[] gruppen = AnlegenSammlungen("Sichtung Plan");
             int klient_ID = AnlegenKlient("Planerin"), sp_ID;
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
                 var untergruppen = ctx.BLS_UntergruppeMenge.Where(u => gruppen.Contains(u.LM_Ugruppe_ID)).OrderBy(u => u.LM_Ugruppe_ID).ToList();
-                var quark = new BLS_LM_Inhaltstoffe { LM_Schluessel = "P19", LM_Name = "I19 Quark", LM_Sammlung = untergruppen[0].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[0], GP = 100, GP_Einheit = ctx.GP_Einheit.First(), GCAL = 70 };
+                var quark = new BLS_LM_Inhaltstoffe { LM_Schluessel = "P19", LM_Name = "Sichtung Quark", LM_Sammlung = untergruppen[0].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[0], GP = 100, GP_Einheit = ctx.GP_Einheit.First(), GCAL = 70 };
                 // as UC_Speisenplanverwaltung.neuer_Speisenplan lays out a plan: the total, then its rows
-                var plan = new Speisenplan { Name = "I19 Plan", LM_Sammlung = untergruppen[2].LM_Sammlung, Zeitstempel = DateTime.Now, PersonenAnzahl = 1, Dauer_Tage = 1, Verpflegung_ID = 1, DACH_Gruppe_ID = 1 };
+                var plan = new Speisenplan { Name = "Sichtung Plan", LM_Sammlung = untergruppen[2].LM_Sammlung, Zeitstempel = DateTime.Now, PersonenAnzahl = 1, Dauer_Tage = 1, Verpflegung_ID = 1, DACH_Gruppe_ID = 1 };
                 plan.SP_Aufbau.Add(new SP_Aufbau_Kommentar { Text = "Gesamtsumme", istUeberschrift = true, istFettSchrift = true, Position = 1, SP_Aufbau_Parent_ID = 0 });
                 plan.SP_Aufbau.Add(new SP_Aufbau_Lebensmittel { BLS_LebensmittelMenge = quark, Menge = 150, Position = 2, SP_Aufbau_Parent_ID = 1 });
                 ctx.Speisenplan.AddObject(plan);
@@ -1395,9 +1395,9 @@ namespace TELROBEX.ALLEVIO.Tests
             BeantworteDialoge();
             Assert.True(DateiMenueFrei("Speisenplan"));
             Func<string, Action<Form>> name = text => f => { ((TextBox)feld(f, "txt_Eingabe")).Text = text; Klicke(f, "Speichern"); };
-            antworten["|Form_Texteingabe|"] = name("I19 Woche");
+            antworten["|Form_Texteingabe|"] = name("Sichtung Woche");
             Menue("Datei", "Speisenplan", "Umbenennen");
-            antworten["|Form_Texteingabe|"] = name("I19 Woche 2");
+            antworten["|Form_Texteingabe|"] = name("Sichtung Woche 2");
             Menue("Datei", "Speisenplan", "Speichern unter");
             // assigned to the client opened in the search, as a copy named after her
             OeffneKlientUeberSuche("Planerin");
@@ -1406,20 +1406,20 @@ namespace TELROBEX.ALLEVIO.Tests
             int zugewiesen = fenster.Speisenplanverwaltung.Sp_id;
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
-                Assert.Equal(new[] { "I19 Woche", "I19 Woche 2" }, ctx.Speisenplan.Where(p => p.Name.StartsWith("I19")).OrderBy(p => p.SP_ID).Select(p => p.Name).ToArray());
+                Assert.Equal(new[] { "Sichtung Woche", "Sichtung Woche 2" }, ctx.Speisenplan.Where(p => p.Name.StartsWith("Sichtung")).OrderBy(p => p.SP_ID).Select(p => p.Name).ToArray());
                 Assert.Equal(zugewiesen, ctx.KontaktMenge.OfType<Klient>().Single(k => k.Kontakt_ID == klient_ID).SP_ID);
                 Assert.StartsWith("Greta Planerin", ctx.Speisenplan.Single(p => p.SP_ID == zugewiesen).Name);
             }
 
             foreach (string export in new[] { "Nach Excel", "Nach Excel mit Zutaten der Rezepte" })
             {
-                string excel = Path.Combine(Path.GetTempPath(), "I19 " + export + ".xlsx");
+                string excel = Path.Combine(Path.GetTempPath(), "Sichtung " + export + ".xlsx");
                 File.Delete(excel);
                 antworten["|DialogForm|"] = f => WaehleDatei(f, excel);
                 Menue("Datei", "Speisenplan", export);
                 using (var zip = new System.IO.Compression.ZipArchive(File.OpenRead(excel)))
                 using (var blatt = new StreamReader(zip.GetEntry("xl/worksheets/sheet1.xml").Open()))
-                    Assert.Contains("I19 Quark", blatt.ReadToEnd());
+                    Assert.Contains("Sichtung Quark", blatt.ReadToEnd());
                 File.Delete(excel);
             }
 
@@ -1445,12 +1445,12 @@ namespace TELROBEX.ALLEVIO.Tests
             TextBox nachname = (TextBox)feld(suche, "txtNachname");
             nachname.Text = "Maskenfrau";
             // only a name: the dialogs open in the favourites folder the screen names
-            antworten["|DialogForm|"] = f => WaehleDatei(f, "I19 Maske.xml");
+            antworten["|DialogForm|"] = f => WaehleDatei(f, "Sichtung Maske.xml");
             Menue("Datei", "Suchmaske der Klientensuche", "Speichern");
-            string datei = Path.Combine(suche.klientSuchFavoritenPfad, "I19 Maske.xml");
+            string datei = Path.Combine(suche.klientSuchFavoritenPfad, "Sichtung Maske.xml");
             Assert.True(File.Exists(datei));
             nachname.Text = string.Empty;
-            antworten["|DialogForm|"] = f => WaehleDatei(f, "I19 Maske.xml");
+            antworten["|DialogForm|"] = f => WaehleDatei(f, "Sichtung Maske.xml");
             Menue("Datei", "Suchmaske der Klientensuche", "Laden");
             File.Delete(datei);
             Assert.Equal("Maskenfrau", nachname.Text);
@@ -1465,7 +1465,7 @@ namespace TELROBEX.ALLEVIO.Tests
             NeuesHauptfenster();
             OeffneKlientUeberSuche("Schemafrau");
             BeantworteDialoge();
-            Action<Form> speichern = f => { ((TextBox)feld(f, "txt_Name")).Text = "I19 Schema"; Klicke(f, "Speichern"); };
+            Action<Form> speichern = f => { ((TextBox)feld(f, "txt_Name")).Text = "Sichtung Schema"; Klicke(f, "Speichern"); };
             antworten["|EnergieSchemaSpeichernForm|"] = speichern;
             Menue("Datei", "Energieschema", "Speichern");
             UC_KlientVorgaben vorgaben = fenster.KlientVorgaben;
@@ -1479,7 +1479,7 @@ namespace TELROBEX.ALLEVIO.Tests
             Menue("Datei", "Energieschema", "Speichern");
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
-                Energieschema schema = ctx.Energieschema.Single(e => e.Schema_Name == "I19 Schema");
+                Energieschema schema = ctx.Energieschema.Single(e => e.Schema_Name == "Sichtung Schema");
                 Assert.Equal(new[] { 35, Convert.ToDouble(fett.Cells[gramm].Value) }, new[] { schema.Fett_Prozent, schema.Fett_Gramm });
             }
             // changed again, the stored schema is applied from the schema management
@@ -1487,7 +1487,7 @@ namespace TELROBEX.ALLEVIO.Tests
             antworten["|Energieschema_Verwaltung|"] = f =>
             {
                 DataGridView schemata = (DataGridView)feld(f, "gv_Schema");
-                schemata.CurrentCell = schemata.Rows.Cast<DataGridViewRow>().Single(r => "I19 Schema".Equals(r.Cells[0].Value)).Cells[0];
+                schemata.CurrentCell = schemata.Rows.Cast<DataGridViewRow>().Single(r => "Sichtung Schema".Equals(r.Cells[0].Value)).Cells[0];
                 Klicke(f, "OK");
             };
             Menue("Datei", "Energieschema", "Verwalten");
