@@ -109,9 +109,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         /// <returns>Prüfstring</returns>
         private string pruefeDokument(string pfad)
         {
-            string msg = string.Empty;
-
-            return msg;
+            return string.Empty;
         }
 
         private void btn_Vorlage_Export_Click(object sender, EventArgs e)

@@ -417,8 +417,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         /// </summary>
         private double gibEnergie_in_Prozent(double energieanteil_Kcal, double zielenergierichtwert)
         {
-            double ret = energieanteil_Kcal / zielenergierichtwert * 100;
-            return ret;
+            return energieanteil_Kcal / zielenergierichtwert * 100;
         }
         /// <summary>
         /// Errechnung der max. Prozentpunkte allgemein

@@ -747,8 +747,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         public int gibVergleichsID()
         {
             // Requires a food that was loaded or created before. Otherwise lebensmittel is null.
-            int gibID = lebensmittel.LM_ID;
-            return gibID;
+            return lebensmittel.LM_ID;
         }
 
         /// <summary>

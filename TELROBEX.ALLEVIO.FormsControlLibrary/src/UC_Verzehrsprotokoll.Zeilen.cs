@@ -172,12 +172,10 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             // query for existing entries must use the same distinction.
             if (lmoId != null)
             {
-                VP_AufbauOverride neuerAufbau = new VP_AufbauOverride { Klient_ID = klientContext.Kontakt_ID, LM_ID = lmId, LMO_ID = lmoId.Value, Menge = menge, Datum = tag };
-                return neuerAufbau;
+                return new VP_AufbauOverride { Klient_ID = klientContext.Kontakt_ID, LM_ID = lmId, LMO_ID = lmoId.Value, Menge = menge, Datum = tag };
             }
 
-            VP_Aufbau aufbau = new VP_Aufbau { Klient_ID = klientContext.Kontakt_ID, LM_ID = lmId, Menge = menge, Datum = tag };
-            return aufbau;
+            return new VP_Aufbau { Klient_ID = klientContext.Kontakt_ID, LM_ID = lmId, Menge = menge, Datum = tag };
         }
 
         void gv_Verzehrprotokoll_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -258,8 +256,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             }
 
             int newRowIndex = gv_Verzehrprotokoll.Rows.IndexOf(row);
-            DataGridViewRow returnRow = gv_Verzehrprotokoll.Rows[newRowIndex];
-            return returnRow;
+            return gv_Verzehrprotokoll.Rows[newRowIndex];
         }
 
         private void removeRowAtIndex(int index)

@@ -233,8 +233,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
         /// <returns></returns>
         private string pruefeDokument(string pfad)
         {
-            string result = string.Empty;
-            return result;
+            return string.Empty;
         }
 
         /// <summary>

@@ -35,14 +35,12 @@ namespace TELROBEX.ALLEVIO.Lib
         {
             // 4.184 kJ per kcal; the reverse below uses the rounded 0.239, so converting there and
             // back does not return exactly the start value.
-            double kj = 4.184 * kcal;
-            return kj;
+            return 4.184 * kcal;
         }
 
         public static double berech_Kj_zuKcal(double kj)
         {
-            double kcal = 0.239 * kj;
-            return kcal;
+            return 0.239 * kj;
         }
 
         public enum Aktivität 

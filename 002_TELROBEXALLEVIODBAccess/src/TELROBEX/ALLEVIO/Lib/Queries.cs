@@ -51,9 +51,7 @@ namespace TELROBEX.ALLEVIO.Lib
             MethodCallExpression mce = Expression.Call(typeof(Queryable), "Select",
                                                         types, qry.Expression, le);
 
-            IQueryable<object> result = qry.Provider.CreateQuery<object>(mce);
-            
-            return result;
+            return qry.Provider.CreateQuery<object>(mce);
         }
 
         /// <summary>
