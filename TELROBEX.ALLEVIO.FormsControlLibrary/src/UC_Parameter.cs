@@ -524,6 +524,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                                 };
                                 contextParameter.Klient_TerminMenge.AddObject(parameter_new_param);
                             }
+                            contextParameter.SaveChanges();
                         }
                     }
 
@@ -752,7 +753,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             {
                 // An empty value is allowed only for key 101007 when the client is a child,
                 // because the activity choice then replaces the text field.
-                if (parameter_schluessel != 101007 && istKind == false)
+                if (parameter_schluessel != 101007 || istKind == false)
                 {
                     errProvider_Parameter.SetError(this.splitContainer2, "Ein Parameter ohne Wert kann nicht eingetragen werden.");
                     e.Cancel = true;
