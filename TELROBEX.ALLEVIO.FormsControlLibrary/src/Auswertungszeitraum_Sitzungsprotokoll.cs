@@ -126,12 +126,13 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
         private void btnUebernehmen_Click(object sender, EventArgs e)
         {
-            // .Date drops the time of day, so the comparison starts at midnight of the Von day.
+            // .Date drops the time of day, so the comparison starts at midnight of the Von day and
+            // ends before midnight after the Bis day.
             var vonZeit = dpVon.Value.Date;
-            var bisZeit = dpBis.Value.Date;
+            var bisZeit = dpBis.Value.Date.AddDays(1);
             // This query is deferred and runs in the database at Count() below.
             var SitzungsprotokolleInZeitraum = from t in this.contextAuswertungszeitraum.Klient_TerminMenge.OfType<Klient_Sitzungsprotokoll>()
-                                               where t.Kontakt_ID == this.klient.Kontakt_ID && t.Termin >= vonZeit && t.Termin <= bisZeit
+                                               where t.Kontakt_ID == this.klient.Kontakt_ID && t.Termin >= vonZeit && t.Termin < bisZeit
                                                select t;
             if (cbx_Kontakte.Text == string.Empty || cbx_Kontakte.Text == "")
             {

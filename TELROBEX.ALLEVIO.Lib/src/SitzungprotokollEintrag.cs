@@ -35,10 +35,11 @@ namespace TELROBEX.ALLEVIO.Lib
 
             TELROBEX.ALLEVIO.DB_Access.ALLEVIO_SQL_DatabaseEntities context_Klient = TELROBEX.ALLEVIO.DB_Access.ALLEVIO_SQL_DatabaseEntities.New();
 
-            // Only the date parts of the bounds are used, so an appointment stored with a time
-            // after midnight on the last day falls outside; no result gives an empty list.
+            // Only the date parts of the bounds are used, so every appointment of the last day
+            // falls inside, whatever its time; no result gives an empty list.
+            DateTime bisZeit = zeitraum_Bis.Date.AddDays(1);
             var sitzung_query = from t in context_Klient.Klient_TerminMenge.OfType<TELROBEX.ALLEVIO.DB_Access.Klient_Sitzungsprotokoll>()
-                                where (t.Kontakt_ID == kontakt_ID && t.Termin >= zeitraum_Von.Date && t.Termin <= zeitraum_Bis.Date)
+                                where (t.Kontakt_ID == kontakt_ID && t.Termin >= zeitraum_Von.Date && t.Termin < bisZeit)
                                 select t;
 
             var sitzung_query2 = from k in sitzung_query
