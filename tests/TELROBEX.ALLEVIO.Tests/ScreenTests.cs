@@ -517,6 +517,89 @@ namespace TELROBEX.ALLEVIO.Tests
             }
         }
 
+        /// <summary>Führt aktion aus; die Dialoge, die sie zeigt, werden geschlossen und ihre Texte gesammelt.</summary>
+        private static List<string> MitGeschlossenenDialogen(Action aktion)
+        {
+            var meldungen = new List<string>();
+            using (var schliesser = new Timer { Interval = 100 })
+            {
+                schliesser.Tick += (s, e) =>
+                {
+                    foreach (Form meldung in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.IsDisposed).ToList())
+                    {
+                        meldungen.Add(meldung.Text + "|" + string.Join("/", meldung.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(meldung))));
+                        meldung.Close();
+                    }
+                };
+                schliesser.Start();
+                aktion();
+            }
+            return meldungen;
+        }
+
+        [Fact]
+        public void ParameterBildschirmSpeichertDenTagesenergieumsatzUndNimmtKeinenLeerenPal()
+        {
+            var ctx = ALLEVIO_SQL_DatabaseEntities.New();
+            KlientContext klient = Klient();
+            klient.Kontakt_ID = NeueKlientin("Tagesenergie");
+            Klientenparameter.fuelleParameterTabelle(ctx, klient);
+            using (var parameter = new UC_Parameter(ctx, klient) { aktualisiereSeiteFunctionPointer = new Action<Control, List<Aktualisieren>>((s, f) => { }) })
+            using (Form form = Zeigen(parameter))
+            {
+                parameter.zeige_Parametereingabe();
+                var auswahl = Steuerelement<ComboBox>(parameter, "cb_Parameter");
+                auswahl.SelectedItem = auswahl.Items.Cast<Parameter>().Single(p => p.Name == "Allg Körpergewicht kg");
+                Steuerelement<TextBox>(parameter, "txt_Wert").Text = "72";
+                Steuerelement<Button>(parameter, "btn_Einfuegen").PerformClick();
+                // der neu berechnete Tagesenergieumsatz (Parameter 19) ist gespeichert
+                using (var neu = ALLEVIO_SQL_DatabaseEntities.New())
+                    Assert.Equal(klient.ParaTab[ParEnum.P_Allg_Energierichtwert_kcal], neu.Klient_TerminMenge.OfType<Klient_Parameter>().Single(p => p.Kontakt_ID == klient.Kontakt_ID && p.Parameter_ID == 19).Parameter_Wert);
+                // ein Erwachsener ohne PAL-Wert: die Eingabe wird abgelehnt
+                auswahl.SelectedItem = auswahl.Items.Cast<Parameter>().Single(p => p.Name == "Allg PAL");
+                Steuerelement<TextBox>(parameter, "txt_Wert").Text = "";
+                List<string> meldungen = MitGeschlossenenDialogen(() => Steuerelement<Button>(parameter, "btn_Einfuegen").PerformClick());
+                Assert.Contains(meldungen, m => m.Contains("unvollständig oder fehlerhaft"));
+            }
+        }
+
+        [Fact]
+        public void SitzungsprotokollAmLetztenTagMitUhrzeitLiegtImZeitraum()
+        {
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                ctx.KontaktMenge.AddObject(new Externe_Kontakte { Anrede = "Frau", Nachname = "Hausärztin", Firma = "Praxis", Zeitstempel = DateTime.Now });
+                ctx.VorlagenMenge.AddObject(new VorlagenMenge { Dateiname = "Sitzung.odt", Inhalt = new byte[1], Kategorie = "Z", ZeitStempel = DateTime.Now, Besitzer_ID = 1, Oeffentlich = true });
+                DateTime zehnUhr = DateTime.Today.AddHours(10);
+                ctx.Klient_TerminMenge.AddObject(new Klient_Sitzungsprotokoll { Kontakt_ID = klientID, Termin = zehnUhr, Zeit_Von = zehnUhr, Zeit_Bis = zehnUhr.AddHours(1), Freitext = "Beratung", Protokolltext = "Ziele" });
+                ctx.SaveChanges();
+            }
+            // die Einträge, die der Bericht für heute liest
+            var argumente = new object[] { klientID, DateTime.Today, DateTime.Today, null };
+            typeof(AusleitungSitzungprotokoll).Assembly.GetType("TELROBEX.ALLEVIO.Lib.SitzungprotokollEintrag").GetMethod("Sitzungprotokoll").Invoke(null, argumente);
+            Assert.Single((System.Collections.IList)argumente[3]);
+            // Auswertung > Sitzungsprotokoll für heute: Übernehmen kommt bis zur Wahl der Ausgabedatei
+            string temp = Environment.GetEnvironmentVariable("Temp");
+            Environment.SetEnvironmentVariable("Temp", System.IO.Path.GetTempPath()); // wie der Start ihn setzt
+            try
+            {
+                var ctx = ALLEVIO_SQL_DatabaseEntities.New();
+                using (var dialog = new Auswertungszeitraum_Sitzungsprotokoll(ctx, Klient(), ctx.KontaktMenge.OfType<Benutzer>().First(b => b.Kontakt_ID == 1), ctx.KontaktMenge.OfType<Klient>().First(k => k.Kontakt_ID == klientID)))
+                {
+                    dialog.Show();
+                    Steuerelement<DateTimePicker>(dialog, "dpVon").Value = DateTime.Today;
+                    Steuerelement<DateTimePicker>(dialog, "dpBis").Value = DateTime.Today;
+                    List<string> meldungen = MitGeschlossenenDialogen(() => dialog.GetType().GetMethod("btnUebernehmen_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty }));
+                    Assert.DoesNotContain(meldungen, m => m.Contains("keine Protokolle"));
+                    Assert.NotEqual(string.Empty, dialog.vorlagePfad);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("Temp", temp);
+            }
+        }
+
         private static List<ActiveGrid.ActiveGridRow> Zeilen(ActiveGrid grid)
         {
             return grid.Rows.Cast<DataGridViewRow>().Select(r => (ActiveGrid.ActiveGridRow)r.DataBoundItem).ToList();
