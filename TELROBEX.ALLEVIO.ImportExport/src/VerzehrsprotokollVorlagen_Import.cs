@@ -103,7 +103,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
                     // Rows without exactly four columns or without a name are ignored.
                     if (lines[i] != null && lines[i].Length == CsvColumnCount && !string.IsNullOrWhiteSpace(lines[i][NameCsvIndex]))
                     {
-                        // A named row with an empty serving size starts a section. Its row index
+                        // A named row with an empty serving size starts a section. Its position
                         // becomes the parent ID of the food rows that follow, until the next
                         // section.
                         if (!string.IsNullOrWhiteSpace(lines[i][NameCsvIndex]) && string.IsNullOrWhiteSpace(lines[i][ServingSizeCsvIndex]))
@@ -127,7 +127,7 @@ namespace TELROBEX.ALLEVIO.ImportExport
                                 Speisenplan = shoppingList
                             };
                             db.SP_AufbauMenge.AddObject(mealSumBack);
-                            servingContainerId = i;
+                            servingContainerId = i + 1;
                         }
                         else if (double.TryParse(lines[i][ServingSizeCsvIndex], out servingSize))
                         {

@@ -174,7 +174,8 @@ namespace TELROBEX.ALLEVIO.Tests
                 var zeilen = ctx.SP_AufbauMenge.Where(a => a.Speisenplan.Name == "Obsttag").OrderBy(a => a.Position).ToList();
                 Assert.Equal(new[] { "Gesamtsumme", "Obst" }, zeilen.OfType<SP_Aufbau_Kommentar>().Select(k => k.Text));
                 var apfel = Assert.Single(zeilen.OfType<SP_Aufbau_LebensmittelOverride>());
-                Assert.Equal(new object[] { 3, 1, 2.0, "Apfel klein", "F950000", "Stück" }, new object[] { apfel.Position, apfel.SP_Aufbau_Parent_ID, apfel.Menge,
+                // under the section Obst, which stands at position 2
+                Assert.Equal(new object[] { 3, 2, 2.0, "Apfel klein", "F950000", "Stück" }, new object[] { apfel.Position, apfel.SP_Aufbau_Parent_ID, apfel.Menge,
                     apfel.BLS_LebensmittelOverride.LM_Name, apfel.BLS_LebensmittelMenge.LM_Schluessel, apfel.BLS_LebensmittelOverride.GP_Einheit.EinheitEZ });
             }
         }
