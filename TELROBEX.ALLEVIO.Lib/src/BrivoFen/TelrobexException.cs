@@ -5,8 +5,8 @@ namespace BrivoFen
 {
     /// <summary>
     /// Each constructor logs and may show a message box while the exception object is being
-    /// created, before it is thrown. Every overload but the one that takes only a message calls the
-    /// parameterless base constructor, so Message and InnerException never hold the passed values.
+    /// created, before it is thrown. Message and InnerException hold the passed message and
+    /// exception.
     /// </summary>
     public class TelrobexException : Exception
     {
@@ -22,7 +22,7 @@ namespace BrivoFen
         {
         }
 
-        public TelrobexException(Exception ex, ERRORCODES error) : base()
+        public TelrobexException(Exception ex, ERRORCODES error) : base(null, ex)
         {
             // FATAL goes to the fatal log level, every other code to the error level.
             if (error.Equals(ERRORCODES.FATAL))
@@ -41,7 +41,7 @@ namespace BrivoFen
             }
         }
 
-        public TelrobexException(Exception ex, bool messagebox, ERRORCODES error) : base()
+        public TelrobexException(Exception ex, bool messagebox, ERRORCODES error) : base(null, ex)
         {
             if (error.Equals(ERRORCODES.FATAL))
             {
@@ -61,7 +61,7 @@ namespace BrivoFen
             }
         }
 
-        public TelrobexException(string message, bool messagebox, ERRORCODES error) : base()
+        public TelrobexException(string message, bool messagebox, ERRORCODES error) : base(message)
         {
             if (error.Equals(ERRORCODES.FATAL))
             {
@@ -78,7 +78,7 @@ namespace BrivoFen
             }
         }
 
-        public TelrobexException(string message, Exception ex, ERRORCODES error) : base()
+        public TelrobexException(string message, Exception ex, ERRORCODES error) : base(message, ex)
         {
             if (error.Equals(ERRORCODES.FATAL))
             {
@@ -92,7 +92,7 @@ namespace BrivoFen
             MessageBox.Show(message);
         }
 
-        public TelrobexException(string message, string caption, Exception ex, ERRORCODES error) : base()
+        public TelrobexException(string message, string caption, Exception ex, ERRORCODES error) : base(message, ex)
         {
             if (error.Equals(ERRORCODES.FATAL))
             {
@@ -105,7 +105,7 @@ namespace BrivoFen
             MessageBox.Show(message, caption);
         }
 
-        public TelrobexException(string message, string caption, MessageBoxButtons button, MessageBoxIcon icon, Exception ex, ERRORCODES error) : base()
+        public TelrobexException(string message, string caption, MessageBoxButtons button, MessageBoxIcon icon, Exception ex, ERRORCODES error) : base(message, ex)
         {
             if (error.Equals(ERRORCODES.FATAL))
             {
