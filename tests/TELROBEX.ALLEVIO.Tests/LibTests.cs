@@ -273,6 +273,59 @@ namespace TELROBEX.ALLEVIO.Tests
             }
         }
 
+        [Fact]
+        public void StapelverarbeitungSchreibtSitzungsprotokollNurMitBisAusDerVorlageDerDatenbankInJedemLauf()
+        {
+            string verzeichnis = Path.Combine(Path.GetTempPath(), "LibTests-" + Guid.NewGuid());
+            Directory.CreateDirectory(verzeichnis);
+            try
+            {
+                using (ALLEVIO_SQL_DatabaseEntities context = ALLEVIO_SQL_DatabaseEntities.New())
+                {
+                    context.VorlagenMenge.AddObject(new VorlagenMenge { Dateiname = "Stapelprotokoll.docx", Kategorie = "Z", ZeitStempel = DateTime.Now, Besitzer_ID = 1, Oeffentlich = true,
+                        Inhalt = File.ReadAllBytes(Docx(Path.Combine(verzeichnis, "vorlage.docx"), "Sitzungen bis März")) });
+                    context.KontaktMenge.AddObject(new Klient { Anrede = "Herr", Vorname = "Paul", Nachname = "Bisdatum", Zeitstempel = DateTime.Now, Geburtstag = new DateTime(1970, 1, 1), IstMaennlich = true });
+                    context.SaveChanges();
+                }
+                SolriNixBatchExportInterpreter interpreter = new SolriNixBatchExportInterpreter(new StringReader(
+                    "<SolriNix_Ausleitung><Pfad>" + verzeichnis + "</Pfad><DOCX_Datei><Pfad>Protokoll</Pfad>" +
+                    "<Sitzungsprotokoll><Vorlage>Stapelprotokoll</Vorlage><Klient><Nachname>Bisdatum</Nachname></Klient><Bis>2026-03-31</Bis></Sitzungsprotokoll>" +
+                    "</DOCX_Datei></SolriNix_Ausleitung>"));
+
+                // the same control file run twice on one interpreter
+                for (int lauf = 1; lauf <= 2; lauf++)
+                {
+                    interpreter.ProcessDocument();
+
+                    Assert.Empty(interpreter.ErrorMessages);
+                    using (WordprocessingDocument docx = WordprocessingDocument.Open(verzeichnis + "\\Protokoll.docx", false))
+                        Assert.Equal("Sitzungen bis März", docx.MainDocumentPart.Document.Body.InnerText);
+                    File.Delete(verzeichnis + "\\Protokoll.docx");
+                }
+            }
+            finally
+            {
+                Directory.Delete(verzeichnis, true);
+            }
+        }
+
+        [Fact]
+        public void SportverbrauchMeldetSeinenFehlerMitDessenText()
+        {
+            using (ALLEVIO_SQL_DatabaseEntities context = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                Parameter sport = new Parameter { Einheit = "min", Kategorie_ID = 11, Maxwert = 20, Minwert = 0, Nachkommastellen = 1, Name = "Rudern", Schluessel = 911, Wert_berechnet = false, Kennung = "S-911" };
+                context.ParameterMenge.AddObject(sport);
+                context.Sport_EnergieverbrauchMenge.AddObject(new Sport_Energieverbrauch { ParameterMenge = sport, Gewicht_kg = 100, Energieverbrauch_kcal = 8 });
+                context.SaveChanges();
+            }
+            // a basal rate held as a whole number, which the calculation cannot read
+            ParameterTabelle p = new ParameterTabelle { { ParEnum.P_Allg_Körpergewicht_kg, 70.0 }, { ParEnum.P_Allg_Grundumsatz_kcal, 1680 } };
+
+            BrivoFen.TelrobexException fehler = Assert.Throws<BrivoFen.TelrobexException>(() => Formeln.berechnenSportverbrauch(p, 911, 30));
+            Assert.Equal("Der Berechnung der Energie hat einen Fehler verursacht.", fehler.Message);
+        }
+
         internal static string Docx(string datei, string text)
         {
             using (WordprocessingDocument dokument = WordprocessingDocument.Create(datei, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))

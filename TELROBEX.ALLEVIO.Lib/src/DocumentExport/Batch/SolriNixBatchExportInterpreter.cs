@@ -890,7 +890,8 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Batch
             finally
             {
                 // Temporary template files are deleted even after an error. A file that cannot be
-                // deleted is left behind silently.
+                // deleted is left behind silently. The template lookups are forgotten with them, so
+                // a later run on this instance writes its templates anew.
                 foreach (string path in tempTemplates)
                 {
                     try
@@ -902,6 +903,8 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Batch
                         
                     }
                 }
+                tempTemplates.Clear();
+                templatePaths.Clear();
             }
             
 
@@ -1337,8 +1340,9 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Batch
         }
         
         /// <summary>
-        /// Von and Bis are both optional. Bis selects the range overload, Von alone selects the
-        /// open-ended one, and neither selects the full protocol.
+        /// Von and Bis are both optional. Bis selects the range overload (from the first session
+        /// when Von is missing), Von alone selects the open-ended one, and neither selects the full
+        /// protocol.
         /// </summary>
         private void VisitSessionProtocollNode(TextDocumentExport documentGenerator, XmlNode sessionProtocollNode)
         {
@@ -1353,7 +1357,7 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Batch
             {
                 if (until != null)
                 {
-                    documentGenerator.erzeugeSitzungsprotokoll(template, client, (DateTime)from, (DateTime)until, true);
+                    documentGenerator.erzeugeSitzungsprotokoll(template, client, from ?? DateTime.MinValue, (DateTime)until, true);
                 }
                 else if (from != null)
                 {
@@ -2472,7 +2476,7 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Batch
             string templateKey = (path.ToLower() + '|' + standardSuffix.ToLower()).ToLower();
 
             // A cached result is reused without touching the disk or the database again. A null
-            // result is cached as well, so a failed lookup is not repeated within this instance.
+            // result is cached as well, so a failed lookup is not repeated within this run.
             if (templatePaths.ContainsKey(templateKey))
             {
                 templatePath = templatePaths[templateKey];
