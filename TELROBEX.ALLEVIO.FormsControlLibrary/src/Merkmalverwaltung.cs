@@ -184,7 +184,6 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 						};
 
 						contextTemporary.AttributMenge.AddObject(neuesAttribut);
-						neuerEintrag = false;
 
 						// Limits are added in the same SaveChanges as the new attribute.
 						foreach (DataGridViewRow row in gv_DiaetVorgaben.Rows)
@@ -258,6 +257,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 						}
 					}
 					contextTemporary.SaveChanges();
+					neuerEintrag = false;
 					merkmale_anzeigen();
 
 
@@ -279,6 +279,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 				}
 				catch (Exception ee)
 				{
+					// A fresh context, so the changes of the failed save aren't written by a later one.
+					contextTemporary = ALLEVIO_SQL_DatabaseEntities.New();
 					BrivoFen.TelrobexLogger.showMessage("Beim Speichern des Merkmals ist ein Fehler aufgetreten.",
 						"Fehler",
 						MessageBoxButtons.OK, MessageBoxIcon.Information, ee);
