@@ -191,8 +191,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 							string kuerzel = row.Cells[Inhaltsstoff_Kuerzel.Index].Value.ToString();
 							int dach_id = (int)row.Cells[DachGruppe.Index].Value;
 							// The cell holds the text as typed and is converted with the current
-							// culture.
-							double vorgabewert = Convert.ToDouble(row.Cells[Menge.Index].Value);
+							// culture; it is in the nutrient's display unit, so it is multiplied back
+							// by Telrobex_Faktor.
+							double vorgabewert = Convert.ToDouble(row.Cells[Menge.Index].Value) * (contextTemporary.BLS_InhaltstoffMenge.Where(i => i.Inh_Buchstaben == kuerzel).First().Telrobex_Faktor ?? 1);
 							string bezug = row.Cells[VorgabenTyp.Index].Value.ToString();
 
 							DiaetVorgabe vorgabe = new DiaetVorgabe()
@@ -224,7 +225,12 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 						{
 							string kuerzel = row.Cells[Inhaltsstoff_Kuerzel.Index].Value.ToString();
 							int dach_id = (int)row.Cells[DachGruppe.Index].Value;
-							double vorgabewert = Convert.ToDouble(row.Cells[Menge.Index].Value);
+							// The fixed text shown for this code is no value: its stored limit is kept.
+							if (kuerzel == "VC" && "Mann: 155, Frau: 135".Equals(row.Cells[Menge.Index].Value))
+							{
+								continue;
+							}
+							double vorgabewert = Convert.ToDouble(row.Cells[Menge.Index].Value) * (contextTemporary.BLS_InhaltstoffMenge.Where(i => i.Inh_Buchstaben == kuerzel).First().Telrobex_Faktor ?? 1);
 							string bezug = row.Cells[VorgabenTyp.Index].Value.ToString();
 
 							// A limit is identified by nutrient code, attribute, D-A-CH group and
@@ -579,14 +585,17 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 						MessageBoxButtons.YesNo, MessageBoxIcon.Information);
 					if (ergebnis == DialogResult.Yes)
 					{
-						// For a saved entry, the first database limit for this attribute and
-						// nutrient code is deleted; for a new entry, only the grid row is removed.
+						// For a saved entry, the database limit of this row (attribute, nutrient
+						// code, D-A-CH group and Bezug) is deleted; for a new entry, only the grid
+						// row is removed.
 						if (neuerEintrag == false)
 						{
 							string kuerzel = gv_DiaetVorgaben.CurrentRow.Cells[Inhaltsstoff_Kuerzel.Index].Value.ToString();
+							int dach_id = (int)gv_DiaetVorgaben.CurrentRow.Cells[DachGruppe.Index].Value;
+							string bezug = gv_DiaetVorgaben.CurrentRow.Cells[VorgabenTyp.Index].Value.ToString();
 
 							DiaetVorgabe vorgabe = contextTemporary.DiaetVorgabe.Where(d => d.Attribut_ID == attribut_ID &&
-									d.Inhaltsstoff_Kuerzel == kuerzel).FirstOrDefault();
+									d.Inhaltsstoff_Kuerzel == kuerzel && d.DACH_Gruppe_ID == dach_id && d.Bezug == bezug).FirstOrDefault();
 
 							if (vorgabe != null)
 							{

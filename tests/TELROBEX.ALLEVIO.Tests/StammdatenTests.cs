@@ -1,4 +1,4 @@
-// Tests of characteristics, own nutrient schemas, reminders, external contacts and the administrator's food import, in the dialogs and
+// Tests of characteristics and diets, own nutrient schemas, reminders, external contacts, food collections and the administrator's food import, in the dialogs and
 // screens the main window opens.
 using System;
 using System.Collections.Generic;
@@ -243,6 +243,93 @@ namespace TELROBEX.ALLEVIO.Tests
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
                 Assert.Equal(new[] { "Backstube", "Backstube alt" }, ctx.BLS_LebensmittelMenge.Where(l => l.LM_Name == "Hafervollkornbrot").Select(l => l.LM_Sammlung.SammlungName).OrderBy(n => n).ToList());
             File.Delete(datei);
+        }
+
+        /// <summary>Typed into a bound box of the form and left (the binding takes the text).</summary>
+        private static void Tippe(Control form, string box, string text)
+        {
+            Ctl(form, box).Text = text;
+            Ctl(form, box).DataBindings[0].WriteValue();
+        }
+
+        /// <summary>A food collection of the user (role 2).</summary>
+        private static void AnlegenSammlung(string name)
+        {
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen { Rollen_ID = 2, Benutzer_ID = 1,
+                    LM_Sammlung = new LM_Sammlung { SammlungName = name, Besitzer_ID = 1, Typ = "L", Oeffentlich = true, Zeitstempel = DateTime.Now } });
+                ctx.SaveChanges();
+            }
+        }
+
+        [Fact]
+        public void GeoeffneteDiaetSpeichertIhreGrenzwerteInDerEinheitDerDatenbank()
+        {
+            int[] dach;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                // fibre is shown in thousandths of the stored amount
+                ctx.ExecuteStoreCommand("UPDATE \"BLS_InhaltstoffMenge\" SET \"Telrobex_Faktor\" = 1000 WHERE \"Inh_Buchstaben\" = 'ZB'");
+                dach = ctx.DACH_GruppeMenge.OrderBy(g => g.DACH_Gruppe_ID).Select(g => g.DACH_Gruppe_ID).Take(2).ToArray();
+                var diaet = new Attribut { Attributname = "Ballaststoffreich", Attributschluessel = 220000, Kategorie_ID = 22 };
+                // a lower and an upper limit of fibre, and vitamin C, which the dialog shows as a fixed text
+                foreach (var vorgabe in new[] { Tuple.Create("ZB", "UR", 30000.0), Tuple.Create("ZB", "OR", 60000.0), Tuple.Create("VC", "UR", 150.0) })
+                {
+                    ctx.DiaetVorgabe.AddObject(new DiaetVorgabe { AttributMenge = diaet, Inhaltsstoff_Kuerzel = vorgabe.Item1, Bezug = vorgabe.Item2, DACH_Gruppe_ID = dach[0], Vorgabewert = vorgabe.Item3 });
+                    ctx.SaveChanges();
+                }
+            }
+            try
+            {
+                using (var dialog = new Merkmalverwaltung(ALLEVIO_SQL_DatabaseEntities.New()) { AktualisiereSeiteFunctionPointer = aktualisieren })
+                {
+                    dialog.Show();
+                    dialog.GetType().GetMethod("gv_Attribute_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(dialog, new object[] { null, new DataGridViewCellEventArgs(0, Waehle(dialog, "gv_Attribute", "attributnameDataGridViewTextBoxColumn", "Ballaststoffreich").Index) });
+                    // the upper limit removed with Entf, a lower one for another group added, the diet renamed and saved
+                    Waehle(dialog, "gv_DiaetVorgaben", "VorgabenTyp", "OR");
+                    dialog.GetType().GetMethod("gv_DiaetVorgaben_KeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, new KeyEventArgs(Keys.Delete) });
+                    ((ComboBox)Ctl(dialog, "cb_Inhaltstoffe")).SelectedValue = "ZB";
+                    ((ComboBox)Ctl(dialog, "cb_Vorgabentyp")).SelectedValue = "UR";
+                    ((ComboBox)Ctl(dialog, "cb_Dachgruppen")).SelectedValue = dach[1];
+                    Ctl(dialog, "txt_Menge").Text = "25";
+                    dialog.GetType().GetMethod("btn_hinzufuegen_Inh_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                    Ctl(dialog, "txt_Merkmal").Text = "Ballaststoffreich plus";
+                    Klick(dialog, "btn_Speichern");
+                }
+                using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                    Assert.Equal(new[] { "VC/UR/150/" + dach[0], "ZB/UR/25000/" + dach[1], "ZB/UR/30000/" + dach[0] }, ctx.DiaetVorgabe.Where(d => d.AttributMenge.Attributname == "Ballaststoffreich plus").ToList()
+                        .Select(d => d.Inhaltsstoff_Kuerzel + "/" + d.Bezug + "/" + d.Vorgabewert + "/" + d.DACH_Gruppe_ID).OrderBy(d => d));
+            }
+            finally
+            {
+                using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                    ctx.ExecuteStoreCommand("UPDATE \"BLS_InhaltstoffMenge\" SET \"Telrobex_Faktor\" = 1 WHERE \"Inh_Buchstaben\" = 'ZB'");
+            }
+        }
+
+        [Fact]
+        public void AbgebrocheneAenderungEinerSammlungWirdMitEinerAnderenNichtGespeichert()
+        {
+            AnlegenSammlung("Abbruch Dips");
+            AnlegenSammlung("Abbruch Brot");
+            using (var dialog = new Sammlungsverwaltung(ALLEVIO_SQL_DatabaseEntities.New(), new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1 }) { aktualisiereSeiteFunctionPointer = aktualisieren })
+            {
+                dialog.Show();
+                dialog.zeigeSammlung("L");
+                var liste = (ListBox)Ctl(dialog, "lb_Sammlungen");
+                foreach (var eingabe in new[] { Tuple.Create("Abbruch Dips", "verworfen", "btn_Abbrechen", ""), Tuple.Create("Abbruch Brot", "Brot und Brötchen", "btn_Speichern", "Brot und Brötchen") })
+                {
+                    liste.SelectedItem = liste.Items.Cast<LM_Sammlung>().Single(l => l.SammlungName == eingabe.Item1);
+                    Klick(dialog, "btn_Bearbeiten");
+                    Tippe(dialog, "txt_Beschreibung", eingabe.Item2);
+                    Klick(dialog, eingabe.Item3);
+                    Assert.Equal(eingabe.Item4, Ctl(dialog, "txt_Beschreibung").Text);
+                }
+            }
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.Equal(new[] { "Abbruch Brot/Brot und Brötchen", "Abbruch Dips/" }, ctx.LM_Sammlung.Where(l => l.SammlungName.StartsWith("Abbruch")).OrderBy(l => l.SammlungName).ToList().Select(l => l.SammlungName + "/" + l.Bemerkung));
         }
     }
 }
