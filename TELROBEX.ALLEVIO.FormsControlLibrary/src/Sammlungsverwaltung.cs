@@ -383,6 +383,12 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             // save is that one's (under Mono the list has no selected item after a save or a type change).
             if (this.neuerDatensatz)
                 this.bindingSource_Sammlung.DataSource = angezeigteSammlung;
+            // Edits of the shown collection are given up, so a later save doesn't write them.
+            else if (this.bindingSource_Sammlung.Current is LM_Sammlung gezeigt)
+            {
+                this.contextTemporary.Refresh(RefreshMode.StoreWins, gezeigt);
+                this.bindingSource_Sammlung.ResetBindings(false);
+            }
             this.neuerDatensatz = false;
             setElementeFuerAnzeige();
         }
