@@ -184,7 +184,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
         }
 
         public override bool pruefen_Neudaten() {
-            bool has_date = false;
+            // A new contact is only added to the context when it is saved, so it counts here too.
+            bool has_date = neuerKontakt && extKontakt != null;
 
             // Flushes the bound controls first, so the check below sees pending edits.
             extKontakt_BindingSource.EndEdit();
@@ -202,8 +203,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
         }
 
         public override void reject_Neudaten() {
-            // Deletes and saves only when an unsaved new contact is still held.
-            if (extKontakt != null) {
+            // Deletes and saves only an unsaved new contact held in the context; one never added
+            // there has nothing to delete.
+            if (extKontakt != null && extKontakt.EntityState == EntityState.Added) {
                 contextExterneAdressen.KontaktMenge.DeleteObject(extKontakt);
                 contextExterneAdressen.SaveChanges();
             }

@@ -1519,6 +1519,23 @@ namespace TELROBEX.ALLEVIO.Tests
             Assert.True(listeGezeigt);
         }
 
+        [Fact]
+        public void Neuer_externer_Kontakt_wird_beim_Verlassen_der_Seite_gespeichert_oder_verworfen()
+        {
+            NeuesHauptfenster();
+            BeantworteDialoge();
+            foreach (string antwort in new[] { "Yes", "No" })
+            {
+                Menue("Datei", "Neuer externer Kontakt");
+                ((TextBox)feld(fenster.ExterneKontakte, "txtNachname")).Text = "Verlassen" + antwort;
+                ((TextBox)feld(fenster.ExterneKontakte, "txtVorname")).Text = "Vera";
+                antworten["noch nicht gespeichert"] = f => Klicke(f, antwort);
+                Assert.True(fenster.zeigeSeite(fenster.KlientenSuche));
+            }
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.Equal(new[] { "VerlassenYes" }, ctx.KontaktMenge.OfType<Externe_Kontakte>().Where(k => k.Nachname.StartsWith("Verlassen")).Select(k => k.Nachname).ToArray());
+        }
+
         #endregion
     }
 }
