@@ -347,9 +347,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
         public override void reject_Neudaten()
         {
-            // The entity is deleted whenever it is set, even after it was saved, because
-            // erinnerung is not cleared after saving.
-            if (erinnerung != null)
+            // Only a new reminder added to the context and not yet saved is deleted; a saved one
+            // stays, and one never added has nothing to delete.
+            if (erinnerung != null && erinnerung.EntityState == EntityState.Added)
             {
                 contextErinnerung.ErinnerungMenge.DeleteObject(erinnerung);
                 contextErinnerung.SaveChanges();

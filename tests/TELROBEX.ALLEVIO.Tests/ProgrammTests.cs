@@ -1536,6 +1536,22 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.Equal(new[] { "VerlassenYes" }, ctx.KontaktMenge.OfType<Externe_Kontakte>().Where(k => k.Nachname.StartsWith("Verlassen")).Select(k => k.Nachname).ToArray());
         }
 
+        [Fact]
+        public void Verwerfen_auf_den_Erinnerungen_loescht_keine_gespeicherte_Erinnerung()
+        {
+            NeuesHauptfenster();
+            BeantworteDialoge();
+            UC_Erinnerungen erinnerungen = fenster.Erinnerungen;
+            Menue("Datei", "Neue Erinnerung");
+            // a new reminder not yet saved, then the same one saved
+            erinnerungen.reject_Neudaten();
+            fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+            int erinnerung_ID = ((Erinnerung)feld(erinnerungen, "erinnerung")).Erinnerung_ID;
+            erinnerungen.reject_Neudaten();
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.True(ctx.ErinnerungMenge.Any(e => e.Erinnerung_ID == erinnerung_ID));
+        }
+
         #endregion
     }
 }
