@@ -128,12 +128,6 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             {
                 try
                 {
-                    if (bls_rezept.LM_ID == 0 && neuerDatensatz)
-                    {
-                        // Only a new record that has no key yet is added to the context. Existing
-                        // records are already tracked.
-                        contextRezeptverwaltung.BLS_LebensmittelMenge.AddObject(bls_rezept);    // Neuanlage eines Datensatzes erfordert diesen Methodenaufruf
-                    }
                     lm_rezept = bindingSource_RezeptMenge.Current as Rezept;
                     // die eingegebene Personenzahl gilt, auch wo die Bindung sie nie übernommen hat (Feld nicht angezeigt), und die Portion für sie
                     lm_rezept.PersonenAnzahl = Convert.ToInt32(txt_Personen.Text);
@@ -169,23 +163,29 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     {
                         bls_rezept.LM_Ugruppe_ID = Convert.ToInt32(cb_Untergruppe.SelectedValue);
                     }
-                    // All existing rows for this recipe are marked for deletion first, and the
-                    // whole structure is rebuilt from the grid. The deletes only reach the
-                    // database with the next SaveChanges, and the early return below skips that
-                    // SaveChanges.
-                    var zutaten = from aufbau in contextRezeptverwaltung.RZ_Aufbau
-                                  where aufbau.LM_ID == rezept_id
-                                  select aufbau;
-                    foreach (var zutat in zutaten)
-                        contextRezeptverwaltung.RZ_Aufbau.DeleteObject(zutat);
                     // A zero portion weight means there are no ingredients, so saving is refused.
                     // This check comes after berechnenInhaltsstoffe, which has already
-                    // recalculated GP from the grid.
+                    // recalculated GP from the grid, and before anything is added to or deleted
+                    // from the context, so a refused save leaves nothing pending there.
                     if (bls_rezept.GP == 0)
                     {
                         MessageBox.Show("Vor dem Speichern des Rezeptes müssen Sie die Lebensmittel zufügen!", "Info", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return false;
                     }
+                    if (bls_rezept.LM_ID == 0 && neuerDatensatz)
+                    {
+                        // Only a new record that has no key yet is added to the context. Existing
+                        // records are already tracked.
+                        contextRezeptverwaltung.BLS_LebensmittelMenge.AddObject(bls_rezept);    // Neuanlage eines Datensatzes erfordert diesen Methodenaufruf
+                    }
+                    // All existing rows for this recipe are marked for deletion first, and the
+                    // whole structure is rebuilt from the grid. The deletes only reach the
+                    // database with the SaveChanges below.
+                    var zutaten = from aufbau in contextRezeptverwaltung.RZ_Aufbau
+                                  where aufbau.LM_ID == rezept_id
+                                  select aufbau;
+                    foreach (var zutat in zutaten)
+                        contextRezeptverwaltung.RZ_Aufbau.DeleteObject(zutat);
                     foreach (DataGridViewRow r in activeRezeptGrid.Rows)
                     {
                         // Each grid row becomes a heading, a food or an override entry. Position

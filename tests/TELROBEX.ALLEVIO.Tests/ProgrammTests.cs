@@ -1552,6 +1552,39 @@ namespace TELROBEX.ALLEVIO.Tests
                 Assert.True(ctx.ErinnerungMenge.Any(e => e.Erinnerung_ID == erinnerung_ID));
         }
 
+        [Fact]
+        public void Abgelehntes_Speichern_eines_Rezepts_ohne_Zutaten_laesst_seine_Zutaten_gespeichert()
+        {
+            NeuesHauptfenster();
+            UC_Rezeptverwaltung rezept = OeffneRezept("Sichtung Leerrezept");
+            int rezept_ID = (int)feld(rezept, "rezept_id");
+            BeantworteDialoge();
+            DataGridView zutaten = (DataGridView)feld(rezept, "activeRezeptGrid");
+            while (zutaten.Rows.Count > 0)
+            {
+                // the last row: removing a row above the current one enters a row already unbound in Mono
+                zutaten.CurrentCell = zutaten.Rows[zutaten.Rows.Count - 1].Cells[0];
+                zutaten.Rows[zutaten.Rows.Count - 1].Selected = true;
+                rezept.loeschenZutat();
+            }
+            // refused: no ingredients; then a save of the recipe's context by renaming it
+            fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+            Assert.Contains(geschlosseneDialoge, d => d.Contains("müssen Sie die Lebensmittel zufügen"));
+            antworten["|Form_Umbenennen|"] = f => { ((TextBox)feld(f, "txt_Eingabe")).Text = "Sichtung Leerrezept neu"; Klicke(f, "Speichern"); };
+            Assert.True(DateiMenueFrei("Rezept"));
+            Menue("Datei", "Rezept", "Umbenennen");
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                Assert.Equal("Sichtung Leerrezept neu", ctx.BLS_LebensmittelMenge.Single(l => l.LM_ID == rezept_ID).LM_Name);
+                Assert.Equal(2, ctx.RZ_Aufbau.Count(a => a.LM_ID == rezept_ID));
+            }
+            // a new recipe without ingredients, refused as well, is not left for the page's next save
+            Menue("Datei", "Neues Rezept");
+            ((TextBox)feld(rezept, "txt_Rezeptname")).Text = "Sichtung Leerrezept zwei";
+            fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+            Assert.False(((ALLEVIO_SQL_DatabaseEntities)feld(rezept, "contextRezeptverwaltung")).HasNews);
+        }
+
         #endregion
     }
 }
