@@ -109,6 +109,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 }
                 catch (Exception excp)
                 {
+                    // What the failed save left added is taken out of the context, so the next
+                    // item's save does not fail on it again.
+                    contextExport.RejectNews();
                     lm_Inhalt = null;
                     // The outer catch shows the message and returns null, so one failed item ends
                     // with a message instead of an exception.

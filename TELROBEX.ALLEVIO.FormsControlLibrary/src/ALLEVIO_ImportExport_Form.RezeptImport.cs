@@ -295,6 +295,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     + lmRezept_AusExport.LM_Name + ")");
 
                 TelrobexLogger.getInstance().logError(sb.ToString(), @"Import error", de);
+                // The partly built recipe is taken out of the context, so no later save writes it.
+                contextExport.RejectNews();
                 lmRezept = null;
             }
             catch (Exception e)
@@ -305,6 +307,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
                 TelrobexLogger.getInstance().logError("Ein Fehler ist während des Imports von ALLEVIO-Lebensmitteln / -Rezepten aufgetreten. ("
                     + lmRezept_AusExport.LM_Name + ")", @"Import error", e);
+                // The partly built recipe is taken out of the context, so no later save writes it.
+                contextExport.RejectNews();
                 lmRezept = null;
             }
 

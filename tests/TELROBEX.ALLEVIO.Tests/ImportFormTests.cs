@@ -300,6 +300,57 @@ namespace TELROBEX.ALLEVIO.Tests
             File.Delete(datei);
         }
 
+        /// <summary>
+        /// Two foods or two recipes exported, the first with a unit the target does not have (its save there fails), then imported.
+        /// Returns the names of the two that arrived.
+        /// </summary>
+        private static string[] ImportierenNachGescheitertem(string typ, string knoten, bool rezepte)
+        {
+            SystemVariablen.Benutzer_ID = 1;
+            string[] namen = { "Ausfuhr Schale " + typ, "Ausfuhr Teller " + typ };
+            int[] gruppen = ProgrammTests.AnlegenSammlungen("Ausfuhr Schale " + typ);
+            var lm_IDs = new List<int>();
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var untergruppen = ctx.BLS_UntergruppeMenge.Where(u => gruppen.Contains(u.LM_Ugruppe_ID)).OrderBy(u => u.LM_Ugruppe_ID).ToList();
+                var einheiten = new[] { new GP_Einheit { EinheitEZ = "Ausfuhr Schale", EinheitMZ = "Ausfuhr Schalen" }, ctx.GP_Einheit.First() };
+                var zutat = new BLS_LM_Inhaltstoffe { LM_Schluessel = "L27", LM_Name = "Ausfuhr Zutat " + typ, LM_Sammlung = untergruppen[0].LM_Sammlung, BLS_UntergruppeMenge = untergruppen[0], GP = 100, GP_Einheit = einheiten[1], GCAL = 50 };
+                for (int i = 0; i < 2; i++)
+                {
+                    var lm = new BLS_LM_Inhaltstoffe { LM_Schluessel = "L27", LM_Name = namen[i], IstRezept = rezepte, LM_Sammlung = untergruppen[rezepte ? 1 : 0].LM_Sammlung,
+                        BLS_UntergruppeMenge = untergruppen[rezepte ? 1 : 0], GP = 100, GP_Einheit = einheiten[i], GCAL = 50 };
+                    if (rezepte)
+                    {
+                        lm.Rezept = new Rezept { PersonenAnzahl = 1, Beschreibung = "", Gesamtgewicht = 100, Datum = DateTime.Now };
+                        lm.Rezept.RZ_Aufbau.Add(new RZ_Aufbau_Lebensmittel { Position = 1, Menge = 100, BLS_LebensmittelMenge = zutat });
+                    }
+                    ctx.BLS_LebensmittelMenge.AddObject(lm);
+                    ctx.SaveChanges();
+                    lm_IDs.Add(lm.LM_ID);
+                }
+            }
+            string datei = Path.Combine(Path.GetTempPath(), "ALLEVIO-" + Guid.NewGuid() + ".NWB");
+            var kontext = new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1, Rollen_ID = 2 };
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                new ALLEVIO_Export(ctx, kontext).allevioExportieren(datei, typ, string.Empty, string.Empty, "it.LM_ID = " + lm_IDs[0] + " OR it.LM_ID = " + lm_IDs[1]);
+                Assert.True(Loeschfunktionen.löscheNahrungListe(ctx, lm_IDs));
+                ctx.GP_Einheit.DeleteObject(ctx.GP_Einheit.Single(e => e.EinheitEZ == "Ausfuhr Schale"));
+                ctx.SaveChanges();
+            }
+            Importieren(kontext, typ, true, datei, knoten, angebot => { });
+            File.Delete(datei);
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                return ctx.BLS_LebensmittelMenge.Where(l => namen.Contains(l.LM_Name)).Select(l => l.LM_Name).ToArray();
+        }
+
+        [Fact]
+        public void NachEinemLebensmittelOderRezeptDessenSpeichernScheitertKommenDieFolgendenAn()
+        {
+            Assert.Equal(new[] { "Ausfuhr Teller Lebensmittel" }, ImportierenNachGescheitertem("Lebensmittel", "Lebensmittel", false));
+            Assert.Equal(new[] { "Ausfuhr Teller Rezept" }, ImportierenNachGescheitertem("Rezept", "Rezepte", true));
+        }
+
         [Fact]
         public void ExportierterSpeisenplanKommtMitSeinenZeilenAn()
         {
