@@ -306,6 +306,13 @@ namespace TELROBEX.ALLEVIO.Tests
             finally
             {
                 Directory.Delete(verzeichnis, true);
+                // the template would be offered to every later test of the session protocol
+                using (ALLEVIO_SQL_DatabaseEntities context = ALLEVIO_SQL_DatabaseEntities.New())
+                {
+                    foreach (VorlagenMenge vorlage in context.VorlagenMenge.Where(v => v.Dateiname == "Stapelprotokoll.docx").ToList())
+                        context.VorlagenMenge.DeleteObject(vorlage);
+                    context.SaveChanges();
+                }
             }
         }
 
