@@ -315,7 +315,7 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         /// <summary>A food collection of the user (role 2) as Extras > Sammlungen leaves it, with groups of the given names and designations.</summary>
-        private static int AnlegenSammlung(string name, params string[] gruppen)
+        internal static int AnlegenSammlung(string name, params string[] gruppen)
         {
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
@@ -329,7 +329,7 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         /// <summary>Typed into a box of the form and left (the binding takes the text).</summary>
-        private static void Tippe(Form form, string box, string text)
+        internal static void Tippe(Form form, string box, string text)
         {
             TextBox feldBox = (TextBox)feld(form, box);
             feldBox.Text = text;

@@ -245,24 +245,6 @@ namespace TELROBEX.ALLEVIO.Tests
             File.Delete(datei);
         }
 
-        /// <summary>Typed into a bound box of the form and left (the binding takes the text).</summary>
-        private static void Tippe(Control form, string box, string text)
-        {
-            Ctl(form, box).Text = text;
-            Ctl(form, box).DataBindings[0].WriteValue();
-        }
-
-        /// <summary>A food collection of the user (role 2).</summary>
-        private static void AnlegenSammlung(string name)
-        {
-            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
-            {
-                ctx.Benutzer_RollenMenge.AddObject(new Benutzer_RollenMenge_Benutzer_Sammlungs_Rollen { Rollen_ID = 2, Benutzer_ID = 1,
-                    LM_Sammlung = new LM_Sammlung { SammlungName = name, Besitzer_ID = 1, Typ = "L", Oeffentlich = true, Zeitstempel = DateTime.Now } });
-                ctx.SaveChanges();
-            }
-        }
-
         [Fact]
         public void GeoeffneteDiaetSpeichertIhreGrenzwerteInDerEinheitDerDatenbank()
         {
@@ -312,8 +294,8 @@ namespace TELROBEX.ALLEVIO.Tests
         [Fact]
         public void AbgebrocheneAenderungEinerSammlungWirdMitEinerAnderenNichtGespeichert()
         {
-            AnlegenSammlung("Abbruch Dips");
-            AnlegenSammlung("Abbruch Brot");
+            ProgrammTests.AnlegenSammlung("Abbruch Dips");
+            ProgrammTests.AnlegenSammlung("Abbruch Brot");
             using (var dialog = new Sammlungsverwaltung(ALLEVIO_SQL_DatabaseEntities.New(), new KlientContext(new ParameterTabelle()) { Benutzer_ID = 1 }) { aktualisiereSeiteFunctionPointer = aktualisieren })
             {
                 dialog.Show();
@@ -323,7 +305,7 @@ namespace TELROBEX.ALLEVIO.Tests
                 {
                     liste.SelectedItem = liste.Items.Cast<LM_Sammlung>().Single(l => l.SammlungName == eingabe.Item1);
                     Klick(dialog, "btn_Bearbeiten");
-                    Tippe(dialog, "txt_Beschreibung", eingabe.Item2);
+                    ProgrammTests.Tippe(dialog, "txt_Beschreibung", eingabe.Item2);
                     Klick(dialog, eingabe.Item3);
                     Assert.Equal(eingabe.Item4, Ctl(dialog, "txt_Beschreibung").Text);
                 }
