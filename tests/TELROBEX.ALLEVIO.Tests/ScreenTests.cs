@@ -597,6 +597,12 @@ namespace TELROBEX.ALLEVIO.Tests
             finally
             {
                 Environment.SetEnvironmentVariable("Temp", temp);
+                // die Vorlage würde jedem späteren Test des Sitzungsprotokolls angeboten
+                using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                {
+                    ctx.VorlagenMenge.DeleteObject(ctx.VorlagenMenge.Single(v => v.Dateiname == "Sitzung.odt"));
+                    ctx.SaveChanges();
+                }
             }
         }
 
