@@ -57,8 +57,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 			var ergebnismengeAlle = from attr in contextTemporary.AttributMenge where attr.Kategorie_ID == 20 || attr.Kategorie_ID == 22 || attr.Kategorie_ID == 2 select attr;
 			attributBindingSource.DataSource = ergebnismengeAlle.ToList();
 
-			// A second, separate list; column sorting works on this one, not on the binding
-			// source.
+			// A second, separate list; column sorting sorts this one into the binding source.
 			this.ergebnismengeAlle = ergebnismengeAlle.ToList();
 
 			Inhaltsstoff_Konfig standard = contextTemporary.Inhaltsstoff_Konfig.Where(s => s.Schema_Name == "Standardschema").FirstOrDefault();
@@ -668,12 +667,12 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 			if (sortDesc)
 			{
 				sortDesc = false;
-				gv_Attribute.DataSource = ergebnismengeAlle.OrderBy(gv_Attribute.Columns[e.ColumnIndex].DataPropertyName, true).ToList();
+				attributBindingSource.DataSource = ergebnismengeAlle.OrderBy(gv_Attribute.Columns[e.ColumnIndex].DataPropertyName, true).ToList();
 			}
 			else
 			{
 				sortDesc = true;
-				gv_Attribute.DataSource =
+				attributBindingSource.DataSource =
 					ergebnismengeAlle.OrderBy(gv_Attribute.Columns[e.ColumnIndex].DataPropertyName, false).ToList();
 			}
 		}

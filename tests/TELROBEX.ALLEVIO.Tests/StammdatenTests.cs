@@ -292,6 +292,38 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
+        public void NeueDiaetWirdNachDemSortierenMitIhrenGrenzwertenGespeichertUndAngezeigt()
+        {
+            int dach;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                dach = ctx.DACH_GruppeMenge.OrderBy(g => g.DACH_Gruppe_ID).Select(g => g.DACH_Gruppe_ID).First();
+            using (var dialog = new Merkmalverwaltung(ALLEVIO_SQL_DatabaseEntities.New()) { AktualisiereSeiteFunctionPointer = aktualisieren })
+            {
+                dialog.Show();
+                var liste = (DataGridView)Ctl(dialog, "gv_Attribute");
+                // the list sorted by name, then a new diet with a lower and an upper limit of fibre saved
+                dialog.GetType().GetMethod("gv_Attribute_ColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null,
+                    new DataGridViewCellMouseEventArgs(liste.Columns["attributnameDataGridViewTextBoxColumn"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                Klick(dialog, "btn_Neu");
+                Ctl(dialog, "txt_Merkmal").Text = "Ballaststoffe begrenzt";
+                ((CheckBox)Ctl(dialog, "ck_Diaet")).Checked = true;
+                foreach (var vorgabe in new[] { Tuple.Create("UR", "20"), Tuple.Create("OR", "40") })
+                {
+                    ((ComboBox)Ctl(dialog, "cb_Inhaltstoffe")).SelectedValue = "ZB";
+                    ((ComboBox)Ctl(dialog, "cb_Vorgabentyp")).SelectedValue = vorgabe.Item1;
+                    ((ComboBox)Ctl(dialog, "cb_Dachgruppen")).SelectedValue = dach;
+                    Ctl(dialog, "txt_Menge").Text = vorgabe.Item2;
+                    dialog.GetType().GetMethod("btn_hinzufuegen_Inh_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                }
+                Klick(dialog, "btn_Speichern");
+                Assert.Contains("Ballaststoffe begrenzt", liste.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["attributnameDataGridViewTextBoxColumn"].Value));
+            }
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.Equal(new[] { "ZB/OR/40/" + dach, "ZB/UR/20/" + dach }, ctx.DiaetVorgabe.Where(d => d.AttributMenge.Attributname == "Ballaststoffe begrenzt").ToList()
+                    .Select(d => d.Inhaltsstoff_Kuerzel + "/" + d.Bezug + "/" + d.Vorgabewert + "/" + d.DACH_Gruppe_ID).OrderBy(d => d));
+        }
+
+        [Fact]
         public void AbgebrocheneAenderungEinerSammlungWirdMitEinerAnderenNichtGespeichert()
         {
             ProgrammTests.AnlegenSammlung("Abbruch Dips");
