@@ -145,10 +145,9 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             foreach (var e in query)
             {
                 DateTime datum = e.Datum;
-                // Same wrap-around distance as for birthdays, so an entry's year is ignored: a
-                // reminder on the same calendar day a year earlier still counts as due. The list
-                // is only used to set the flag.
-                if ((datum.DayOfYear + 365 - DateTime.Now.DayOfYear) % 365 <= erinnerungstage_query)
+                // Due is every entry up to erinnerungstage_query days ahead, overdue ones included,
+                // the same cutoff zeigeErinnerungen shows. The list is only used to set the flag.
+                if (datum <= DateTime.Now.AddDays(erinnerungstage_query))
                 {
                    
                         erinnerungstext = e.Datum.ToString();
@@ -188,8 +187,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
             var tmp = contextErinnerung.ErinnerungMenge.OfType<Klient_Erinnerung>()
                         .Where(e => e.Benutzer_ID == klientContext.Benutzer_ID)
                         .OrderBy(e => e.Datum);
-            // Unlike the wrap-around checks, this is an absolute cutoff: every entry up to now
-            // plus erinnerungstage_query days, including all past ones, is shown.
+            // Unlike the wrap-around birthday check, this is an absolute cutoff: every entry up to
+            // now plus erinnerungstage_query days, including all past ones, is shown.
             var query = from q in tmp where q.Datum <= erinnerungszeitVor select q;
                         
 
@@ -330,7 +329,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
 
         public override bool pruefen_Neudaten()
         {
-            bool isneudaten = false;
+            // A new reminder is only added to the context when it is saved, so it counts here too.
+            bool isneudaten = isNeueErinnerung && erinnerung != null;
 
             this.erinnerungenBindingSource.EndEdit();
            // Only entities in Added state count, so unsaved edits of existing reminders are not
@@ -354,7 +354,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 contextErinnerung.ErinnerungMenge.DeleteObject(erinnerung);
                 contextErinnerung.SaveChanges();
             }
-
+            // A discarded reminder is no longer new, so a later save does not add it.
+            isNeueErinnerung = false;
         }
 
         /// <summary>

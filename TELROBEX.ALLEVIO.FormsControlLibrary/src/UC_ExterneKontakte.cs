@@ -233,6 +233,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
 
                 try {
                     contextExterneAdressen.SaveChanges();
+                    // The header sort rebinds ergebnismengeAlle, so the deleted contact leaves it too.
+                    ergebnismengeAlle.RemoveAll(k => k.Kontakt_ID == kontakt_ID);
 
                     var e_kontakte = contextExterneAdressen.KontaktMenge.OfType<Externe_Kontakte>();
 

@@ -1543,13 +1543,82 @@ namespace TELROBEX.ALLEVIO.Tests
             BeantworteDialoge();
             UC_Erinnerungen erinnerungen = fenster.Erinnerungen;
             Menue("Datei", "Neue Erinnerung");
-            // a new reminder not yet saved, then the same one saved
+            // a new reminder discarded before it was saved, then a new one saved
             erinnerungen.reject_Neudaten();
+            Menue("Datei", "Neue Erinnerung");
             fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
             int erinnerung_ID = ((Erinnerung)feld(erinnerungen, "erinnerung")).Erinnerung_ID;
             erinnerungen.reject_Neudaten();
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
                 Assert.True(ctx.ErinnerungMenge.Any(e => e.Erinnerung_ID == erinnerung_ID));
+        }
+
+        [Fact]
+        public void Neue_Erinnerung_wird_beim_Verlassen_der_Seite_gespeichert_oder_verworfen()
+        {
+            NeuesHauptfenster();
+            BeantworteDialoge();
+            Func<int> anzahl = () => { using (var ctx = ALLEVIO_SQL_DatabaseEntities.New()) return ctx.ErinnerungMenge.Count(); };
+            int vorher = anzahl();
+            foreach (string antwort in new[] { "Yes", "No" })
+            {
+                Menue("Datei", "Neue Erinnerung");
+                antworten["noch nicht gespeichert"] = f => Klicke(f, antwort);
+                Assert.True(fenster.zeigeSeite(fenster.KlientenSuche));
+                Assert.Empty(antworten);
+            }
+            // the discarded one is neither saved by a later save of the page nor asked for again
+            fenster.zeigeSeite(fenster.Erinnerungen);
+            fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+            Assert.True(fenster.zeigeSeite(fenster.KlientenSuche));
+            Assert.Equal(vorher + 1, anzahl());
+        }
+
+        [Fact]
+        public void Faellig_ist_eine_Erinnerung_von_gestern_aber_keine_in_einem_Jahr()
+        {
+            foreach (var fall in new[] { Tuple.Create(DateTime.Now.AddDays(-1), true), Tuple.Create(DateTime.Now.AddYears(1), false) })
+            {
+                int benutzer_ID;
+                using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                {
+                    // the only reminder of the user
+                    ctx.ExecuteStoreCommand("DELETE FROM \"Klient_Erinnerung\"; DELETE FROM \"ErinnerungMenge\"");
+                    benutzer_ID = SystemVariablen.Benutzer_ID = Program.gibBenutzer_ID(ctx);
+                    ctx.ErinnerungMenge.AddObject(new Klient_Erinnerung { Datum = fall.Item1, Text = "Termin", Benutzer_ID = benutzer_ID, Klient_ID = benutzer_ID, Usercontrol = "UC_KlientenSuche" });
+                    ctx.SaveChanges();
+                }
+                // as the main window makes its reminders page and asks it when it is shown
+                using (var erinnerungen = new UC_Erinnerungen(ALLEVIO_SQL_DatabaseEntities.New(), new KlientContext(new ParameterTabelle()) { Benutzer_ID = benutzer_ID }))
+                    Assert.Equal(fall.Item2, erinnerungen.isErinnerung_Allgemein());
+            }
+        }
+
+        [Fact]
+        public void Geloeschter_externer_Kontakt_kommt_beim_Sortieren_nicht_wieder()
+        {
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                ctx.KontaktMenge.AddObject(new Externe_Kontakte { Anrede = "Herr", Nachname = "Sortiert Alpha", Firma = "Praxis", Zeitstempel = DateTime.Now });
+                ctx.KontaktMenge.AddObject(new Externe_Kontakte { Anrede = "Frau", Nachname = "Sortiert Beta", Firma = "Praxis", Zeitstempel = DateTime.Now });
+                ctx.SaveChanges();
+            }
+            NeuesHauptfenster();
+            BeantworteDialoge();
+            UC_ExterneKontakte kontakte = fenster.ExterneKontakte;
+            fenster.zeigeSeite(kontakte);
+            // searched, one of the found deleted, then sorted by surname
+            ((TextBox)feld(kontakte, "txtFreitext")).Text = "Sortiert";
+            kontakte.GetType().GetMethod("btnSuchen_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(kontakte, new object[] { null, EventArgs.Empty });
+            DataGridView grid = (DataGridView)feld(kontakte, "gv_ExterneKontakte");
+            grid.Rows.Cast<DataGridViewRow>().Single(r => "Sortiert Alpha".Equals(r.Cells["Nachname"].Value)).Selected = true;
+            antworten["wirklich löschen"] = f => Klicke(f, "Yes");
+            kontakte.loesche_Klient();
+            kontakte.GetType().GetMethod("gv_ExterneKontakte_ColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(kontakte, new object[] { null, new DataGridViewCellMouseEventArgs(grid.Columns["Nachname"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+            object[] namen = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Nachname"].Value).ToArray();
+            Assert.Contains("Sortiert Beta", namen);
+            Assert.DoesNotContain("Sortiert Alpha", namen);
         }
 
         [Fact]
