@@ -228,7 +228,8 @@ namespace TELROBEX.ALLEVIO.Tests
                 string brief1 = Docx(Path.Combine(verzeichnis, "woche1.docx"), "Menüplan Woche 1");
                 string brief2 = Docx(Path.Combine(verzeichnis, "woche2.docx"), "Menüplan Woche 2");
                 string parameter = Docx(Path.Combine(verzeichnis, "parameter.docx"), "Parameter");
-                string liste = Xlsx(Path.Combine(verzeichnis, "obst.xlsx"), "Obst", "Apfel");
+                string liste = Xlsx(Path.Combine(verzeichnis, "obst.xlsx"), "Obst", "Apfel", "FFFF0000");
+                string liste2 = Xlsx(Path.Combine(verzeichnis, "gemuese.xlsx"), "Gemüse", "Karotte", "FF00FF00");
                 int speisenplan;
                 using (ALLEVIO_SQL_DatabaseEntities context = ALLEVIO_SQL_DatabaseEntities.New())
                 {
@@ -246,7 +247,9 @@ namespace TELROBEX.ALLEVIO.Tests
                     "<Menue_Plan><Vorlage>" + brief2 + "</Vorlage><Speisenplan><Name>TESTPLAN</Name></Speisenplan></Menue_Plan>" +
                     "<Auswertung_Parameter><Vorlage>" + parameter + "</Vorlage><Klient><Nachname>stapel</Nachname></Klient><Datum>2026-03-01</Datum></Auswertung_Parameter></DOCX_Datei>" +
                     "<XLSX_Datei><Pfad>Liste</Pfad>" +
-                    "<Lebensmittel_Liste><Vorlage>" + liste + "</Vorlage><Schema><ID>1</ID></Schema></Lebensmittel_Liste></XLSX_Datei>" +
+                    "<Lebensmittel_Liste><Vorlage>" + liste + "</Vorlage><Schema><ID>1</ID></Schema></Lebensmittel_Liste>" +
+                    // the second list is merged into the first: its conditional format and table style keep their own differential format
+                    "<Lebensmittel_Liste><Vorlage>" + liste2 + "</Vorlage><Schema><ID>1</ID></Schema></Lebensmittel_Liste></XLSX_Datei>" +
                     "</SolriNix_Ausleitung>";
 
                 SolriNixBatchExportInterpreter interpreter = new SolriNixBatchExportInterpreter(new StringReader(steuerdatei));
@@ -260,9 +263,15 @@ namespace TELROBEX.ALLEVIO.Tests
                 }
                 using (SpreadsheetDocument xlsx = SpreadsheetDocument.Open(verzeichnis + "\\Liste.xlsx", false))
                 {
-                    S.Sheet blatt = xlsx.WorkbookPart.Workbook.Descendants<S.Sheet>().Single();
-                    Assert.Equal("Obst", blatt.Name.Value);
-                    Assert.Equal("Apfel", LibExcelHelperTests.Zellwert((WorksheetPart)xlsx.WorkbookPart.GetPartById(blatt.Id), "A1"));
+                    S.Sheet[] blaetter = xlsx.WorkbookPart.Workbook.Descendants<S.Sheet>().ToArray();
+                    Assert.Equal(new[] { "Obst", "Gemüse" }, blaetter.Select(b => b.Name.Value));
+                    Assert.Equal("Apfel", LibExcelHelperTests.Zellwert((WorksheetPart)xlsx.WorkbookPart.GetPartById(blaetter[0].Id), "A1"));
+                    Assert.Equal("Karotte", LibExcelHelperTests.Zellwert((WorksheetPart)xlsx.WorkbookPart.GetPartById(blaetter[1].Id), "A1"));
+                    S.DifferentialFormat[] formate = xlsx.WorkbookPart.WorkbookStylesPart.Stylesheet.DifferentialFormats.Elements<S.DifferentialFormat>().ToArray();
+                    Assert.Equal(new[] { "FFFF0000", "FF00FF00" }, blaetter.Select(b => formate[((WorksheetPart)xlsx.WorkbookPart.GetPartById(b.Id)).Worksheet
+                        .Descendants<S.ConditionalFormattingRule>().Single().FormatId.Value].Descendants<S.BackgroundColor>().Single().Rgb.Value));
+                    Assert.Equal(new[] { "FFFF0000", "FF00FF00" }, blaetter.Select(b => formate[xlsx.WorkbookPart.WorkbookStylesPart.Stylesheet.TableStyles.Elements<S.TableStyle>()
+                        .Single(t => t.Name.Value == b.Name.Value).Elements<S.TableStyleElement>().Single().FormatId.Value].Descendants<S.BackgroundColor>().Single().Rgb.Value));
                 }
             }
             finally
@@ -342,14 +351,20 @@ namespace TELROBEX.ALLEVIO.Tests
             return datei;
         }
 
-        private static string Xlsx(string datei, string blattName, string text)
+        private static string Xlsx(string datei, string blattName, string text, string farbe)
         {
             using (SpreadsheetDocument dokument = SpreadsheetDocument.Create(datei, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
             {
                 WorkbookPart mappe = dokument.AddWorkbookPart();
                 WorksheetPart blatt = mappe.AddNewPart<WorksheetPart>();
                 blatt.Worksheet = new S.Worksheet(new S.SheetData(new S.Row(new S.Cell(new S.InlineString(new S.Text(text)))
-                    { CellReference = "A1", DataType = S.CellValues.InlineString }) { RowIndex = 1 }));
+                    { CellReference = "A1", DataType = S.CellValues.InlineString }) { RowIndex = 1 }),
+                    // A1 is shaded in the given colour by a conditional format
+                    new S.ConditionalFormatting(new S.ConditionalFormattingRule(new S.Formula("TRUE")) { Type = S.ConditionalFormatValues.Expression, FormatId = 0, Priority = 1 })
+                    { SequenceOfReferences = new DocumentFormat.OpenXml.ListValue<DocumentFormat.OpenXml.StringValue> { InnerText = "A1" } });
+                mappe.AddNewPart<WorkbookStylesPart>().Stylesheet = new S.Stylesheet(new S.DifferentialFormats(
+                    new S.DifferentialFormat(new S.Fill(new S.PatternFill(new S.BackgroundColor { Rgb = farbe })))) { Count = 1 },
+                    new S.TableStyles(new S.TableStyle(new S.TableStyleElement { Type = S.TableStyleValues.WholeTable, FormatId = 0 }) { Name = blattName, Count = 1 }) { Count = 1 });
                 mappe.Workbook = new S.Workbook(new S.Sheets(new S.Sheet { Name = blattName, SheetId = 1, Id = mappe.GetIdOfPart(blatt) }));
             }
             return datei;

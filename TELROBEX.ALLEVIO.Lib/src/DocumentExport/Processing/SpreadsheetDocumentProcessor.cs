@@ -23,6 +23,7 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
         private const string COLUMN_STYLE_ID_ATTRIBUTE = "style";
         private const string ROW_STYLE_ID_ATTRIBUTE = "s";
         private const string CELL_STYLE_ID_ATTRIBUTE = "s";
+        private const string DIFFERENTIAL_FORMAT_ID_ATTRIBUTE = "dxfId";
 
         private const uint MIN_CUSTOM_NUMBERING_FORMAT_ID = 164;
 
@@ -285,12 +286,13 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
                 {
                     IDictionary<uint, uint> sharedStringIndexAssociation;
                     IDictionary<uint, uint> styleIndexAssociation;
+                    IDictionary<uint, uint> differentialFormatIndexAssociation;
                     IDictionary<string, string> worksheetIndexAssociation;
                     IDictionary<string, string> sheetNameAssociation;
 
                     this.MergeThemePart(target.WorkbookPart, source.WorkbookPart);
                     this.MergeSharedStringTablePart(target.WorkbookPart, source.WorkbookPart, out sharedStringIndexAssociation);
-                    this.MergeWorkbookStylesPart(target.WorkbookPart, source.WorkbookPart, out styleIndexAssociation);
+                    this.MergeWorkbookStylesPart(target.WorkbookPart, source.WorkbookPart, out styleIndexAssociation, out differentialFormatIndexAssociation);
                     // Shared string and style maps must exist before this point, because
                     // MergeWorksheetParts rewrites copied cells with them. MergeWorkbook must also
                     // run first, since its relationship ids are the ids under which the worksheet
@@ -299,7 +301,7 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
 
                     this.MergeWorksheetParts(
                         target.WorkbookPart, source.WorkbookPart, worksheetIndexAssociation, sheetNameAssociation,
-                        sharedStringIndexAssociation, styleIndexAssociation,
+                        sharedStringIndexAssociation, styleIndexAssociation, differentialFormatIndexAssociation,
                         out newWorksheetParts
                     );
                 }
@@ -497,10 +499,11 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
         /// </summary>
         /// <param name="target">The target.</param>
         /// <param name="source">The source.</param>
-        private void MergeWorkbookStylesPart(WorkbookPart target, WorkbookPart source, out IDictionary<uint, uint> styleIndexAssociation)
+        private void MergeWorkbookStylesPart(WorkbookPart target, WorkbookPart source, out IDictionary<uint, uint> styleIndexAssociation, out IDictionary<uint, uint> differentialFormatIndexAssociation)
         {
             // Filter output
             styleIndexAssociation = null;
+            differentialFormatIndexAssociation = null;
 
             if (source.WorkbookStylesPart != null)
             {
@@ -510,13 +513,18 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
                 }
                 else
                 {
-                    this.MergeStylesheet(target.WorkbookStylesPart, source.WorkbookStylesPart, out styleIndexAssociation);
+                    this.MergeStylesheet(target.WorkbookStylesPart, source.WorkbookStylesPart, out styleIndexAssociation, out differentialFormatIndexAssociation);
                 }
             }
 
             if (styleIndexAssociation == null)
             {
                 styleIndexAssociation = new Dictionary<uint, uint>();
+            }
+
+            if (differentialFormatIndexAssociation == null)
+            {
+                differentialFormatIndexAssociation = new Dictionary<uint, uint>();
             }
         }
 
@@ -526,9 +534,11 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
         /// <param name="target">The target.</param>
         /// <param name="source">The source.</param>
         /// <param name="cellStyleIndexAssociation"></param>
-        private void MergeStylesheet(WorkbookStylesPart target, WorkbookStylesPart source, out IDictionary<uint, uint> cellStyleIndexAssociation)
+        /// <param name="differentialFormatIndexAssociation">The differential format index association.</param>
+        private void MergeStylesheet(WorkbookStylesPart target, WorkbookStylesPart source, out IDictionary<uint, uint> cellStyleIndexAssociation, out IDictionary<uint, uint> differentialFormatIndexAssociation)
         {
             cellStyleIndexAssociation = null;
+            differentialFormatIndexAssociation = null;
 
             if (source.Stylesheet != null)
             {
@@ -538,13 +548,18 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
                 }
                 else
                 {
-                    this.MergeStyles(target.Stylesheet, source.Stylesheet, out cellStyleIndexAssociation);
+                    this.MergeStyles(target.Stylesheet, source.Stylesheet, out cellStyleIndexAssociation, out differentialFormatIndexAssociation);
                 }
             }
 
             if (cellStyleIndexAssociation == null)
             {
                 cellStyleIndexAssociation = new Dictionary<uint, uint>();
+            }
+
+            if (differentialFormatIndexAssociation == null)
+            {
+                differentialFormatIndexAssociation = new Dictionary<uint, uint>();
             }
         }
 
@@ -554,13 +569,13 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
         /// <param name="target">The target.</param>
         /// <param name="source">The source.</param>
         /// <param name="styleIndexAssociation">The style index association.</param>
-        private void MergeStyles(Stylesheet target, Stylesheet source, out IDictionary<uint, uint> styleIndexAssociation)
+        /// <param name="differentialFormatIndexAssociation">The differential format index association.</param>
+        private void MergeStyles(Stylesheet target, Stylesheet source, out IDictionary<uint, uint> styleIndexAssociation, out IDictionary<uint, uint> differentialFormatIndexAssociation)
         {
             IDictionary<uint, uint> mruColorIndexAssociation = null;
             // Each map goes from a source index to a target index. A missing key means the index
             // is unchanged.
             IDictionary<uint, uint> borderColorIndexAssociation = null;
-            IDictionary<uint, uint> differentialFormatIndexAssociation = null;
             IDictionary<uint, uint> fillIndexAssociation = null;
             IDictionary<uint, uint> fontIndexAssociation = null;
             IDictionary<uint, uint> numberingFormatAssociation = null;
@@ -570,6 +585,7 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
 
             // Filter output parameters
             styleIndexAssociation = null;
+            differentialFormatIndexAssociation = null;
 
             if (source.Colors != null)
             {
@@ -695,7 +711,7 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
                 }
                 else
                 {
-                    this.MergeTableStyles(target.TableStyles, source.TableStyles, out tableStyleIndexAssociation);
+                    this.MergeTableStyles(target.TableStyles, source.TableStyles, differentialFormatIndexAssociation, out tableStyleIndexAssociation);
                     ((TableStyles)target.TableStyles).Count = (uint)target.TableStyles.ChildElements.Count;
                 }
             }
@@ -1026,8 +1042,9 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
         /// </summary>
         /// <param name="target">The target.</param>
         /// <param name="source">The source.</param>
+        /// <param name="differentialFormatIndexAssociation">The differential format index association.</param>
         /// <param name="tableStyleIndexAssociation">The table style index association.</param>
-        private void MergeTableStyles(TableStyles target, TableStyles source, out IDictionary<uint, uint> tableStyleIndexAssociation)
+        private void MergeTableStyles(TableStyles target, TableStyles source, IDictionary<uint, uint> differentialFormatIndexAssociation, out IDictionary<uint, uint> tableStyleIndexAssociation)
         {
             // Filter out parameters
             tableStyleIndexAssociation = new Dictionary<uint, uint>();
@@ -1038,7 +1055,13 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
             uint tableStyleAssociationIndex = 0;
             foreach (var element in source)
             {
-                target.AppendChild(element.CloneNode(true));
+                // Kopiere das Element
+                OpenXmlElement tableStyle = element.CloneNode(true);
+
+                // dxfId in a table style element points at a differential format.
+                tableStyle.ReallocateIndicesInAttributesRecursive(DIFFERENTIAL_FORMAT_ID_ATTRIBUTE, differentialFormatIndexAssociation);
+
+                target.AppendChild(tableStyle);
 
                 if (tableStyleAssociationIndex != tableStyleIndex)
                 {
@@ -1333,10 +1356,11 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
         /// <param name="sheetNameAssociation">The sheet name association.</param>
         /// <param name="sharedStringIndexAssociation">The shared string index association.</param>
         /// <param name="styleIndexAssociation">The style index association.</param>
+        /// <param name="differentialFormatIndexAssociation">The differential format index association.</param>
         /// <param name="newWorksheetParts">The new worksheet parts.</param>
         private void MergeWorksheetParts(
             WorkbookPart target, WorkbookPart source, IDictionary<string, string> worksheetIndexAssociation, IDictionary<string, string> sheetNameAssociation,
-            IDictionary<uint, uint> sharedStringIndexAssociation, IDictionary<uint, uint> styleIndexAssociation,
+            IDictionary<uint, uint> sharedStringIndexAssociation, IDictionary<uint, uint> styleIndexAssociation, IDictionary<uint, uint> differentialFormatIndexAssociation,
             out IList<WorksheetPart> newWorksheetParts
         )
         {
@@ -1370,7 +1394,7 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
                     copiedPart = target.AddPart(worksheetPart, newPartId);
 
                     // Neue WorksheetPart in dem kopierten Dokument aktualisieren
-                    this.ReallocateIndicesInWorksheetPart(copiedPart, replacementRegexes, sharedStringIndexAssociation, styleIndexAssociation);
+                    this.ReallocateIndicesInWorksheetPart(copiedPart, replacementRegexes, sharedStringIndexAssociation, styleIndexAssociation, differentialFormatIndexAssociation);
 
                     newWorksheetParts.Add(copiedPart);
                 }
@@ -1384,16 +1408,17 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
         /// <param name="formulaSheetNameReplacer">The formula sheet name replacer.</param>
         /// <param name="sharedStringIndexAssociation">The shared string index association.</param>
         /// <param name="styleIndexAssociation">The style index association.</param>
+        /// <param name="differentialFormatIndexAssociation">The differential format index association.</param>
         private void ReallocateIndicesInWorksheetPart(
             WorksheetPart worksheetPart, IDictionary<Regex, string> formulaSheetNameReplacer,
-            IDictionary<uint, uint> sharedStringIndexAssociation, IDictionary<uint, uint> styleIndexAssociation
+            IDictionary<uint, uint> sharedStringIndexAssociation, IDictionary<uint, uint> styleIndexAssociation, IDictionary<uint, uint> differentialFormatIndexAssociation
         )
         {
             // Every element of the worksheet is visited, so styles, shared strings and formulas
             // are all rewritten in one pass.
             worksheetPart.Worksheet.VisitNodesRecursivePreOrder((element) =>
             {
-                this.ReallocateIndicesInWorksheetPartElements(element, formulaSheetNameReplacer, sharedStringIndexAssociation, styleIndexAssociation);
+                this.ReallocateIndicesInWorksheetPartElements(element, formulaSheetNameReplacer, sharedStringIndexAssociation, styleIndexAssociation, differentialFormatIndexAssociation);
             });
 
             // Charts refer to sheets by name in their own formulas, so renamed sheets must also be
@@ -1411,9 +1436,10 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
         /// <param name="formulaSheetNameReplacer">The formula sheet name replacer.</param>
         /// <param name="sharedStringIndexAssociation">The shared string index association.</param>
         /// <param name="styleIndexAssociation">The style index association.</param>
+        /// <param name="differentialFormatIndexAssociation">The differential format index association.</param>
         private void ReallocateIndicesInWorksheetPartElements(
             OpenXmlElement element, IDictionary<Regex, string> formulaSheetNameReplacer,
-            IDictionary<uint, uint> sharedStringIndexAssociation, IDictionary<uint, uint> styleIndexAssociation
+            IDictionary<uint, uint> sharedStringIndexAssociation, IDictionary<uint, uint> styleIndexAssociation, IDictionary<uint, uint> differentialFormatIndexAssociation
         )
         {
             if (element is Column)
@@ -1439,6 +1465,11 @@ namespace TELROBEX.ALLEVIO.Lib.DocumentExport.Processing
                 {
                     this.ReallocateIndexInCellValue(cellElement.CellValue, sharedStringIndexAssociation);
                 }
+            }
+            else if (element is ConditionalFormattingRule)
+            {
+                // A conditional formatting rule refers to a differential format through "dxfId".
+                element.ReallocateIndicesInAttribute(DIFFERENTIAL_FORMAT_ID_ATTRIBUTE, differentialFormatIndexAssociation);
             }
             else if (element is CellFormula)
             {
