@@ -348,7 +348,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 dynamic rZ_Aufbau_Lebensmittel = null;
                 // The stored recipe line is looked up in the table that matches the row kind,
                 // override or plain food. Its amount is used to restore the cell after invalid
-                // input.
+                // input. A row not saved yet has none; the grid's undo of the input, logged as 0 g,
+                // puts back its amount and portion instead.
                 if (this.activeRezeptGrid.Rows[e.RowIndex].Cells[lMOIDDataGridViewTextBoxColumn.Index].Value != null)
                 {
                     rZ_Aufbau_Lebensmittel = (from lm in contextRezeptverwaltung.RZ_Aufbau.OfType<RZ_Aufbau_LebensmittelOverride>()
@@ -370,7 +371,14 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     if (menge == 0)
                     {
                         MessageBox.Show("0 ist keine gültige Mengenangabe.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        this.activeRezeptGrid.CurrentCell.Value = rZ_Aufbau_Lebensmittel.Menge;
+                        if (rZ_Aufbau_Lebensmittel != null)
+                        {
+                            this.activeRezeptGrid.CurrentCell.Value = rZ_Aufbau_Lebensmittel.Menge;
+                        }
+                        else
+                        {
+                            this.activeRezeptGrid.undoAction();
+                        }
                         return;
                     }
                     else if (menge < 0.001)
@@ -382,7 +390,14 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 else
                 {
                     TelrobexLogger.showMessage("Die Eingabe besitzt ein falsches Format.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    this.activeRezeptGrid.CurrentCell.Value = rZ_Aufbau_Lebensmittel.Menge;
+                    if (rZ_Aufbau_Lebensmittel != null)
+                    {
+                        this.activeRezeptGrid.CurrentCell.Value = rZ_Aufbau_Lebensmittel.Menge;
+                    }
+                    else
+                    {
+                        this.activeRezeptGrid.undoAction();
+                    }
                     return;
                 }
 

@@ -388,9 +388,11 @@ namespace TELROBEX.ALLEVIO.Lib
 
                     if (this.Columns[e.ColumnIndex].DataPropertyName == "Menge")
                     {
-                        // An empty amount counts as 0 g. A negative or unparsable amount is
+                        // An empty amount (passed as null where the grid parses the text before
+                        // this check) counts as 0 g and is rescaled and logged like a typed 0; the
+                        // cell itself still commits it empty. A negative or unparsable amount is
                         // rejected and keeps the editor open.
-                        if (e.FormattedValue.ToString() == string.Empty)
+                        if (Convert.ToString(e.FormattedValue) == string.Empty)
                         {
                             eingabewert = 0;
                         }
@@ -399,7 +401,8 @@ namespace TELROBEX.ALLEVIO.Lib
                             WF.MessageBox.Show("Ungültige Gewichtsangabe");
                             e.Cancel = true;
                         }
-                        else
+
+                        if (!e.Cancel)
                         {
                             double? mengeAlt = (double?)this.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
 
@@ -461,8 +464,7 @@ namespace TELROBEX.ALLEVIO.Lib
                     }
 
                     // Only a change whose factor differs from 1 enters the undo list. An unchanged
-                    // value, a rejected entry or an empty amount on an old amount of 0 leaves the
-                    // factor at 1, so nothing is logged.
+                    // value or a rejected entry leaves the factor at 1, so nothing is logged.
                     if (faktor != 1)
                     {
                         notifyAction(e.RowIndex, faktor, "Modify", vorher ?? (ActiveRezeptGridRow)this.Rows[e.RowIndex].DataBoundItem);

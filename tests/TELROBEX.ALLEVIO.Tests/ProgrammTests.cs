@@ -1338,6 +1338,41 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
+        public void Null_oder_keine_Menge_einer_noch_nicht_gespeicherten_Zutat_wird_abgelehnt_und_ihre_Menge_bleibt()
+        {
+            NeuesHauptfenster();
+            UC_Rezeptverwaltung rezept = OeffneRezept("Sichtung Nullmenge");
+            int rezept_ID = (int)feld(rezept, "rezept_id");
+            BeantworteDialoge();
+            // a food not yet in the recipe, 80 g a portion, added to it
+            int quitte;
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                var birne = ctx.BLS_LebensmittelMenge.Single(l => l.LM_Name == "Sichtung Nullmenge Birne");
+                var neu = new BLS_LM_Inhaltstoffe { LM_Schluessel = "L19", LM_Name = "Sichtung Nullmenge Quitte", LM_Sammlung_ID = birne.LM_Sammlung_ID, LM_Ugruppe_ID = birne.LM_Ugruppe_ID, GP = 80, GP_Einheit_ID = birne.GP_Einheit_ID, GCAL = 40 };
+                ctx.BLS_LebensmittelMenge.AddObject(neu);
+                ctx.SaveChanges();
+                quitte = neu.LM_ID;
+            }
+            rezept.einfuegen_Lebensmittel(new UniversalCopyPasteObjects { new UniversalCopyPasteObject(quitte, 0, "Sichtung Nullmenge Quitte", 1) });
+            ActiveRezeptGrid zutaten = (ActiveRezeptGrid)feld(rezept, "activeRezeptGrid");
+            var zeile = (ActiveRezeptGrid.ActiveRezeptGridRow)zutaten.Rows[2].DataBoundItem;
+            // its amount, not yet saved, typed as 0 and then emptied: each refused, the 80 g of one portion stay; then 120 g taken
+            foreach (var eingabe in new[] { Tuple.Create("0", 80.0, 1.0), Tuple.Create("", 80.0, 1.0), Tuple.Create("120", 120.0, 1.5) })
+            {
+                zutaten.CurrentCell = zutaten.Rows[2].Cells["mengeDataGridViewTextBoxColumn"];
+                Assert.True(zutaten.BeginEdit(false));
+                zutaten.EditingControl.Text = eingabe.Item1;
+                Assert.True(zutaten.EndEdit());
+                Assert.Equal(new double?[] { eingabe.Item2, eingabe.Item3 }, new[] { zeile.Menge, zeile.Portion });
+            }
+            Assert.Equal(2, geschlosseneDialoge.Count(d => d.Contains("0 ist keine gültige Mengenangabe") || d.Contains("falsches Format")));
+            fenster.toolStripSpeichern_Click(this, EventArgs.Empty);
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.Equal(new[] { 100.0, 100, 120 }, ctx.RZ_Aufbau.OfType<RZ_Aufbau_Lebensmittel>().Where(a => a.LM_ID == rezept_ID).OrderBy(a => a.Position).Select(a => a.Menge).ToArray());
+        }
+
+        [Fact]
         public void Rezeptdokument_schreibt_das_geoeffnete_Rezept_nach_der_unter_Rezeptvorlagen_importierten_Vorlage()
         {
             string ordner = Path.Combine(Path.GetTempPath(), "AusfuhrRezept");
