@@ -289,19 +289,36 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                         Double dBMIWert = 0;
                         dBMIWert = rechneBMI();
 
-                        if ((record_exists_bmi.ToList().Count != 0))
+                        // Without a height or a weight up to the chosen date there is no BMI to store.
+                        if (dBMIWert != 0)
                         {
-                            //update
-                            if (dpDatum.Value.ToShortDateString().Equals((Convert.ToDateTime(record_exists_bmi.ToArray()[0].Termin)).ToShortDateString()))
+                            if ((record_exists_bmi.ToList().Count != 0))
                             {
-                                foreach (Klient_Parameter n in record_exists_bmi)
+                                //update
+                                if (dpDatum.Value.ToShortDateString().Equals((Convert.ToDateTime(record_exists_bmi.ToArray()[0].Termin)).ToShortDateString()))
                                 {
-                                    n.Parameter_Wert = dBMIWert;
+                                    foreach (Klient_Parameter n in record_exists_bmi)
+                                    {
+                                        n.Parameter_Wert = dBMIWert;
+                                    }
+                                }
+                                else
+                                {
+                                    //new Entry with new Date
+                                    Klient_Parameter parameter_new_bmi = new Klient_Parameter
+                                    {
+                                        Kontakt_ID = klientContext.Kontakt_ID,
+                                        Freitext = string.Empty,
+                                        Termin = DateTime.Parse(dpDatum.Value.ToShortDateString()),
+                                        Parameter_ID = 6,
+                                        Parameter_Wert = dBMIWert
+                                    };
+                                    contextParameter.Klient_TerminMenge.AddObject(parameter_new_bmi);
                                 }
                             }
                             else
                             {
-                                //new Entry with new Date
+                                //new Entry
                                 Klient_Parameter parameter_new_bmi = new Klient_Parameter
                                 {
                                     Kontakt_ID = klientContext.Kontakt_ID,
@@ -312,24 +329,11 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                                 };
                                 contextParameter.Klient_TerminMenge.AddObject(parameter_new_bmi);
                             }
+                            // Setting neuBerechnen makes a new BMI also trigger the energy intake
+                            // calculation further down.
+                            paramTabelle[ParEnum.P_Allg_BMI] = dBMIWert;
+                            neuBerechnen = true;
                         }
-                        else
-                        {
-                            //new Entry
-                            Klient_Parameter parameter_new_bmi = new Klient_Parameter
-                            {
-                                Kontakt_ID = klientContext.Kontakt_ID,
-                                Freitext = string.Empty,
-                                Termin = DateTime.Parse(dpDatum.Value.ToShortDateString()),
-                                Parameter_ID = 6,
-                                Parameter_Wert = dBMIWert
-                            };
-                            contextParameter.Klient_TerminMenge.AddObject(parameter_new_bmi);
-                        }
-                        // Setting neuBerechnen makes a new BMI also trigger the energy intake
-                        // calculation further down.
-                        paramTabelle[ParEnum.P_Allg_BMI] = dBMIWert;
-                        neuBerechnen = true;
                     }
                     catch (Exception ex)
                     {
@@ -676,7 +680,7 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                     }
                 }
                 // If either value is missing, the method returns 0 instead of dividing by zero.
-                // The caller still stores that 0 as the BMI.
+                // The caller then stores no BMI.
                 if (dGewicht != 0 && dGroesse != 0)
                 {
                     // The factor 10000 converts a height in centimetres into square metres. For

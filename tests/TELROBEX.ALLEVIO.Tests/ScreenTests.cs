@@ -261,6 +261,37 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
+        public void GewichtOhneGroesseGibtImParameterBildschirmKeinenBmi()
+        {
+            var ctx = ALLEVIO_SQL_DatabaseEntities.New();
+            var ohneGroesse = new Klient { Anrede = "Frau", Vorname = "Eva", Nachname = "Ohnegroesse", Zeitstempel = DateTime.Now, Geburtstag = new DateTime(1985, 1, 1), IstMaennlich = false };
+            ctx.KontaktMenge.AddObject(ohneGroesse);
+            ctx.SaveChanges();
+            ctx.Klient_TerminMenge.AddObject(new Klient_Parameter { Kontakt_ID = ohneGroesse.Kontakt_ID, Freitext = string.Empty, Termin = DateTime.Today, Parameter_ID = 12, Parameter_Wert = 1.4 }); // der PAL-Wert ist schon eingetragen
+            ctx.SaveChanges();
+            KlientContext klient = Klient();
+            klient.Kontakt_ID = ohneGroesse.Kontakt_ID;
+            Klientenparameter.fuelleParameterTabelle(ctx, klient);
+            using (var parameter = new UC_Parameter(ctx, klient) { aktualisiereSeiteFunctionPointer = new Action<Control, List<Aktualisieren>>((s, f) => { }) })
+            using (Form form = Zeigen(parameter))
+            {
+                parameter.zeige_Parametereingabe();
+                var auswahl = Steuerelement<ComboBox>(parameter, "cb_Parameter");
+                foreach (var eingabe in new[] { Tuple.Create("Allg Körpergewicht kg", "72"), Tuple.Create("Allg Körpergröße cm", "180") })
+                {
+                    // das Gewicht allein gibt noch keinen BMI, weder in der Tabelle noch gespeichert
+                    Assert.False(klient.ParaTab.ContainsKey(ParEnum.P_Allg_BMI));
+                    using (var neu = ALLEVIO_SQL_DatabaseEntities.New())
+                        Assert.False(neu.Klient_TerminMenge.OfType<Klient_Parameter>().Any(p => p.Kontakt_ID == klient.Kontakt_ID && p.Parameter_ID == 6));
+                    auswahl.SelectedItem = auswahl.Items.Cast<Parameter>().Single(p => p.Name == eingabe.Item1);
+                    Steuerelement<TextBox>(parameter, "txt_Wert").Text = eingabe.Item2;
+                    Assert.Empty(MitGeschlossenenDialogen(() => Steuerelement<Button>(parameter, "btn_Einfuegen").PerformClick()));
+                }
+            }
+            Assert.Equal(22.22, klient.ParaTab[ParEnum.P_Allg_BMI]); // 72 kg bei 180 cm
+        }
+
+        [Fact]
         public void ZielgewichtUnterDemGewichtGibtEineReduktionMitEndlichVielenTagen()
         {
             using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New()))
