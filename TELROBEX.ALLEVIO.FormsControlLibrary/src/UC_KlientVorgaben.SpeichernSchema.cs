@@ -170,14 +170,14 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary
                 //// Ist der letzte Wert bereits gleich dem zu speichernden Wert ?
                 Klient_Parameter test_param = this.klient.Klient_Termin.OfType<Klient_Parameter>().Where(delegate(Klient_Parameter param)
                 {
-                    return param.Termin != null;
+                    return param.Parameter_ID == par_neu.Parameter_ID && param.Termin != null;
                 }).OrderByDescending(delegate(Klient_Parameter param)
                 {
                     return param.Termin;
                 }).FirstOrDefault();
 
-                // If the value equals the last recorded value, nothing is written and the save
-                // counts as successful.
+                // If the value equals the last recorded value of this parameter, nothing is written
+                // and the save counts as successful.
                 if (test_param != null && test_param.Parameter_Wert != null && (double)test_param.Parameter_Wert == wert)
                     return true;
 

@@ -458,6 +458,36 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
+        public void ZielenergierichtwertGleichDemTagesenergieumsatzWirdMitDenVorgabenGespeichert()
+        {
+            var klientContext = Klient();
+            klientContext.Kontakt_ID = NeueKlientin("Zielenergie");
+            DateTime heute = DateTime.Today;
+            double zielenergierichtwert;
+            // die Seite speichert beim Zeigen die Werte von heute, auch den Tagesenergieumsatz (Parameter 19)
+            using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New(), klientContext))
+                zielenergierichtwert = Convert.ToDouble(Zeile(vorgaben, "gv_Energierechner", "Zielenergierichtwert").Cells["ES_Wert_Energierechner"].Value);
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+            {
+                // die Grundparameter sind von gestern, ein Zielenergierichtwert (Parameter 36) ist noch nicht gespeichert
+                foreach (Klient_Parameter wert in ctx.Klient_TerminMenge.OfType<Klient_Parameter>().Where(p => p.Kontakt_ID == klientContext.Kontakt_ID).ToList())
+                {
+                    if (wert.Parameter_ID == 36)
+                        ctx.Klient_TerminMenge.DeleteObject(wert);
+                    else if (wert.Parameter_ID != 19)
+                        wert.Termin = heute.AddDays(-1);
+                }
+                ctx.SaveChanges();
+                Assert.Equal(zielenergierichtwert, ctx.Klient_TerminMenge.OfType<Klient_Parameter>().Single(p => p.Kontakt_ID == klientContext.Kontakt_ID && p.Parameter_ID == 19 && p.Termin == heute).Parameter_Wert);
+            }
+            using (var vorgaben = KlientVorgaben(ALLEVIO_SQL_DatabaseEntities.New(), klientContext))
+            using (Form form = Zeigen(vorgaben))
+                Assert.True(vorgaben.vorbereiten_Daten() && vorgaben.speichern_Daten());
+            using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
+                Assert.Equal(zielenergierichtwert, ctx.Klient_TerminMenge.OfType<Klient_Parameter>().Single(p => p.Kontakt_ID == klientContext.Kontakt_ID && p.Parameter_ID == 36 && p.Termin == heute).Parameter_Wert);
+        }
+
+        [Fact]
         public void ProteinInGProKgWirdGegenDenZielenergierichtwertGeprueftUndGespeichert()
         {
             var kultur = System.Threading.Thread.CurrentThread.CurrentCulture;
