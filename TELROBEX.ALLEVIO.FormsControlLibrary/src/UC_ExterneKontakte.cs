@@ -81,7 +81,8 @@ namespace TELROBEX.ALLEVIO.FormsControlLibrary {
                 gv_ExterneKontakte.Visible = false;
             }
             else if (ext_kontakt.ToList().Count > 1) {
-                gv_ExterneKontakte.DataSource = ext_kontakt.ToList();
+                // The header sort works on ergebnismengeAlle, so it holds the listed contacts too.
+                gv_ExterneKontakte.DataSource = ergebnismengeAlle = ext_kontakt.ToList();
 
             }
         }

@@ -1630,7 +1630,7 @@ namespace TELROBEX.ALLEVIO.Tests
         }
 
         [Fact]
-        public void Geloeschter_externer_Kontakt_kommt_beim_Sortieren_nicht_wieder()
+        public void Sortierte_externe_Kontakte_zeigen_die_gelisteten_und_keinen_geloeschten()
         {
             using (var ctx = ALLEVIO_SQL_DatabaseEntities.New())
             {
@@ -1642,15 +1642,19 @@ namespace TELROBEX.ALLEVIO.Tests
             BeantworteDialoge();
             UC_ExterneKontakte kontakte = fenster.ExterneKontakte;
             fenster.zeigeSeite(kontakte);
+            DataGridView grid = (DataGridView)feld(kontakte, "gv_ExterneKontakte");
+            Action sortiere = () => kontakte.GetType().GetMethod("gv_ExterneKontakte_ColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(kontakte, new object[] { null, new DataGridViewCellMouseEventArgs(grid.Columns["Nachname"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+            // the listed contacts sorted before any search
+            sortiere();
+            Assert.Contains("Sortiert Alpha", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Nachname"].Value));
             // searched, one of the found deleted, then sorted by surname
             ((TextBox)feld(kontakte, "txtFreitext")).Text = "Sortiert";
             kontakte.GetType().GetMethod("btnSuchen_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(kontakte, new object[] { null, EventArgs.Empty });
-            DataGridView grid = (DataGridView)feld(kontakte, "gv_ExterneKontakte");
             grid.Rows.Cast<DataGridViewRow>().Single(r => "Sortiert Alpha".Equals(r.Cells["Nachname"].Value)).Selected = true;
             antworten["wirklich löschen"] = f => Klicke(f, "Yes");
             kontakte.loesche_Klient();
-            kontakte.GetType().GetMethod("gv_ExterneKontakte_ColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(kontakte, new object[] { null, new DataGridViewCellMouseEventArgs(grid.Columns["Nachname"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+            sortiere();
             object[] namen = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Nachname"].Value).ToArray();
             Assert.Contains("Sortiert Beta", namen);
             Assert.DoesNotContain("Sortiert Alpha", namen);
